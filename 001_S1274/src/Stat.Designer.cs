@@ -1,0 +1,541 @@
+using System;
+using ESA0010;
+using ESA0042;
+using ESA0022;
+using System.Windows.Forms;
+using System.Drawing;
+
+namespace S1274
+{
+  partial class Stat
+  {
+    /// <summary>
+    /// Erforderliche Designervariable.
+    /// </summary>
+    private System.ComponentModel.IContainer components = null;
+
+    private StatusStrip m_statusStrip;
+    private ToolStripStatusLabel m_lblStatus;
+    private TabControl m_tcStatus;
+    private TabPage m_tabPosition;
+    private TabPage m_tabMessages;
+    private StatPosition m_tpPosition;
+    private StatMessages m_tpMessages;
+    private TclControlBool m_ledTool1;
+    private TclControlBool m_ledTool2;
+    private TclControlBool m_ledTool4;
+    private TclControlBool m_ledTool3;
+    private TclControlBool m_ledTool6;
+    private TclControlBool m_ledTool5;
+    private Label m_lblToolLen;
+    private TclControlBool m_btnReconnect;
+    private TclControlBool m_ledTool7;
+    private TclControlBool m_ledTool8;
+    private TclControlBool m_ledTool9;
+    private TclControlBool m_ledTool10;
+    private Label m_lblBlank;
+
+    /// <summary> 
+    /// Verwendete Ressourcen bereinigen.
+    /// </summary>
+    /// <param name="disposing">True, wenn verwaltete Ressourcen gelöscht werden sollen; andernfalls False.</param>
+    protected override void Dispose(bool disposing)
+    {
+      if (disposing && (components != null))
+      {
+        components.Dispose();
+      }
+      base.Dispose(disposing);
+    }
+
+    #region Vom Komponenten-Designer generierter Code
+
+    /// <summary> 
+    /// Erforderliche Methode für die Designerunterstützung. 
+    /// Der Inhalt der Methode darf nicht mit dem Code-Editor geändert werden.
+    /// </summary>
+    private void InitializeComponent()
+    {
+      this.m_statusStrip = new System.Windows.Forms.StatusStrip();
+      this.m_lblStatus = new System.Windows.Forms.ToolStripStatusLabel();
+      this.m_tcStatus = new System.Windows.Forms.TabControl();
+      this.m_tabMessages = new System.Windows.Forms.TabPage();
+      this.m_tpMessages = new S1274.StatMessages();
+      this.m_tabPosition = new System.Windows.Forms.TabPage();
+      this.m_tpPosition = new S1274.StatPosition();
+      this.m_ledTool1 = new ESA0010.TclControlBool();
+      this.m_ledTool2 = new ESA0010.TclControlBool();
+      this.m_ledTool4 = new ESA0010.TclControlBool();
+      this.m_ledTool3 = new ESA0010.TclControlBool();
+      this.m_ledTool6 = new ESA0010.TclControlBool();
+      this.m_ledTool5 = new ESA0010.TclControlBool();
+      this.m_lblToolLen = new System.Windows.Forms.Label();
+      this.m_btnReconnect = new ESA0010.TclControlBool();
+      this.m_ledTool7 = new ESA0010.TclControlBool();
+      this.m_ledTool8 = new ESA0010.TclControlBool();
+      this.m_ledTool9 = new ESA0010.TclControlBool();
+      this.m_ledTool10 = new ESA0010.TclControlBool();
+      this.m_lblBlank = new System.Windows.Forms.Label();
+      this.m_statusStrip.SuspendLayout();
+      this.m_tcStatus.SuspendLayout();
+      this.m_tabMessages.SuspendLayout();
+      this.m_tabPosition.SuspendLayout();
+      this.SuspendLayout();
+      // 
+      // m_statusStrip
+      // 
+      this.m_statusStrip.AutoSize = false;
+      this.m_statusStrip.BackColor = System.Drawing.SystemColors.Control;
+      this.m_statusStrip.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.m_statusStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.m_lblStatus});
+      this.m_statusStrip.Location = new System.Drawing.Point(0, 127);
+      this.m_statusStrip.Name = "m_statusStrip";
+      this.m_statusStrip.Size = new System.Drawing.Size(1136, 33);
+      this.m_statusStrip.TabIndex = 0;
+      // 
+      // m_lblStatus
+      // 
+      this.m_lblStatus.ForeColor = System.Drawing.Color.Black;
+      this.m_lblStatus.Name = "m_lblStatus";
+      this.m_lblStatus.Size = new System.Drawing.Size(39, 28);
+      this.m_lblStatus.Text = "Status";
+      // 
+      // m_tcStatus
+      // 
+      this.m_tcStatus.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right)));
+      this.m_tcStatus.Controls.Add(this.m_tabMessages);
+      this.m_tcStatus.Controls.Add(this.m_tabPosition);
+      this.m_tcStatus.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.m_tcStatus.ItemSize = new System.Drawing.Size(200, 24);
+      this.m_tcStatus.Location = new System.Drawing.Point(6, 5);
+      this.m_tcStatus.Name = "m_tcStatus";
+      this.m_tcStatus.SelectedIndex = 0;
+      this.m_tcStatus.Size = new System.Drawing.Size(1124, 117);
+      this.m_tcStatus.SizeMode = System.Windows.Forms.TabSizeMode.Fixed;
+      this.m_tcStatus.TabIndex = 27;
+      this.m_tcStatus.TabStop = false;
+      this.m_tcStatus.MouseClick += new System.Windows.Forms.MouseEventHandler(this.m_tcStatus_MouseClick);
+      // 
+      // m_tabMessages
+      // 
+      this.m_tabMessages.Controls.Add(this.m_tpMessages);
+      this.m_tabMessages.ForeColor = System.Drawing.Color.Black;
+      this.m_tabMessages.Location = new System.Drawing.Point(4, 28);
+      this.m_tabMessages.Name = "m_tabMessages";
+      this.m_tabMessages.Size = new System.Drawing.Size(1116, 85);
+      this.m_tabMessages.TabIndex = 2;
+      this.m_tabMessages.Text = "Meldungen";
+      this.m_tabMessages.UseVisualStyleBackColor = true;
+      // 
+      // m_tpMessages
+      // 
+      this.m_tpMessages.BackColor = System.Drawing.Color.White;
+      this.m_tpMessages.Dock = System.Windows.Forms.DockStyle.Fill;
+      this.m_tpMessages.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.m_tpMessages.Location = new System.Drawing.Point(0, 0);
+      this.m_tpMessages.Name = "m_tpMessages";
+      this.m_tpMessages.Size = new System.Drawing.Size(1116, 85);
+      this.m_tpMessages.TabIndex = 0;
+      // 
+      // m_tabPosition
+      // 
+      this.m_tabPosition.Controls.Add(this.m_tpPosition);
+      this.m_tabPosition.ForeColor = System.Drawing.Color.Black;
+      this.m_tabPosition.Location = new System.Drawing.Point(4, 28);
+      this.m_tabPosition.Name = "m_tabPosition";
+      this.m_tabPosition.Padding = new System.Windows.Forms.Padding(3);
+      this.m_tabPosition.Size = new System.Drawing.Size(1116, 85);
+      this.m_tabPosition.TabIndex = 1;
+      this.m_tabPosition.Text = "Position";
+      this.m_tabPosition.UseVisualStyleBackColor = true;
+      // 
+      // m_tpPosition
+      // 
+      this.m_tpPosition.BackColor = System.Drawing.Color.White;
+      this.m_tpPosition.Dock = System.Windows.Forms.DockStyle.Fill;
+      this.m_tpPosition.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.m_tpPosition.ForeColor = System.Drawing.Color.Black;
+      this.m_tpPosition.Location = new System.Drawing.Point(3, 3);
+      this.m_tpPosition.Name = "m_tpPosition";
+      this.m_tpPosition.Size = new System.Drawing.Size(1110, 79);
+      this.m_tpPosition.TabIndex = 0;
+      // 
+      // m_ledTool1
+      // 
+      this.m_ledTool1.AccessibleRole = System.Windows.Forms.AccessibleRole.StatusBar;
+      this.m_ledTool1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+      this.m_ledTool1.BackColor = System.Drawing.Color.Transparent;
+      this.m_ledTool1.ColorDisabledOff = System.Drawing.Color.LightGray;
+      this.m_ledTool1.ColorDisabledOn = System.Drawing.Color.LightGray;
+      this.m_ledTool1.ColorMouseOverBorder = System.Drawing.Color.DeepSkyBlue;
+      this.m_ledTool1.ColorOff = System.Drawing.SystemColors.Control;
+      this.m_ledTool1.ColorOn = System.Drawing.Color.DodgerBlue;
+      this.m_ledTool1.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.m_ledTool1.Image = null;
+      this.m_ledTool1.Location = new System.Drawing.Point(753, 133);
+      this.m_ledTool1.Mode = ESA0010.TclControlBool.EMode.Indicator;
+      this.m_ledTool1.Name = "m_ledTool1";
+      this.m_ledTool1.OffDelay = ((uint)(0u));
+      this.m_ledTool1.Size = new System.Drawing.Size(34, 21);
+      this.m_ledTool1.TabIndex = 28;
+      this.m_ledTool1.Tag = "NoTranslate";
+      this.m_ledTool1.Text = "T1";
+      this.m_ledTool1.TextColorDisabledOff = System.Drawing.Color.Gray;
+      this.m_ledTool1.TextColorDisabledOn = System.Drawing.Color.Gray;
+      this.m_ledTool1.TextColorOff = System.Drawing.Color.Black;
+      this.m_ledTool1.TextColorOn = System.Drawing.Color.White;
+      this.m_ledTool1.TextMargin = 0;
+      this.m_ledTool1.Translateable = false;
+      this.m_ledTool1.Visible = false;
+      // 
+      // m_ledTool2
+      // 
+      this.m_ledTool2.AccessibleRole = System.Windows.Forms.AccessibleRole.StatusBar;
+      this.m_ledTool2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+      this.m_ledTool2.BackColor = System.Drawing.Color.Transparent;
+      this.m_ledTool2.ColorDisabledOff = System.Drawing.Color.LightGray;
+      this.m_ledTool2.ColorDisabledOn = System.Drawing.Color.LightGray;
+      this.m_ledTool2.ColorMouseOverBorder = System.Drawing.Color.DeepSkyBlue;
+      this.m_ledTool2.ColorOff = System.Drawing.SystemColors.Control;
+      this.m_ledTool2.ColorOn = System.Drawing.Color.DodgerBlue;
+      this.m_ledTool2.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.m_ledTool2.Image = null;
+      this.m_ledTool2.Location = new System.Drawing.Point(790, 133);
+      this.m_ledTool2.Mode = ESA0010.TclControlBool.EMode.Indicator;
+      this.m_ledTool2.Name = "m_ledTool2";
+      this.m_ledTool2.OffDelay = ((uint)(0u));
+      this.m_ledTool2.Size = new System.Drawing.Size(34, 21);
+      this.m_ledTool2.TabIndex = 29;
+      this.m_ledTool2.Tag = "NoTranslate";
+      this.m_ledTool2.Text = "T2";
+      this.m_ledTool2.TextColorDisabledOff = System.Drawing.Color.Gray;
+      this.m_ledTool2.TextColorDisabledOn = System.Drawing.Color.Gray;
+      this.m_ledTool2.TextColorOff = System.Drawing.Color.Black;
+      this.m_ledTool2.TextColorOn = System.Drawing.Color.White;
+      this.m_ledTool2.TextMargin = 0;
+      this.m_ledTool2.Translateable = false;
+      this.m_ledTool2.Visible = false;
+      // 
+      // m_ledTool4
+      // 
+      this.m_ledTool4.AccessibleRole = System.Windows.Forms.AccessibleRole.StatusBar;
+      this.m_ledTool4.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+      this.m_ledTool4.BackColor = System.Drawing.Color.Transparent;
+      this.m_ledTool4.ColorDisabledOff = System.Drawing.Color.LightGray;
+      this.m_ledTool4.ColorDisabledOn = System.Drawing.Color.LightGray;
+      this.m_ledTool4.ColorMouseOverBorder = System.Drawing.Color.DeepSkyBlue;
+      this.m_ledTool4.ColorOff = System.Drawing.SystemColors.Control;
+      this.m_ledTool4.ColorOn = System.Drawing.Color.DodgerBlue;
+      this.m_ledTool4.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.m_ledTool4.Image = null;
+      this.m_ledTool4.Location = new System.Drawing.Point(864, 133);
+      this.m_ledTool4.Mode = ESA0010.TclControlBool.EMode.Indicator;
+      this.m_ledTool4.Name = "m_ledTool4";
+      this.m_ledTool4.OffDelay = ((uint)(0u));
+      this.m_ledTool4.Size = new System.Drawing.Size(34, 21);
+      this.m_ledTool4.TabIndex = 31;
+      this.m_ledTool4.Tag = "NoTranslate";
+      this.m_ledTool4.Text = "T4";
+      this.m_ledTool4.TextColorDisabledOff = System.Drawing.Color.Gray;
+      this.m_ledTool4.TextColorDisabledOn = System.Drawing.Color.Gray;
+      this.m_ledTool4.TextColorOff = System.Drawing.Color.Black;
+      this.m_ledTool4.TextColorOn = System.Drawing.Color.White;
+      this.m_ledTool4.TextMargin = 0;
+      this.m_ledTool4.Translateable = false;
+      this.m_ledTool4.Visible = false;
+      // 
+      // m_ledTool3
+      // 
+      this.m_ledTool3.AccessibleRole = System.Windows.Forms.AccessibleRole.StatusBar;
+      this.m_ledTool3.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+      this.m_ledTool3.BackColor = System.Drawing.Color.Transparent;
+      this.m_ledTool3.ColorDisabledOff = System.Drawing.Color.LightGray;
+      this.m_ledTool3.ColorDisabledOn = System.Drawing.Color.LightGray;
+      this.m_ledTool3.ColorMouseOverBorder = System.Drawing.Color.DeepSkyBlue;
+      this.m_ledTool3.ColorOff = System.Drawing.SystemColors.Control;
+      this.m_ledTool3.ColorOn = System.Drawing.Color.DodgerBlue;
+      this.m_ledTool3.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.m_ledTool3.Image = null;
+      this.m_ledTool3.Location = new System.Drawing.Point(827, 133);
+      this.m_ledTool3.Mode = ESA0010.TclControlBool.EMode.Indicator;
+      this.m_ledTool3.Name = "m_ledTool3";
+      this.m_ledTool3.OffDelay = ((uint)(0u));
+      this.m_ledTool3.Size = new System.Drawing.Size(34, 21);
+      this.m_ledTool3.TabIndex = 30;
+      this.m_ledTool3.Tag = "NoTranslate";
+      this.m_ledTool3.Text = "T3";
+      this.m_ledTool3.TextColorDisabledOff = System.Drawing.Color.Gray;
+      this.m_ledTool3.TextColorDisabledOn = System.Drawing.Color.Gray;
+      this.m_ledTool3.TextColorOff = System.Drawing.Color.Black;
+      this.m_ledTool3.TextColorOn = System.Drawing.Color.White;
+      this.m_ledTool3.TextMargin = 0;
+      this.m_ledTool3.Translateable = false;
+      this.m_ledTool3.Visible = false;
+      // 
+      // m_ledTool6
+      // 
+      this.m_ledTool6.AccessibleRole = System.Windows.Forms.AccessibleRole.StatusBar;
+      this.m_ledTool6.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+      this.m_ledTool6.BackColor = System.Drawing.Color.Transparent;
+      this.m_ledTool6.ColorDisabledOff = System.Drawing.Color.LightGray;
+      this.m_ledTool6.ColorDisabledOn = System.Drawing.Color.LightGray;
+      this.m_ledTool6.ColorMouseOverBorder = System.Drawing.Color.DeepSkyBlue;
+      this.m_ledTool6.ColorOff = System.Drawing.SystemColors.Control;
+      this.m_ledTool6.ColorOn = System.Drawing.Color.DodgerBlue;
+      this.m_ledTool6.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.m_ledTool6.Image = null;
+      this.m_ledTool6.Location = new System.Drawing.Point(938, 133);
+      this.m_ledTool6.Mode = ESA0010.TclControlBool.EMode.Indicator;
+      this.m_ledTool6.Name = "m_ledTool6";
+      this.m_ledTool6.OffDelay = ((uint)(0u));
+      this.m_ledTool6.Size = new System.Drawing.Size(34, 21);
+      this.m_ledTool6.TabIndex = 33;
+      this.m_ledTool6.Tag = "NoTranslate";
+      this.m_ledTool6.Text = "T6";
+      this.m_ledTool6.TextColorDisabledOff = System.Drawing.Color.Gray;
+      this.m_ledTool6.TextColorDisabledOn = System.Drawing.Color.Gray;
+      this.m_ledTool6.TextColorOff = System.Drawing.Color.Black;
+      this.m_ledTool6.TextColorOn = System.Drawing.Color.White;
+      this.m_ledTool6.TextMargin = 0;
+      this.m_ledTool6.Translateable = false;
+      this.m_ledTool6.Visible = false;
+      // 
+      // m_ledTool5
+      // 
+      this.m_ledTool5.AccessibleRole = System.Windows.Forms.AccessibleRole.StatusBar;
+      this.m_ledTool5.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+      this.m_ledTool5.BackColor = System.Drawing.Color.Transparent;
+      this.m_ledTool5.ColorDisabledOff = System.Drawing.Color.LightGray;
+      this.m_ledTool5.ColorDisabledOn = System.Drawing.Color.LightGray;
+      this.m_ledTool5.ColorMouseOverBorder = System.Drawing.Color.DeepSkyBlue;
+      this.m_ledTool5.ColorOff = System.Drawing.SystemColors.Control;
+      this.m_ledTool5.ColorOn = System.Drawing.Color.DodgerBlue;
+      this.m_ledTool5.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.m_ledTool5.Image = null;
+      this.m_ledTool5.Location = new System.Drawing.Point(901, 133);
+      this.m_ledTool5.Mode = ESA0010.TclControlBool.EMode.Indicator;
+      this.m_ledTool5.Name = "m_ledTool5";
+      this.m_ledTool5.OffDelay = ((uint)(0u));
+      this.m_ledTool5.Size = new System.Drawing.Size(34, 21);
+      this.m_ledTool5.TabIndex = 32;
+      this.m_ledTool5.Tag = "NoTranslate";
+      this.m_ledTool5.Text = "T5";
+      this.m_ledTool5.TextColorDisabledOff = System.Drawing.Color.Gray;
+      this.m_ledTool5.TextColorDisabledOn = System.Drawing.Color.Gray;
+      this.m_ledTool5.TextColorOff = System.Drawing.Color.Black;
+      this.m_ledTool5.TextColorOn = System.Drawing.Color.White;
+      this.m_ledTool5.TextMargin = 0;
+      this.m_ledTool5.Translateable = false;
+      this.m_ledTool5.Visible = false;
+      // 
+      // m_lblToolLen
+      // 
+      this.m_lblToolLen.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+      this.m_lblToolLen.BackColor = System.Drawing.SystemColors.Control;
+      this.m_lblToolLen.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.m_lblToolLen.ForeColor = System.Drawing.Color.Black;
+      this.m_lblToolLen.Location = new System.Drawing.Point(547, 134);
+      this.m_lblToolLen.Name = "m_lblToolLen";
+      this.m_lblToolLen.Size = new System.Drawing.Size(201, 17);
+      this.m_lblToolLen.TabIndex = 34;
+      this.m_lblToolLen.Tag = "NoTranslate";
+      this.m_lblToolLen.Text = "Werkzeuglänge: -1,34mm";
+      this.m_lblToolLen.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+      this.m_lblToolLen.Visible = false;
+      // 
+      // m_btnReconnect
+      // 
+      this.m_btnReconnect.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+      this.m_btnReconnect.BackColor = System.Drawing.Color.Transparent;
+      this.m_btnReconnect.ColorDisabledOff = System.Drawing.Color.LightGray;
+      this.m_btnReconnect.ColorDisabledOn = System.Drawing.Color.LightGray;
+      this.m_btnReconnect.ColorMouseOverBorder = System.Drawing.Color.DeepSkyBlue;
+      this.m_btnReconnect.ColorOff = System.Drawing.Color.RoyalBlue;
+      this.m_btnReconnect.ColorOn = System.Drawing.Color.DodgerBlue;
+      this.m_btnReconnect.Cursor = System.Windows.Forms.Cursors.Hand;
+      this.m_btnReconnect.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.m_btnReconnect.Image = null;
+      this.m_btnReconnect.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
+      this.m_btnReconnect.Location = new System.Drawing.Point(251, 131);
+      this.m_btnReconnect.Name = "m_btnReconnect";
+      this.m_btnReconnect.OffDelay = ((uint)(500u));
+      this.m_btnReconnect.Size = new System.Drawing.Size(134, 23);
+      this.m_btnReconnect.TabIndex = 42;
+      this.m_btnReconnect.Tag = "NoTranslate";
+      this.m_btnReconnect.Text = "Maschine 1";
+      this.m_btnReconnect.TextColorDisabledOff = System.Drawing.Color.Gray;
+      this.m_btnReconnect.TextColorDisabledOn = System.Drawing.Color.Gray;
+      this.m_btnReconnect.TextColorOff = System.Drawing.Color.White;
+      this.m_btnReconnect.TextColorOn = System.Drawing.Color.White;
+      this.m_btnReconnect.TextMargin = 0;
+      this.m_btnReconnect.Visible = false;
+      this.m_btnReconnect.Clicked += new System.EventHandler(this.m_btnReconnect_Clicked);
+      // 
+      // m_ledTool7
+      // 
+      this.m_ledTool7.AccessibleRole = System.Windows.Forms.AccessibleRole.StatusBar;
+      this.m_ledTool7.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+      this.m_ledTool7.BackColor = System.Drawing.Color.Transparent;
+      this.m_ledTool7.ColorDisabledOff = System.Drawing.Color.LightGray;
+      this.m_ledTool7.ColorDisabledOn = System.Drawing.Color.LightGray;
+      this.m_ledTool7.ColorMouseOverBorder = System.Drawing.Color.DeepSkyBlue;
+      this.m_ledTool7.ColorOff = System.Drawing.SystemColors.Control;
+      this.m_ledTool7.ColorOn = System.Drawing.Color.DodgerBlue;
+      this.m_ledTool7.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.m_ledTool7.Image = null;
+      this.m_ledTool7.Location = new System.Drawing.Point(975, 133);
+      this.m_ledTool7.Mode = ESA0010.TclControlBool.EMode.Indicator;
+      this.m_ledTool7.Name = "m_ledTool7";
+      this.m_ledTool7.OffDelay = ((uint)(0u));
+      this.m_ledTool7.Size = new System.Drawing.Size(34, 21);
+      this.m_ledTool7.TabIndex = 43;
+      this.m_ledTool7.Tag = "NoTranslate";
+      this.m_ledTool7.Text = "T7";
+      this.m_ledTool7.TextColorDisabledOff = System.Drawing.Color.Gray;
+      this.m_ledTool7.TextColorDisabledOn = System.Drawing.Color.Gray;
+      this.m_ledTool7.TextColorOff = System.Drawing.Color.Black;
+      this.m_ledTool7.TextColorOn = System.Drawing.Color.White;
+      this.m_ledTool7.TextMargin = 0;
+      this.m_ledTool7.Translateable = false;
+      this.m_ledTool7.Visible = false;
+      // 
+      // m_ledTool8
+      // 
+      this.m_ledTool8.AccessibleRole = System.Windows.Forms.AccessibleRole.StatusBar;
+      this.m_ledTool8.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+      this.m_ledTool8.BackColor = System.Drawing.Color.Transparent;
+      this.m_ledTool8.ColorDisabledOff = System.Drawing.Color.LightGray;
+      this.m_ledTool8.ColorDisabledOn = System.Drawing.Color.LightGray;
+      this.m_ledTool8.ColorMouseOverBorder = System.Drawing.Color.DeepSkyBlue;
+      this.m_ledTool8.ColorOff = System.Drawing.SystemColors.Control;
+      this.m_ledTool8.ColorOn = System.Drawing.Color.DodgerBlue;
+      this.m_ledTool8.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.m_ledTool8.Image = null;
+      this.m_ledTool8.Location = new System.Drawing.Point(1012, 133);
+      this.m_ledTool8.Mode = ESA0010.TclControlBool.EMode.Indicator;
+      this.m_ledTool8.Name = "m_ledTool8";
+      this.m_ledTool8.OffDelay = ((uint)(0u));
+      this.m_ledTool8.Size = new System.Drawing.Size(34, 21);
+      this.m_ledTool8.TabIndex = 44;
+      this.m_ledTool8.Tag = "NoTranslate";
+      this.m_ledTool8.Text = "T8";
+      this.m_ledTool8.TextColorDisabledOff = System.Drawing.Color.Gray;
+      this.m_ledTool8.TextColorDisabledOn = System.Drawing.Color.Gray;
+      this.m_ledTool8.TextColorOff = System.Drawing.Color.Black;
+      this.m_ledTool8.TextColorOn = System.Drawing.Color.White;
+      this.m_ledTool8.TextMargin = 0;
+      this.m_ledTool8.Translateable = false;
+      this.m_ledTool8.Visible = false;
+      // 
+      // m_ledTool9
+      // 
+      this.m_ledTool9.AccessibleRole = System.Windows.Forms.AccessibleRole.StatusBar;
+      this.m_ledTool9.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+      this.m_ledTool9.BackColor = System.Drawing.Color.Transparent;
+      this.m_ledTool9.ColorDisabledOff = System.Drawing.Color.LightGray;
+      this.m_ledTool9.ColorDisabledOn = System.Drawing.Color.LightGray;
+      this.m_ledTool9.ColorMouseOverBorder = System.Drawing.Color.DeepSkyBlue;
+      this.m_ledTool9.ColorOff = System.Drawing.SystemColors.Control;
+      this.m_ledTool9.ColorOn = System.Drawing.Color.DodgerBlue;
+      this.m_ledTool9.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.m_ledTool9.Image = null;
+      this.m_ledTool9.Location = new System.Drawing.Point(1049, 133);
+      this.m_ledTool9.Mode = ESA0010.TclControlBool.EMode.Indicator;
+      this.m_ledTool9.Name = "m_ledTool9";
+      this.m_ledTool9.OffDelay = ((uint)(0u));
+      this.m_ledTool9.Size = new System.Drawing.Size(34, 21);
+      this.m_ledTool9.TabIndex = 45;
+      this.m_ledTool9.Tag = "NoTranslate";
+      this.m_ledTool9.Text = "T9";
+      this.m_ledTool9.TextColorDisabledOff = System.Drawing.Color.Gray;
+      this.m_ledTool9.TextColorDisabledOn = System.Drawing.Color.Gray;
+      this.m_ledTool9.TextColorOff = System.Drawing.Color.Black;
+      this.m_ledTool9.TextColorOn = System.Drawing.Color.White;
+      this.m_ledTool9.TextMargin = 0;
+      this.m_ledTool9.Translateable = false;
+      this.m_ledTool9.Visible = false;
+      // 
+      // m_ledTool10
+      // 
+      this.m_ledTool10.AccessibleRole = System.Windows.Forms.AccessibleRole.StatusBar;
+      this.m_ledTool10.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+      this.m_ledTool10.BackColor = System.Drawing.Color.Transparent;
+      this.m_ledTool10.ColorDisabledOff = System.Drawing.Color.LightGray;
+      this.m_ledTool10.ColorDisabledOn = System.Drawing.Color.LightGray;
+      this.m_ledTool10.ColorMouseOverBorder = System.Drawing.Color.DeepSkyBlue;
+      this.m_ledTool10.ColorOff = System.Drawing.SystemColors.Control;
+      this.m_ledTool10.ColorOn = System.Drawing.Color.DodgerBlue;
+      this.m_ledTool10.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.m_ledTool10.Image = null;
+      this.m_ledTool10.Location = new System.Drawing.Point(1086, 133);
+      this.m_ledTool10.Mode = ESA0010.TclControlBool.EMode.Indicator;
+      this.m_ledTool10.Name = "m_ledTool10";
+      this.m_ledTool10.OffDelay = ((uint)(0u));
+      this.m_ledTool10.Size = new System.Drawing.Size(34, 21);
+      this.m_ledTool10.TabIndex = 46;
+      this.m_ledTool10.Tag = "NoTranslate";
+      this.m_ledTool10.Text = "T10";
+      this.m_ledTool10.TextColorDisabledOff = System.Drawing.Color.Gray;
+      this.m_ledTool10.TextColorDisabledOn = System.Drawing.Color.Gray;
+      this.m_ledTool10.TextColorOff = System.Drawing.Color.Black;
+      this.m_ledTool10.TextColorOn = System.Drawing.Color.White;
+      this.m_ledTool10.TextMargin = 0;
+      this.m_ledTool10.Translateable = false;
+      this.m_ledTool10.Visible = false;
+      // 
+      // m_lblBlank
+      // 
+      this.m_lblBlank.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+      this.m_lblBlank.BackColor = System.Drawing.SystemColors.Control;
+      this.m_lblBlank.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.m_lblBlank.ForeColor = System.Drawing.Color.Black;
+      this.m_lblBlank.Location = new System.Drawing.Point(396, 134);
+      this.m_lblBlank.Name = "m_lblBlank";
+      this.m_lblBlank.Size = new System.Drawing.Size(134, 17);
+      this.m_lblBlank.TabIndex = 47;
+      this.m_lblBlank.Tag = "NoTranslate";
+      this.m_lblBlank.Text = "Rohling: 32";
+      this.m_lblBlank.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+      this.m_lblBlank.Visible = false;
+      // 
+      // Stat
+      // 
+      this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+      this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+      this.BackColor = System.Drawing.Color.White;
+      this.Controls.Add(this.m_lblBlank);
+      this.Controls.Add(this.m_ledTool10);
+      this.Controls.Add(this.m_ledTool9);
+      this.Controls.Add(this.m_ledTool8);
+      this.Controls.Add(this.m_ledTool7);
+      this.Controls.Add(this.m_btnReconnect);
+      this.Controls.Add(this.m_lblToolLen);
+      this.Controls.Add(this.m_ledTool6);
+      this.Controls.Add(this.m_ledTool5);
+      this.Controls.Add(this.m_ledTool4);
+      this.Controls.Add(this.m_ledTool3);
+      this.Controls.Add(this.m_ledTool2);
+      this.Controls.Add(this.m_ledTool1);
+      this.Controls.Add(this.m_tcStatus);
+      this.Controls.Add(this.m_statusStrip);
+      this.DoubleBuffered = true;
+      this.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.MinimumSize = new System.Drawing.Size(0, 160);
+      this.Name = "Stat";
+      this.Size = new System.Drawing.Size(1136, 160);
+      this.Load += new System.EventHandler(this.ControlStatus_Load);
+      this.m_statusStrip.ResumeLayout(false);
+      this.m_statusStrip.PerformLayout();
+      this.m_tcStatus.ResumeLayout(false);
+      this.m_tabMessages.ResumeLayout(false);
+      this.m_tabPosition.ResumeLayout(false);
+      this.ResumeLayout(false);
+
+    }
+
+    #endregion
+  }
+}

@@ -1,0 +1,1223 @@
+namespace CYNETIX
+{
+	using S1010;
+
+	public partial class TclDeviceServicesServer : TclDeviceServices
+	{
+		static TclDeviceServicesServer()
+		{
+			SIZE_FILE_BLOCK = 100000;
+			SIZE_FILE_BUFFER = (SIZE_FILE_BLOCK + 1000);
+			SIZE_TMP = 3000;
+		}
+
+		public enum ERequest
+		{
+			None = 0,
+			Reset = 1,
+			ApplicationStop = 3,
+			ApplicationStart = 2
+		}
+
+		private static int SIZE_FILE_BLOCK;
+
+		private static int SIZE_FILE_BUFFER;
+
+		private static int SIZE_TMP;
+
+		private int m_nRunStepCheckSum;
+
+		private uint m_nCheckSum;
+
+		private readonly TclTimer m_timerServiceBusy;
+
+		private readonly TclTimer m_timerResetBroadcastAddress;
+
+		private readonly TclTimer m_timerGetCanTxObject;
+
+		private uint m_nTxTime;
+
+		private byte m_nAddr;
+
+		private byte m_nAddrBroadcast;
+
+		private TclDeviceServicesServer.ERequest m_eRequest;
+
+		private readonly TclDateTime m_dtTmp;
+
+		private int m_nMemoryLen;
+
+		private uint m_nMemoryAddr;
+
+		private readonly TclMonitor m_Monitor;
+
+		private byte m_nMonitorId;
+
+		private bool m_bAppRunning;
+
+		private string m_strFileName;
+
+		private readonly TclFileHandle m_File;
+
+		private readonly TclFileHandle m_FileTest;
+
+		private TclFileIo m_pFileIo;
+
+		private readonly TclTimer m_timerFileIoActive;
+
+		private uint m_nFileIoTimeout;
+
+		private bool m_bFileReadActive;
+
+		private bool m_bFileWriteActive;
+
+		private bool m_bFileWriteFastActive;
+
+		private int m_nFileBlockLenCompressed;
+
+		private int m_nFileBufferCnt;
+
+		public static bool m_bWriteToMediaActive;
+
+		private TclComDevice m_pComDevice;
+
+		private byte[] m_anFileBlock;
+
+		private byte[] m_anFileBlockCompressed;
+
+		private byte[] m_anFileBuffer;
+
+		private byte[] m_anTmp;
+
+		protected readonly ByteQueue m_qMsgRx;
+
+		protected readonly ByteRingQueue m_qMsgTx;
+
+		public byte Address
+		{
+			get
+			{
+				return m_nAddr;
+			}
+			set
+			{
+				if (value > (byte)127)
+				{
+					TclException.ThrowArgumentOutOfRange("TclDeviceServices::SetAddress");
+				}
+				m_nAddr = value;
+			}
+		}
+
+		public uint TxTime
+		{
+			get
+			{
+				return m_nTxTime;
+			}
+			set
+			{
+				m_nTxTime = value;
+			}
+		}
+
+		public uint FileIoTimeout
+		{
+			get
+			{
+				return m_nFileIoTimeout;
+			}
+			set
+			{
+				m_nFileIoTimeout = value;
+			}
+		}
+
+		public bool AppRunning
+		{
+			[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+			get
+			{
+				return m_bAppRunning;
+			}
+			[param: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+			set
+			{
+				m_bAppRunning = value;
+			}
+		}
+
+		public TclMonitor Monitor
+		{
+			get
+			{
+				return m_Monitor;
+			}
+		}
+
+		public TclComDevice ComDevice
+		{
+			get
+			{
+				return m_pComDevice;
+			}
+			set
+			{
+				m_pComDevice = value;
+			}
+		}
+
+		public byte GetAddress()
+		{
+			return m_nAddr;
+		}
+
+		public void SetAddress(byte nAddr)
+		{
+			if (nAddr > (byte)127)
+			{
+				TclException.ThrowArgumentOutOfRange("TclDeviceServices::SetAddress");
+			}
+			m_nAddr = nAddr;
+		}
+
+		public uint GetTxTime()
+		{
+			return m_nTxTime;
+		}
+
+		public void SetTxTime(uint nTxTime)
+		{
+			m_nTxTime = nTxTime;
+		}
+
+		public uint GetFileIoTimeout()
+		{
+			return m_nFileIoTimeout;
+		}
+
+		public void SetFileIoTimeout(uint nFileIoTimeout)
+		{
+			m_nFileIoTimeout = nFileIoTimeout;
+		}
+
+		public TclMonitor GetMonitor()
+		{
+			return m_Monitor;
+		}
+
+		public void SetComDevice(TclComDevice pComDevice)
+		{
+			m_pComDevice = pComDevice;
+		}
+
+		public TclComDevice GetComDevice()
+		{
+			return m_pComDevice;
+		}
+
+		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+		public bool ProcessCanRxObject(TclCanObject pCanObject)
+		{
+			if ((pCanObject.GetId() & (uint)1920) == (uint)1280)
+			{
+				m_cobRx.CopyFrom(pCanObject);
+				RunAtRx();
+				m_cobRx.SetDataLen(0);
+				return true;
+			}
+			return false;
+		}
+
+		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+		public bool GetCanTxObject(TclCanObject pCanObject)
+		{
+			RunFileGetCheckSum(false);
+			RunAtTx();
+			if (m_timerGetCanTxObject.GetTime() != 0)
+			{
+				return false;
+			}
+			m_timerGetCanTxObject.SetTime(m_nTxTime);
+			if (m_bFileReadActive)
+			{
+				m_timerGetCanTxObject.SetTime(0u);
+			}
+			CanObjectQueue2 tclQueue = m_qTx;
+			if (tclQueue.GetCount() == 0)
+			{
+				return false;
+			}
+			pCanObject.CopyFrom(tclQueue.Dequeue());
+			return true;
+		}
+
+		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+		private bool CheckRxCmd(byte nCmd)
+		{
+			TclCanObject tclCanObject = m_cobRx;
+			if ((tclCanObject.GetId() & (uint)127) == (uint)m_nAddr || (tclCanObject.GetId() & (uint)127) == (uint)m_nAddrBroadcast)
+			{
+				if (tclCanObject.GetDataLen() >= 1 && (byte)(tclCanObject.GetData()[0] & 63) == nCmd)
+				{
+					m_timerResetBroadcastAddress.SetTime(5000u);
+					switch (nCmd)
+					{
+					default:
+						m_timerServiceBusy.SetTime(1500u);
+						break;
+					case 16:
+					case 17:
+					case 15:
+					case 24:
+					case 26:
+						break;
+					}
+					return true;
+				}
+			}
+			return false;
+		}
+
+		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+		public bool IsServiceBusy()
+		{
+			return m_timerServiceBusy.GetTime() != 0;
+		}
+
+		public TclDeviceServicesServer.ERequest GetRequest()
+		{
+			TclDeviceServicesServer.ERequest result = m_eRequest;
+			m_eRequest = TclDeviceServicesServer.ERequest.None;
+			return result;
+		}
+
+		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+		public bool RxMessage(ref byte rData)
+		{
+			ByteQueue tclQueue = m_qMsgRx;
+			if (tclQueue.GetCount() == 0)
+			{
+				return false;
+			}
+			rData = tclQueue.Dequeue();
+			return true;
+		}
+
+		public int GetMessageBufferCountFree()
+		{
+			return m_qMsgTx.GetCountFree();
+		}
+
+		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+		public bool TxMessage(byte nData)
+		{
+			return m_qMsgTx.Enqueue(nData);
+		}
+
+		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+		public bool GetAppRunning()
+		{
+			return m_bAppRunning;
+		}
+
+		public void SetAppRunning([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool bAppRunning)
+		{
+			m_bAppRunning = bAppRunning;
+		}
+
+		private void RunGetMessage()
+		{
+			uint num = (uint)m_qMsgTx.GetCount();
+			if (num > 210u)
+			{
+				num = 210u;
+			}
+			else if (num >= 100000u)
+			{
+				num = 50000u;
+			}
+			m_cobTx.SetId(m_nAddr | (uint)1152);
+			m_cobTx.GetData()[0] = 144;
+			do
+			{
+				byte b;
+				if (num >= 7u)
+				{
+					b = 7;
+				}
+				else
+				{
+					b = (byte)num;
+				}
+				m_cobTx.SetDataLen((byte)(b + 1));
+				byte b2 = 0;
+				if (0u < (uint)b)
+				{
+					do
+					{
+						m_cobTx.GetData()[b2 + 1] = m_qMsgTx.Dequeue();
+						b2 += 1;
+					}
+					while ((uint)b2 < (uint)b);
+				}
+				num -= (uint)b;
+				if (num == 0u)
+				{
+					TclCanObject tclCanObject = m_cobTx;
+					tclCanObject.GetData()[0] |= 64;
+				}
+				m_qTx.Enqueue(m_cobTx);
+				TclCanObject tclCanObject2 = m_cobTx;
+				tclCanObject2.GetData()[0] &= 127;
+			}
+			while (num != 0u);
+		}
+
+		private void RunSetMessage()
+		{
+			TclCanObject tclCanObject = m_cobRx;
+			int num = 1;
+			if (1 < tclCanObject.GetDataLen())
+			{
+				do
+				{
+					m_qMsgRx.Enqueue(tclCanObject.GetData()[num]);
+					num += 1;
+					tclCanObject = m_cobRx;
+				}
+				while (num < tclCanObject.GetDataLen());
+			}
+		}
+
+		private void RunFileName()
+		{
+			if ((m_cobRx.GetData()[0] & 128) != 0)
+			{
+				m_strFileName = "";
+			}
+			int j = 1;
+			if (1 < m_cobRx.GetDataLen())
+			{
+				do
+				{
+					byte[] data = m_cobRx.GetData();
+					m_strFileName += (char)data[j];
+					j++;
+				}
+				while (j < m_cobRx.GetDataLen());
+			}
+		}
+
+		private void RunFileWriteToMedia()
+		{
+			TclDeviceServicesServer.m_bWriteToMediaActive = true;
+			m_pFileIo.Write(m_File, m_anFileBuffer, (uint)m_nFileBufferCnt);
+			TclDeviceServicesServer.m_bWriteToMediaActive = false;
+			m_nFileBufferCnt = 0;
+		}
+
+		private void RunFileSetDateTime()
+		{
+			TclCanObject tclCanObject = m_cobRx;
+			if ((tclCanObject.GetData()[0] & 128) != 0)
+			{
+				m_dtTmp.SetYear((ushort)(tclCanObject.GetData()[2] << (byte)8 | tclCanObject.GetData()[1]));
+				TclCanObject tclCanObject2 = m_cobRx;
+				m_dtTmp.SetMonth((ushort)(tclCanObject2.GetData()[4] << (byte)16 | tclCanObject2.GetData()[3]));
+				tclCanObject = m_cobRx;
+				m_dtTmp.SetDay((ushort)(tclCanObject.GetData()[6] << (byte)24 | tclCanObject.GetData()[5]));
+			}
+			TclCanObject tclCanObject3 = m_cobRx;
+			if ((tclCanObject3.GetData()[0] & 64) != 0)
+			{
+				m_dtTmp.SetHour((ushort)(tclCanObject3.GetData()[2] << (byte)8 | tclCanObject3.GetData()[1]));
+				TclCanObject tclCanObject2 = m_cobRx;
+				m_dtTmp.SetMinute((ushort)(tclCanObject2.GetData()[4] << (byte)16 | tclCanObject2.GetData()[3]));
+				tclCanObject3 = m_cobRx;
+				m_dtTmp.SetSecond((ushort)(tclCanObject3.GetData()[6] << (byte)24 | tclCanObject3.GetData()[5]));
+				m_pFileIo.SetDateTime(m_strFileName, m_dtTmp);
+			}
+		}
+
+		private void RunGetDateTime()
+		{
+			m_cobTx.SetId(m_nAddr | (uint)1152);
+			m_cobTx.SetDataLen(7);
+			TclPlatform.GetPlatform().GetRtc().GetDateTime(m_dtTmp);
+			m_cobTx.GetData()[0] = 135;
+			m_cobTx.GetData()[1] = (byte)m_dtTmp.GetYear();
+			m_cobTx.GetData()[2] = (byte)((uint)m_dtTmp.GetYear() >> 8);
+			m_cobTx.GetData()[3] = (byte)m_dtTmp.GetMonth();
+			m_cobTx.GetData()[4] = (byte)((uint)m_dtTmp.GetMonth() >> 8);
+			m_cobTx.GetData()[5] = (byte)m_dtTmp.GetDay();
+			m_cobTx.GetData()[6] = (byte)((uint)m_dtTmp.GetDay() >> 8);
+			m_qTx.Enqueue(m_cobTx);
+			m_cobTx.GetData()[0] = 71;
+			m_cobTx.GetData()[1] = (byte)m_dtTmp.GetHour();
+			m_cobTx.GetData()[2] = (byte)((uint)m_dtTmp.GetHour() >> 8);
+			m_cobTx.GetData()[3] = (byte)m_dtTmp.GetMinute();
+			m_cobTx.GetData()[4] = (byte)((uint)m_dtTmp.GetMinute() >> 8);
+			m_cobTx.GetData()[5] = (byte)m_dtTmp.GetSecond();
+			m_cobTx.GetData()[6] = (byte)((uint)m_dtTmp.GetSecond() >> 8);
+			m_qTx.Enqueue(m_cobTx);
+		}
+
+		private void RunSetDateTime()
+		{
+			TclCanObject tclCanObject = m_cobRx;
+			if ((tclCanObject.GetData()[0] & 128) != 0)
+			{
+				m_dtTmp.SetYear((ushort)(tclCanObject.GetData()[2] << (byte)8 | tclCanObject.GetData()[1]));
+				TclCanObject tclCanObject2 = m_cobRx;
+				m_dtTmp.SetMonth((ushort)(tclCanObject2.GetData()[4] << (byte)16 | tclCanObject2.GetData()[3]));
+				tclCanObject = m_cobRx;
+				m_dtTmp.SetDay((ushort)(tclCanObject.GetData()[6] << (byte)24 | tclCanObject.GetData()[5]));
+			}
+			TclCanObject tclCanObject3 = m_cobRx;
+			if ((tclCanObject3.GetData()[0] & 64) != 0)
+			{
+				m_dtTmp.SetHour((ushort)(tclCanObject3.GetData()[2] << (byte)8 | tclCanObject3.GetData()[1]));
+				TclCanObject tclCanObject2 = m_cobRx;
+				m_dtTmp.SetMinute((ushort)(tclCanObject2.GetData()[4] << (byte)16 | tclCanObject2.GetData()[3]));
+				tclCanObject3 = m_cobRx;
+				m_dtTmp.SetSecond((ushort)(tclCanObject3.GetData()[6] << (byte)24 | tclCanObject3.GetData()[5]));
+				TclPlatform.GetPlatform().GetRtc().SetDateTime(m_dtTmp);
+			}
+		}
+
+		private void RunGetHourMeter()
+		{
+			m_cobTx.SetId(m_nAddr | (uint)1152);
+			m_cobTx.SetDataLen(7);
+			m_cobTx.GetData()[0] = 9;
+			TclHourMeter tclHourMeter = TclPlatform.GetPlatform().GetHourMeter();
+			uint hours = tclHourMeter.GetHours();
+			m_cobTx.GetData()[1] = (byte)hours;
+			m_cobTx.GetData()[2] = (byte)((uint)hours >> 8);
+			m_cobTx.GetData()[3] = (byte)((uint)hours >> 16);
+			m_cobTx.GetData()[4] = (byte)((uint)hours >> 24);
+			m_cobTx.GetData()[5] = tclHourMeter.GetMinutes();
+			m_cobTx.GetData()[6] = tclHourMeter.GetSeconds();
+			m_qTx.Enqueue(m_cobTx);
+		}
+
+		private void RunSetHourMeter()
+		{
+			TclCanObject tclCanObject = m_cobRx;
+			uint hours = (((uint)tclCanObject.GetData()[4] << 8 | tclCanObject.GetData()[3]) << (byte)8 | tclCanObject.GetData()[2]) << (byte)8 | tclCanObject.GetData()[1];
+			TclHourMeter tclHourMeter = TclPlatform.GetPlatform().GetHourMeter();
+			tclHourMeter.SetHours(hours);
+			tclHourMeter.SetMinutes(m_cobRx.GetData()[5]);
+			tclHourMeter.SetSeconds(m_cobRx.GetData()[6]);
+			tclHourMeter.Save();
+		}
+
+		private void RunGetTemperature()
+		{
+			m_cobTx.SetId(m_nAddr | (uint)1152);
+			m_cobTx.SetDataLen(3);
+			m_cobTx.GetData()[0] = 11;
+			short temperature = TclPlatform.GetPlatform().GetRtc().GetTemperature();
+			m_cobTx.GetData()[1] = (byte)temperature;
+			m_cobTx.GetData()[2] = (byte)(temperature >> 8);
+			m_qTx.Enqueue(m_cobTx);
+		}
+
+		private void RunGetFwId(int nS1274)
+		{
+			m_cobTx.SetId(m_nAddr | (uint)1152);
+			m_cobTx.SetDataLen(5);
+			if (nS1274 == 6)
+			{
+				m_cobTx.GetData()[0] = 12;
+			}
+			else if (nS1274 == 7)
+			{
+				m_cobTx.GetData()[0] = 13;
+			}
+			else
+			{
+				m_cobTx.GetData()[0] = 14;
+			}
+			ushort num = TclPlatform.GetPlatform().GetFirmware().GetId();
+			ushort num2 = TclPlatform.GetPlatform().GetFirmware().GetVer();
+			if (nS1274 == 6)
+			{
+				num = 1272;
+				num2 = 2;
+			}
+			else if (nS1274 == 7)
+			{
+				num = 1272;
+				num2 = 3;
+			}
+			m_cobTx.GetData()[1] = (byte)num;
+			m_cobTx.GetData()[2] = (byte)((uint)num >> 8);
+			m_cobTx.GetData()[3] = (byte)num2;
+			m_cobTx.GetData()[4] = (byte)((uint)num2 >> 8);
+			m_qTx.Enqueue(m_cobTx);
+		}
+
+		private void RunGetFileWriteInfo()
+		{
+			m_cobTx.SetId(m_nAddr | (uint)1152);
+			m_cobTx.SetDataLen(8);
+			m_cobTx.GetData()[0] = 157;
+			TclComDevice pComDevice = m_pComDevice;
+			if (pComDevice != null)
+			{
+				if (pComDevice.IsDirectRxSupported())
+				{
+					m_cobTx.GetData()[1] = 1;
+				}
+				else
+				{
+					m_cobTx.GetData()[1] = 0;
+				}
+			}
+			else
+			{
+				m_cobTx.GetData()[1] = 0;
+			}
+			m_cobTx.GetData()[2] = 160;
+			m_cobTx.GetData()[3] = 134;
+			m_cobTx.GetData()[4] = 1;
+			m_cobTx.GetData()[5] = 0;
+			m_cobTx.GetData()[6] = 0;
+			m_cobTx.GetData()[7] = 0;
+			m_qTx.Enqueue(m_cobTx);
+			m_cobTx.GetData()[0] = 93;
+			m_cobTx.GetData()[1] = 0;
+			m_cobTx.GetData()[2] = 136;
+			m_cobTx.GetData()[3] = 138;
+			m_cobTx.GetData()[4] = 1;
+			m_cobTx.GetData()[5] = 0;
+			m_cobTx.GetData()[6] = 0;
+			m_cobTx.GetData()[7] = 0;
+			m_qTx.Enqueue(m_cobTx);
+		}
+
+		private void RunSetFileWriteFastSize()
+		{
+			TclCanObject tclCanObject = m_cobRx;
+			TclComDevice pComDevice = m_pComDevice;
+			if (pComDevice != null)
+			{
+				pComDevice.SetDirectRx(m_anFileBlockCompressed, 100000u, (((uint)tclCanObject.GetData()[4] << 8 | tclCanObject.GetData()[3]) << (byte)8 | tclCanObject.GetData()[2]) << (byte)8 | tclCanObject.GetData()[1]);
+			}
+			m_bFileWriteFastActive = true;
+			m_nFileBlockLenCompressed = 0;
+			m_cobTx.SetId(m_nAddr | (uint)1152);
+			m_cobTx.SetDataLen(1);
+			m_cobTx.GetData()[0] = 30;
+			m_qTx.Enqueue(m_cobTx);
+		}
+
+		private void RunSetSetting()
+		{
+			TclCanObject tclCanObject = m_cobRx;
+			if (tclCanObject.GetData()[1] != 6)
+			{
+				byte b = tclCanObject.GetData()[6];
+				int value = ((tclCanObject.GetData()[5] << 8 | tclCanObject.GetData()[4]) << (byte)8 | tclCanObject.GetData()[3]) << (byte)8 | tclCanObject.GetData()[2];
+				switch (tclCanObject.GetData()[1])
+				{
+				case 0:
+					TclPlatform.GetPlatform().WriteSettingsToFile();
+					break;
+				case 1:
+					TclPlatform.GetPlatform().GetAddress().Value = (byte)value;
+					break;
+				case 2:
+					if (value != 0)
+					{
+						TclPlatform.GetPlatform().GetAutoStart().Value = true;
+					}
+					else
+					{
+						TclPlatform.GetPlatform().GetAutoStart().Value = false;
+					}
+					break;
+				case 3:
+					TclPlatform.GetPlatform().GetBitrateCan1().Value = (uint)value;
+					break;
+				case 4:
+					TclPlatform.GetPlatform().GetBitrateCan2().Value = (uint)value;
+					break;
+				case 5:
+					TclPlatform.GetPlatform().GetDisplayContrast().Value = (byte)value;
+					break;
+				case 6:
+					break;
+				case 7:
+				{
+					byte b2;
+					if (value == 0)
+					{
+						b2 = 0;
+					}
+					else
+					{
+						b2 = 1;
+					}
+					byte b3 = b2;
+					TclPlatform.GetPlatform().GetTcpIpUseDhcp().Value = (b3 != 0);
+					break;
+				}
+				case 8:
+					TclPlatform.GetPlatform().GetTcpIpAddr().Value = (uint)value;
+					break;
+				case 9:
+					TclPlatform.GetPlatform().GetTcpIpAddrGateway().Value = (uint)value;
+					break;
+				case 10:
+					TclPlatform.GetPlatform().GetTcpIpSubNetMask().Value = (uint)value;
+					break;
+				case 11:
+					if (b < 64)
+					{
+						TclPlatform.GetPlatform().GetNameUnicode(b).Value = (ushort)value;
+					}
+					break;
+				}
+			}
+			else
+			{
+				string text = "";
+				byte[] data = tclCanObject.GetData();
+				text += data[2];
+				byte[] data2 = m_cobRx.GetData();
+				text += data2[3];
+				byte[] data3 = m_cobRx.GetData();
+				text += data3[4];
+				byte[] data4 = m_cobRx.GetData();
+				text += data4[5];
+				TclPlatform.GetPlatform().GetName().Value = text;
+			}
+		}
+
+		private void RunGetMemory()
+		{
+			m_nMemoryAddr = 0u;
+			uint num = m_cobRx.GetData()[1];
+			m_nMemoryAddr = num;
+			uint num2 = (uint)m_cobRx.GetData()[2] << 8 | num;
+			m_nMemoryAddr = num2;
+			uint num3 = (uint)m_cobRx.GetData()[3] << 16 | num2;
+			m_nMemoryAddr = num3;
+			m_nMemoryAddr = (uint)m_cobRx.GetData()[4] << 24 | num3;
+			int num4 = m_cobRx.GetData()[5];
+			m_nMemoryLen = num4;
+			if (num4 >= 3000)
+			{
+				m_nMemoryLen = 3000;
+				SetError(16u);
+				TclLog.AddMessage("SwBufOverrunRx at TclDeviceServicesServer::RunGetMemory\n");
+			}
+			TclSystem.RdMemory(m_nMemoryAddr, m_anTmp, m_nMemoryLen);
+			m_cobTx.SetId(m_nAddr | (uint)1152);
+			if (m_nMemoryLen <= 4)
+			{
+				m_cobTx.GetData()[0] = 83;
+				m_cobTx.SetDataLen((byte)(m_nMemoryLen + 1));
+				int num6 = 0;
+				if (0 < m_nMemoryLen)
+				{
+					do
+					{
+						int num5 = num6 + 1;
+						m_cobTx.GetData()[num5] = m_anTmp[num6];
+						num6 = num5;
+					}
+					while (num6 < m_nMemoryLen);
+				}
+				m_qTx.Enqueue(m_cobTx);
+			}
+			else
+			{
+				m_cobTx.GetData()[0] = 19;
+				m_cobTx.SetDataLen(5);
+				int num7 = 0;
+				do
+				{
+					int num5 = num7 + 1;
+					m_cobTx.GetData()[num5] = m_anTmp[num7];
+					num7 = num5;
+				}
+				while (num7 < 4);
+				m_qTx.Enqueue(m_cobTx);
+				m_cobTx.GetData()[0] = 83;
+				m_cobTx.SetDataLen(5);
+				int num8 = 1;
+				uint num9 = 4u;
+				do
+				{
+					m_cobTx.GetData()[num8] = m_anTmp[num8 + 3];
+					num8 += 1;
+					num9 -= 1u;
+				}
+				while (num9 > 0u);
+				m_qTx.Enqueue(m_cobTx);
+			}
+		}
+
+		private void RunSetMemory()
+		{
+			TclCanObject tclCanObject = m_cobRx;
+			if ((tclCanObject.GetData()[0] & 128) != 0)
+			{
+				m_nMemoryLen = tclCanObject.GetData()[1];
+				m_nMemoryAddr = 0u;
+				tclCanObject = m_cobRx;
+				uint num = tclCanObject.GetData()[1];
+				m_nMemoryAddr = num;
+				uint num2 = (uint)tclCanObject.GetData()[2] << 8 | num;
+				m_nMemoryAddr = num2;
+				uint num3 = (uint)tclCanObject.GetData()[3] << 16 | num2;
+				m_nMemoryAddr = num3;
+				m_nMemoryAddr = (uint)tclCanObject.GetData()[4] << 24 | num3;
+				m_nMemoryLen = 0;
+				return;
+			}
+			int num5 = 1;
+			if (1 < tclCanObject.GetDataLen())
+			{
+				do
+				{
+					m_anTmp[m_nMemoryLen] = m_cobRx.GetData()[num5];
+					int num4 = m_nMemoryLen;
+					if (num4 >= 8)
+					{
+						TclException.ThrowIndexOutOfRange("TclDeviceServicesClient::RunSetMemory");
+						break;
+					}
+					m_nMemoryLen = num4 + 1;
+					num5 += 1;
+				}
+				while (num5 < m_cobRx.GetDataLen());
+			}
+			if ((m_cobRx.GetData()[0] & 64) != 0)
+			{
+				TclSystem.WrMemory(m_nMemoryAddr, m_anTmp, m_nMemoryLen);
+			}
+		}
+
+		private void RunGetMonitorItemCount()
+		{
+			m_cobTx.SetId(m_nAddr | (uint)1152);
+			m_cobTx.SetDataLen(3);
+			m_cobTx.GetData()[0] = 21;
+			ushort num = (ushort)m_Monitor.GetCount();
+			m_cobTx.GetData()[1] = (byte)num;
+			m_cobTx.GetData()[2] = (byte)((uint)num >> 8);
+			m_qTx.Enqueue(m_cobTx);
+		}
+
+		private void RunGetMonitorItem()
+		{
+		}
+
+		private void RunSetMonitorItemWatch()
+		{
+			TclCanObject tclCanObject = m_cobRx;
+			if ((tclCanObject.GetData()[0] & 128) != 0)
+			{
+				int i = 0;
+				if (0 < m_Monitor.GetCount())
+				{
+					do
+					{
+						m_Monitor[i].SetWatch(false);
+						i++;
+					}
+					while (i < m_Monitor.GetCount());
+				}
+			}
+			int num = 1;
+			tclCanObject = m_cobRx;
+			if (1 < tclCanObject.GetDataLen())
+			{
+				do
+				{
+					int num2 = tclCanObject.GetData()[num];
+					if (num2 >= m_Monitor.GetCount())
+					{
+						TclException.ThrowIndexOutOfRange("TclDeviceServicesServer::SetMonitorItemWatch");
+						break;
+					}
+					m_Monitor[num2].SetWatch(true);
+					num += 1;
+					tclCanObject = m_cobRx;
+				}
+				while (num < tclCanObject.GetDataLen());
+			}
+		}
+
+		private void RunGetMonitorItemWatch()
+		{
+		}
+
+		private void RunSetMonitorItemValue()
+		{
+		}
+
+		private void RunGetMonitorTrace()
+		{
+			int num = 0;
+			ushort num9 = 0;
+			do
+			{
+				int count = m_Monitor.GetTrace(num9).GetCount();
+				if (count != 0)
+				{
+					int num2 = 0;
+					while (num2 < count)
+					{
+						m_anTmp[num] = (byte)num9;
+						num += 1;
+						float value = m_Monitor.GetTrace(num9).Dequeue();
+						byte[] anValue = null;
+						TclTools.NativeToByteArray<float>(value, ref anValue);
+						int num3 = 0;
+						do
+						{
+							m_anTmp[num3 + num] = anValue[num3];
+							num3 += 1;
+						}
+						while (num3 < 4);
+						num += 4;
+						num2 += 1;
+						if (num2 >= 10)
+						{
+							break;
+						}
+					}
+				}
+				num9 = (ushort)(num9 + 1);
+			}
+			while (num9 < 3);
+			m_cobTx.SetId(m_nAddr | (uint)1152);
+			m_cobTx.GetData()[0] = 154;
+			int num4 = 0;
+			do
+			{
+				byte b;
+				if (num >= 7)
+				{
+					b = 7;
+				}
+				else
+				{
+					b = (byte)num;
+				}
+				m_cobTx.SetDataLen((byte)(b + 1));
+				byte b2 = 0;
+				if (0u < (uint)b)
+				{
+					do
+					{
+						m_cobTx.GetData()[b2 + 1] = m_anTmp[num4];
+						num4 += 1;
+						b2 += 1;
+					}
+					while ((uint)b2 < (uint)b);
+				}
+				num -= (int)b;
+				if (num == 0)
+				{
+					TclCanObject tclCanObject = m_cobTx;
+					tclCanObject.GetData()[0] |= 64;
+				}
+				m_qTx.Enqueue(m_cobTx);
+				TclCanObject tclCanObject2 = m_cobTx;
+				tclCanObject2.GetData()[0] &= 127;
+			}
+			while (num != 0);
+		}
+
+		private void RunSetTxTime()
+		{
+			m_nTxTime = m_cobRx.GetData()[1];
+		}
+
+		private void RunAtRx()
+		{
+			m_pFileIo = TclPlatform.GetPlatform().GetFileIo();
+			TclCanObject tclCanObject = m_cobRx;
+			byte nAddr = m_nAddr;
+			if ((tclCanObject.GetId() & (uint)127) == (uint)nAddr || (tclCanObject.GetId() & (uint)127) == (uint)m_nAddrBroadcast)
+			{
+				if (tclCanObject.GetDataLen() >= 1 && (byte)(tclCanObject.GetData()[0] & 63) == 53)
+				{
+					m_timerResetBroadcastAddress.SetTime(5000u);
+					m_timerServiceBusy.SetTime(1500u);
+					RunFileWrite();
+				}
+				else if ((tclCanObject.GetId() & (uint)127) == (uint)nAddr || (tclCanObject.GetId() & (uint)127) == (uint)m_nAddrBroadcast)
+				{
+					if (tclCanObject.GetDataLen() >= 1 && (byte)(tclCanObject.GetData()[0] & 63) == 24)
+					{
+						m_timerResetBroadcastAddress.SetTime(5000u);
+					}
+					else if ((tclCanObject.GetId() & (uint)127) == (uint)nAddr || (tclCanObject.GetId() & (uint)127) == (uint)m_nAddrBroadcast)
+					{
+						if (tclCanObject.GetDataLen() >= 1 && (byte)(tclCanObject.GetData()[0] & 63) == 26)
+						{
+							m_timerResetBroadcastAddress.SetTime(5000u);
+							RunGetMonitorTrace();
+						}
+						else if ((tclCanObject.GetId() & (uint)127) == (uint)nAddr || (tclCanObject.GetId() & (uint)127) == (uint)m_nAddrBroadcast)
+						{
+							if (tclCanObject.GetDataLen() >= 1 && (byte)(tclCanObject.GetData()[0] & 63) == 59)
+							{
+								m_timerResetBroadcastAddress.SetTime(5000u);
+								m_timerServiceBusy.SetTime(1500u);
+								RunFileWriteToMedia();
+							}
+							else if (CheckRxCmd(52))
+							{
+								RunFileRead();
+							}
+							else if (CheckRxCmd(0))
+							{
+								RunCheckConnection();
+							}
+							else if (CheckRxCmd(16))
+							{
+								RunGetMessage();
+							}
+							else if (CheckRxCmd(17))
+							{
+								RunSetMessage();
+							}
+							else if (CheckRxCmd(15))
+							{
+								m_qMsgTx.Clear();
+							}
+							else
+							{
+								if (CheckRxCmd(22) || CheckRxCmd(25))
+								{
+									return;
+								}
+								if (CheckRxCmd(21))
+								{
+									RunGetMonitorItemCount();
+								}
+								else if (CheckRxCmd(23))
+								{
+									RunSetMonitorItemWatch();
+								}
+								else if (CheckRxCmd(31))
+								{
+									RunSetTxTime();
+								}
+								else if (CheckRxCmd(1))
+								{
+									m_eRequest = TclDeviceServicesServer.ERequest.Reset;
+								}
+								else if (CheckRxCmd(2))
+								{
+									m_eRequest = TclDeviceServicesServer.ERequest.ApplicationStop;
+								}
+								else if (CheckRxCmd(3))
+								{
+									m_eRequest = TclDeviceServicesServer.ERequest.ApplicationStart;
+								}
+								else if (CheckRxCmd(4))
+								{
+									TclPlatform.GetPlatform().EnterBootloader();
+								}
+								else if (CheckRxCmd(18))
+								{
+									m_nAddrBroadcast = m_cobRx.GetData()[1];
+								}
+								else if (CheckRxCmd(32))
+								{
+									m_pFileIo.GetFileInfoStart();
+								}
+								else if (CheckRxCmd(33))
+								{
+									RunGetFileInfoNext();
+								}
+								else if (CheckRxCmd(34))
+								{
+									m_pFileIo.GetFileInfoStop();
+								}
+								else if (CheckRxCmd(48))
+								{
+									RunFileName();
+								}
+								else if (CheckRxCmd(49))
+								{
+									m_pFileIo.Open(m_File, m_strFileName, TclFileIo.EFileOpenMode.OpenRead);
+								}
+								else if (CheckRxCmd(50))
+								{
+									m_nFileBufferCnt = 0;
+									m_pFileIo.Open(m_File, m_strFileName, TclFileIo.EFileOpenMode.OpenWrite);
+								}
+								else if (CheckRxCmd(55))
+								{
+									RunFileGetFileInfo();
+								}
+								else if (CheckRxCmd(51))
+								{
+									m_pFileIo.Close(m_File);
+									m_bFileWriteActive = false;
+									m_bFileReadActive = false;
+								}
+								else if (CheckRxCmd(54))
+								{
+									m_pFileIo.Delete(m_strFileName);
+								}
+								else if (CheckRxCmd(56))
+								{
+									RunFileSetDateTime();
+								}
+								else if (CheckRxCmd(57))
+								{
+									m_pFileIo.SetAttributes(m_strFileName, (TclFileIo.EAttributes)m_cobRx.GetData()[1]);
+								}
+								else if (CheckRxCmd(58))
+								{
+									RunFileGetCheckSum(true);
+								}
+								else if (CheckRxCmd(7))
+								{
+									RunGetDateTime();
+								}
+								else if (CheckRxCmd(8))
+								{
+									RunSetDateTime();
+								}
+								else if (CheckRxCmd(9))
+								{
+									RunGetHourMeter();
+								}
+								else if (CheckRxCmd(10))
+								{
+									RunSetHourMeter();
+								}
+								else if (CheckRxCmd(11))
+								{
+									RunGetTemperature();
+								}
+								else if (CheckRxCmd(12))
+								{
+									RunGetFwId(6);
+								}
+								else if (CheckRxCmd(13))
+								{
+									RunGetFwId(7);
+								}
+								else if (CheckRxCmd(14))
+								{
+									RunGetFwId(0);
+								}
+								else if (CheckRxCmd(29))
+								{
+									RunGetFileWriteInfo();
+								}
+								else if (CheckRxCmd(30))
+								{
+									RunSetFileWriteFastSize();
+								}
+								else if (CheckRxCmd(5))
+								{
+									RunGetSetting();
+								}
+								else if (CheckRxCmd(6))
+								{
+									RunSetSetting();
+								}
+								else if (CheckRxCmd(19))
+								{
+									RunGetMemory();
+								}
+								else if (CheckRxCmd(20))
+								{
+									RunSetMemory();
+								}
+							}
+						}
+					}
+				}
+			}
+		}
+
+		private void RunAtTx()
+		{
+			if (m_bFileWriteActive)
+			{
+				if (m_timerFileIoActive.GetTime() == 0u)
+				{
+					m_pFileIo.Close(m_File);
+					m_pFileIo.Delete(m_strFileName);
+					m_bFileWriteActive = false;
+					TclLog.AddMessage("File Write Timeout occured - File deleted.\n");
+					m_nFileBufferCnt = 0;
+					TclComDevice pComDevice = m_pComDevice;
+					if (pComDevice != null)
+					{
+						pComDevice.SetDirectRx(null, 0u, 0u);
+					}
+				}
+			}
+			else if (m_bFileReadActive && m_timerFileIoActive.GetTime() == 0u)
+			{
+				m_pFileIo.Close(m_File);
+				m_bFileReadActive = false;
+				TclLog.AddMessage("File Read Timeout occured - File closed.\n");
+			}
+			if (m_timerResetBroadcastAddress.GetTime() == 0u)
+			{
+				m_nAddrBroadcast = 0;
+			}
+			RunFileWriteFast();
+		}
+
+		public void Run()
+		{
+			RunAtTx();
+		}
+
+		public void Idle()
+		{
+		}
+
+		protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool bDisposing)
+		{
+			if (bDisposing)
+			{
+				try
+				{
+					base.Dispose(true);
+				}
+				finally
+				{
+					try
+					{
+						((System.IDisposable)m_FileTest).Dispose();
+					}
+					finally
+					{
+						try
+						{
+							((System.IDisposable)m_File).Dispose();
+						}
+						finally
+						{
+							((System.IDisposable)m_Monitor).Dispose();
+						}
+					}
+				}
+			}
+			else
+			{
+				base.Dispose(false);
+			}
+		}
+	}
+}

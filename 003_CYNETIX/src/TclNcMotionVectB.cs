@@ -1,0 +1,244 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace CYNETIX
+{
+	/// <summary>
+	/// One queued motion segment over five axes; positions are held in thousandths of the unit
+	/// returned by GetPos.
+	/// </summary>
+	public class TclNcMotionVectB
+	{
+		public TclNcMotionVectB()
+		{
+			this.m_anPos = new long[5];
+			this.m_anPosStart = new long[5];
+			this.m_anPosTarget = new long[5];
+			this.m_anS = new long[5];
+			this.m_anV = new int[5];
+		}
+
+		public void Init()
+		{
+			this.m_nS = 0L;
+			this.m_nSDone = 0L;
+			this.m_nSDoneNext = 0;
+			this.m_nV = 0;
+			int num = 0;
+			do
+			{
+				this.m_anV[num] = 0;
+				num++;
+			}
+			while (num <= 4);
+			this.m_nPhiPrev = 0;
+			this.m_nPhiRel = 0;
+			this.m_nLineNbr = 0U;
+			this.m_bPosTransformed = false;
+		}
+
+		public void CopyFrom(TclNcMotionVectB pOther)
+		{
+			this.m_nS = pOther.m_nS;
+			this.m_nVFeed = pOther.m_nVFeed;
+			this.m_nVFeedNoOverride = pOther.m_nVFeedNoOverride;
+			this.m_nVEnd = pOther.m_nVEnd;
+			this.m_nLineNbr = pOther.m_nLineNbr;
+			this.m_nPhiPrev = pOther.m_nPhiPrev;
+			this.m_nPhiRel = pOther.m_nPhiRel;
+			this.m_bPosTransformed = pOther.m_bPosTransformed;
+			int num = 0;
+			do
+			{
+				this.m_anPos[num] = pOther.m_anPos[num];
+				this.m_anPosStart[num] = pOther.m_anPosStart[num];
+				this.m_anPosTarget[num] = pOther.m_anPosTarget[num];
+				this.m_anS[num] = pOther.m_anS[num];
+				num++;
+			}
+			while (num <= 4);
+		}
+
+		/// <summary>
+		/// Derives each axis delta and the path length; call after setting start and target so Feed
+		/// has a valid m_anS and m_nS.
+		/// </summary>
+		public void CalcS()
+		{
+			int num = 0;
+			do
+			{
+				this.m_anS[num] = this.m_anPosTarget[num] - this.m_anPosStart[num];
+				num++;
+			}
+			while (num <= 4);
+			// Deltas are shifted right by 2 before squaring to lower the risk of long overflow,
+			// and the result is shifted back; this loses the low two bits, e.g. deltas 3000 and
+			// 4000 give 750 and 1000, root 1250, length 5000.
+			long num2 = this.m_anS[0] >> 2;
+			long num3 = this.m_anS[1] >> 2;
+			long num4 = this.m_anS[2] >> 2;
+			long num5 = this.m_anS[3] >> 2;
+			long num6 = this.m_anS[4] >> 2;
+			this.m_nS = (long)Math.Sqrt((double)(num6 * num6 + num5 * num5 + num4 * num4 + num3 * num3 + num2 * num2));
+			this.m_nS <<= 2;
+		}
+
+		public int GetPos(int nAxis)
+		{
+			// Integer division truncates toward zero, so -1999 gives -1, not -2.
+			return (int)(this.m_anPos[nAxis] / 1000L);
+		}
+
+		public int GetPosTarget(int nAxis)
+		{
+			return (int)(this.m_anPosTarget[nAxis] / 1000L);
+		}
+
+		public int GetV(int nAxis)
+		{
+			return this.m_anV[nAxis];
+		}
+
+		public int GetV()
+		{
+			return this.m_nV;
+		}
+
+		/// <summary>
+		/// Advances the path by nSFeed at speed nV and recomputes axis positions and speeds;
+		/// returns true when some distance was fed in this call.
+		/// </summary>
+		[return: MarshalAs(UnmanagedType.U1)]
+		public bool Feed(long nSFeed, int nV, [MarshalAs(UnmanagedType.U1)] bool bStart)
+		{
+			// A start resets the progress so the segment is fed from its start position.
+			if (bStart)
+			{
+				this.m_nSDone = 0L;
+				this.m_nSDoneNext = 0;
+				this.m_nSToDo = this.m_nS;
+			}
+			if (nSFeed == 0L)
+			{
+				this.m_nSFeeded = 0;
+			}
+			else
+			{
+				long num = this.m_nSDone;
+				long num2 = num + nSFeed;
+				long num3 = this.m_nS;
+				// Distance beyond the path end is kept in m_nSDoneNext for the following segment,
+				// and progress is clamped to m_nS; e.g. done 90, feed 20, length 100 gives carry
+				// 10, fed 10.
+				if (num2 > num3)
+				{
+					int num4 = (int)(num - num3 + nSFeed);
+					this.m_nSDoneNext = num4;
+					this.m_nSFeeded = (int)(nSFeed - (long)num4);
+					this.m_nSDone = num3;
+				}
+				else
+				{
+					this.m_nSDone = num2;
+					this.m_nSDoneNext = 0;
+					this.m_nSFeeded = (int)nSFeed;
+				}
+			}
+			this.m_nSToDo = this.m_nS - this.m_nSDone;
+			this.m_nV = nV;
+			int num5 = 0;
+			for (;;)
+			{
+				long num6 = this.m_nS;
+				// Axis delta and path length are both shifted by 4 so that m_nSDone * delta stays
+				// in range; paths shorter than 16 leave the position at the start.
+				if (num6 >= 16L)
+				{
+					long num7 = num6 >> 4;
+					long num8 = this.m_anS[num5] >> 4;
+					this.m_anPos[num5] = this.m_anPosStart[num5] + this.m_nSDone * num8 / num7;
+					this.m_anV[num5] = (int)((long)this.m_nV * num8 / num7);
+				}
+				else
+				{
+					// A path too short to scale keeps the start position and passes the full speed
+					// to every axis.
+					this.m_anPos[num5] = this.m_anPosStart[num5];
+					this.m_anV[num5] = this.m_nV;
+				}
+				num5++;
+				if (num5 > 4)
+				{
+					break;
+				}
+			}
+			return (byte)((this.m_nSFeeded != 0) ? 1 : 0) != 0;
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		public bool PosReached()
+		{
+			// Also true for a zero-length path before any feed.
+			return (byte)((this.m_nSDone >= this.m_nS) ? 1 : 0) != 0;
+		}
+
+		static TclNcMotionVectB()
+		{
+			TclNcMotionVectB.INVALID_POS = int.MaxValue;
+			TclNcMotionVectB.STRATEGY_C = 2;
+			TclNcMotionVectB.STRATEGY_B = 1;
+			TclNcMotionVectB.STRATEGY_A = 0;
+			TclNcMotionVectB.AX_MAX = 4;
+			TclNcMotionVectB.AX_MIN = 0;
+		}
+
+		public static int AX_MIN;
+
+		public static int AX_MAX;
+
+		public static int STRATEGY_A;
+
+		public static int STRATEGY_B;
+
+		public static int STRATEGY_C;
+
+		public static int INVALID_POS;
+
+		public long[] m_anPos;
+
+		public long[] m_anPosStart;
+
+		public long[] m_anPosTarget;
+
+		public long[] m_anS;
+
+		public long m_nS;
+
+		public long m_nSDone;
+
+		public long m_nSToDo;
+
+		public int m_nSFeeded;
+
+		public int m_nSDoneNext;
+
+		public int m_nVFeed;
+
+		public int m_nVFeedNoOverride;
+
+		public int m_nVEnd;
+
+		public int m_nV;
+
+		public int[] m_anV;
+
+		public byte m_nPhiPrev;
+
+		public byte m_nPhiRel;
+
+		public uint m_nLineNbr;
+
+		public bool m_bPosTransformed;
+	}
+}

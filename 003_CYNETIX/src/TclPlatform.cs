@@ -1,0 +1,580 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace CYNETIX
+{
+	/// <summary>
+	/// Base for device platforms: hardware hooks do nothing and getters return null, 0 or false
+	/// until a subclass overrides them; one instance is shared through SetPlatform.
+	/// </summary>
+	public class TclPlatform : TclObject, IDisposable
+	{
+		public enum DeviceId : int
+		{
+			Undefined = 0,
+			Generic,
+			PC,						// 2
+			A2248,
+			A2260,					// 4
+			A2340,
+			A2384,
+			A2421,					// 7
+			A2427,
+			K5703 = 101,
+			K5848 = 102,
+		}
+		
+		/// <summary>
+		/// K5848 (102) is the highest id; values 9 to 100 are not defined between A2427 and K5703.
+		/// </summary>
+		public static DeviceId	IdMax = DeviceId.K5848;
+
+		public static int	NameUnicodeLen = 64;
+		
+		protected string	m_strAppDataDir;
+
+		private readonly TclValue<byte>		m_vnAddress;
+		private readonly TclValue<string>	m_vsName;
+		private readonly TclValue<bool>		m_vbAutoStart;
+		private readonly TclValue<uint>		m_vnBitrateCan1;
+		private readonly TclValue<uint>		m_vnBitrateCan2;
+		private readonly TclValue<byte>		m_vnDisplayContrast;
+		private readonly TclValue<bool>		m_vbTcpIpUseDhcp;
+		private readonly TclValue<uint>		m_vnTcpIpAddr;
+		private readonly TclValue<uint>		m_vnTcpIpAddrGateway;
+		private readonly TclValue<uint>		m_vnTcpIpSubNetMask;
+		private TclValue<ushort>[]			m_avnNameUnicode;
+		private readonly TclList<TclValueBase>	m_listSettings;
+		private string						m_strFileNameSettings;
+
+		~TclPlatform()
+		{
+			Dispose(false);
+		}
+
+		/// <summary>
+		/// Walks NameUnicodeLen entries, so the array must hold at least that many; null entries
+		/// are skipped by the as-cast.
+		/// </summary>
+		private void Cleanup()
+		{
+			for (int nIdx = 0; nIdx < NameUnicodeLen; ++nIdx)
+			{
+				IDisposable pReferenceCleanup = m_avnNameUnicode[nIdx] as IDisposable;
+				if (pReferenceCleanup != null)
+				{
+					pReferenceCleanup.Dispose();
+				}
+			}
+		}
+
+		/// <summary>
+		/// The watchdog flag is not used here; overrides decide what to do with it.
+		/// </summary>
+		public virtual void Init(
+			[MarshalAs(UnmanagedType.U1)] bool bEnableWatchdog)
+		{
+			Init();
+		}
+
+		public static TclPlatform GetPlatform()
+		{
+			return m_pPlatform;
+		}
+
+		public static void SetPlatform(
+			TclPlatform			pPlatform)
+		{
+			m_pPlatform = pPlatform;
+		}
+
+		public DeviceId GetId()
+		{
+			return id;
+		}
+
+		public virtual uint GetHardwareVersion()
+		{
+			return 0;
+		}
+
+		public string GetAppDataDir()
+		{
+			return m_strAppDataDir;
+		}
+
+		public static uint GetStartupInitTime(
+			DeviceId			eId)
+		{
+			return 0;
+		}
+
+		/// <summary>
+		/// Every id not listed, including Undefined, Generic and PC, counts as nonvolatile.
+		/// </summary>
+		[return: MarshalAs(UnmanagedType.U1)]
+		public static bool IsDateTimeNonvolatile(
+			DeviceId			eId)
+		{
+			switch (eId)
+			{
+				case DeviceId.A2340:
+				case DeviceId.A2384:
+				case DeviceId.A2421:
+				case DeviceId.A2427:
+				case DeviceId.K5703:
+				case DeviceId.K5848:
+				{
+					return false;
+				}
+
+				default:
+				{
+					return true;
+				}
+			}
+		}
+
+		public TclValue<byte> GetAddress()
+		{
+			return m_vnAddress;
+		}
+
+		public TclValue<string> GetName()
+		{
+			return m_vsName;
+		}
+
+		/// <summary>
+		/// nIdx must lie inside the array, otherwise indexing throws IndexOutOfRangeException.
+		/// </summary>
+		public TclValue<ushort> GetNameUnicode(
+			int					nIdx)
+		{
+			return m_avnNameUnicode[nIdx];
+		}
+
+		public TclValue<bool> GetAutoStart()
+		{
+			return m_vbAutoStart;
+		}
+
+		public TclValue<uint> GetBitrateCan1()
+		{
+			return m_vnBitrateCan1;
+		}
+
+		public TclValue<uint> GetBitrateCan2()
+		{
+			return m_vnBitrateCan2;
+		}
+
+		public TclValue<byte> GetDisplayContrast()
+		{
+			return m_vnDisplayContrast;
+		}
+
+		public TclValue<bool> GetTcpIpUseDhcp()
+		{
+			return m_vbTcpIpUseDhcp;
+		}
+
+		public TclValue<uint> GetTcpIpAddr()
+		{
+			return m_vnTcpIpAddr;
+		}
+
+		public TclValue<uint> GetTcpIpAddrGateway()
+		{
+			return m_vnTcpIpAddrGateway;
+		}
+
+		public TclValue<uint> GetTcpIpSubNetMask()
+		{
+			return m_vnTcpIpSubNetMask;
+		}
+
+		/// <summary>
+		/// Returns true whenever the file is found, also when opening it fails; that case only sets
+		/// warning 2. GetFileIo returns null here, so a subclass must supply it.
+		/// </summary>
+		[return: MarshalAs(UnmanagedType.U1)]
+		public bool ReadSettingsFromFile(
+			string				strFileNameFind)
+		{
+			TclFileInfo pFileInfo = new TclFileInfo();
+
+			if (GetFileIo().Find(pFileInfo, strFileNameFind))
+			{
+				// Kept even when the open below fails, so WriteSettingsToFile later writes to the
+				// file that was found.
+				m_strFileNameSettings = pFileInfo.GetName();
+
+				using (TclFileHandle pFileHandle = new TclFileHandle())
+				{
+					if (GetFileIo().Open(pFileHandle, m_strFileNameSettings, TclFileIo.EFileOpenMode.OpenRead))
+					{
+						GetFileIo().Read(pFileHandle, m_listSettings, "");
+						GetFileIo().Close(pFileHandle);
+					}
+					else
+					{
+						SetWarning(2u);
+					}
+				}
+
+				return true;
+			}
+			else
+			{
+				// Checks the platform registered through SetPlatform, not this instance, so
+				// SetPlatform must run before this call; a missing file on a PC id raises no
+				// warning.
+				if (m_pPlatform.id != DeviceId.PC)
+				{
+					SetWarning(2u);
+				}
+
+				return false;
+			}
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		public bool ReadSettingsFromFile()
+		{
+			return ReadSettingsFromFile("Settings.System");
+		}
+		
+		/// <summary>
+		/// Writes to the name found by the last successful ReadSettingsFromFile; before that the
+		/// name is still null.
+		/// </summary>
+		[return: MarshalAs(UnmanagedType.U1)]
+		public bool WriteSettingsToFile()
+		{
+			using (TclFileHandle pFileHandle = new TclFileHandle())
+			{
+				if (GetFileIo().Open(pFileHandle, m_strFileNameSettings, TclFileIo.EFileOpenMode.OpenWrite))
+				{
+					GetFileIo().Write(pFileHandle, m_listSettings, "");
+					GetFileIo().Close(pFileHandle);
+
+					return true;
+				}
+	
+				return false;
+			}
+		}
+		
+		public virtual void SetLedG([MarshalAs(UnmanagedType.U1)] bool bOn)
+		{
+		}
+
+		public virtual void SetLedR([MarshalAs(UnmanagedType.U1)] bool bOn)
+		{
+		}
+
+		public virtual void SetLedY1([MarshalAs(UnmanagedType.U1)] bool bOn)
+		{
+		}
+
+		public virtual void SetLedY2([MarshalAs(UnmanagedType.U1)] bool bOn)
+		{
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		public virtual bool GetTestKey()
+		{
+			return false;
+		}
+
+		bool m_bWaitTestKeyPressed;
+
+		/// <summary>
+		/// Edge detection: true once per press, only after the key was seen released, so a key
+		/// already held at the first call is not reported. Polling released, held, held gives
+		/// false, true, false.
+		/// </summary>
+		[return: MarshalAs(UnmanagedType.U1)]
+		public virtual bool GetTestKeyPressed()
+		{
+			if (!GetTestKey())
+			{
+				m_bWaitTestKeyPressed = true;
+			}
+
+			if (GetTestKey() && m_bWaitTestKeyPressed)
+			{
+				m_bWaitTestKeyPressed = false;
+				return true;
+			}
+
+			return false;
+		}
+
+		bool m_bWaitTestKeyReleased;
+
+		/// <summary>
+		/// Mirror of GetTestKeyPressed: true once when the key goes up after it was seen down.
+		/// </summary>
+		[return: MarshalAs(UnmanagedType.U1)]
+		public virtual bool GetTestKeyReleased()
+		{
+			if (GetTestKey())
+			{
+				m_bWaitTestKeyReleased = true;
+			}
+
+			if (!GetTestKey() && m_bWaitTestKeyReleased)
+			{
+				m_bWaitTestKeyReleased = false;
+				return true;
+			}
+
+			return false;
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		public virtual bool GetTestSwitch()
+		{
+			return false;
+		}
+
+		public virtual byte GetModeSwitch(
+			[MarshalAs(UnmanagedType.U1)] bool bFiltered)
+		{
+			return 0;
+		}
+		
+		public virtual byte GetModeSwitch()
+		{
+			return GetModeSwitch(true);
+		}
+		
+		public virtual void SetH1(int nRate)
+		{
+		}
+
+		public virtual void SetH2(int nRate)
+		{
+		}
+
+		public virtual void SetH3R(int nRate)
+		{
+		}
+
+		public virtual void SetH3G(int nRate)
+		{
+		}
+
+		public virtual void SetH3B(int nRate)
+		{
+		}
+
+		public virtual TclRtc GetRtc()
+		{
+			return null;
+		}
+		
+		public virtual TclFileIo GetFileIo()
+		{
+			return null;
+		}
+
+		public virtual TclNvRam GetNvRam()
+		{
+			return null;
+		}
+
+		public virtual TclNvRam GetNvRam2()
+		{
+			return null;
+		}
+
+		public virtual TclDisplay GetDisplay()
+		{
+			return null;
+		}
+
+		public virtual TclHourMeter GetHourMeter()
+		{
+			return null;
+		}
+
+		public virtual TclTcpIp GetTcpIp()
+		{
+			return null;
+		}
+
+		public virtual TclFirmware GetFirmware()
+		{
+			return null;
+		}
+
+		public virtual void ToggleWatchdog()
+		{
+		}
+
+		public virtual void EnableWatchdog(
+			[MarshalAs(UnmanagedType.U1)] bool			bEnable)
+		{
+		}
+		
+		public virtual void EnterBootloader()
+		{
+		}
+		
+		[return: MarshalAs(UnmanagedType.U1)]
+		public virtual bool IsWatchdogEnabled()
+		{
+			return m_bWatchdogEnabled;
+		}
+
+		public virtual void SpiInit()
+		{
+		}
+
+		public virtual void SpiSetFrqMax(
+			uint				nFrq)
+		{
+		}
+		
+		public virtual uint SpiSetFrq(
+			uint				nFrq)
+		{
+			return nFrq;
+		}
+		
+		public virtual void SpiRead(
+			byte[]				pData,
+			int					nDataLen)
+		{
+		}
+		
+		public virtual void SpiWrite(
+			byte[]				pData,
+			int					nDataLen)
+		{
+		}
+		
+		public virtual byte SpiWriteRead(
+			byte				nData)
+		{
+			return 0;
+		}
+		
+		public virtual void MciInit()
+		{
+		}
+
+		public virtual void MciSetFrqMax(
+			uint				nFrq)
+		{
+		}
+		
+		public virtual uint MciSetFrq(
+			uint				nFrq)
+		{
+			return nFrq;
+		}
+		
+		public virtual void SdCardCheck()
+		{
+		}
+		
+		public virtual void SdCardChipSelect(
+			[MarshalAs(UnmanagedType.U1)] bool			bSelect)
+		{
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		public virtual bool SdCardIsPresent()
+		{
+			return false;
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		public virtual bool SdCardIsWriteProtected()
+		{
+			return true;
+		}
+		
+		public virtual void RtcChipSelect(
+			[MarshalAs(UnmanagedType.U1)] bool			bSelect)
+		{
+		}
+		
+		public virtual void SerialGetLine(
+			[MarshalAs(UnmanagedType.U1)] bool			bGetLine)
+		{
+		}
+		
+		[return: MarshalAs(UnmanagedType.U1)]
+		public virtual bool SerialIsHalfDuplex()
+		{
+			return false;
+		}
+
+		public virtual int GetUsbGoodLink()
+		{
+			return -1;
+		}
+
+		public virtual uint GetAddressFpga(
+			int					nIndex)
+		{
+			return 0;
+		}
+		
+		public virtual uint GetAddressCan(
+			int					nIndex)
+		{
+			return 0;
+		}
+		
+		public virtual uint GetAddressUsb(
+			int					nIndex)
+		{
+			return 0;
+		}
+		
+		public virtual uint GetAddressModule(
+			int					nIndex)
+		{
+			return 0;
+		}
+		
+		public virtual uint GetTestVar(
+			int					nNbr)
+		{
+			return 0;
+		}
+
+		/// <summary>
+		/// The finalizer passes false, so Cleanup runs only from Dispose().
+		/// </summary>
+		protected virtual void Dispose(
+			[MarshalAs(UnmanagedType.U1)] bool bDisposing)
+		{
+			if (bDisposing)
+			{
+				Cleanup();
+			}
+		}
+
+		protected bool						m_bWatchdogEnabled;
+		protected DeviceId					id = DeviceId.Undefined;
+
+		private static TclPlatform			m_pPlatform;
+
+		#region IDisposable Members
+
+		public void Dispose() 
+		{
+			Dispose(true);
+			GC.SuppressFinalize(this);
+		}
+
+		#endregion
+	}
+}

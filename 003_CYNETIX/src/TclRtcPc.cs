@@ -1,0 +1,28 @@
+using Microsoft.VisualC;
+using System.IO.Ports;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using ZM2L1;
+
+namespace CYNETIX
+{
+    /// <summary>
+    /// The PC clock is read-only, and setting the date always throws.
+    /// </summary>
+    public class TclRtcPc : TclRtc
+    {
+	    /**
+	     * 日時を設定する
+	     *
+	     * @param pDateTime 日時の情報を格納したＣＲＴＣクラス
+	     */
+	    [return: MarshalAsAttribute(UnmanagedType.U1)]
+	    
+        public override bool SetDateTime(TclDateTime pDateTime)
+        {
+	        // Throws, so the return after it is never reached.
+	        TclException.ThrowInvalidOperation("TclRtcPc::SetDateTime");
+	        return false;
+        }
+    }
+}

@@ -1,0 +1,44 @@
+using CYNETIX;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace App.Machine.Control
+{
+	public partial class BasicTransferObject : TclTeamTransferObject
+	{
+		private void ClearState()
+		{
+		}
+
+		/// <summary>
+		/// Passes the disposing flag to the base class. With true, the call runs from a finally
+		/// block.
+		/// </summary>
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool t)
+		{
+			if (t)
+			{
+				try
+				{
+				}
+				finally
+				{
+					base.Dispose(true);
+				}
+			}
+			else
+			{
+				base.Dispose(false);
+			}
+		}
+
+		/// <summary>
+		/// Sets the static values for this type before the class is first used.
+		/// </summary>
+		static BasicTransferObject()
+		{
+			BasicTransferObject.LEN_BOOL = 34;
+			BasicTransferObject.TransferId = 4;
+		}
+	}
+}

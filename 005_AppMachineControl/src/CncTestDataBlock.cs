@@ -1,0 +1,623 @@
+using System;
+using CYNETIX;
+
+namespace App.Machine.Control
+{
+    [System.Reflection.DefaultMember("Item")]
+    public class CncTestDataBlock : TclTeamTransferObject
+    {
+
+        /// <summary>
+        /// DeviceId and LEN_BOOL are public static fields and not constants, so any code can change
+        /// them at runtime.
+        /// </summary>
+        public static Byte DeviceId = 3;
+        public static Int32 LEN_BOOL = 5;
+
+        // Öffentliche Variablen (TPP Variablen)
+        public TclValue<Boolean>[] avbTestAxisUsed;
+        public TclValue<Boolean>[] avbMinCurrentToggleRun;
+        public TclValue<Int32> vnTestVar1;
+        public TclValue<Int32> vnTestVar2;
+        public TclValue<Int32> vnTestVar3;
+        public TclValue<Boolean> vbTestVar1;
+        public TclValue<Boolean> vbTestVar2;
+        public TclValue<Boolean> vbTestVar3;
+        public TclValue<Boolean> vbStatActiveDiagIo;
+
+        public TclValue<Boolean> vbCtrlSplTest;
+        public TclValue<Boolean> vbElfToggleRun;
+        public TclValue<Boolean> vbUksToggleRun;
+        public TclValue<Boolean> vbUksToggleLock;
+        public TclValue<Boolean> vbUksDoRef;
+
+        public TclValue<Boolean> vbCtrlHmiControlsOutputs;
+        public TclValue<Boolean> vbCtrlHmiControlsOutputsSu;
+        public TclValue<Boolean> vbCtrlSuCoolantLevelSimulate;
+        public TclValue<Byte> vnSuCoolantLevel;
+        public TclValue<Byte> InletCurrent;
+        public TclValue<Int32> InletDistance;
+        public TclValue<Byte> InletDuration;
+        public TclValue<Byte> BacklashCurrent;
+        public TclValue<Int32> BacklashStep;
+
+
+        public TclValue<Boolean> vbDoStr;
+        public TclValue<Boolean> ColletCloseOutput;
+        public TclValue<Boolean> AirPurgeOutput;
+        public TclValue<Boolean> CoolingOutput;
+        public TclValue<Boolean> vbDoAbs;
+        public TclValue<Boolean> vbDoSuAbs;
+        public TclValue<Boolean> vbDoSuRes;
+        public TclValue<Boolean> Lamp1Output;
+        public TclValue<Boolean> Lamp2Output;
+        public TclValue<Boolean> WindowCleanOutput;
+        public TclValue<Boolean> vbDoRes;
+        public TclValue<Int32> vnAoSuPump;
+
+        /// <summary>
+        /// The id, the receive and transmit addresses and the bool length are passed straight to
+        /// the base. This class does not check them.
+        /// </summary>
+        public CncTestDataBlock(Byte nId, Byte nRxAddr, Byte nTxAddr, Int32 nLenBool) :
+            base(nId, nRxAddr, nTxAddr, nLenBool)
+        {
+            try {
+
+                // Both arrays hold five entries, one per axis in the order X, Y, Z, B, A. The
+                // index-to-axis mapping is fixed only by the names given below, so a new axis has
+                // to be appended at index 5 with its own name and location in both arrays.
+                avbTestAxisUsed = new TclValue<Boolean>[5];
+                avbMinCurrentToggleRun = new TclValue<Boolean>[5];
+
+                // The value is registered with AddValue before its properties are set. The same
+                // pattern repeats for every value below.
+                TclValue<Int32> vnTestVar1_expr = new TclValue<int>(); this.vnTestVar1 = vnTestVar1_expr;
+                this.AddValue(vnTestVar1_expr);
+                this.vnTestVar1.Name = "vnTestVar1";
+                // Only users at SERVICE level or above get access to these test variables. With
+                // Translate off, the German text is shown as it stands.
+                this.vnTestVar1.MinUserlevel = TclUser.EUserlevel.SERVICE;
+                this.vnTestVar1.Translate = false;
+                this.vnTestVar1.Text = "Test-Variable";
+
+                TclValue<Int32> vnTestVar2_expr = new TclValue<int>(); this.vnTestVar2 = vnTestVar2_expr;
+                this.AddValue(vnTestVar2_expr);
+                this.vnTestVar2.Name = "vnTestVar2";
+                this.vnTestVar2.MinUserlevel = TclUser.EUserlevel.SERVICE;
+                this.vnTestVar2.Translate = false;
+                this.vnTestVar2.Text = "Test-Variable";
+
+                TclValue<Int32> vnTestVar3_expr = new TclValue<int>(); this.vnTestVar3 = vnTestVar3_expr;
+                this.AddValue(vnTestVar3_expr);
+                this.vnTestVar3.Name = "vnTestVar3";
+                this.vnTestVar3.MinUserlevel = TclUser.EUserlevel.SERVICE;
+                this.vnTestVar3.Translate = false;
+                this.vnTestVar3.Text = "Test-Variable";
+
+                TclValue<Boolean> vbTestVar1_expr = new TclValue<Boolean>(); this.vbTestVar1 = vbTestVar1_expr;
+                this.AddValue(vbTestVar1_expr);
+                this.vbTestVar1.Name = "vbTestVar1";
+                this.vbTestVar1.MinUserlevel = TclUser.EUserlevel.SERVICE;
+                this.vbTestVar1.Translate = false;
+                this.vbTestVar1.Text = "Test-Variable";
+
+                TclValue<Boolean> vbTestVar2_expr = new TclValue<Boolean>(); this.vbTestVar2 = vbTestVar2_expr;
+                this.AddValue(vbTestVar2_expr);
+                this.vbTestVar2.Name = "vbTestVar2";
+                this.vbTestVar2.MinUserlevel = TclUser.EUserlevel.SERVICE;
+                this.vbTestVar2.Translate = false;
+                this.vbTestVar2.Text = "Test-Variable";
+
+                TclValue<Boolean> vbTestVar3_expr = new TclValue<Boolean>(); this.vbTestVar3 = vbTestVar3_expr;
+                this.AddValue(vbTestVar3_expr);
+                this.vbTestVar3.Name = "vbTestVar3";
+                this.vbTestVar3.MinUserlevel = TclUser.EUserlevel.SERVICE;
+                this.vbTestVar3.Translate = false;
+                this.vbTestVar3.Text = "Test-Variable";
+
+                TclValue<Boolean> vbStatActiveDiagIo_expr = new TclValue<Boolean>(); this.vbStatActiveDiagIo = vbStatActiveDiagIo_expr;
+                this.AddValue(vbStatActiveDiagIo_expr);
+                this.vbStatActiveDiagIo.Name = "vbStatActiveDiagIo";
+                // This is a STATUS value with Serialize off. It reports the controller's state and
+                // is not stored as a setting.
+                this.vbStatActiveDiagIo.Category = TclValueBase.ECategory.STATUS;
+                this.vbStatActiveDiagIo.Serialize = false;
+                this.vbStatActiveDiagIo.RecordToHistory = false;
+                this.vbStatActiveDiagIo.Text = "I/O-Diagnose aktiv";
+
+                TclValue<Boolean> vbCtrlSplTest_expr = new TclValue<Boolean>(); this.vbCtrlSplTest = vbCtrlSplTest_expr;
+                this.AddValue(vbCtrlSplTest_expr);
+                this.vbCtrlSplTest.Name = "vbCtrlSplTest";
+                this.vbCtrlSplTest.Category = TclValueBase.ECategory.CONTROL;
+                this.vbCtrlSplTest.Serialize = false;
+                // With AutoLocation off, the explicit Location given next is used instead of a
+                // derived one.
+                this.vbCtrlSplTest.AutoLocation = false;
+                this.vbCtrlSplTest.Location = "Spindel";
+                this.vbCtrlSplTest.Text = "Spindeltest";
+
+                avbTestAxisUsed[0] = new TclValue<bool>();
+                this.AddValue(this.avbTestAxisUsed[0]);
+                this.avbTestAxisUsed[0].Name = "avbTestAxisUsed[X]";
+                // Value gives the start state and Default the reset state. Both are set to true,
+                // so the axis counts as used from the start and after a reset.
+                this.avbTestAxisUsed[0].Value = true;
+                this.avbTestAxisUsed[0].Category = TclValueBase.ECategory.CONTROL;
+                this.avbTestAxisUsed[0].MinUserlevel = TclUser.EUserlevel.SERVICE;
+                this.avbTestAxisUsed[0].Translate = false;
+                this.avbTestAxisUsed[0].AutoLocation = false;
+                // Location names the axis and LocationDetail groups all five axis switches under
+                // the test section.
+                this.avbTestAxisUsed[0].LocationDetail = "Test";
+                this.avbTestAxisUsed[0].Location = "X-Achse";
+                this.avbTestAxisUsed[0].Text = "Achse wird verwendet";
+                this.avbTestAxisUsed[0].Default = true;
+
+
+
+                avbTestAxisUsed[1] = new TclValue<bool>();
+                this.AddValue(this.avbTestAxisUsed[1]);
+                this.avbTestAxisUsed[1].Name = "avbTestAxisUsed[Y]";
+                this.avbTestAxisUsed[1].Value = true;
+                this.avbTestAxisUsed[1].Category = TclValueBase.ECategory.CONTROL;
+                this.avbTestAxisUsed[1].MinUserlevel = TclUser.EUserlevel.SERVICE;
+                this.avbTestAxisUsed[1].Translate = false;
+                this.avbTestAxisUsed[1].AutoLocation = false;
+                this.avbTestAxisUsed[1].LocationDetail = "Test";
+                this.avbTestAxisUsed[1].Location = "Y-Achse";
+                this.avbTestAxisUsed[1].Text = "Achse wird verwendet";
+                this.avbTestAxisUsed[1].Default = true;
+
+
+
+                avbTestAxisUsed[2] = new TclValue<bool>();
+                this.AddValue(this.avbTestAxisUsed[2]);
+                this.avbTestAxisUsed[2].Name = "avbTestAxisUsed[Z]";
+                this.avbTestAxisUsed[2].Value = true;
+                this.avbTestAxisUsed[2].Category = TclValueBase.ECategory.CONTROL;
+                this.avbTestAxisUsed[2].MinUserlevel = TclUser.EUserlevel.SERVICE;
+                this.avbTestAxisUsed[2].Translate = false;
+                this.avbTestAxisUsed[2].AutoLocation = false;
+                this.avbTestAxisUsed[2].LocationDetail = "Test";
+                this.avbTestAxisUsed[2].Location = "Z-Achse";
+                this.avbTestAxisUsed[2].Text = "Achse wird verwendet";
+                this.avbTestAxisUsed[2].Default = true;
+
+
+
+                avbTestAxisUsed[3] = new TclValue<bool>();
+                this.AddValue(this.avbTestAxisUsed[3]);
+                this.avbTestAxisUsed[3].Name = "avbTestAxisUsed[B]";
+                this.avbTestAxisUsed[3].Value = true;
+                this.avbTestAxisUsed[3].Category = TclValueBase.ECategory.CONTROL;
+                this.avbTestAxisUsed[3].MinUserlevel = TclUser.EUserlevel.SERVICE;
+                this.avbTestAxisUsed[3].Translate = false;
+                this.avbTestAxisUsed[3].AutoLocation = false;
+                this.avbTestAxisUsed[3].LocationDetail = "Test";
+                this.avbTestAxisUsed[3].Location = "B-Achse";
+                this.avbTestAxisUsed[3].Text = "Achse wird verwendet";
+                this.avbTestAxisUsed[3].Default = true;
+
+
+                avbTestAxisUsed[4] = new TclValue<bool>();
+                this.AddValue(this.avbTestAxisUsed[4]);
+                // Unlike X, Y, Z and B, no Value or Default is assigned for the A axis. It starts
+                // with whatever a new TclValue holds.
+                this.avbTestAxisUsed[4].Name = "avbTestAxisUsed[A]";
+                this.avbTestAxisUsed[4].Category = TclValueBase.ECategory.CONTROL;
+                this.avbTestAxisUsed[4].MinUserlevel = TclUser.EUserlevel.SERVICE;
+                this.avbTestAxisUsed[4].Translate = false;
+                this.avbTestAxisUsed[4].AutoLocation = false;
+                this.avbTestAxisUsed[4].LocationDetail = "Test";
+                this.avbTestAxisUsed[4].Location = "A-Achse";
+                this.avbTestAxisUsed[4].Text = "Achse wird verwendet";
+
+
+                TclValue<Boolean> vbElfToggleRun_expr = new TclValue<Boolean>(); this.vbElfToggleRun = vbElfToggleRun_expr;
+                this.AddValue(vbElfToggleRun_expr);
+                this.vbElfToggleRun.Name = "vbElfToggleRun";
+                this.vbElfToggleRun.Category = TclValueBase.ECategory.CONTROL;
+                this.vbElfToggleRun.MinUserlevel = TclUser.EUserlevel.SERVICE;
+                this.vbElfToggleRun.Translate = false;
+                // These toggles are not serialized, so a running procedure is not restored when
+                // stored settings are loaded.
+                this.vbElfToggleRun.Serialize = false;
+                this.vbElfToggleRun.AutoLocation = false;
+                // For the run-in and backlash values, Location and LocationDetail are reversed
+                // compared with the axis switches: Location is the test section and LocationDetail
+                // is the procedure.
+                this.vbElfToggleRun.LocationDetail = "Einlauf";
+                this.vbElfToggleRun.Location = "Test";
+                this.vbElfToggleRun.Text = "Einlauf-Prozedur";
+
+                TclValue<Boolean> vbUksToggleRun_expr = new TclValue<Boolean>(); this.vbUksToggleRun = vbUksToggleRun_expr;
+                this.AddValue(vbUksToggleRun_expr);
+                this.vbUksToggleRun.Name = "vbUksToggleRun";
+                this.vbUksToggleRun.Category = TclValueBase.ECategory.CONTROL;
+                this.vbUksToggleRun.MinUserlevel = TclUser.EUserlevel.SERVICE;
+                this.vbUksToggleRun.Translate = false;
+                this.vbUksToggleRun.Serialize = false;
+                this.vbUksToggleRun.AutoLocation = false;
+                this.vbUksToggleRun.LocationDetail = "Umkehrspiel";
+                this.vbUksToggleRun.Location = "Test";
+                this.vbUksToggleRun.Text = "Umkehrspiel ermitteln";
+
+                TclValue<Boolean> vbUksToggleLock_expr = new TclValue<Boolean>(); this.vbUksToggleLock = vbUksToggleLock_expr;
+                this.AddValue(vbUksToggleLock_expr);
+                this.vbUksToggleLock.Name = "vbUksToggleLock";
+                this.vbUksToggleLock.Category = TclValueBase.ECategory.CONTROL;
+                this.vbUksToggleLock.MinUserlevel = TclUser.EUserlevel.SERVICE;
+                this.vbUksToggleLock.Translate = false;
+                this.vbUksToggleLock.Serialize = false;
+                this.vbUksToggleLock.AutoLocation = false;
+                this.vbUksToggleLock.LocationDetail = "Umkehrspiel";
+                this.vbUksToggleLock.Location = "Test";
+                this.vbUksToggleLock.Text = "Klemmung";
+
+                TclValue<Boolean> vbUksDoRef_expr = new TclValue<Boolean>(); this.vbUksDoRef = vbUksDoRef_expr;
+                this.AddValue(vbUksDoRef_expr);
+                this.vbUksDoRef.Name = "vbUksDoRef";
+                this.vbUksDoRef.Category = TclValueBase.ECategory.CONTROL;
+                this.vbUksDoRef.MinUserlevel = TclUser.EUserlevel.SERVICE;
+                this.vbUksDoRef.Translate = false;
+                // vbUksDoRef sets no Serialize = false, unlike the other backlash toggles next to
+                // it.
+                this.vbUksDoRef.AutoLocation = false;
+                this.vbUksDoRef.LocationDetail = "Umkehrspiel";
+                this.vbUksDoRef.Location = "Test";
+                this.vbUksDoRef.Text = "Referenzfahrt ausführen";
+
+                avbMinCurrentToggleRun[0] = new TclValue<bool>();
+                this.AddValue(this.avbMinCurrentToggleRun[0]);
+                this.avbMinCurrentToggleRun[0].Name = "avbMinCurrentToggleRun[X]";
+                this.avbMinCurrentToggleRun[0].Category = TclValueBase.ECategory.CONTROL;
+                this.avbMinCurrentToggleRun[0].MinUserlevel = TclUser.EUserlevel.SERVICE;
+                // There is one minimum-current toggle per axis, indexed like avbTestAxisUsed.
+                this.avbMinCurrentToggleRun[0].Serialize = false;
+                this.avbMinCurrentToggleRun[0].AutoLocation = false;
+                this.avbMinCurrentToggleRun[0].Location = "X-Achse";
+                this.avbMinCurrentToggleRun[0].Text = "Minimalstrom ermitteln";
+
+
+                avbMinCurrentToggleRun[1] = new TclValue<bool>();
+                this.AddValue(this.avbMinCurrentToggleRun[1]);
+                this.avbMinCurrentToggleRun[1].Name = "avbMinCurrentToggleRun[Y]";
+                this.avbMinCurrentToggleRun[1].Category = TclValueBase.ECategory.CONTROL;
+                this.avbMinCurrentToggleRun[1].MinUserlevel = TclUser.EUserlevel.SERVICE;
+                this.avbMinCurrentToggleRun[1].Serialize = false;
+                this.avbMinCurrentToggleRun[1].AutoLocation = false;
+                this.avbMinCurrentToggleRun[1].Location = "Y-Achse";
+                this.avbMinCurrentToggleRun[1].Text = "Minimalstrom ermitteln";
+
+
+                avbMinCurrentToggleRun[2] = new TclValue<bool>();
+                this.AddValue(this.avbMinCurrentToggleRun[2]);
+                this.avbMinCurrentToggleRun[2].Name = "avbMinCurrentToggleRun[Z]";
+                this.avbMinCurrentToggleRun[2].Category = TclValueBase.ECategory.CONTROL;
+                this.avbMinCurrentToggleRun[2].MinUserlevel = TclUser.EUserlevel.SERVICE;
+                this.avbMinCurrentToggleRun[2].Serialize = false;
+                this.avbMinCurrentToggleRun[2].AutoLocation = false;
+                this.avbMinCurrentToggleRun[2].Location = "Z-Achse";
+                this.avbMinCurrentToggleRun[2].Text = "Minimalstrom ermitteln";
+
+
+                avbMinCurrentToggleRun[3] = new TclValue<bool>();
+                this.AddValue(this.avbMinCurrentToggleRun[3]);
+                this.avbMinCurrentToggleRun[3].Name = "avbMinCurrentToggleRun[B]";
+                this.avbMinCurrentToggleRun[3].Category = TclValueBase.ECategory.CONTROL;
+                this.avbMinCurrentToggleRun[3].MinUserlevel = TclUser.EUserlevel.SERVICE;
+                this.avbMinCurrentToggleRun[3].Serialize = false;
+                this.avbMinCurrentToggleRun[3].AutoLocation = false;
+                this.avbMinCurrentToggleRun[3].Location = "B-Achse";
+                this.avbMinCurrentToggleRun[3].Text = "Minimalstrom ermitteln";
+
+
+                avbMinCurrentToggleRun[4] = new TclValue<bool>();
+                this.AddValue(this.avbMinCurrentToggleRun[4]);
+                this.avbMinCurrentToggleRun[4].Name = "avbMinCurrentToggleRun[A]";
+                this.avbMinCurrentToggleRun[4].Category = TclValueBase.ECategory.CONTROL;
+                this.avbMinCurrentToggleRun[4].MinUserlevel = TclUser.EUserlevel.SERVICE;
+                this.avbMinCurrentToggleRun[4].Serialize = false;
+                this.avbMinCurrentToggleRun[4].AutoLocation = false;
+                this.avbMinCurrentToggleRun[4].Location = "A-Achse";
+                this.avbMinCurrentToggleRun[4].Text = "Minimalstrom ermitteln";
+
+                TclValue<Boolean> vbCtrlHmiControlsOutputs_expr = new TclValue<Boolean>(); this.vbCtrlHmiControlsOutputs = vbCtrlHmiControlsOutputs_expr;
+                this.AddValue(vbCtrlHmiControlsOutputs_expr);
+                this.vbCtrlHmiControlsOutputs.Name = "vbCtrlHmiControlsOutputs";
+                this.vbCtrlHmiControlsOutputs.Category = TclValueBase.ECategory.CONTROL;
+                this.vbCtrlHmiControlsOutputs.MinUserlevel = TclUser.EUserlevel.SERVICE;
+                this.vbCtrlHmiControlsOutputs.Serialize = false;
+                // AutoLocation stays on here, so only LocationDetail is given explicitly.
+                this.vbCtrlHmiControlsOutputs.LocationDetail = "Test";
+                this.vbCtrlHmiControlsOutputs.Text = "Ausgänge steuern";
+
+                TclValue<Boolean> vbCtrlHmiControlsOutputsSu_expr = new TclValue<Boolean>(); this.vbCtrlHmiControlsOutputsSu = vbCtrlHmiControlsOutputsSu_expr;
+                this.AddValue(vbCtrlHmiControlsOutputsSu_expr);
+                this.vbCtrlHmiControlsOutputsSu.Name = "vbCtrlHmiControlsOutputsSu";
+                this.vbCtrlHmiControlsOutputsSu.Category = TclValueBase.ECategory.CONTROL;
+                this.vbCtrlHmiControlsOutputsSu.MinUserlevel = TclUser.EUserlevel.SERVICE;
+                this.vbCtrlHmiControlsOutputsSu.Serialize = false;
+                this.vbCtrlHmiControlsOutputsSu.LocationDetail = "Test";
+                this.vbCtrlHmiControlsOutputsSu.Text = "Ausgänge steuern (Coolstream)";
+
+                TclValue<Boolean> vbCtrlSuCoolantLevelSimulate_expr = new TclValue<Boolean>(); this.vbCtrlSuCoolantLevelSimulate = vbCtrlSuCoolantLevelSimulate_expr;
+                this.AddValue(vbCtrlSuCoolantLevelSimulate_expr);
+                this.vbCtrlSuCoolantLevelSimulate.Name = "vbCtrlSuCoolantLevelSimulate";
+                this.vbCtrlSuCoolantLevelSimulate.Category = TclValueBase.ECategory.CONTROL;
+                this.vbCtrlSuCoolantLevelSimulate.MinUserlevel = TclUser.EUserlevel.SERVICE;
+                this.vbCtrlSuCoolantLevelSimulate.Serialize = false;
+                this.vbCtrlSuCoolantLevelSimulate.AutoLocation = false;
+                this.vbCtrlSuCoolantLevelSimulate.Location = "Coolstream";
+                this.vbCtrlSuCoolantLevelSimulate.Text = "Kühlmittelfüllstand simulieren";
+
+
+
+                TclValue<Byte> vnSuCoolantLevel_expr = new TclValue<Byte>(); this.vnSuCoolantLevel = vnSuCoolantLevel_expr;
+                this.AddValue(vnSuCoolantLevel_expr);
+                this.vnSuCoolantLevel.Name = "vnSuCoolantLevel";
+                // Value and Default are both 3, which is the top of the 0..3 range. The simulation
+                // therefore starts at the highest level until it is changed.
+                this.vnSuCoolantLevel.Value = 3;
+                this.vnSuCoolantLevel.Category = TclValueBase.ECategory.PARAMETER;
+                this.vnSuCoolantLevel.Max = 3;
+                this.vnSuCoolantLevel.Min = 0;
+                this.vnSuCoolantLevel.MinUserlevel = TclUser.EUserlevel.SERVICE;
+                this.vnSuCoolantLevel.Serialize = false;
+                // This value is neither serialized nor recorded to history, so a simulated level
+                // is never written back as a stored setting.
+                this.vnSuCoolantLevel.RecordToHistory = false;
+                this.vnSuCoolantLevel.AutoLocation = false;
+                this.vnSuCoolantLevel.Location = "Coolstream";
+                this.vnSuCoolantLevel.Text = "Simulierter Kühlmittelfüllstand";
+                this.vnSuCoolantLevel.Default = 3;
+
+                TclValue<Byte> InletCurrent_expr = new TclValue<Byte>(); this.InletCurrent = InletCurrent_expr;
+                this.AddValue(InletCurrent_expr);
+                // The member name and the name exchanged with the controller differ here. The
+                // controller side goes by "vnElfI", so renaming the C# field is safe, but changing
+                // this string breaks the link. The same applies to the other values whose field
+                // names do not match their Name strings.
+                this.InletCurrent.Name = "vnElfI";
+                this.InletCurrent.Value = 40;
+                this.InletCurrent.Category = TclValueBase.ECategory.PARAMETER;
+                // The current is a percentage limited to 1..100. Zero is not allowed.
+                this.InletCurrent.Max = 100;
+                this.InletCurrent.Min = 1;
+                // Run-in and backlash parameters require the INBETRIEBNAHME level rather than
+                // SERVICE.
+                this.InletCurrent.MinUserlevel = TclUser.EUserlevel.INBETRIEBNAHME;
+                this.InletCurrent.Translate = false;
+                this.InletCurrent.RecordToHistory = false;
+                this.InletCurrent.Unit = "%";
+                this.InletCurrent.Text = "Einlauf-Strom";
+                this.InletCurrent.Default = 40;
+
+
+                TclValue<Int32> InletDistance_expr = new TclValue<Int32>(); this.InletDistance = InletDistance_expr;
+                this.AddValue(InletDistance_expr);
+                this.InletDistance.Name = "vnElfS";
+                // The step is 1000 and no Min or Max is set, so only the Int32 range limits this
+                // value. In the displayed unit, 5000000 is 5000 of the thousandth-based steps.
+                this.InletDistance.Value = 5000000;
+                this.InletDistance.Category = TclValueBase.ECategory.PARAMETER;
+                // With no decimal places, the value is shown and edited as a whole number in the
+                // unit "m°".
+                this.InletDistance.DecimalPlaces = 0;
+                this.InletDistance.IncDec = 1000;
+                this.InletDistance.MinUserlevel = TclUser.EUserlevel.INBETRIEBNAHME;
+                this.InletDistance.Translate = false;
+                this.InletDistance.RecordToHistory = false;
+                this.InletDistance.Unit = "m°";
+                this.InletDistance.Text = "Einlauf-Weg";
+                this.InletDistance.Default = 5000000;
+
+
+                TclValue<Byte> InletDuration_expr = new TclValue<Byte>(); this.InletDuration = InletDuration_expr;
+                this.AddValue(InletDuration_expr);
+                this.InletDuration.Name = "vnElfT";
+                this.InletDuration.Value = 30;
+                this.InletDuration.Category = TclValueBase.ECategory.PARAMETER;
+                // InletDuration is a Byte value limited to 1..180 minutes, which lies within the
+                // 0..255 range of a Byte.
+                this.InletDuration.Max = 180;
+                this.InletDuration.Min = 1;
+                this.InletDuration.MinUserlevel = TclUser.EUserlevel.INBETRIEBNAHME;
+                this.InletDuration.Translate = false;
+                this.InletDuration.RecordToHistory = false;
+                this.InletDuration.Unit = "min";
+                this.InletDuration.Text = "Einlauf-Dauer";
+                this.InletDuration.Default = 30;
+
+
+                TclValue<Byte> BacklashCurrent_expr = new TclValue<Byte>(); this.BacklashCurrent = BacklashCurrent_expr;
+                this.AddValue(BacklashCurrent_expr);
+                this.BacklashCurrent.Name = "vnUksI";
+                this.BacklashCurrent.Value = 30;
+                this.BacklashCurrent.Category = TclValueBase.ECategory.PARAMETER;
+                this.BacklashCurrent.Max = 100;
+                this.BacklashCurrent.Min = 1;
+                this.BacklashCurrent.MinUserlevel = TclUser.EUserlevel.INBETRIEBNAHME;
+                this.BacklashCurrent.Translate = false;
+                this.BacklashCurrent.RecordToHistory = false;
+                this.BacklashCurrent.Unit = "%";
+                this.BacklashCurrent.Text = "Umkehrspiel-Strom";
+                this.BacklashCurrent.Default = 30;
+
+
+                TclValue<Int32> BacklashStep_expr = new TclValue<Int32>(); this.BacklashStep = BacklashStep_expr;
+                this.AddValue(BacklashStep_expr);
+                this.BacklashStep.Name = "vnUksS";
+                // The range 1000 to 90000 in steps of 1000 allows 90 settings. The default of
+                // 30000 is the 30th of them.
+                this.BacklashStep.Value = 30000;
+                this.BacklashStep.Category = TclValueBase.ECategory.PARAMETER;
+                this.BacklashStep.DecimalPlaces = 0;
+                this.BacklashStep.IncDec = 1000;
+                this.BacklashStep.Max = 90000;
+                this.BacklashStep.Min = 1000;
+                this.BacklashStep.MinUserlevel = TclUser.EUserlevel.INBETRIEBNAHME;
+                this.BacklashStep.Translate = false;
+                this.BacklashStep.RecordToHistory = false;
+                this.BacklashStep.Unit = "m°";
+                this.BacklashStep.Text = "Umkehrspiel-Schrittweite";
+                this.BacklashStep.Default = 30000;
+
+
+
+                TclValue<Boolean> vbDoStr_expr = new TclValue<Boolean>(); this.vbDoStr = vbDoStr_expr;
+                this.AddValue(vbDoStr_expr);
+                this.vbDoStr.Name = "vbDoStr";
+                // Digital hardware outputs set no MinUserlevel here and are not serialized, so
+                // manual output states are never stored.
+                this.vbDoStr.Category = TclValueBase.ECategory.HW_OUTPUT;
+                this.vbDoStr.Translate = false;
+                this.vbDoStr.Serialize = false;
+                this.vbDoStr.AutoLocation = false;
+                this.vbDoStr.Location = "Maschine";
+                this.vbDoStr.Text = "Schutztür verrieglen";
+
+
+
+                TclValue<Boolean> ColletCloseOutput_expr = new TclValue<Boolean>(); this.ColletCloseOutput = ColletCloseOutput_expr;
+                this.AddValue(ColletCloseOutput_expr);
+                this.ColletCloseOutput.Name = "vbDonSpz";
+                this.ColletCloseOutput.Category = TclValueBase.ECategory.HW_OUTPUT;
+                this.ColletCloseOutput.Translate = false;
+                this.ColletCloseOutput.Serialize = false;
+                this.ColletCloseOutput.AutoLocation = false;
+                this.ColletCloseOutput.Location = "Spindel";
+                this.ColletCloseOutput.Text = "Spannzange schliessen";
+
+
+
+                TclValue<Boolean> AirPurgeOutput_expr = new TclValue<Boolean>(); this.AirPurgeOutput = AirPurgeOutput_expr;
+                this.AddValue(AirPurgeOutput_expr);
+                this.AirPurgeOutput.Name = "vbDoSlf";
+                this.AirPurgeOutput.Category = TclValueBase.ECategory.HW_OUTPUT;
+                this.AirPurgeOutput.Translate = false;
+                this.AirPurgeOutput.Serialize = false;
+                this.AirPurgeOutput.AutoLocation = false;
+                this.AirPurgeOutput.Location = "Spindel";
+                this.AirPurgeOutput.Text = "Sperrluft ein";
+
+
+
+                TclValue<Boolean> CoolingOutput_expr = new TclValue<Boolean>(); this.CoolingOutput = CoolingOutput_expr;
+                this.AddValue(CoolingOutput_expr);
+                this.CoolingOutput.Name = "vbDoKhl";
+                this.CoolingOutput.Category = TclValueBase.ECategory.HW_OUTPUT;
+                this.CoolingOutput.Translate = false;
+                this.CoolingOutput.Serialize = false;
+                this.CoolingOutput.AutoLocation = false;
+                this.CoolingOutput.Location = "Kühlung";
+                this.CoolingOutput.Text = "Kühlung ein";
+
+
+
+                TclValue<Boolean> vbDoAbs_expr = new TclValue<Boolean>(); this.vbDoAbs = vbDoAbs_expr;
+                this.AddValue(vbDoAbs_expr);
+                this.vbDoAbs.Name = "vbDoAbs";
+                this.vbDoAbs.Category = TclValueBase.ECategory.HW_OUTPUT;
+                this.vbDoAbs.Translate = false;
+                this.vbDoAbs.Serialize = false;
+                this.vbDoAbs.AutoLocation = false;
+                this.vbDoAbs.Location = "Absaugung";
+                this.vbDoAbs.Text = "Absaugung ein";
+
+
+
+                TclValue<Boolean> vbDoSuAbs_expr = new TclValue<Boolean>(); this.vbDoSuAbs = vbDoSuAbs_expr;
+                this.AddValue(vbDoSuAbs_expr);
+                this.vbDoSuAbs.Name = "vbDoSuAbs";
+                this.vbDoSuAbs.Category = TclValueBase.ECategory.HW_OUTPUT;
+                this.vbDoSuAbs.Translate = false;
+                this.vbDoSuAbs.Serialize = false;
+                this.vbDoSuAbs.AutoLocation = false;
+                // This output and the next share the Location of the plain suction output and are
+                // told apart only by LocationDetail.
+                this.vbDoSuAbs.LocationDetail = "Coolstream";
+                this.vbDoSuAbs.Location = "Absaugung";
+                this.vbDoSuAbs.Text = "Absaugung ein";
+
+
+
+                TclValue<Boolean> vbDoSuRes_expr = new TclValue<Boolean>(); this.vbDoSuRes = vbDoSuRes_expr;
+                this.AddValue(vbDoSuRes_expr);
+                this.vbDoSuRes.Name = "vbDoSuRes";
+                this.vbDoSuRes.Category = TclValueBase.ECategory.HW_OUTPUT;
+                this.vbDoSuRes.Translate = false;
+                this.vbDoSuRes.Serialize = false;
+                this.vbDoSuRes.AutoLocation = false;
+                this.vbDoSuRes.LocationDetail = "Coolstream";
+                this.vbDoSuRes.Location = "Absaugung";
+                this.vbDoSuRes.Text = "Reserve-Ausgang";
+
+
+
+                TclValue<Boolean> Lamp1Output_expr = new TclValue<Boolean>(); this.Lamp1Output = Lamp1Output_expr;
+                this.AddValue(Lamp1Output_expr);
+                // The lamp, window and reserve outputs keep AutoLocation on and set no Location.
+                this.Lamp1Output.Name = "vbDoH1";
+                this.Lamp1Output.Category = TclValueBase.ECategory.HW_OUTPUT;
+                this.Lamp1Output.Translate = false;
+                this.Lamp1Output.Serialize = false;
+                this.Lamp1Output.Text = "Lampe 1";
+
+                TclValue<Boolean> Lamp2Output_expr = new TclValue<Boolean>(); this.Lamp2Output = Lamp2Output_expr;
+                this.AddValue(Lamp2Output_expr);
+                this.Lamp2Output.Name = "vbDoH2";
+                this.Lamp2Output.Category = TclValueBase.ECategory.HW_OUTPUT;
+                this.Lamp2Output.Translate = false;
+                this.Lamp2Output.Serialize = false;
+                this.Lamp2Output.Text = "Lampe 2";
+
+                TclValue<Boolean> WindowCleanOutput_expr = new TclValue<Boolean>(); this.WindowCleanOutput = WindowCleanOutput_expr;
+                this.AddValue(WindowCleanOutput_expr);
+                this.WindowCleanOutput.Name = "vbDoSfr";
+                this.WindowCleanOutput.Category = TclValueBase.ECategory.HW_OUTPUT;
+                this.WindowCleanOutput.Translate = false;
+                this.WindowCleanOutput.Serialize = false;
+                this.WindowCleanOutput.Text = "Sichtfenster reinigen";
+
+                TclValue<Boolean> vbDoRes_expr = new TclValue<Boolean>(); this.vbDoRes = vbDoRes_expr;
+                this.AddValue(vbDoRes_expr);
+                this.vbDoRes.Name = "vbDoRes";
+                this.vbDoRes.Category = TclValueBase.ECategory.HW_OUTPUT;
+                this.vbDoRes.Translate = false;
+                this.vbDoRes.Serialize = false;
+                this.vbDoRes.Text = "Reserve-Ausgang";
+                TclValue<Int32> vnAoSuPump_expr = new TclValue<Int32>(); this.vnAoSuPump = vnAoSuPump_expr;
+                this.AddValue(vnAoSuPump_expr);
+                this.vnAoSuPump.Name = "vnAoSuPump";
+                // This is the only analog output. It is an Int32 with no range set here.
+                this.vnAoSuPump.Category = TclValueBase.ECategory.HW_OUTPUT_ANALOG;
+                this.vnAoSuPump.Translate = false;
+                this.vnAoSuPump.AutoLocation = false;
+                this.vnAoSuPump.Location = "Coolstream";
+                this.vnAoSuPump.Text = "Drehzahl Pumpe";
+            } catch {
+                // If any value fails to build, the base part is disposed before the exception is
+                // rethrown, so values already registered with AddValue are not left behind on a
+                // half-built block.
+                base.Dispose(true);
+                // A bare throw keeps the original exception and its stack trace for the caller.
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// Both branches pass the flag on to the base unchanged. This class keeps no resources of
+        /// its own beyond what it has handed to the base through AddValue.
+        /// </summary>
+        protected override void Dispose(bool t)
+        {
+            if (t) {
+                base.Dispose(true);
+            } else {
+                base.Dispose(false);
+            }
+        }
+    }
+}
