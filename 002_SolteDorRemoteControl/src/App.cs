@@ -31,9 +31,11 @@ namespace SolteDorRemoteControl
             // disconnected.
             if (m_S1274 == null) return;
 
+            bool bAnswered = false;
             try
             {
                 m_S1274.CheckConnection();
+                bAnswered = true;
             }
             catch
             {
@@ -51,9 +53,9 @@ namespace SolteDorRemoteControl
                 }
             }
 
-            // Read after recovery, so a failed reopen leaves the status "Not Connected" until a
-            // later tick succeeds.
-            m_bConnected = m_S1274.State == System.ServiceModel.CommunicationState.Opened;
+            // Connected only when the service answered on this tick; a reopened channel counts from
+            // the next tick that gets an answer.
+            m_bConnected = bAnswered && m_S1274.State == System.ServiceModel.CommunicationState.Opened;
             if (m_bConnected)
             {
                 m_lblStatus.Text = "Connected";
