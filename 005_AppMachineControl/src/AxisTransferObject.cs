@@ -3,12 +3,12 @@ using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-namespace App.Machine.Control
+namespace EST1275
 {
 	[DefaultMember("Item")]
 	public class AxisTransferObject : TclTeamTransferObject
 	{
-		public static byte TransferId;
+		public static byte ID;
 
 		public static int LEN_BOOL;
 
@@ -22,7 +22,7 @@ namespace App.Machine.Control
 
 		public TclValue<ushort>[] avnUksPos;
 
-		public TclValue<ushort>[] AxisBacklashes;
+		public TclValue<ushort>[] avnUks;
 
 		public TclValue<int> vnTestVar1;
 
@@ -40,7 +40,7 @@ namespace App.Machine.Control
 
 		public TclValue<bool> vbStatUksActive;
 
-		public TclValue<ushort> RunInDuration;
+		public TclValue<ushort> vnElfT;
 
 		/// <summary>
 		/// Builds every value in one block; if any step throws, the finally releases what the base
@@ -60,7 +60,7 @@ namespace App.Machine.Control
 				avbStatMinCurrentActive = new TclValue<bool>[5];
 				avnCurrentTest = new TclValue<byte>[5];
 				avnUksPos = new TclValue<ushort>[5];
-				AxisBacklashes = new TclValue<ushort>[5];
+				avnUks = new TclValue<ushort>[5];
 				// Each scalar value is registered through AddValue first, then labelled. The field
 				// keeps the same reference, so setting properties through the field changes the
 				// registered value.
@@ -286,27 +286,25 @@ namespace App.Machine.Control
 				avnCurrentTest[4].Location = "A-Achse";
 				avnCurrentTest[4].Text = "Test-Strom";
 				TclValue<ushort> tclValue9 = new TclValue<ushort>();
-				RunInDuration = tclValue9;
+				vnElfT = tclValue9;
 				AddValue(tclValue9);
-				// The registered Name differs from the field name. Lookups by name must use
-				// "vnElfT", not "RunInDuration".
-				RunInDuration.Name = "vnElfT";
-				RunInDuration.Category = TclValueBase.ECategory.Calculation;
+				vnElfT.Name = "vnElfT";
+				vnElfT.Category = TclValueBase.ECategory.Calculation;
 				// Only users at Operator level or above get access to this value. None of the
 				// other values here sets a minimum level.
-				RunInDuration.MinUserlevel = TclUser.EUserlevel.Operator;
-				RunInDuration.Translate = false;
-				RunInDuration.RecordToHistory = false;
+				vnElfT.MinUserlevel = TclUser.EUserlevel.Operator;
+				vnElfT.Translate = false;
+				vnElfT.RecordToHistory = false;
 				// A ushort in seconds caps the run-in duration at 65535 s, about 18.2 hours.
-				RunInDuration.Unit = "s";
-				RunInDuration.Text = "Einlauf-Dauer";
+				vnElfT.Unit = "s";
+				vnElfT.Text = "Einlauf-Dauer";
 				avnUksPos[0] = new TclValue<ushort>();
 				AddValue(avnUksPos[0]);
 				avnUksPos[0].Name = "avnUksPos[X]";
 				avnUksPos[0].Category = TclValueBase.ECategory.Calculation;
 				avnUksPos[0].Translate = false;
 				avnUksPos[0].AutoLocation = false;
-				// Whole degrees in a ushort, so 0 to 65535. Compare with AxisBacklashes, which
+				// Whole degrees in a ushort, so 0 to 65535. Compare with avnUks, which
 				// uses millidegrees.
 				avnUksPos[0].Unit = "°";
 				avnUksPos[0].LocationDetail = "Umkehrspiel";
@@ -352,60 +350,58 @@ namespace App.Machine.Control
 				avnUksPos[4].LocationDetail = "Umkehrspiel";
 				avnUksPos[4].Location = "A-Achse";
 				avnUksPos[4].Text = "Position";
-				AxisBacklashes[0] = new TclValue<ushort>();
-				AddValue(AxisBacklashes[0]);
-				// Registered as "avnUks[...]", not under the field name AxisBacklashes. Name-based
-				// lookups must use these strings.
-				AxisBacklashes[0].Name = "avnUks[X]";
-				AxisBacklashes[0].Category = TclValueBase.ECategory.Calculation;
-				AxisBacklashes[0].Translate = false;
-				AxisBacklashes[0].AutoLocation = false;
+				avnUks[0] = new TclValue<ushort>();
+				AddValue(avnUks[0]);
+				avnUks[0].Name = "avnUks[X]";
+				avnUks[0].Category = TclValueBase.ECategory.Calculation;
+				avnUks[0].Translate = false;
+				avnUks[0].AutoLocation = false;
 				// Millidegrees, while the positions in avnUksPos are whole degrees: 1500 here is
 				// 1.5°. The ushort caps the result at 65535 m°, about 65.5°.
-				AxisBacklashes[0].Unit = "m°";
-				AxisBacklashes[0].LocationDetail = "Umkehrspiel";
-				AxisBacklashes[0].Location = "X-Achse";
-				AxisBacklashes[0].Text = "Umkehrspiel";
-				AxisBacklashes[1] = new TclValue<ushort>();
-				AddValue(AxisBacklashes[1]);
-				AxisBacklashes[1].Name = "avnUks[Y]";
-				AxisBacklashes[1].Category = TclValueBase.ECategory.Calculation;
-				AxisBacklashes[1].Translate = false;
-				AxisBacklashes[1].AutoLocation = false;
-				AxisBacklashes[1].Unit = "m°";
-				AxisBacklashes[1].LocationDetail = "Umkehrspiel";
-				AxisBacklashes[1].Location = "Y-Achse";
-				AxisBacklashes[1].Text = "Umkehrspiel";
-				AxisBacklashes[2] = new TclValue<ushort>();
-				AddValue(AxisBacklashes[2]);
-				AxisBacklashes[2].Name = "avnUks[Z]";
-				AxisBacklashes[2].Category = TclValueBase.ECategory.Calculation;
-				AxisBacklashes[2].Translate = false;
-				AxisBacklashes[2].AutoLocation = false;
-				AxisBacklashes[2].Unit = "m°";
-				AxisBacklashes[2].LocationDetail = "Umkehrspiel";
-				AxisBacklashes[2].Location = "Z-Achse";
-				AxisBacklashes[2].Text = "Umkehrspiel";
-				AxisBacklashes[3] = new TclValue<ushort>();
-				AddValue(AxisBacklashes[3]);
-				AxisBacklashes[3].Name = "avnUks[B]";
-				AxisBacklashes[3].Category = TclValueBase.ECategory.Calculation;
-				AxisBacklashes[3].Translate = false;
-				AxisBacklashes[3].AutoLocation = false;
-				AxisBacklashes[3].Unit = "m°";
-				AxisBacklashes[3].LocationDetail = "Umkehrspiel";
-				AxisBacklashes[3].Location = "B-Achse";
-				AxisBacklashes[3].Text = "Umkehrspiel";
-				AxisBacklashes[4] = new TclValue<ushort>();
-				AddValue(AxisBacklashes[4]);
-				AxisBacklashes[4].Name = "avnUks[A]";
-				AxisBacklashes[4].Category = TclValueBase.ECategory.Calculation;
-				AxisBacklashes[4].Translate = false;
-				AxisBacklashes[4].AutoLocation = false;
-				AxisBacklashes[4].Unit = "m°";
-				AxisBacklashes[4].LocationDetail = "Umkehrspiel";
-				AxisBacklashes[4].Location = "A-Achse";
-				AxisBacklashes[4].Text = "Umkehrspiel";
+				avnUks[0].Unit = "m°";
+				avnUks[0].LocationDetail = "Umkehrspiel";
+				avnUks[0].Location = "X-Achse";
+				avnUks[0].Text = "Umkehrspiel";
+				avnUks[1] = new TclValue<ushort>();
+				AddValue(avnUks[1]);
+				avnUks[1].Name = "avnUks[Y]";
+				avnUks[1].Category = TclValueBase.ECategory.Calculation;
+				avnUks[1].Translate = false;
+				avnUks[1].AutoLocation = false;
+				avnUks[1].Unit = "m°";
+				avnUks[1].LocationDetail = "Umkehrspiel";
+				avnUks[1].Location = "Y-Achse";
+				avnUks[1].Text = "Umkehrspiel";
+				avnUks[2] = new TclValue<ushort>();
+				AddValue(avnUks[2]);
+				avnUks[2].Name = "avnUks[Z]";
+				avnUks[2].Category = TclValueBase.ECategory.Calculation;
+				avnUks[2].Translate = false;
+				avnUks[2].AutoLocation = false;
+				avnUks[2].Unit = "m°";
+				avnUks[2].LocationDetail = "Umkehrspiel";
+				avnUks[2].Location = "Z-Achse";
+				avnUks[2].Text = "Umkehrspiel";
+				avnUks[3] = new TclValue<ushort>();
+				AddValue(avnUks[3]);
+				avnUks[3].Name = "avnUks[B]";
+				avnUks[3].Category = TclValueBase.ECategory.Calculation;
+				avnUks[3].Translate = false;
+				avnUks[3].AutoLocation = false;
+				avnUks[3].Unit = "m°";
+				avnUks[3].LocationDetail = "Umkehrspiel";
+				avnUks[3].Location = "B-Achse";
+				avnUks[3].Text = "Umkehrspiel";
+				avnUks[4] = new TclValue<ushort>();
+				AddValue(avnUks[4]);
+				avnUks[4].Name = "avnUks[A]";
+				avnUks[4].Category = TclValueBase.ECategory.Calculation;
+				avnUks[4].Translate = false;
+				avnUks[4].AutoLocation = false;
+				avnUks[4].Unit = "m°";
+				avnUks[4].LocationDetail = "Umkehrspiel";
+				avnUks[4].Location = "A-Achse";
+				avnUks[4].Text = "Umkehrspiel";
 				// Set only after the last value is registered. Any earlier exception leaves it
 				// false and triggers the base disposal below.
 				flag = true;
@@ -446,13 +442,13 @@ namespace App.Machine.Control
 		}
 
 		/// <summary>
-		/// Sets the static LEN_BOOL and TransferId for this type before any instance or static
+		/// Sets the static LEN_BOOL and ID for this type before any instance or static
 		/// member is used.
 		/// </summary>
 		static AxisTransferObject()
 		{
 			AxisTransferObject.LEN_BOOL = 2;
-			AxisTransferObject.TransferId = 5;
+			AxisTransferObject.ID = 5;
 		}
 	}
 }

@@ -2,7 +2,7 @@ using CYNETIX;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-namespace App.Machine.Control
+namespace EST1275
 {
 	public partial class BasicTransferObject : TclTeamTransferObject
 	{
@@ -38,7 +38,7 @@ namespace App.Machine.Control
 		static BasicTransferObject()
 		{
 			BasicTransferObject.LEN_BOOL = 34;
-			BasicTransferObject.TransferId = 4;
+			BasicTransferObject.ID = 4;
 		}
 	}
 }

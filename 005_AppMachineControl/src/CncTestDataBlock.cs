@@ -1,17 +1,17 @@
 using System;
 using CYNETIX;
 
-namespace App.Machine.Control
+namespace EST1275
 {
     [System.Reflection.DefaultMember("Item")]
     public class CncTestDataBlock : TclTeamTransferObject
     {
 
         /// <summary>
-        /// DeviceId and LEN_BOOL are public static fields and not constants, so any code can change
+        /// ID and LEN_BOOL are public static fields and not constants, so any code can change
         /// them at runtime.
         /// </summary>
-        public static Byte DeviceId = 3;
+        public static Byte ID = 3;
         public static Int32 LEN_BOOL = 5;
 
         // Öffentliche Variablen (TPP Variablen)
@@ -35,23 +35,23 @@ namespace App.Machine.Control
         public TclValue<Boolean> vbCtrlHmiControlsOutputsSu;
         public TclValue<Boolean> vbCtrlSuCoolantLevelSimulate;
         public TclValue<Byte> vnSuCoolantLevel;
-        public TclValue<Byte> InletCurrent;
-        public TclValue<Int32> InletDistance;
-        public TclValue<Byte> InletDuration;
-        public TclValue<Byte> BacklashCurrent;
-        public TclValue<Int32> BacklashStep;
+        public TclValue<Byte> vnElfI;
+        public TclValue<Int32> vnElfS;
+        public TclValue<Byte> vnElfT;
+        public TclValue<Byte> vnUksI;
+        public TclValue<Int32> vnUksS;
 
 
         public TclValue<Boolean> vbDoStr;
-        public TclValue<Boolean> ColletCloseOutput;
-        public TclValue<Boolean> AirPurgeOutput;
-        public TclValue<Boolean> CoolingOutput;
+        public TclValue<Boolean> vbDonSpz;
+        public TclValue<Boolean> vbDoSlf;
+        public TclValue<Boolean> vbDoKhl;
         public TclValue<Boolean> vbDoAbs;
         public TclValue<Boolean> vbDoSuAbs;
         public TclValue<Boolean> vbDoSuRes;
-        public TclValue<Boolean> Lamp1Output;
-        public TclValue<Boolean> Lamp2Output;
-        public TclValue<Boolean> WindowCleanOutput;
+        public TclValue<Boolean> vbDoH1;
+        public TclValue<Boolean> vbDoH2;
+        public TclValue<Boolean> vbDoSfr;
         public TclValue<Boolean> vbDoRes;
         public TclValue<Int32> vnAoSuPump;
 
@@ -75,44 +75,44 @@ namespace App.Machine.Control
                 TclValue<Int32> vnTestVar1_expr = new TclValue<int>(); this.vnTestVar1 = vnTestVar1_expr;
                 this.AddValue(vnTestVar1_expr);
                 this.vnTestVar1.Name = "vnTestVar1";
-                // Only users at SERVICE level or above get access to these test variables. With
+                // Only users at Service level or above get access to these test variables. With
                 // Translate off, the German text is shown as it stands.
-                this.vnTestVar1.MinUserlevel = TclUser.EUserlevel.SERVICE;
+                this.vnTestVar1.MinUserlevel = TclUser.EUserlevel.Service;
                 this.vnTestVar1.Translate = false;
                 this.vnTestVar1.Text = "Test-Variable";
 
                 TclValue<Int32> vnTestVar2_expr = new TclValue<int>(); this.vnTestVar2 = vnTestVar2_expr;
                 this.AddValue(vnTestVar2_expr);
                 this.vnTestVar2.Name = "vnTestVar2";
-                this.vnTestVar2.MinUserlevel = TclUser.EUserlevel.SERVICE;
+                this.vnTestVar2.MinUserlevel = TclUser.EUserlevel.Service;
                 this.vnTestVar2.Translate = false;
                 this.vnTestVar2.Text = "Test-Variable";
 
                 TclValue<Int32> vnTestVar3_expr = new TclValue<int>(); this.vnTestVar3 = vnTestVar3_expr;
                 this.AddValue(vnTestVar3_expr);
                 this.vnTestVar3.Name = "vnTestVar3";
-                this.vnTestVar3.MinUserlevel = TclUser.EUserlevel.SERVICE;
+                this.vnTestVar3.MinUserlevel = TclUser.EUserlevel.Service;
                 this.vnTestVar3.Translate = false;
                 this.vnTestVar3.Text = "Test-Variable";
 
                 TclValue<Boolean> vbTestVar1_expr = new TclValue<Boolean>(); this.vbTestVar1 = vbTestVar1_expr;
                 this.AddValue(vbTestVar1_expr);
                 this.vbTestVar1.Name = "vbTestVar1";
-                this.vbTestVar1.MinUserlevel = TclUser.EUserlevel.SERVICE;
+                this.vbTestVar1.MinUserlevel = TclUser.EUserlevel.Service;
                 this.vbTestVar1.Translate = false;
                 this.vbTestVar1.Text = "Test-Variable";
 
                 TclValue<Boolean> vbTestVar2_expr = new TclValue<Boolean>(); this.vbTestVar2 = vbTestVar2_expr;
                 this.AddValue(vbTestVar2_expr);
                 this.vbTestVar2.Name = "vbTestVar2";
-                this.vbTestVar2.MinUserlevel = TclUser.EUserlevel.SERVICE;
+                this.vbTestVar2.MinUserlevel = TclUser.EUserlevel.Service;
                 this.vbTestVar2.Translate = false;
                 this.vbTestVar2.Text = "Test-Variable";
 
                 TclValue<Boolean> vbTestVar3_expr = new TclValue<Boolean>(); this.vbTestVar3 = vbTestVar3_expr;
                 this.AddValue(vbTestVar3_expr);
                 this.vbTestVar3.Name = "vbTestVar3";
-                this.vbTestVar3.MinUserlevel = TclUser.EUserlevel.SERVICE;
+                this.vbTestVar3.MinUserlevel = TclUser.EUserlevel.Service;
                 this.vbTestVar3.Translate = false;
                 this.vbTestVar3.Text = "Test-Variable";
 
@@ -144,7 +144,7 @@ namespace App.Machine.Control
                 // so the axis counts as used from the start and after a reset.
                 this.avbTestAxisUsed[0].Value = true;
                 this.avbTestAxisUsed[0].Category = TclValueBase.ECategory.CONTROL;
-                this.avbTestAxisUsed[0].MinUserlevel = TclUser.EUserlevel.SERVICE;
+                this.avbTestAxisUsed[0].MinUserlevel = TclUser.EUserlevel.Service;
                 this.avbTestAxisUsed[0].Translate = false;
                 this.avbTestAxisUsed[0].AutoLocation = false;
                 // Location names the axis and LocationDetail groups all five axis switches under
@@ -161,7 +161,7 @@ namespace App.Machine.Control
                 this.avbTestAxisUsed[1].Name = "avbTestAxisUsed[Y]";
                 this.avbTestAxisUsed[1].Value = true;
                 this.avbTestAxisUsed[1].Category = TclValueBase.ECategory.CONTROL;
-                this.avbTestAxisUsed[1].MinUserlevel = TclUser.EUserlevel.SERVICE;
+                this.avbTestAxisUsed[1].MinUserlevel = TclUser.EUserlevel.Service;
                 this.avbTestAxisUsed[1].Translate = false;
                 this.avbTestAxisUsed[1].AutoLocation = false;
                 this.avbTestAxisUsed[1].LocationDetail = "Test";
@@ -176,7 +176,7 @@ namespace App.Machine.Control
                 this.avbTestAxisUsed[2].Name = "avbTestAxisUsed[Z]";
                 this.avbTestAxisUsed[2].Value = true;
                 this.avbTestAxisUsed[2].Category = TclValueBase.ECategory.CONTROL;
-                this.avbTestAxisUsed[2].MinUserlevel = TclUser.EUserlevel.SERVICE;
+                this.avbTestAxisUsed[2].MinUserlevel = TclUser.EUserlevel.Service;
                 this.avbTestAxisUsed[2].Translate = false;
                 this.avbTestAxisUsed[2].AutoLocation = false;
                 this.avbTestAxisUsed[2].LocationDetail = "Test";
@@ -191,7 +191,7 @@ namespace App.Machine.Control
                 this.avbTestAxisUsed[3].Name = "avbTestAxisUsed[B]";
                 this.avbTestAxisUsed[3].Value = true;
                 this.avbTestAxisUsed[3].Category = TclValueBase.ECategory.CONTROL;
-                this.avbTestAxisUsed[3].MinUserlevel = TclUser.EUserlevel.SERVICE;
+                this.avbTestAxisUsed[3].MinUserlevel = TclUser.EUserlevel.Service;
                 this.avbTestAxisUsed[3].Translate = false;
                 this.avbTestAxisUsed[3].AutoLocation = false;
                 this.avbTestAxisUsed[3].LocationDetail = "Test";
@@ -206,7 +206,7 @@ namespace App.Machine.Control
                 // with whatever a new TclValue holds.
                 this.avbTestAxisUsed[4].Name = "avbTestAxisUsed[A]";
                 this.avbTestAxisUsed[4].Category = TclValueBase.ECategory.CONTROL;
-                this.avbTestAxisUsed[4].MinUserlevel = TclUser.EUserlevel.SERVICE;
+                this.avbTestAxisUsed[4].MinUserlevel = TclUser.EUserlevel.Service;
                 this.avbTestAxisUsed[4].Translate = false;
                 this.avbTestAxisUsed[4].AutoLocation = false;
                 this.avbTestAxisUsed[4].LocationDetail = "Test";
@@ -218,7 +218,7 @@ namespace App.Machine.Control
                 this.AddValue(vbElfToggleRun_expr);
                 this.vbElfToggleRun.Name = "vbElfToggleRun";
                 this.vbElfToggleRun.Category = TclValueBase.ECategory.CONTROL;
-                this.vbElfToggleRun.MinUserlevel = TclUser.EUserlevel.SERVICE;
+                this.vbElfToggleRun.MinUserlevel = TclUser.EUserlevel.Service;
                 this.vbElfToggleRun.Translate = false;
                 // These toggles are not serialized, so a running procedure is not restored when
                 // stored settings are loaded.
@@ -235,7 +235,7 @@ namespace App.Machine.Control
                 this.AddValue(vbUksToggleRun_expr);
                 this.vbUksToggleRun.Name = "vbUksToggleRun";
                 this.vbUksToggleRun.Category = TclValueBase.ECategory.CONTROL;
-                this.vbUksToggleRun.MinUserlevel = TclUser.EUserlevel.SERVICE;
+                this.vbUksToggleRun.MinUserlevel = TclUser.EUserlevel.Service;
                 this.vbUksToggleRun.Translate = false;
                 this.vbUksToggleRun.Serialize = false;
                 this.vbUksToggleRun.AutoLocation = false;
@@ -247,7 +247,7 @@ namespace App.Machine.Control
                 this.AddValue(vbUksToggleLock_expr);
                 this.vbUksToggleLock.Name = "vbUksToggleLock";
                 this.vbUksToggleLock.Category = TclValueBase.ECategory.CONTROL;
-                this.vbUksToggleLock.MinUserlevel = TclUser.EUserlevel.SERVICE;
+                this.vbUksToggleLock.MinUserlevel = TclUser.EUserlevel.Service;
                 this.vbUksToggleLock.Translate = false;
                 this.vbUksToggleLock.Serialize = false;
                 this.vbUksToggleLock.AutoLocation = false;
@@ -259,7 +259,7 @@ namespace App.Machine.Control
                 this.AddValue(vbUksDoRef_expr);
                 this.vbUksDoRef.Name = "vbUksDoRef";
                 this.vbUksDoRef.Category = TclValueBase.ECategory.CONTROL;
-                this.vbUksDoRef.MinUserlevel = TclUser.EUserlevel.SERVICE;
+                this.vbUksDoRef.MinUserlevel = TclUser.EUserlevel.Service;
                 this.vbUksDoRef.Translate = false;
                 // vbUksDoRef sets no Serialize = false, unlike the other backlash toggles next to
                 // it.
@@ -272,7 +272,7 @@ namespace App.Machine.Control
                 this.AddValue(this.avbMinCurrentToggleRun[0]);
                 this.avbMinCurrentToggleRun[0].Name = "avbMinCurrentToggleRun[X]";
                 this.avbMinCurrentToggleRun[0].Category = TclValueBase.ECategory.CONTROL;
-                this.avbMinCurrentToggleRun[0].MinUserlevel = TclUser.EUserlevel.SERVICE;
+                this.avbMinCurrentToggleRun[0].MinUserlevel = TclUser.EUserlevel.Service;
                 // There is one minimum-current toggle per axis, indexed like avbTestAxisUsed.
                 this.avbMinCurrentToggleRun[0].Serialize = false;
                 this.avbMinCurrentToggleRun[0].AutoLocation = false;
@@ -284,7 +284,7 @@ namespace App.Machine.Control
                 this.AddValue(this.avbMinCurrentToggleRun[1]);
                 this.avbMinCurrentToggleRun[1].Name = "avbMinCurrentToggleRun[Y]";
                 this.avbMinCurrentToggleRun[1].Category = TclValueBase.ECategory.CONTROL;
-                this.avbMinCurrentToggleRun[1].MinUserlevel = TclUser.EUserlevel.SERVICE;
+                this.avbMinCurrentToggleRun[1].MinUserlevel = TclUser.EUserlevel.Service;
                 this.avbMinCurrentToggleRun[1].Serialize = false;
                 this.avbMinCurrentToggleRun[1].AutoLocation = false;
                 this.avbMinCurrentToggleRun[1].Location = "Y-Achse";
@@ -295,7 +295,7 @@ namespace App.Machine.Control
                 this.AddValue(this.avbMinCurrentToggleRun[2]);
                 this.avbMinCurrentToggleRun[2].Name = "avbMinCurrentToggleRun[Z]";
                 this.avbMinCurrentToggleRun[2].Category = TclValueBase.ECategory.CONTROL;
-                this.avbMinCurrentToggleRun[2].MinUserlevel = TclUser.EUserlevel.SERVICE;
+                this.avbMinCurrentToggleRun[2].MinUserlevel = TclUser.EUserlevel.Service;
                 this.avbMinCurrentToggleRun[2].Serialize = false;
                 this.avbMinCurrentToggleRun[2].AutoLocation = false;
                 this.avbMinCurrentToggleRun[2].Location = "Z-Achse";
@@ -306,7 +306,7 @@ namespace App.Machine.Control
                 this.AddValue(this.avbMinCurrentToggleRun[3]);
                 this.avbMinCurrentToggleRun[3].Name = "avbMinCurrentToggleRun[B]";
                 this.avbMinCurrentToggleRun[3].Category = TclValueBase.ECategory.CONTROL;
-                this.avbMinCurrentToggleRun[3].MinUserlevel = TclUser.EUserlevel.SERVICE;
+                this.avbMinCurrentToggleRun[3].MinUserlevel = TclUser.EUserlevel.Service;
                 this.avbMinCurrentToggleRun[3].Serialize = false;
                 this.avbMinCurrentToggleRun[3].AutoLocation = false;
                 this.avbMinCurrentToggleRun[3].Location = "B-Achse";
@@ -317,7 +317,7 @@ namespace App.Machine.Control
                 this.AddValue(this.avbMinCurrentToggleRun[4]);
                 this.avbMinCurrentToggleRun[4].Name = "avbMinCurrentToggleRun[A]";
                 this.avbMinCurrentToggleRun[4].Category = TclValueBase.ECategory.CONTROL;
-                this.avbMinCurrentToggleRun[4].MinUserlevel = TclUser.EUserlevel.SERVICE;
+                this.avbMinCurrentToggleRun[4].MinUserlevel = TclUser.EUserlevel.Service;
                 this.avbMinCurrentToggleRun[4].Serialize = false;
                 this.avbMinCurrentToggleRun[4].AutoLocation = false;
                 this.avbMinCurrentToggleRun[4].Location = "A-Achse";
@@ -327,7 +327,7 @@ namespace App.Machine.Control
                 this.AddValue(vbCtrlHmiControlsOutputs_expr);
                 this.vbCtrlHmiControlsOutputs.Name = "vbCtrlHmiControlsOutputs";
                 this.vbCtrlHmiControlsOutputs.Category = TclValueBase.ECategory.CONTROL;
-                this.vbCtrlHmiControlsOutputs.MinUserlevel = TclUser.EUserlevel.SERVICE;
+                this.vbCtrlHmiControlsOutputs.MinUserlevel = TclUser.EUserlevel.Service;
                 this.vbCtrlHmiControlsOutputs.Serialize = false;
                 // AutoLocation stays on here, so only LocationDetail is given explicitly.
                 this.vbCtrlHmiControlsOutputs.LocationDetail = "Test";
@@ -337,7 +337,7 @@ namespace App.Machine.Control
                 this.AddValue(vbCtrlHmiControlsOutputsSu_expr);
                 this.vbCtrlHmiControlsOutputsSu.Name = "vbCtrlHmiControlsOutputsSu";
                 this.vbCtrlHmiControlsOutputsSu.Category = TclValueBase.ECategory.CONTROL;
-                this.vbCtrlHmiControlsOutputsSu.MinUserlevel = TclUser.EUserlevel.SERVICE;
+                this.vbCtrlHmiControlsOutputsSu.MinUserlevel = TclUser.EUserlevel.Service;
                 this.vbCtrlHmiControlsOutputsSu.Serialize = false;
                 this.vbCtrlHmiControlsOutputsSu.LocationDetail = "Test";
                 this.vbCtrlHmiControlsOutputsSu.Text = "Ausgänge steuern (Coolstream)";
@@ -346,7 +346,7 @@ namespace App.Machine.Control
                 this.AddValue(vbCtrlSuCoolantLevelSimulate_expr);
                 this.vbCtrlSuCoolantLevelSimulate.Name = "vbCtrlSuCoolantLevelSimulate";
                 this.vbCtrlSuCoolantLevelSimulate.Category = TclValueBase.ECategory.CONTROL;
-                this.vbCtrlSuCoolantLevelSimulate.MinUserlevel = TclUser.EUserlevel.SERVICE;
+                this.vbCtrlSuCoolantLevelSimulate.MinUserlevel = TclUser.EUserlevel.Service;
                 this.vbCtrlSuCoolantLevelSimulate.Serialize = false;
                 this.vbCtrlSuCoolantLevelSimulate.AutoLocation = false;
                 this.vbCtrlSuCoolantLevelSimulate.Location = "Coolstream";
@@ -363,7 +363,7 @@ namespace App.Machine.Control
                 this.vnSuCoolantLevel.Category = TclValueBase.ECategory.PARAMETER;
                 this.vnSuCoolantLevel.Max = 3;
                 this.vnSuCoolantLevel.Min = 0;
-                this.vnSuCoolantLevel.MinUserlevel = TclUser.EUserlevel.SERVICE;
+                this.vnSuCoolantLevel.MinUserlevel = TclUser.EUserlevel.Service;
                 this.vnSuCoolantLevel.Serialize = false;
                 // This value is neither serialized nor recorded to history, so a simulated level
                 // is never written back as a stored setting.
@@ -373,96 +373,92 @@ namespace App.Machine.Control
                 this.vnSuCoolantLevel.Text = "Simulierter Kühlmittelfüllstand";
                 this.vnSuCoolantLevel.Default = 3;
 
-                TclValue<Byte> InletCurrent_expr = new TclValue<Byte>(); this.InletCurrent = InletCurrent_expr;
-                this.AddValue(InletCurrent_expr);
-                // The member name and the name exchanged with the controller differ here. The
-                // controller side goes by "vnElfI", so renaming the C# field is safe, but changing
-                // this string breaks the link. The same applies to the other values whose field
-                // names do not match their Name strings.
-                this.InletCurrent.Name = "vnElfI";
-                this.InletCurrent.Value = 40;
-                this.InletCurrent.Category = TclValueBase.ECategory.PARAMETER;
+                TclValue<Byte> vnElfI_expr = new TclValue<Byte>(); this.vnElfI = vnElfI_expr;
+                this.AddValue(vnElfI_expr);
+                this.vnElfI.Name = "vnElfI";
+                this.vnElfI.Value = 40;
+                this.vnElfI.Category = TclValueBase.ECategory.PARAMETER;
                 // The current is a percentage limited to 1..100. Zero is not allowed.
-                this.InletCurrent.Max = 100;
-                this.InletCurrent.Min = 1;
-                // Run-in and backlash parameters require the INBETRIEBNAHME level rather than
-                // SERVICE.
-                this.InletCurrent.MinUserlevel = TclUser.EUserlevel.INBETRIEBNAHME;
-                this.InletCurrent.Translate = false;
-                this.InletCurrent.RecordToHistory = false;
-                this.InletCurrent.Unit = "%";
-                this.InletCurrent.Text = "Einlauf-Strom";
-                this.InletCurrent.Default = 40;
+                this.vnElfI.Max = 100;
+                this.vnElfI.Min = 1;
+                // Run-in and backlash parameters require the Supervisor level rather than
+                // Service.
+                this.vnElfI.MinUserlevel = TclUser.EUserlevel.Supervisor;
+                this.vnElfI.Translate = false;
+                this.vnElfI.RecordToHistory = false;
+                this.vnElfI.Unit = "%";
+                this.vnElfI.Text = "Einlauf-Strom";
+                this.vnElfI.Default = 40;
 
 
-                TclValue<Int32> InletDistance_expr = new TclValue<Int32>(); this.InletDistance = InletDistance_expr;
-                this.AddValue(InletDistance_expr);
-                this.InletDistance.Name = "vnElfS";
+                TclValue<Int32> vnElfS_expr = new TclValue<Int32>(); this.vnElfS = vnElfS_expr;
+                this.AddValue(vnElfS_expr);
+                this.vnElfS.Name = "vnElfS";
                 // The step is 1000 and no Min or Max is set, so only the Int32 range limits this
                 // value. In the displayed unit, 5000000 is 5000 of the thousandth-based steps.
-                this.InletDistance.Value = 5000000;
-                this.InletDistance.Category = TclValueBase.ECategory.PARAMETER;
+                this.vnElfS.Value = 5000000;
+                this.vnElfS.Category = TclValueBase.ECategory.PARAMETER;
                 // With no decimal places, the value is shown and edited as a whole number in the
                 // unit "m°".
-                this.InletDistance.DecimalPlaces = 0;
-                this.InletDistance.IncDec = 1000;
-                this.InletDistance.MinUserlevel = TclUser.EUserlevel.INBETRIEBNAHME;
-                this.InletDistance.Translate = false;
-                this.InletDistance.RecordToHistory = false;
-                this.InletDistance.Unit = "m°";
-                this.InletDistance.Text = "Einlauf-Weg";
-                this.InletDistance.Default = 5000000;
+                this.vnElfS.DecimalPlaces = 0;
+                this.vnElfS.IncDec = 1000;
+                this.vnElfS.MinUserlevel = TclUser.EUserlevel.Supervisor;
+                this.vnElfS.Translate = false;
+                this.vnElfS.RecordToHistory = false;
+                this.vnElfS.Unit = "m°";
+                this.vnElfS.Text = "Einlauf-Weg";
+                this.vnElfS.Default = 5000000;
 
 
-                TclValue<Byte> InletDuration_expr = new TclValue<Byte>(); this.InletDuration = InletDuration_expr;
-                this.AddValue(InletDuration_expr);
-                this.InletDuration.Name = "vnElfT";
-                this.InletDuration.Value = 30;
-                this.InletDuration.Category = TclValueBase.ECategory.PARAMETER;
-                // InletDuration is a Byte value limited to 1..180 minutes, which lies within the
+                TclValue<Byte> vnElfT_expr = new TclValue<Byte>(); this.vnElfT = vnElfT_expr;
+                this.AddValue(vnElfT_expr);
+                this.vnElfT.Name = "vnElfT";
+                this.vnElfT.Value = 30;
+                this.vnElfT.Category = TclValueBase.ECategory.PARAMETER;
+                // vnElfT is a Byte value limited to 1..180 minutes, which lies within the
                 // 0..255 range of a Byte.
-                this.InletDuration.Max = 180;
-                this.InletDuration.Min = 1;
-                this.InletDuration.MinUserlevel = TclUser.EUserlevel.INBETRIEBNAHME;
-                this.InletDuration.Translate = false;
-                this.InletDuration.RecordToHistory = false;
-                this.InletDuration.Unit = "min";
-                this.InletDuration.Text = "Einlauf-Dauer";
-                this.InletDuration.Default = 30;
+                this.vnElfT.Max = 180;
+                this.vnElfT.Min = 1;
+                this.vnElfT.MinUserlevel = TclUser.EUserlevel.Supervisor;
+                this.vnElfT.Translate = false;
+                this.vnElfT.RecordToHistory = false;
+                this.vnElfT.Unit = "min";
+                this.vnElfT.Text = "Einlauf-Dauer";
+                this.vnElfT.Default = 30;
 
 
-                TclValue<Byte> BacklashCurrent_expr = new TclValue<Byte>(); this.BacklashCurrent = BacklashCurrent_expr;
-                this.AddValue(BacklashCurrent_expr);
-                this.BacklashCurrent.Name = "vnUksI";
-                this.BacklashCurrent.Value = 30;
-                this.BacklashCurrent.Category = TclValueBase.ECategory.PARAMETER;
-                this.BacklashCurrent.Max = 100;
-                this.BacklashCurrent.Min = 1;
-                this.BacklashCurrent.MinUserlevel = TclUser.EUserlevel.INBETRIEBNAHME;
-                this.BacklashCurrent.Translate = false;
-                this.BacklashCurrent.RecordToHistory = false;
-                this.BacklashCurrent.Unit = "%";
-                this.BacklashCurrent.Text = "Umkehrspiel-Strom";
-                this.BacklashCurrent.Default = 30;
+                TclValue<Byte> vnUksI_expr = new TclValue<Byte>(); this.vnUksI = vnUksI_expr;
+                this.AddValue(vnUksI_expr);
+                this.vnUksI.Name = "vnUksI";
+                this.vnUksI.Value = 30;
+                this.vnUksI.Category = TclValueBase.ECategory.PARAMETER;
+                this.vnUksI.Max = 100;
+                this.vnUksI.Min = 1;
+                this.vnUksI.MinUserlevel = TclUser.EUserlevel.Supervisor;
+                this.vnUksI.Translate = false;
+                this.vnUksI.RecordToHistory = false;
+                this.vnUksI.Unit = "%";
+                this.vnUksI.Text = "Umkehrspiel-Strom";
+                this.vnUksI.Default = 30;
 
 
-                TclValue<Int32> BacklashStep_expr = new TclValue<Int32>(); this.BacklashStep = BacklashStep_expr;
-                this.AddValue(BacklashStep_expr);
-                this.BacklashStep.Name = "vnUksS";
+                TclValue<Int32> vnUksS_expr = new TclValue<Int32>(); this.vnUksS = vnUksS_expr;
+                this.AddValue(vnUksS_expr);
+                this.vnUksS.Name = "vnUksS";
                 // The range 1000 to 90000 in steps of 1000 allows 90 settings. The default of
                 // 30000 is the 30th of them.
-                this.BacklashStep.Value = 30000;
-                this.BacklashStep.Category = TclValueBase.ECategory.PARAMETER;
-                this.BacklashStep.DecimalPlaces = 0;
-                this.BacklashStep.IncDec = 1000;
-                this.BacklashStep.Max = 90000;
-                this.BacklashStep.Min = 1000;
-                this.BacklashStep.MinUserlevel = TclUser.EUserlevel.INBETRIEBNAHME;
-                this.BacklashStep.Translate = false;
-                this.BacklashStep.RecordToHistory = false;
-                this.BacklashStep.Unit = "m°";
-                this.BacklashStep.Text = "Umkehrspiel-Schrittweite";
-                this.BacklashStep.Default = 30000;
+                this.vnUksS.Value = 30000;
+                this.vnUksS.Category = TclValueBase.ECategory.PARAMETER;
+                this.vnUksS.DecimalPlaces = 0;
+                this.vnUksS.IncDec = 1000;
+                this.vnUksS.Max = 90000;
+                this.vnUksS.Min = 1000;
+                this.vnUksS.MinUserlevel = TclUser.EUserlevel.Supervisor;
+                this.vnUksS.Translate = false;
+                this.vnUksS.RecordToHistory = false;
+                this.vnUksS.Unit = "m°";
+                this.vnUksS.Text = "Umkehrspiel-Schrittweite";
+                this.vnUksS.Default = 30000;
 
 
 
@@ -480,39 +476,39 @@ namespace App.Machine.Control
 
 
 
-                TclValue<Boolean> ColletCloseOutput_expr = new TclValue<Boolean>(); this.ColletCloseOutput = ColletCloseOutput_expr;
-                this.AddValue(ColletCloseOutput_expr);
-                this.ColletCloseOutput.Name = "vbDonSpz";
-                this.ColletCloseOutput.Category = TclValueBase.ECategory.HW_OUTPUT;
-                this.ColletCloseOutput.Translate = false;
-                this.ColletCloseOutput.Serialize = false;
-                this.ColletCloseOutput.AutoLocation = false;
-                this.ColletCloseOutput.Location = "Spindel";
-                this.ColletCloseOutput.Text = "Spannzange schliessen";
+                TclValue<Boolean> vbDonSpz_expr = new TclValue<Boolean>(); this.vbDonSpz = vbDonSpz_expr;
+                this.AddValue(vbDonSpz_expr);
+                this.vbDonSpz.Name = "vbDonSpz";
+                this.vbDonSpz.Category = TclValueBase.ECategory.HW_OUTPUT;
+                this.vbDonSpz.Translate = false;
+                this.vbDonSpz.Serialize = false;
+                this.vbDonSpz.AutoLocation = false;
+                this.vbDonSpz.Location = "Spindel";
+                this.vbDonSpz.Text = "Spannzange schliessen";
 
 
 
-                TclValue<Boolean> AirPurgeOutput_expr = new TclValue<Boolean>(); this.AirPurgeOutput = AirPurgeOutput_expr;
-                this.AddValue(AirPurgeOutput_expr);
-                this.AirPurgeOutput.Name = "vbDoSlf";
-                this.AirPurgeOutput.Category = TclValueBase.ECategory.HW_OUTPUT;
-                this.AirPurgeOutput.Translate = false;
-                this.AirPurgeOutput.Serialize = false;
-                this.AirPurgeOutput.AutoLocation = false;
-                this.AirPurgeOutput.Location = "Spindel";
-                this.AirPurgeOutput.Text = "Sperrluft ein";
+                TclValue<Boolean> vbDoSlf_expr = new TclValue<Boolean>(); this.vbDoSlf = vbDoSlf_expr;
+                this.AddValue(vbDoSlf_expr);
+                this.vbDoSlf.Name = "vbDoSlf";
+                this.vbDoSlf.Category = TclValueBase.ECategory.HW_OUTPUT;
+                this.vbDoSlf.Translate = false;
+                this.vbDoSlf.Serialize = false;
+                this.vbDoSlf.AutoLocation = false;
+                this.vbDoSlf.Location = "Spindel";
+                this.vbDoSlf.Text = "Sperrluft ein";
 
 
 
-                TclValue<Boolean> CoolingOutput_expr = new TclValue<Boolean>(); this.CoolingOutput = CoolingOutput_expr;
-                this.AddValue(CoolingOutput_expr);
-                this.CoolingOutput.Name = "vbDoKhl";
-                this.CoolingOutput.Category = TclValueBase.ECategory.HW_OUTPUT;
-                this.CoolingOutput.Translate = false;
-                this.CoolingOutput.Serialize = false;
-                this.CoolingOutput.AutoLocation = false;
-                this.CoolingOutput.Location = "Kühlung";
-                this.CoolingOutput.Text = "Kühlung ein";
+                TclValue<Boolean> vbDoKhl_expr = new TclValue<Boolean>(); this.vbDoKhl = vbDoKhl_expr;
+                this.AddValue(vbDoKhl_expr);
+                this.vbDoKhl.Name = "vbDoKhl";
+                this.vbDoKhl.Category = TclValueBase.ECategory.HW_OUTPUT;
+                this.vbDoKhl.Translate = false;
+                this.vbDoKhl.Serialize = false;
+                this.vbDoKhl.AutoLocation = false;
+                this.vbDoKhl.Location = "Kühlung";
+                this.vbDoKhl.Text = "Kühlung ein";
 
 
 
@@ -556,30 +552,30 @@ namespace App.Machine.Control
 
 
 
-                TclValue<Boolean> Lamp1Output_expr = new TclValue<Boolean>(); this.Lamp1Output = Lamp1Output_expr;
-                this.AddValue(Lamp1Output_expr);
+                TclValue<Boolean> vbDoH1_expr = new TclValue<Boolean>(); this.vbDoH1 = vbDoH1_expr;
+                this.AddValue(vbDoH1_expr);
                 // The lamp, window and reserve outputs keep AutoLocation on and set no Location.
-                this.Lamp1Output.Name = "vbDoH1";
-                this.Lamp1Output.Category = TclValueBase.ECategory.HW_OUTPUT;
-                this.Lamp1Output.Translate = false;
-                this.Lamp1Output.Serialize = false;
-                this.Lamp1Output.Text = "Lampe 1";
+                this.vbDoH1.Name = "vbDoH1";
+                this.vbDoH1.Category = TclValueBase.ECategory.HW_OUTPUT;
+                this.vbDoH1.Translate = false;
+                this.vbDoH1.Serialize = false;
+                this.vbDoH1.Text = "Lampe 1";
 
-                TclValue<Boolean> Lamp2Output_expr = new TclValue<Boolean>(); this.Lamp2Output = Lamp2Output_expr;
-                this.AddValue(Lamp2Output_expr);
-                this.Lamp2Output.Name = "vbDoH2";
-                this.Lamp2Output.Category = TclValueBase.ECategory.HW_OUTPUT;
-                this.Lamp2Output.Translate = false;
-                this.Lamp2Output.Serialize = false;
-                this.Lamp2Output.Text = "Lampe 2";
+                TclValue<Boolean> vbDoH2_expr = new TclValue<Boolean>(); this.vbDoH2 = vbDoH2_expr;
+                this.AddValue(vbDoH2_expr);
+                this.vbDoH2.Name = "vbDoH2";
+                this.vbDoH2.Category = TclValueBase.ECategory.HW_OUTPUT;
+                this.vbDoH2.Translate = false;
+                this.vbDoH2.Serialize = false;
+                this.vbDoH2.Text = "Lampe 2";
 
-                TclValue<Boolean> WindowCleanOutput_expr = new TclValue<Boolean>(); this.WindowCleanOutput = WindowCleanOutput_expr;
-                this.AddValue(WindowCleanOutput_expr);
-                this.WindowCleanOutput.Name = "vbDoSfr";
-                this.WindowCleanOutput.Category = TclValueBase.ECategory.HW_OUTPUT;
-                this.WindowCleanOutput.Translate = false;
-                this.WindowCleanOutput.Serialize = false;
-                this.WindowCleanOutput.Text = "Sichtfenster reinigen";
+                TclValue<Boolean> vbDoSfr_expr = new TclValue<Boolean>(); this.vbDoSfr = vbDoSfr_expr;
+                this.AddValue(vbDoSfr_expr);
+                this.vbDoSfr.Name = "vbDoSfr";
+                this.vbDoSfr.Category = TclValueBase.ECategory.HW_OUTPUT;
+                this.vbDoSfr.Translate = false;
+                this.vbDoSfr.Serialize = false;
+                this.vbDoSfr.Text = "Sichtfenster reinigen";
 
                 TclValue<Boolean> vbDoRes_expr = new TclValue<Boolean>(); this.vbDoRes = vbDoRes_expr;
                 this.AddValue(vbDoRes_expr);

@@ -1,4 +1,4 @@
-namespace App.Machine.Control {
+namespace EST1275 {
   using System;
   using System.Runtime.InteropServices;
   using System.Reflection;
@@ -7,7 +7,7 @@ namespace App.Machine.Control {
   [DefaultMemberAttribute("Item")]
   public class HmiValueSet : TclTeamTransferObject {
 
-    public static byte DeviceId = 7;
+    public static byte ID = 7;
     public static int LEN_BOOL = 6;
 
     public TclValue<bool> vbCErrGeneral;

@@ -1,4 +1,4 @@
-namespace App.Machine.Control
+namespace EST1275
 {
 	using CYNETIX;
 	using System.Reflection;
@@ -400,9 +400,9 @@ namespace App.Machine.Control
 				base.AddValue(tclValue27);
 				this.vbCtrlRefMscSet.Name = "vbCtrlRefMscSet";
 				this.vbCtrlRefMscSet.Category = TclValueBase.ECategory.CTC_COMMAND;
-				// Taking the current position as the reference is restricted to SERVICE_AB. Plain
+				// Taking the current position as the reference is restricted to ServiceSupervisor. Plain
 				// homing, in vbCtrlRefMscHoming below, is not restricted.
-				this.vbCtrlRefMscSet.MinUserlevel = TclUser.EUserlevel.SERVICE_AB;
+				this.vbCtrlRefMscSet.MinUserlevel = TclUser.EUserlevel.ServiceSupervisor;
 				this.vbCtrlRefMscSet.Serialize = false;
 				this.vbCtrlRefMscSet.Text = "Momentane Position als Referenzposition übernehmen";
 				TclValue<bool> tclValue28 = new TclValue<bool>();
@@ -644,7 +644,7 @@ namespace App.Machine.Control
 				base.AddValue(tclValue48);
 				this.vbCtrlResetMtncSpl.Name = "vbCtrlResetMtncSpl";
 				this.vbCtrlResetMtncSpl.Category = TclValueBase.ECategory.CTC_COMMAND;
-				this.vbCtrlResetMtncSpl.MinUserlevel = TclUser.EUserlevel.SERVICE_AB;
+				this.vbCtrlResetMtncSpl.MinUserlevel = TclUser.EUserlevel.ServiceSupervisor;
 				this.vbCtrlResetMtncSpl.Serialize = false;
 				this.vbCtrlResetMtncSpl.AutoLocation = false;
 				this.vbCtrlResetMtncSpl.Location = "Spindel";
@@ -654,7 +654,7 @@ namespace App.Machine.Control
 				base.AddValue(tclValue49);
 				this.vbCtrlResetMtncAbs.Name = "vbCtrlResetMtncAbs";
 				this.vbCtrlResetMtncAbs.Category = TclValueBase.ECategory.CTC_COMMAND;
-				this.vbCtrlResetMtncAbs.MinUserlevel = TclUser.EUserlevel.SERVICE_AB;
+				this.vbCtrlResetMtncAbs.MinUserlevel = TclUser.EUserlevel.ServiceSupervisor;
 				this.vbCtrlResetMtncAbs.Serialize = false;
 				this.vbCtrlResetMtncAbs.AutoLocation = false;
 				this.vbCtrlResetMtncAbs.Location = "Absaugung";
@@ -717,7 +717,7 @@ namespace App.Machine.Control
 				this.vnOverrideN.Category = TclValueBase.ECategory.CTC_SETTING;
 				this.vnOverrideN.Max = 150;
 				this.vnOverrideN.Min = 50;
-				this.vnOverrideN.MinUserlevel = TclUser.EUserlevel.SERVICE_AB;
+				this.vnOverrideN.MinUserlevel = TclUser.EUserlevel.ServiceSupervisor;
 				this.vnOverrideN.AutoLocation = false;
 				this.vnOverrideN.Unit = "%";
 				this.vnOverrideN.Location = "Bahn";
@@ -733,7 +733,7 @@ namespace App.Machine.Control
 				// The lower limit for acceleration is 10 %, so acceleration can be reduced much
 				// further than spindle speed or path deviation, which stop at 50 %.
 				this.vnOverrideA.Min = 10;
-				this.vnOverrideA.MinUserlevel = TclUser.EUserlevel.SERVICE_AB;
+				this.vnOverrideA.MinUserlevel = TclUser.EUserlevel.ServiceSupervisor;
 				this.vnOverrideA.AutoLocation = false;
 				this.vnOverrideA.Unit = "%";
 				this.vnOverrideA.Location = "Bahn";
@@ -747,7 +747,7 @@ namespace App.Machine.Control
 				this.vnOverrideS.Category = TclValueBase.ECategory.CTC_SETTING;
 				this.vnOverrideS.Max = 150;
 				this.vnOverrideS.Min = 50;
-				this.vnOverrideS.MinUserlevel = TclUser.EUserlevel.SERVICE_AB;
+				this.vnOverrideS.MinUserlevel = TclUser.EUserlevel.ServiceSupervisor;
 				this.vnOverrideS.AutoLocation = false;
 				this.vnOverrideS.Unit = "%";
 				this.vnOverrideS.Location = "Bahn";
@@ -758,7 +758,7 @@ namespace App.Machine.Control
 				base.AddValue(tclValue58);
 				this.vnPrgLineNbrGoTo.Name = "vnPrgLineNbrGoTo";
 				this.vnPrgLineNbrGoTo.Category = TclValueBase.ECategory.CTC_SETTING;
-				this.vnPrgLineNbrGoTo.MinUserlevel = TclUser.EUserlevel.SERVICE_AB;
+				this.vnPrgLineNbrGoTo.MinUserlevel = TclUser.EUserlevel.ServiceSupervisor;
 				this.vnPrgLineNbrGoTo.Serialize = false;
 				this.vnPrgLineNbrGoTo.LocationDetail = "Programm";
 				this.vnPrgLineNbrGoTo.Text = "Position Programm-Zeile";
@@ -776,7 +776,7 @@ namespace App.Machine.Control
 				// or 0.01°.
 				this.vnAdvPosDelta.Max = 720000;
 				this.vnAdvPosDelta.Min = 10;
-				this.vnAdvPosDelta.MinUserlevel = TclUser.EUserlevel.SERVICE_AB;
+				this.vnAdvPosDelta.MinUserlevel = TclUser.EUserlevel.ServiceSupervisor;
 				this.vnAdvPosDelta.Unit = "µm, m°";
 				this.vnAdvPosDelta.Text = "Verstellweg";
 				this.vnAdvPosDelta.Default = 10;
@@ -792,7 +792,7 @@ namespace App.Machine.Control
 				this.vnSplN.IncDec = 1000u;
 				this.vnSplN.Max = 100000u;
 				this.vnSplN.Min = 10000u;
-				this.vnSplN.MinUserlevel = TclUser.EUserlevel.SERVICE_AB;
+				this.vnSplN.MinUserlevel = TclUser.EUserlevel.ServiceSupervisor;
 				this.vnSplN.AutoLocation = false;
 				this.vnSplN.Unit = "1/min";
 				this.vnSplN.Location = "Spindel";
@@ -808,7 +808,7 @@ namespace App.Machine.Control
 				this.vnSuKhlPMan.Category = TclValueBase.ECategory.CTC_SETTING;
 				this.vnSuKhlPMan.Max = 100;
 				this.vnSuKhlPMan.Min = -100;
-				this.vnSuKhlPMan.MinUserlevel = TclUser.EUserlevel.SERVICE_AB;
+				this.vnSuKhlPMan.MinUserlevel = TclUser.EUserlevel.ServiceSupervisor;
 				this.vnSuKhlPMan.AutoLocation = false;
 				this.vnSuKhlPMan.Unit = "%";
 				this.vnSuKhlPMan.Location = "Coolstream";
@@ -819,7 +819,7 @@ namespace App.Machine.Control
 				base.AddValue(tclValue62);
 				this.vnBlankHolderPreselect.Name = "vnBlankHolderPreselect";
 				this.vnBlankHolderPreselect.Category = TclValueBase.ECategory.CTC_SETTING;
-				this.vnBlankHolderPreselect.MinUserlevel = TclUser.EUserlevel.SERVICE_AB;
+				this.vnBlankHolderPreselect.MinUserlevel = TclUser.EUserlevel.ServiceSupervisor;
 				this.vnBlankHolderPreselect.Serialize = false;
 				this.vnBlankHolderPreselect.Text = "Angeforderter Rohlingshalter";
 				TclValue<byte> tclValue63 = new TclValue<byte>();
@@ -827,7 +827,7 @@ namespace App.Machine.Control
 				base.AddValue(tclValue63);
 				this.vnBlankHolder.Name = "vnBlankHolder";
 				this.vnBlankHolder.Category = TclValueBase.ECategory.CTC_SETTING;
-				this.vnBlankHolder.MinUserlevel = TclUser.EUserlevel.SERVICE_AB;
+				this.vnBlankHolder.MinUserlevel = TclUser.EUserlevel.ServiceSupervisor;
 				this.vnBlankHolder.Serialize = false;
 				// This shares its Text with vnBlankHolderPreselect. Only the Name tells the two
 				// apart.
@@ -837,7 +837,7 @@ namespace App.Machine.Control
 				base.AddValue(tclValue64);
 				this.vbBlankHolderDataApply.Name = "vbBlankHolderDataApply";
 				this.vbBlankHolderDataApply.Category = TclValueBase.ECategory.CTC_SETTING;
-				this.vbBlankHolderDataApply.MinUserlevel = TclUser.EUserlevel.SERVICE_AB;
+				this.vbBlankHolderDataApply.MinUserlevel = TclUser.EUserlevel.ServiceSupervisor;
 				this.vbBlankHolderDataApply.Serialize = false;
 				this.vbBlankHolderDataApply.AutoLocation = false;
 				this.vbBlankHolderDataApply.Location = "Werkzeug";
@@ -851,7 +851,7 @@ namespace App.Machine.Control
 				// instead, so a wear distance can only be set for a real tool.
 				this.vnTool.Max = 6;
 				this.vnTool.Min = 0;
-				this.vnTool.MinUserlevel = TclUser.EUserlevel.SERVICE_AB;
+				this.vnTool.MinUserlevel = TclUser.EUserlevel.ServiceSupervisor;
 				this.vnTool.Serialize = false;
 				this.vnTool.AutoLocation = false;
 				this.vnTool.Location = "Werkzeug";
@@ -861,7 +861,7 @@ namespace App.Machine.Control
 				base.AddValue(tclValue66);
 				this.vnToolSetPreselect.Name = "vnToolSetPreselect";
 				this.vnToolSetPreselect.Category = TclValueBase.ECategory.CTC_SETTING;
-				this.vnToolSetPreselect.MinUserlevel = TclUser.EUserlevel.SERVICE_AB;
+				this.vnToolSetPreselect.MinUserlevel = TclUser.EUserlevel.ServiceSupervisor;
 				this.vnToolSetPreselect.Serialize = false;
 				this.vnToolSetPreselect.AutoLocation = false;
 				this.vnToolSetPreselect.Location = "Werkzeug";
@@ -871,7 +871,7 @@ namespace App.Machine.Control
 				base.AddValue(tclValue67);
 				this.vnToolSet.Name = "vnToolSet";
 				this.vnToolSet.Category = TclValueBase.ECategory.CTC_SETTING;
-				this.vnToolSet.MinUserlevel = TclUser.EUserlevel.SERVICE_AB;
+				this.vnToolSet.MinUserlevel = TclUser.EUserlevel.ServiceSupervisor;
 				this.vnToolSet.Serialize = false;
 				this.vnToolSet.AutoLocation = false;
 				this.vnToolSet.Location = "Werkzeug";
@@ -884,7 +884,7 @@ namespace App.Machine.Control
 				this.avnToolAbrasion[1].Name = "avnToolAbrasion[T1]";
 				this.avnToolAbrasion[1].Value = 100;
 				this.avnToolAbrasion[1].Category = TclValueBase.ECategory.CTC_SETTING;
-				this.avnToolAbrasion[1].MinUserlevel = TclUser.EUserlevel.SERVICE_AB;
+				this.avnToolAbrasion[1].MinUserlevel = TclUser.EUserlevel.ServiceSupervisor;
 				this.avnToolAbrasion[1].Serialize = false;
 				this.avnToolAbrasion[1].AutoLocation = false;
 				this.avnToolAbrasion[1].Unit = "%";
@@ -896,7 +896,7 @@ namespace App.Machine.Control
 				this.avnToolAbrasion[2].Name = "avnToolAbrasion[T2]";
 				this.avnToolAbrasion[2].Value = 100;
 				this.avnToolAbrasion[2].Category = TclValueBase.ECategory.CTC_SETTING;
-				this.avnToolAbrasion[2].MinUserlevel = TclUser.EUserlevel.SERVICE_AB;
+				this.avnToolAbrasion[2].MinUserlevel = TclUser.EUserlevel.ServiceSupervisor;
 				this.avnToolAbrasion[2].Serialize = false;
 				this.avnToolAbrasion[2].AutoLocation = false;
 				this.avnToolAbrasion[2].Unit = "%";
@@ -908,7 +908,7 @@ namespace App.Machine.Control
 				this.avnToolAbrasion[3].Name = "avnToolAbrasion[T3]";
 				this.avnToolAbrasion[3].Value = 100;
 				this.avnToolAbrasion[3].Category = TclValueBase.ECategory.CTC_SETTING;
-				this.avnToolAbrasion[3].MinUserlevel = TclUser.EUserlevel.SERVICE_AB;
+				this.avnToolAbrasion[3].MinUserlevel = TclUser.EUserlevel.ServiceSupervisor;
 				this.avnToolAbrasion[3].Serialize = false;
 				this.avnToolAbrasion[3].AutoLocation = false;
 				this.avnToolAbrasion[3].Unit = "%";
@@ -920,7 +920,7 @@ namespace App.Machine.Control
 				this.avnToolAbrasion[4].Name = "avnToolAbrasion[T4]";
 				this.avnToolAbrasion[4].Value = 100;
 				this.avnToolAbrasion[4].Category = TclValueBase.ECategory.CTC_SETTING;
-				this.avnToolAbrasion[4].MinUserlevel = TclUser.EUserlevel.SERVICE_AB;
+				this.avnToolAbrasion[4].MinUserlevel = TclUser.EUserlevel.ServiceSupervisor;
 				this.avnToolAbrasion[4].Serialize = false;
 				this.avnToolAbrasion[4].AutoLocation = false;
 				this.avnToolAbrasion[4].Unit = "%";
@@ -932,7 +932,7 @@ namespace App.Machine.Control
 				this.avnToolAbrasion[5].Name = "avnToolAbrasion[T5]";
 				this.avnToolAbrasion[5].Value = 100;
 				this.avnToolAbrasion[5].Category = TclValueBase.ECategory.CTC_SETTING;
-				this.avnToolAbrasion[5].MinUserlevel = TclUser.EUserlevel.SERVICE_AB;
+				this.avnToolAbrasion[5].MinUserlevel = TclUser.EUserlevel.ServiceSupervisor;
 				this.avnToolAbrasion[5].Serialize = false;
 				this.avnToolAbrasion[5].AutoLocation = false;
 				this.avnToolAbrasion[5].Unit = "%";
@@ -944,7 +944,7 @@ namespace App.Machine.Control
 				this.avnToolAbrasion[6].Name = "avnToolAbrasion[T6]";
 				this.avnToolAbrasion[6].Value = 100;
 				this.avnToolAbrasion[6].Category = TclValueBase.ECategory.CTC_SETTING;
-				this.avnToolAbrasion[6].MinUserlevel = TclUser.EUserlevel.SERVICE_AB;
+				this.avnToolAbrasion[6].MinUserlevel = TclUser.EUserlevel.ServiceSupervisor;
 				this.avnToolAbrasion[6].Serialize = false;
 				this.avnToolAbrasion[6].AutoLocation = false;
 				this.avnToolAbrasion[6].Unit = "%";
@@ -956,7 +956,7 @@ namespace App.Machine.Control
 				base.AddValue(tclValue68);
 				this.vbToolDataApply.Name = "vbToolDataApply";
 				this.vbToolDataApply.Category = TclValueBase.ECategory.CTC_SETTING;
-				this.vbToolDataApply.MinUserlevel = TclUser.EUserlevel.SERVICE_AB;
+				this.vbToolDataApply.MinUserlevel = TclUser.EUserlevel.ServiceSupervisor;
 				this.vbToolDataApply.Serialize = false;
 				this.vbToolDataApply.AutoLocation = false;
 				this.vbToolDataApply.Location = "Werkzeug";
@@ -970,7 +970,7 @@ namespace App.Machine.Control
 				// value has a matching entry.
 				this.vnToolS.Max = 6;
 				this.vnToolS.Min = 1;
-				this.vnToolS.MinUserlevel = TclUser.EUserlevel.SERVICE_AB;
+				this.vnToolS.MinUserlevel = TclUser.EUserlevel.ServiceSupervisor;
 				this.vnToolS.Serialize = false;
 				this.vnToolS.AutoLocation = false;
 				this.vnToolS.Location = "Werkzeug";
@@ -982,7 +982,7 @@ namespace App.Machine.Control
 				this.vnToolSValue.Category = TclValueBase.ECategory.CTC_SETTING;
 				// Upper limit of 10000 m. No Min is set here.
 				this.vnToolSValue.Max = 10000;
-				this.vnToolSValue.MinUserlevel = TclUser.EUserlevel.SERVICE_AB;
+				this.vnToolSValue.MinUserlevel = TclUser.EUserlevel.ServiceSupervisor;
 				this.vnToolSValue.Serialize = false;
 				this.vnToolSValue.AutoLocation = false;
 				this.vnToolSValue.Unit = "m";
@@ -993,10 +993,7 @@ namespace App.Machine.Control
 				base.AddValue(tclValue71);
 				this.vnScDataControl.Name = "vnScDataControl";
 				this.vnScDataControl.Category = TclValueBase.ECategory.CTC_SETTING;
-				// This is the only entry that needs EXPERTE access. The X, Y, Z, B, A and V values
-				// next to it only need SERVICE_AB, so reading or writing this control word takes a
-				// higher level than the positions it goes with.
-				this.vnScDataControl.MinUserlevel = TclUser.EUserlevel.EXPERTE;
+				this.vnScDataControl.MinUserlevel = TclUser.EUserlevel.ServiceSupervisor;
 				this.vnScDataControl.Serialize = false;
 				this.vnScDataControl.LocationDetail = "Einstellung/Kalibrierung";
 				this.vnScDataControl.Text = "Control";
@@ -1005,7 +1002,7 @@ namespace App.Machine.Control
 				base.AddValue(tclValue72);
 				this.vnScDataX.Name = "vnScDataX";
 				this.vnScDataX.Category = TclValueBase.ECategory.CTC_SETTING;
-				this.vnScDataX.MinUserlevel = TclUser.EUserlevel.SERVICE_AB;
+				this.vnScDataX.MinUserlevel = TclUser.EUserlevel.ServiceSupervisor;
 				this.vnScDataX.Serialize = false;
 				// Linear axes are in µm, and the rotary axes B and A further down are in m°. This
 				// matches the mixed unit of vnAdvPosDelta.
@@ -1017,7 +1014,7 @@ namespace App.Machine.Control
 				base.AddValue(tclValue73);
 				this.vnScDataY.Name = "vnScDataY";
 				this.vnScDataY.Category = TclValueBase.ECategory.CTC_SETTING;
-				this.vnScDataY.MinUserlevel = TclUser.EUserlevel.SERVICE_AB;
+				this.vnScDataY.MinUserlevel = TclUser.EUserlevel.ServiceSupervisor;
 				this.vnScDataY.Serialize = false;
 				this.vnScDataY.Unit = "µm";
 				this.vnScDataY.LocationDetail = "Einstellung/Kalibrierung";
@@ -1027,7 +1024,7 @@ namespace App.Machine.Control
 				base.AddValue(tclValue74);
 				this.vnScDataZ.Name = "vnScDataZ";
 				this.vnScDataZ.Category = TclValueBase.ECategory.CTC_SETTING;
-				this.vnScDataZ.MinUserlevel = TclUser.EUserlevel.SERVICE_AB;
+				this.vnScDataZ.MinUserlevel = TclUser.EUserlevel.ServiceSupervisor;
 				this.vnScDataZ.Serialize = false;
 				this.vnScDataZ.Unit = "µm";
 				this.vnScDataZ.LocationDetail = "Einstellung/Kalibrierung";
@@ -1037,7 +1034,7 @@ namespace App.Machine.Control
 				base.AddValue(tclValue75);
 				this.vnScDataB.Name = "vnScDataB";
 				this.vnScDataB.Category = TclValueBase.ECategory.CTC_SETTING;
-				this.vnScDataB.MinUserlevel = TclUser.EUserlevel.SERVICE_AB;
+				this.vnScDataB.MinUserlevel = TclUser.EUserlevel.ServiceSupervisor;
 				this.vnScDataB.Serialize = false;
 				this.vnScDataB.Unit = "m°";
 				this.vnScDataB.LocationDetail = "Einstellung/Kalibrierung";
@@ -1047,7 +1044,7 @@ namespace App.Machine.Control
 				base.AddValue(tclValue76);
 				this.vnScDataA.Name = "vnScDataA";
 				this.vnScDataA.Category = TclValueBase.ECategory.CTC_SETTING;
-				this.vnScDataA.MinUserlevel = TclUser.EUserlevel.SERVICE_AB;
+				this.vnScDataA.MinUserlevel = TclUser.EUserlevel.ServiceSupervisor;
 				this.vnScDataA.Serialize = false;
 				this.vnScDataA.Unit = "m°";
 				this.vnScDataA.LocationDetail = "Einstellung/Kalibrierung";
@@ -1057,7 +1054,7 @@ namespace App.Machine.Control
 				base.AddValue(tclValue77);
 				this.vnScDataV.Name = "vnScDataV";
 				this.vnScDataV.Category = TclValueBase.ECategory.CTC_SETTING;
-				this.vnScDataV.MinUserlevel = TclUser.EUserlevel.SERVICE_AB;
+				this.vnScDataV.MinUserlevel = TclUser.EUserlevel.ServiceSupervisor;
 				this.vnScDataV.Serialize = false;
 				this.vnScDataV.Unit = "mm/s";
 				this.vnScDataV.LocationDetail = "Einstellung/Kalibrierung";
@@ -1067,7 +1064,7 @@ namespace App.Machine.Control
 				base.AddValue(tclValue78);
 				this.vnBlankDimensionZ.Name = "vnBlankDimensionZ";
 				this.vnBlankDimensionZ.Category = TclValueBase.ECategory.CTC_SETTING;
-				this.vnBlankDimensionZ.MinUserlevel = TclUser.EUserlevel.SERVICE_AB;
+				this.vnBlankDimensionZ.MinUserlevel = TclUser.EUserlevel.ServiceSupervisor;
 				this.vnBlankDimensionZ.Serialize = false;
 				this.vnBlankDimensionZ.Unit = "µm";
 				this.vnBlankDimensionZ.Text = "Rohlings-Dimension Z (Dicke)";
@@ -1083,7 +1080,7 @@ namespace App.Machine.Control
 				// hold it.
 				this.vnMtncNext.Max = 1000000u;
 				this.vnMtncNext.Min = 100u;
-				this.vnMtncNext.MinUserlevel = TclUser.EUserlevel.SERVICE_AB;
+				this.vnMtncNext.MinUserlevel = TclUser.EUserlevel.ServiceSupervisor;
 				this.vnMtncNext.Serialize = false;
 				this.vnMtncNext.Unit = "h";
 				this.vnMtncNext.Text = "Nächste Wartung";
@@ -1093,7 +1090,7 @@ namespace App.Machine.Control
 				base.AddValue(tclValue80);
 				this.vbMtncNextApply.Name = "vbMtncNextApply";
 				this.vbMtncNextApply.Category = TclValueBase.ECategory.CTC_SETTING;
-				this.vbMtncNextApply.MinUserlevel = TclUser.EUserlevel.SERVICE_AB;
+				this.vbMtncNextApply.MinUserlevel = TclUser.EUserlevel.ServiceSupervisor;
 				this.vbMtncNextApply.Serialize = false;
 				this.vbMtncNextApply.Text = "Nächste Wartung setzen";
 				TclValue<ushort> tclValue81 = new TclValue<ushort>();
@@ -1101,7 +1098,7 @@ namespace App.Machine.Control
 				base.AddValue(tclValue81);
 				this.vnMtncNextKhl.Name = "vnMtncNextKhl";
 				this.vnMtncNextKhl.Category = TclValueBase.ECategory.CTC_SETTING;
-				this.vnMtncNextKhl.MinUserlevel = TclUser.EUserlevel.SERVICE_AB;
+				this.vnMtncNextKhl.MinUserlevel = TclUser.EUserlevel.ServiceSupervisor;
 				this.vnMtncNextKhl.Serialize = false;
 				this.vnMtncNextKhl.Text = "Nächste Wartung Kühlmittel";
 				TclValue<ushort> tclValue82 = new TclValue<ushort>();
@@ -1109,7 +1106,7 @@ namespace App.Machine.Control
 				base.AddValue(tclValue82);
 				this.vnMtncNextKhlClean.Name = "vnMtncNextKhlClean";
 				this.vnMtncNextKhlClean.Category = TclValueBase.ECategory.CTC_SETTING;
-				this.vnMtncNextKhlClean.MinUserlevel = TclUser.EUserlevel.SERVICE_AB;
+				this.vnMtncNextKhlClean.MinUserlevel = TclUser.EUserlevel.ServiceSupervisor;
 				this.vnMtncNextKhlClean.Serialize = false;
 				this.vnMtncNextKhlClean.Text = "Nächste Reinigung Kühlmittelkreislauf";
 				TclValue<ushort> tclValue83 = new TclValue<ushort>();
@@ -1119,7 +1116,7 @@ namespace App.Machine.Control
 				base.AddValue(tclValue83);
 				this.vnDaysSince01Jan2011.Name = "vnDaysSince01Jan2011";
 				this.vnDaysSince01Jan2011.Category = TclValueBase.ECategory.CTC_SETTING;
-				this.vnDaysSince01Jan2011.MinUserlevel = TclUser.EUserlevel.SERVICE_AB;
+				this.vnDaysSince01Jan2011.MinUserlevel = TclUser.EUserlevel.ServiceSupervisor;
 				// The value has no Text, and Translate is switched off, the same as vnS1S2.
 				this.vnDaysSince01Jan2011.Translate = false;
 				this.vnDaysSince01Jan2011.Serialize = false;

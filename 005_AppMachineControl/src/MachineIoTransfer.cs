@@ -3,7 +3,7 @@ using System.Reflection;
 
 #pragma warning disable 108, 1591
 
-namespace App.Machine.Control
+namespace EST1275
 {
 	//
 	// Description          : TEAM C# CLASS FOR PLC VALUES...
@@ -14,7 +14,7 @@ namespace App.Machine.Control
 		//
 		// Description          : CONSTANTS
 		//
-		public static byte ModuleId = 6;
+		public static byte ID = 6;
 		//
 		public static int LEN_BOOL = 5;
 		//

@@ -1,13 +1,13 @@
-namespace App.Machine.Control
+namespace EST1275
 {
     public class ScData
     {
         #region Static variables
-        public static uint AxisX;
-        public static uint AxisY;
-        public static uint AxisZ;
-        public static uint ButtonB;
-        public static uint ButtonA;
+        public static uint X;
+        public static uint Y;
+        public static uint Z;
+        public static uint B;
+        public static uint A;
         public static uint AllFlags;
         public static uint USEREDIT_X;
         public static uint USEREDIT_Y;
@@ -35,11 +35,11 @@ namespace App.Machine.Control
             USEREDIT_Z = 0x1000;
             USEREDIT_Y = 0x0800;
             USEREDIT_X = 0x0400;
-            ButtonA = 0x0010;
-            ButtonB = 0x0008;
-            AxisZ = 0x0004;
-            AxisY = 0x0002;
-            AxisX = 0x0001;
+            A = 0x0010;
+            B = 0x0008;
+            Z = 0x0004;
+            Y = 0x0002;
+            X = 0x0001;
             // 0x1F is the OR of the five axis bits (1+2+4+8+0x10); it must change if an axis bit
             // moves.
             AllFlags = 0x0000001f;

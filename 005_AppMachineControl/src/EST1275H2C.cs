@@ -1,13 +1,13 @@
 using System.Reflection;
 using CYNETIX;
 
-namespace App.Machine.Control
+namespace EST1275
 {
 	/// <summary>
 	/// This names Item as the default member for reflection and late-bound access.
 	/// </summary>
 	[DefaultMember("Item")]
-	public class MachineConfigObject : TclTeamTransferObject
+	public class EST1275H2C : TclTeamTransferObject
 	{
 		/// <summary>
 		/// The type id is set to 1 in the static constructor.
@@ -172,7 +172,7 @@ namespace App.Machine.Control
 
 		public TclValue<bool> vbUseDiAbsLimitAsS1;
 
-		public MachineConfigObject(byte nId, byte nRxAddr, byte nTxAddr, int nLenBool) : base(nId, nRxAddr, nTxAddr, nLenBool)
+		public EST1275H2C(byte nId, byte nRxAddr, byte nTxAddr, int nLenBool) : base(nId, nRxAddr, nTxAddr, nLenBool)
 		{
 			// Stays false until every value below has been created and registered. If any step
 			// throws, the finally block disposes the base object and the exception still reaches
@@ -218,7 +218,7 @@ namespace App.Machine.Control
 				// Default.
 				this.vnMachineType.Value = 0;
 				this.vnMachineType.Category = TclValueBase.ECategory.SYSTEM;
-				this.vnMachineType.MinUserlevel = TclUser.EUserlevel.OPERATOR;
+				this.vnMachineType.MinUserlevel = TclUser.EUserlevel.Operator;
 				// A type change needs ReInitAtChange, even though no ChangeAtStopOnly restriction
 				// is set here.
 				this.vnMachineType.ReInitAtChange = true;
@@ -229,7 +229,7 @@ namespace App.Machine.Control
 				this.vbControllerUsed.Name = "vbControllerUsed";
 				this.vbControllerUsed.Value = true;
 				this.vbControllerUsed.Category = TclValueBase.ECategory.SYSTEM;
-				this.vbControllerUsed.MinUserlevel = TclUser.EUserlevel.MANUFACTURER;
+				this.vbControllerUsed.MinUserlevel = TclUser.EUserlevel.Developer;
 				this.vbControllerUsed.ReInitAtChange = true;
 				this.vbControllerUsed.Text = "Controller wird verwendet";
 				this.vbControllerUsed.Default = true;
@@ -240,7 +240,7 @@ namespace App.Machine.Control
 				// outside this constructor.
 				this.vsSerialNbr.Value = "123/ABC";
 				this.vsSerialNbr.Category = TclValueBase.ECategory.SYSTEM;
-				this.vsSerialNbr.MinUserlevel = TclUser.EUserlevel.OPERATOR;
+				this.vsSerialNbr.MinUserlevel = TclUser.EUserlevel.Operator;
 				this.vsSerialNbr.Text = "Serie-Nummer";
 				this.vsSerialNbr.Default = "123/ABC";
 				this.avnToolSMaxV23[1] = new TclValue<ushort>();
@@ -252,7 +252,7 @@ namespace App.Machine.Control
 				this.avnToolSMaxV23[1].Category = TclValueBase.ECategory.CONFIG;
 				this.avnToolSMaxV23[1].Max = 10000;
 				this.avnToolSMaxV23[1].Min = 1;
-				this.avnToolSMaxV23[1].MinUserlevel = TclUser.EUserlevel.OPERATOR;
+				this.avnToolSMaxV23[1].MinUserlevel = TclUser.EUserlevel.Operator;
 				this.avnToolSMaxV23[1].AutoLocation = false;
 				this.avnToolSMaxV23[1].Unit = "m";
 				this.avnToolSMaxV23[1].Location = "Werkzeug";
@@ -265,7 +265,7 @@ namespace App.Machine.Control
 				this.avnToolSMaxV23[2].Category = TclValueBase.ECategory.CONFIG;
 				this.avnToolSMaxV23[2].Max = 10000;
 				this.avnToolSMaxV23[2].Min = 1;
-				this.avnToolSMaxV23[2].MinUserlevel = TclUser.EUserlevel.OPERATOR;
+				this.avnToolSMaxV23[2].MinUserlevel = TclUser.EUserlevel.Operator;
 				this.avnToolSMaxV23[2].AutoLocation = false;
 				this.avnToolSMaxV23[2].Unit = "m";
 				this.avnToolSMaxV23[2].Location = "Werkzeug";
@@ -278,7 +278,7 @@ namespace App.Machine.Control
 				this.avnToolSMaxV23[3].Category = TclValueBase.ECategory.CONFIG;
 				this.avnToolSMaxV23[3].Max = 10000;
 				this.avnToolSMaxV23[3].Min = 1;
-				this.avnToolSMaxV23[3].MinUserlevel = TclUser.EUserlevel.OPERATOR;
+				this.avnToolSMaxV23[3].MinUserlevel = TclUser.EUserlevel.Operator;
 				this.avnToolSMaxV23[3].AutoLocation = false;
 				this.avnToolSMaxV23[3].Unit = "m";
 				this.avnToolSMaxV23[3].Location = "Werkzeug";
@@ -291,7 +291,7 @@ namespace App.Machine.Control
 				this.avnToolSMaxV23[4].Category = TclValueBase.ECategory.CONFIG;
 				this.avnToolSMaxV23[4].Max = 10000;
 				this.avnToolSMaxV23[4].Min = 1;
-				this.avnToolSMaxV23[4].MinUserlevel = TclUser.EUserlevel.OPERATOR;
+				this.avnToolSMaxV23[4].MinUserlevel = TclUser.EUserlevel.Operator;
 				this.avnToolSMaxV23[4].AutoLocation = false;
 				this.avnToolSMaxV23[4].Unit = "m";
 				this.avnToolSMaxV23[4].Location = "Werkzeug";
@@ -304,7 +304,7 @@ namespace App.Machine.Control
 				this.avnToolSMaxV23[5].Category = TclValueBase.ECategory.CONFIG;
 				this.avnToolSMaxV23[5].Max = 10000;
 				this.avnToolSMaxV23[5].Min = 1;
-				this.avnToolSMaxV23[5].MinUserlevel = TclUser.EUserlevel.OPERATOR;
+				this.avnToolSMaxV23[5].MinUserlevel = TclUser.EUserlevel.Operator;
 				this.avnToolSMaxV23[5].AutoLocation = false;
 				this.avnToolSMaxV23[5].Unit = "m";
 				this.avnToolSMaxV23[5].Location = "Werkzeug";
@@ -317,7 +317,7 @@ namespace App.Machine.Control
 				this.avnToolSMaxV23[6].Category = TclValueBase.ECategory.CONFIG;
 				this.avnToolSMaxV23[6].Max = 10000;
 				this.avnToolSMaxV23[6].Min = 1;
-				this.avnToolSMaxV23[6].MinUserlevel = TclUser.EUserlevel.OPERATOR;
+				this.avnToolSMaxV23[6].MinUserlevel = TclUser.EUserlevel.Operator;
 				this.avnToolSMaxV23[6].AutoLocation = false;
 				this.avnToolSMaxV23[6].Unit = "m";
 				this.avnToolSMaxV23[6].Location = "Werkzeug";
@@ -332,7 +332,7 @@ namespace App.Machine.Control
 				this.vnVMax.Category = TclValueBase.ECategory.CONFIG;
 				this.vnVMax.Max = 100;
 				this.vnVMax.Min = 1;
-				this.vnVMax.MinUserlevel = TclUser.EUserlevel.MANUFACTURER;
+				this.vnVMax.MinUserlevel = TclUser.EUserlevel.Developer;
 				this.vnVMax.ChangeAtStopOnly = true;
 				this.vnVMax.ReInitAtChange = true;
 				this.vnVMax.AutoLocation = false;
@@ -348,7 +348,7 @@ namespace App.Machine.Control
 				this.vnTRamp.Category = TclValueBase.ECategory.CONFIG;
 				this.vnTRamp.Max = 250;
 				this.vnTRamp.Min = 10;
-				this.vnTRamp.MinUserlevel = TclUser.EUserlevel.MANUFACTURER;
+				this.vnTRamp.MinUserlevel = TclUser.EUserlevel.Developer;
 				this.vnTRamp.ChangeAtStopOnly = true;
 				this.vnTRamp.ReInitAtChange = true;
 				this.vnTRamp.AutoLocation = false;
@@ -363,7 +363,7 @@ namespace App.Machine.Control
 				this.vnPathDevMax.Category = TclValueBase.ECategory.CONFIG;
 				// No Min is set, so 0 is accepted.
 				this.vnPathDevMax.Max = 1000;
-				this.vnPathDevMax.MinUserlevel = TclUser.EUserlevel.MANUFACTURER;
+				this.vnPathDevMax.MinUserlevel = TclUser.EUserlevel.Developer;
 				this.vnPathDevMax.ChangeAtStopOnly = true;
 				this.vnPathDevMax.ReInitAtChange = true;
 				this.vnPathDevMax.AutoLocation = false;
@@ -380,7 +380,7 @@ namespace App.Machine.Control
 				this.vnPathKp.Category = TclValueBase.ECategory.CONFIG;
 				this.vnPathKp.Max = 50;
 				this.vnPathKp.Min = 5;
-				this.vnPathKp.MinUserlevel = TclUser.EUserlevel.MANUFACTURER;
+				this.vnPathKp.MinUserlevel = TclUser.EUserlevel.Developer;
 				this.vnPathKp.ChangeAtStopOnly = true;
 				this.vnPathKp.ReInitAtChange = true;
 				this.vnPathKp.AutoLocation = false;
@@ -395,7 +395,7 @@ namespace App.Machine.Control
 				this.vnKp.Category = TclValueBase.ECategory.CONFIG;
 				this.vnKp.Max = 100;
 				// No Min is set, so a gain of 0 is accepted.
-				this.vnKp.MinUserlevel = TclUser.EUserlevel.MANUFACTURER;
+				this.vnKp.MinUserlevel = TclUser.EUserlevel.Developer;
 				this.vnKp.ChangeAtStopOnly = true;
 				this.vnKp.ReInitAtChange = true;
 				this.vnKp.AutoLocation = false;
@@ -412,7 +412,7 @@ namespace App.Machine.Control
 				// ChangeAtStopOnly flag, unlike the other control-loop values.
 				this.vnPosDevMaxV26.Max = 180;
 				this.vnPosDevMaxV26.Min = 5;
-				this.vnPosDevMaxV26.MinUserlevel = TclUser.EUserlevel.MANUFACTURER;
+				this.vnPosDevMaxV26.MinUserlevel = TclUser.EUserlevel.Developer;
 				this.vnPosDevMaxV26.ReInitAtChange = true;
 				this.vnPosDevMaxV26.AutoLocation = false;
 				this.vnPosDevMaxV26.Unit = "°Motor";
@@ -431,7 +431,7 @@ namespace App.Machine.Control
 				// term.
 				this.avnGearNum[0].Max = byte.MaxValue;
 				this.avnGearNum[0].Min = 1;
-				this.avnGearNum[0].MinUserlevel = TclUser.EUserlevel.MANUFACTURER;
+				this.avnGearNum[0].MinUserlevel = TclUser.EUserlevel.Developer;
 				this.avnGearNum[0].ChangeAtStopOnly = true;
 				this.avnGearNum[0].ReInitAtChange = true;
 				this.avnGearNum[0].AutoLocation = false;
@@ -447,7 +447,7 @@ namespace App.Machine.Control
 				this.avnGearNum[1].Category = TclValueBase.ECategory.CONFIG;
 				this.avnGearNum[1].Max = byte.MaxValue;
 				this.avnGearNum[1].Min = 1;
-				this.avnGearNum[1].MinUserlevel = TclUser.EUserlevel.MANUFACTURER;
+				this.avnGearNum[1].MinUserlevel = TclUser.EUserlevel.Developer;
 				this.avnGearNum[1].ChangeAtStopOnly = true;
 				this.avnGearNum[1].ReInitAtChange = true;
 				this.avnGearNum[1].AutoLocation = false;
@@ -463,7 +463,7 @@ namespace App.Machine.Control
 				this.avnGearNum[2].Category = TclValueBase.ECategory.CONFIG;
 				this.avnGearNum[2].Max = byte.MaxValue;
 				this.avnGearNum[2].Min = 1;
-				this.avnGearNum[2].MinUserlevel = TclUser.EUserlevel.MANUFACTURER;
+				this.avnGearNum[2].MinUserlevel = TclUser.EUserlevel.Developer;
 				this.avnGearNum[2].ChangeAtStopOnly = true;
 				this.avnGearNum[2].ReInitAtChange = true;
 				this.avnGearNum[2].AutoLocation = false;
@@ -481,7 +481,7 @@ namespace App.Machine.Control
 				this.avnGearNum[3].Category = TclValueBase.ECategory.CONFIG;
 				this.avnGearNum[3].Max = byte.MaxValue;
 				this.avnGearNum[3].Min = 1;
-				this.avnGearNum[3].MinUserlevel = TclUser.EUserlevel.MANUFACTURER;
+				this.avnGearNum[3].MinUserlevel = TclUser.EUserlevel.Developer;
 				this.avnGearNum[3].ChangeAtStopOnly = true;
 				this.avnGearNum[3].ReInitAtChange = true;
 				this.avnGearNum[3].AutoLocation = false;
@@ -497,7 +497,7 @@ namespace App.Machine.Control
 				this.avnGearNum[4].Category = TclValueBase.ECategory.CONFIG;
 				this.avnGearNum[4].Max = byte.MaxValue;
 				this.avnGearNum[4].Min = 1;
-				this.avnGearNum[4].MinUserlevel = TclUser.EUserlevel.MANUFACTURER;
+				this.avnGearNum[4].MinUserlevel = TclUser.EUserlevel.Developer;
 				this.avnGearNum[4].ChangeAtStopOnly = true;
 				this.avnGearNum[4].ReInitAtChange = true;
 				this.avnGearNum[4].AutoLocation = false;
@@ -514,7 +514,7 @@ namespace App.Machine.Control
 				// The denominator is a ushort, capped at 65000 just under ushort.MaxValue (65535).
 				this.avnGearDen[0].Max = 65000;
 				this.avnGearDen[0].Min = 1;
-				this.avnGearDen[0].MinUserlevel = TclUser.EUserlevel.MANUFACTURER;
+				this.avnGearDen[0].MinUserlevel = TclUser.EUserlevel.Developer;
 				this.avnGearDen[0].ChangeAtStopOnly = true;
 				this.avnGearDen[0].ReInitAtChange = true;
 				this.avnGearDen[0].AutoLocation = false;
@@ -530,7 +530,7 @@ namespace App.Machine.Control
 				this.avnGearDen[1].Category = TclValueBase.ECategory.CONFIG;
 				this.avnGearDen[1].Max = 65000;
 				this.avnGearDen[1].Min = 1;
-				this.avnGearDen[1].MinUserlevel = TclUser.EUserlevel.MANUFACTURER;
+				this.avnGearDen[1].MinUserlevel = TclUser.EUserlevel.Developer;
 				this.avnGearDen[1].ChangeAtStopOnly = true;
 				this.avnGearDen[1].ReInitAtChange = true;
 				this.avnGearDen[1].AutoLocation = false;
@@ -546,7 +546,7 @@ namespace App.Machine.Control
 				this.avnGearDen[2].Category = TclValueBase.ECategory.CONFIG;
 				this.avnGearDen[2].Max = 65000;
 				this.avnGearDen[2].Min = 1;
-				this.avnGearDen[2].MinUserlevel = TclUser.EUserlevel.MANUFACTURER;
+				this.avnGearDen[2].MinUserlevel = TclUser.EUserlevel.Developer;
 				this.avnGearDen[2].ChangeAtStopOnly = true;
 				this.avnGearDen[2].ReInitAtChange = true;
 				this.avnGearDen[2].AutoLocation = false;
@@ -562,7 +562,7 @@ namespace App.Machine.Control
 				this.avnGearDen[3].Category = TclValueBase.ECategory.CONFIG;
 				this.avnGearDen[3].Max = 65000;
 				this.avnGearDen[3].Min = 1;
-				this.avnGearDen[3].MinUserlevel = TclUser.EUserlevel.MANUFACTURER;
+				this.avnGearDen[3].MinUserlevel = TclUser.EUserlevel.Developer;
 				this.avnGearDen[3].ChangeAtStopOnly = true;
 				this.avnGearDen[3].ReInitAtChange = true;
 				this.avnGearDen[3].AutoLocation = false;
@@ -578,7 +578,7 @@ namespace App.Machine.Control
 				this.avnGearDen[4].Category = TclValueBase.ECategory.CONFIG;
 				this.avnGearDen[4].Max = 65000;
 				this.avnGearDen[4].Min = 1;
-				this.avnGearDen[4].MinUserlevel = TclUser.EUserlevel.MANUFACTURER;
+				this.avnGearDen[4].MinUserlevel = TclUser.EUserlevel.Developer;
 				this.avnGearDen[4].ChangeAtStopOnly = true;
 				this.avnGearDen[4].ReInitAtChange = true;
 				this.avnGearDen[4].AutoLocation = false;
@@ -599,7 +599,7 @@ namespace App.Machine.Control
 				this.vnCurrentAllAxes.Category = TclValueBase.ECategory.CONFIG;
 				this.vnCurrentAllAxes.Max = 95;
 				this.vnCurrentAllAxes.Min = 5;
-				this.vnCurrentAllAxes.MinUserlevel = TclUser.EUserlevel.OPERATOR;
+				this.vnCurrentAllAxes.MinUserlevel = TclUser.EUserlevel.Operator;
 				this.vnCurrentAllAxes.ChangeAtStopOnly = true;
 				this.vnCurrentAllAxes.ReInitAtChange = true;
 				this.vnCurrentAllAxes.AutoLocation = false;
@@ -614,7 +614,7 @@ namespace App.Machine.Control
 				this.avnCurrentRun[0].Category = TclValueBase.ECategory.CONFIG;
 				this.avnCurrentRun[0].Max = 95;
 				this.avnCurrentRun[0].Min = 5;
-				this.avnCurrentRun[0].MinUserlevel = TclUser.EUserlevel.OPERATOR;
+				this.avnCurrentRun[0].MinUserlevel = TclUser.EUserlevel.Operator;
 				this.avnCurrentRun[0].ChangeAtStopOnly = true;
 				this.avnCurrentRun[0].ReInitAtChange = true;
 				this.avnCurrentRun[0].AutoLocation = false;
@@ -630,7 +630,7 @@ namespace App.Machine.Control
 				this.avnCurrentRun[1].Category = TclValueBase.ECategory.CONFIG;
 				this.avnCurrentRun[1].Max = 95;
 				this.avnCurrentRun[1].Min = 5;
-				this.avnCurrentRun[1].MinUserlevel = TclUser.EUserlevel.OPERATOR;
+				this.avnCurrentRun[1].MinUserlevel = TclUser.EUserlevel.Operator;
 				this.avnCurrentRun[1].ChangeAtStopOnly = true;
 				this.avnCurrentRun[1].ReInitAtChange = true;
 				this.avnCurrentRun[1].AutoLocation = false;
@@ -646,7 +646,7 @@ namespace App.Machine.Control
 				this.avnCurrentRun[2].Category = TclValueBase.ECategory.CONFIG;
 				this.avnCurrentRun[2].Max = 95;
 				this.avnCurrentRun[2].Min = 5;
-				this.avnCurrentRun[2].MinUserlevel = TclUser.EUserlevel.OPERATOR;
+				this.avnCurrentRun[2].MinUserlevel = TclUser.EUserlevel.Operator;
 				this.avnCurrentRun[2].ChangeAtStopOnly = true;
 				this.avnCurrentRun[2].ReInitAtChange = true;
 				this.avnCurrentRun[2].AutoLocation = false;
@@ -662,7 +662,7 @@ namespace App.Machine.Control
 				this.avnCurrentRun[3].Category = TclValueBase.ECategory.CONFIG;
 				this.avnCurrentRun[3].Max = 95;
 				this.avnCurrentRun[3].Min = 5;
-				this.avnCurrentRun[3].MinUserlevel = TclUser.EUserlevel.OPERATOR;
+				this.avnCurrentRun[3].MinUserlevel = TclUser.EUserlevel.Operator;
 				this.avnCurrentRun[3].ChangeAtStopOnly = true;
 				this.avnCurrentRun[3].ReInitAtChange = true;
 				this.avnCurrentRun[3].AutoLocation = false;
@@ -678,7 +678,7 @@ namespace App.Machine.Control
 				this.avnCurrentRun[4].Category = TclValueBase.ECategory.CONFIG;
 				this.avnCurrentRun[4].Max = 95;
 				this.avnCurrentRun[4].Min = 5;
-				this.avnCurrentRun[4].MinUserlevel = TclUser.EUserlevel.OPERATOR;
+				this.avnCurrentRun[4].MinUserlevel = TclUser.EUserlevel.Operator;
 				this.avnCurrentRun[4].ChangeAtStopOnly = true;
 				this.avnCurrentRun[4].ReInitAtChange = true;
 				this.avnCurrentRun[4].AutoLocation = false;
@@ -695,7 +695,7 @@ namespace App.Machine.Control
 				this.avnCurrentStop[0].Category = TclValueBase.ECategory.CONFIG;
 				this.avnCurrentStop[0].Max = 95;
 				this.avnCurrentStop[0].Min = 5;
-				this.avnCurrentStop[0].MinUserlevel = TclUser.EUserlevel.OPERATOR;
+				this.avnCurrentStop[0].MinUserlevel = TclUser.EUserlevel.Operator;
 				this.avnCurrentStop[0].ChangeAtStopOnly = true;
 				this.avnCurrentStop[0].ReInitAtChange = true;
 				this.avnCurrentStop[0].AutoLocation = false;
@@ -711,7 +711,7 @@ namespace App.Machine.Control
 				this.avnCurrentStop[1].Category = TclValueBase.ECategory.CONFIG;
 				this.avnCurrentStop[1].Max = 95;
 				this.avnCurrentStop[1].Min = 5;
-				this.avnCurrentStop[1].MinUserlevel = TclUser.EUserlevel.OPERATOR;
+				this.avnCurrentStop[1].MinUserlevel = TclUser.EUserlevel.Operator;
 				this.avnCurrentStop[1].ChangeAtStopOnly = true;
 				this.avnCurrentStop[1].ReInitAtChange = true;
 				this.avnCurrentStop[1].AutoLocation = false;
@@ -727,7 +727,7 @@ namespace App.Machine.Control
 				this.avnCurrentStop[2].Category = TclValueBase.ECategory.CONFIG;
 				this.avnCurrentStop[2].Max = 95;
 				this.avnCurrentStop[2].Min = 5;
-				this.avnCurrentStop[2].MinUserlevel = TclUser.EUserlevel.OPERATOR;
+				this.avnCurrentStop[2].MinUserlevel = TclUser.EUserlevel.Operator;
 				this.avnCurrentStop[2].ChangeAtStopOnly = true;
 				this.avnCurrentStop[2].ReInitAtChange = true;
 				this.avnCurrentStop[2].AutoLocation = false;
@@ -743,7 +743,7 @@ namespace App.Machine.Control
 				this.avnCurrentStop[3].Category = TclValueBase.ECategory.CONFIG;
 				this.avnCurrentStop[3].Max = 95;
 				this.avnCurrentStop[3].Min = 5;
-				this.avnCurrentStop[3].MinUserlevel = TclUser.EUserlevel.OPERATOR;
+				this.avnCurrentStop[3].MinUserlevel = TclUser.EUserlevel.Operator;
 				this.avnCurrentStop[3].ChangeAtStopOnly = true;
 				this.avnCurrentStop[3].ReInitAtChange = true;
 				this.avnCurrentStop[3].AutoLocation = false;
@@ -759,7 +759,7 @@ namespace App.Machine.Control
 				this.avnCurrentStop[4].Category = TclValueBase.ECategory.CONFIG;
 				this.avnCurrentStop[4].Max = 95;
 				this.avnCurrentStop[4].Min = 5;
-				this.avnCurrentStop[4].MinUserlevel = TclUser.EUserlevel.OPERATOR;
+				this.avnCurrentStop[4].MinUserlevel = TclUser.EUserlevel.Operator;
 				this.avnCurrentStop[4].ChangeAtStopOnly = true;
 				this.avnCurrentStop[4].ReInitAtChange = true;
 				this.avnCurrentStop[4].AutoLocation = false;
@@ -773,7 +773,7 @@ namespace App.Machine.Control
 				this.avbInvDirSm[0].Name = "avbInvDirSm[X]";
 				this.avbInvDirSm[0].Value = true;
 				this.avbInvDirSm[0].Category = TclValueBase.ECategory.CONFIG;
-				this.avbInvDirSm[0].MinUserlevel = TclUser.EUserlevel.MANUFACTURER;
+				this.avbInvDirSm[0].MinUserlevel = TclUser.EUserlevel.Developer;
 				this.avbInvDirSm[0].ChangeAtStopOnly = true;
 				this.avbInvDirSm[0].ReInitAtChange = true;
 				this.avbInvDirSm[0].AutoLocation = false;
@@ -786,7 +786,7 @@ namespace App.Machine.Control
 				this.avbInvDirSm[1].Name = "avbInvDirSm[Y]";
 				this.avbInvDirSm[1].Value = true;
 				this.avbInvDirSm[1].Category = TclValueBase.ECategory.CONFIG;
-				this.avbInvDirSm[1].MinUserlevel = TclUser.EUserlevel.MANUFACTURER;
+				this.avbInvDirSm[1].MinUserlevel = TclUser.EUserlevel.Developer;
 				this.avbInvDirSm[1].ChangeAtStopOnly = true;
 				this.avbInvDirSm[1].ReInitAtChange = true;
 				this.avbInvDirSm[1].AutoLocation = false;
@@ -800,7 +800,7 @@ namespace App.Machine.Control
 				// Z is the only axis whose direction flags keep the default false. X, Y, B and A
 				// are set to true.
 				this.avbInvDirSm[2].Category = TclValueBase.ECategory.CONFIG;
-				this.avbInvDirSm[2].MinUserlevel = TclUser.EUserlevel.MANUFACTURER;
+				this.avbInvDirSm[2].MinUserlevel = TclUser.EUserlevel.Developer;
 				this.avbInvDirSm[2].ChangeAtStopOnly = true;
 				this.avbInvDirSm[2].ReInitAtChange = true;
 				this.avbInvDirSm[2].AutoLocation = false;
@@ -812,7 +812,7 @@ namespace App.Machine.Control
 				this.avbInvDirSm[3].Name = "avbInvDirSm[B]";
 				this.avbInvDirSm[3].Value = true;
 				this.avbInvDirSm[3].Category = TclValueBase.ECategory.CONFIG;
-				this.avbInvDirSm[3].MinUserlevel = TclUser.EUserlevel.MANUFACTURER;
+				this.avbInvDirSm[3].MinUserlevel = TclUser.EUserlevel.Developer;
 				this.avbInvDirSm[3].ChangeAtStopOnly = true;
 				this.avbInvDirSm[3].ReInitAtChange = true;
 				this.avbInvDirSm[3].AutoLocation = false;
@@ -825,7 +825,7 @@ namespace App.Machine.Control
 				this.avbInvDirSm[4].Name = "avbInvDirSm[A]";
 				this.avbInvDirSm[4].Value = true;
 				this.avbInvDirSm[4].Category = TclValueBase.ECategory.CONFIG;
-				this.avbInvDirSm[4].MinUserlevel = TclUser.EUserlevel.MANUFACTURER;
+				this.avbInvDirSm[4].MinUserlevel = TclUser.EUserlevel.Developer;
 				this.avbInvDirSm[4].ChangeAtStopOnly = true;
 				this.avbInvDirSm[4].ReInitAtChange = true;
 				this.avbInvDirSm[4].AutoLocation = false;
@@ -838,7 +838,7 @@ namespace App.Machine.Control
 				this.avbInvDirEnc[0].Name = "avbInvDirEnc[X]";
 				this.avbInvDirEnc[0].Value = true;
 				this.avbInvDirEnc[0].Category = TclValueBase.ECategory.CONFIG;
-				this.avbInvDirEnc[0].MinUserlevel = TclUser.EUserlevel.MANUFACTURER;
+				this.avbInvDirEnc[0].MinUserlevel = TclUser.EUserlevel.Developer;
 				this.avbInvDirEnc[0].ChangeAtStopOnly = true;
 				this.avbInvDirEnc[0].ReInitAtChange = true;
 				this.avbInvDirEnc[0].AutoLocation = false;
@@ -851,7 +851,7 @@ namespace App.Machine.Control
 				this.avbInvDirEnc[1].Name = "avbInvDirEnc[Y]";
 				this.avbInvDirEnc[1].Value = true;
 				this.avbInvDirEnc[1].Category = TclValueBase.ECategory.CONFIG;
-				this.avbInvDirEnc[1].MinUserlevel = TclUser.EUserlevel.MANUFACTURER;
+				this.avbInvDirEnc[1].MinUserlevel = TclUser.EUserlevel.Developer;
 				this.avbInvDirEnc[1].ChangeAtStopOnly = true;
 				this.avbInvDirEnc[1].ReInitAtChange = true;
 				this.avbInvDirEnc[1].AutoLocation = false;
@@ -864,7 +864,7 @@ namespace App.Machine.Control
 				this.avbInvDirEnc[2].Name = "avbInvDirEnc[Z]";
 				// As for the stepper direction, Z alone stays false here.
 				this.avbInvDirEnc[2].Category = TclValueBase.ECategory.CONFIG;
-				this.avbInvDirEnc[2].MinUserlevel = TclUser.EUserlevel.MANUFACTURER;
+				this.avbInvDirEnc[2].MinUserlevel = TclUser.EUserlevel.Developer;
 				this.avbInvDirEnc[2].ChangeAtStopOnly = true;
 				this.avbInvDirEnc[2].ReInitAtChange = true;
 				this.avbInvDirEnc[2].AutoLocation = false;
@@ -876,7 +876,7 @@ namespace App.Machine.Control
 				this.avbInvDirEnc[3].Name = "avbInvDirEnc[B]";
 				this.avbInvDirEnc[3].Value = true;
 				this.avbInvDirEnc[3].Category = TclValueBase.ECategory.CONFIG;
-				this.avbInvDirEnc[3].MinUserlevel = TclUser.EUserlevel.MANUFACTURER;
+				this.avbInvDirEnc[3].MinUserlevel = TclUser.EUserlevel.Developer;
 				this.avbInvDirEnc[3].ChangeAtStopOnly = true;
 				this.avbInvDirEnc[3].ReInitAtChange = true;
 				this.avbInvDirEnc[3].AutoLocation = false;
@@ -889,7 +889,7 @@ namespace App.Machine.Control
 				this.avbInvDirEnc[4].Name = "avbInvDirEnc[A]";
 				this.avbInvDirEnc[4].Value = true;
 				this.avbInvDirEnc[4].Category = TclValueBase.ECategory.CONFIG;
-				this.avbInvDirEnc[4].MinUserlevel = TclUser.EUserlevel.MANUFACTURER;
+				this.avbInvDirEnc[4].MinUserlevel = TclUser.EUserlevel.Developer;
 				this.avbInvDirEnc[4].ChangeAtStopOnly = true;
 				this.avbInvDirEnc[4].ReInitAtChange = true;
 				this.avbInvDirEnc[4].AutoLocation = false;
@@ -903,7 +903,7 @@ namespace App.Machine.Control
 				base.AddValue(this.avbEncLoop[0]);
 				this.avbEncLoop[0].Name = "avbEncLoop[X]";
 				this.avbEncLoop[0].Category = TclValueBase.ECategory.CONFIG;
-				this.avbEncLoop[0].MinUserlevel = TclUser.EUserlevel.MANUFACTURER;
+				this.avbEncLoop[0].MinUserlevel = TclUser.EUserlevel.Developer;
 				this.avbEncLoop[0].ChangeAtStopOnly = true;
 				this.avbEncLoop[0].ReInitAtChange = true;
 				this.avbEncLoop[0].AutoLocation = false;
@@ -914,7 +914,7 @@ namespace App.Machine.Control
 				base.AddValue(this.avbEncLoop[1]);
 				this.avbEncLoop[1].Name = "avbEncLoop[Y]";
 				this.avbEncLoop[1].Category = TclValueBase.ECategory.CONFIG;
-				this.avbEncLoop[1].MinUserlevel = TclUser.EUserlevel.MANUFACTURER;
+				this.avbEncLoop[1].MinUserlevel = TclUser.EUserlevel.Developer;
 				this.avbEncLoop[1].ChangeAtStopOnly = true;
 				this.avbEncLoop[1].ReInitAtChange = true;
 				this.avbEncLoop[1].AutoLocation = false;
@@ -925,7 +925,7 @@ namespace App.Machine.Control
 				base.AddValue(this.avbEncLoop[2]);
 				this.avbEncLoop[2].Name = "avbEncLoop[Z]";
 				this.avbEncLoop[2].Category = TclValueBase.ECategory.CONFIG;
-				this.avbEncLoop[2].MinUserlevel = TclUser.EUserlevel.MANUFACTURER;
+				this.avbEncLoop[2].MinUserlevel = TclUser.EUserlevel.Developer;
 				this.avbEncLoop[2].ChangeAtStopOnly = true;
 				this.avbEncLoop[2].ReInitAtChange = true;
 				this.avbEncLoop[2].AutoLocation = false;
@@ -936,7 +936,7 @@ namespace App.Machine.Control
 				base.AddValue(this.avbEncLoop[3]);
 				this.avbEncLoop[3].Name = "avbEncLoop[B]";
 				this.avbEncLoop[3].Category = TclValueBase.ECategory.CONFIG;
-				this.avbEncLoop[3].MinUserlevel = TclUser.EUserlevel.MANUFACTURER;
+				this.avbEncLoop[3].MinUserlevel = TclUser.EUserlevel.Developer;
 				this.avbEncLoop[3].ChangeAtStopOnly = true;
 				this.avbEncLoop[3].ReInitAtChange = true;
 				this.avbEncLoop[3].AutoLocation = false;
@@ -947,7 +947,7 @@ namespace App.Machine.Control
 				base.AddValue(this.avbEncLoop[4]);
 				this.avbEncLoop[4].Name = "avbEncLoop[A]";
 				this.avbEncLoop[4].Category = TclValueBase.ECategory.CONFIG;
-				this.avbEncLoop[4].MinUserlevel = TclUser.EUserlevel.MANUFACTURER;
+				this.avbEncLoop[4].MinUserlevel = TclUser.EUserlevel.Developer;
 				this.avbEncLoop[4].ChangeAtStopOnly = true;
 				this.avbEncLoop[4].ReInitAtChange = true;
 				this.avbEncLoop[4].AutoLocation = false;
@@ -961,7 +961,7 @@ namespace App.Machine.Control
 				this.avbEncWatch[0].Name = "avbEncWatch[X]";
 				this.avbEncWatch[0].Value = true;
 				this.avbEncWatch[0].Category = TclValueBase.ECategory.CONFIG;
-				this.avbEncWatch[0].MinUserlevel = TclUser.EUserlevel.MANUFACTURER;
+				this.avbEncWatch[0].MinUserlevel = TclUser.EUserlevel.Developer;
 				this.avbEncWatch[0].ChangeAtStopOnly = true;
 				this.avbEncWatch[0].ReInitAtChange = true;
 				this.avbEncWatch[0].AutoLocation = false;
@@ -974,7 +974,7 @@ namespace App.Machine.Control
 				this.avbEncWatch[1].Name = "avbEncWatch[Y]";
 				this.avbEncWatch[1].Value = true;
 				this.avbEncWatch[1].Category = TclValueBase.ECategory.CONFIG;
-				this.avbEncWatch[1].MinUserlevel = TclUser.EUserlevel.MANUFACTURER;
+				this.avbEncWatch[1].MinUserlevel = TclUser.EUserlevel.Developer;
 				this.avbEncWatch[1].ChangeAtStopOnly = true;
 				this.avbEncWatch[1].ReInitAtChange = true;
 				this.avbEncWatch[1].AutoLocation = false;
@@ -987,7 +987,7 @@ namespace App.Machine.Control
 				this.avbEncWatch[2].Name = "avbEncWatch[Z]";
 				this.avbEncWatch[2].Value = true;
 				this.avbEncWatch[2].Category = TclValueBase.ECategory.CONFIG;
-				this.avbEncWatch[2].MinUserlevel = TclUser.EUserlevel.MANUFACTURER;
+				this.avbEncWatch[2].MinUserlevel = TclUser.EUserlevel.Developer;
 				this.avbEncWatch[2].ChangeAtStopOnly = true;
 				this.avbEncWatch[2].ReInitAtChange = true;
 				this.avbEncWatch[2].AutoLocation = false;
@@ -1000,7 +1000,7 @@ namespace App.Machine.Control
 				this.avbEncWatch[3].Name = "avbEncWatch[B]";
 				this.avbEncWatch[3].Value = true;
 				this.avbEncWatch[3].Category = TclValueBase.ECategory.CONFIG;
-				this.avbEncWatch[3].MinUserlevel = TclUser.EUserlevel.MANUFACTURER;
+				this.avbEncWatch[3].MinUserlevel = TclUser.EUserlevel.Developer;
 				this.avbEncWatch[3].ChangeAtStopOnly = true;
 				this.avbEncWatch[3].ReInitAtChange = true;
 				this.avbEncWatch[3].AutoLocation = false;
@@ -1013,7 +1013,7 @@ namespace App.Machine.Control
 				this.avbEncWatch[4].Name = "avbEncWatch[A]";
 				this.avbEncWatch[4].Value = true;
 				this.avbEncWatch[4].Category = TclValueBase.ECategory.CONFIG;
-				this.avbEncWatch[4].MinUserlevel = TclUser.EUserlevel.MANUFACTURER;
+				this.avbEncWatch[4].MinUserlevel = TclUser.EUserlevel.Developer;
 				this.avbEncWatch[4].ChangeAtStopOnly = true;
 				this.avbEncWatch[4].ReInitAtChange = true;
 				this.avbEncWatch[4].AutoLocation = false;
@@ -1025,7 +1025,7 @@ namespace App.Machine.Control
 				base.AddValue(this.avbSmcTMCM1030TM[0]);
 				this.avbSmcTMCM1030TM[0].Name = "avbSmcTMCM1030TM[X]";
 				this.avbSmcTMCM1030TM[0].Category = TclValueBase.ECategory.CONFIG;
-				this.avbSmcTMCM1030TM[0].MinUserlevel = TclUser.EUserlevel.MANUFACTURER;
+				this.avbSmcTMCM1030TM[0].MinUserlevel = TclUser.EUserlevel.Developer;
 				// Translate is false because the display text is a module designation, not a
 				// translatable phrase.
 				this.avbSmcTMCM1030TM[0].Translate = false;
@@ -1039,7 +1039,7 @@ namespace App.Machine.Control
 				base.AddValue(this.avbSmcTMCM1030TM[1]);
 				this.avbSmcTMCM1030TM[1].Name = "avbSmcTMCM1030TM[Y]";
 				this.avbSmcTMCM1030TM[1].Category = TclValueBase.ECategory.CONFIG;
-				this.avbSmcTMCM1030TM[1].MinUserlevel = TclUser.EUserlevel.MANUFACTURER;
+				this.avbSmcTMCM1030TM[1].MinUserlevel = TclUser.EUserlevel.Developer;
 				this.avbSmcTMCM1030TM[1].Translate = false;
 				this.avbSmcTMCM1030TM[1].ChangeAtStopOnly = true;
 				this.avbSmcTMCM1030TM[1].ReInitAtChange = true;
@@ -1051,7 +1051,7 @@ namespace App.Machine.Control
 				base.AddValue(this.avbSmcTMCM1030TM[2]);
 				this.avbSmcTMCM1030TM[2].Name = "avbSmcTMCM1030TM[Z]";
 				this.avbSmcTMCM1030TM[2].Category = TclValueBase.ECategory.CONFIG;
-				this.avbSmcTMCM1030TM[2].MinUserlevel = TclUser.EUserlevel.MANUFACTURER;
+				this.avbSmcTMCM1030TM[2].MinUserlevel = TclUser.EUserlevel.Developer;
 				this.avbSmcTMCM1030TM[2].Translate = false;
 				this.avbSmcTMCM1030TM[2].ChangeAtStopOnly = true;
 				this.avbSmcTMCM1030TM[2].ReInitAtChange = true;
@@ -1063,7 +1063,7 @@ namespace App.Machine.Control
 				base.AddValue(this.avbSmcTMCM1030TM[3]);
 				this.avbSmcTMCM1030TM[3].Name = "avbSmcTMCM1030TM[B]";
 				this.avbSmcTMCM1030TM[3].Category = TclValueBase.ECategory.CONFIG;
-				this.avbSmcTMCM1030TM[3].MinUserlevel = TclUser.EUserlevel.MANUFACTURER;
+				this.avbSmcTMCM1030TM[3].MinUserlevel = TclUser.EUserlevel.Developer;
 				this.avbSmcTMCM1030TM[3].Translate = false;
 				this.avbSmcTMCM1030TM[3].ChangeAtStopOnly = true;
 				this.avbSmcTMCM1030TM[3].ReInitAtChange = true;
@@ -1075,7 +1075,7 @@ namespace App.Machine.Control
 				base.AddValue(this.avbSmcTMCM1030TM[4]);
 				this.avbSmcTMCM1030TM[4].Name = "avbSmcTMCM1030TM[A]";
 				this.avbSmcTMCM1030TM[4].Category = TclValueBase.ECategory.CONFIG;
-				this.avbSmcTMCM1030TM[4].MinUserlevel = TclUser.EUserlevel.MANUFACTURER;
+				this.avbSmcTMCM1030TM[4].MinUserlevel = TclUser.EUserlevel.Developer;
 				this.avbSmcTMCM1030TM[4].Translate = false;
 				this.avbSmcTMCM1030TM[4].ChangeAtStopOnly = true;
 				this.avbSmcTMCM1030TM[4].ReInitAtChange = true;
@@ -1092,7 +1092,7 @@ namespace App.Machine.Control
 				// The range is 1000..10000 increments per revolution. Changing it alters the
 				// µm-per-increment figure worked out at the gearing values.
 				this.avnEncoderRes[0].Min = 1000;
-				this.avnEncoderRes[0].MinUserlevel = TclUser.EUserlevel.MANUFACTURER;
+				this.avnEncoderRes[0].MinUserlevel = TclUser.EUserlevel.Developer;
 				this.avnEncoderRes[0].ChangeAtStopOnly = true;
 				this.avnEncoderRes[0].ReInitAtChange = true;
 				this.avnEncoderRes[0].AutoLocation = false;
@@ -1108,7 +1108,7 @@ namespace App.Machine.Control
 				this.avnEncoderRes[1].Category = TclValueBase.ECategory.CONFIG;
 				this.avnEncoderRes[1].Max = 10000;
 				this.avnEncoderRes[1].Min = 1000;
-				this.avnEncoderRes[1].MinUserlevel = TclUser.EUserlevel.MANUFACTURER;
+				this.avnEncoderRes[1].MinUserlevel = TclUser.EUserlevel.Developer;
 				this.avnEncoderRes[1].ChangeAtStopOnly = true;
 				this.avnEncoderRes[1].ReInitAtChange = true;
 				this.avnEncoderRes[1].AutoLocation = false;
@@ -1124,7 +1124,7 @@ namespace App.Machine.Control
 				this.avnEncoderRes[2].Category = TclValueBase.ECategory.CONFIG;
 				this.avnEncoderRes[2].Max = 10000;
 				this.avnEncoderRes[2].Min = 1000;
-				this.avnEncoderRes[2].MinUserlevel = TclUser.EUserlevel.MANUFACTURER;
+				this.avnEncoderRes[2].MinUserlevel = TclUser.EUserlevel.Developer;
 				this.avnEncoderRes[2].ChangeAtStopOnly = true;
 				this.avnEncoderRes[2].ReInitAtChange = true;
 				this.avnEncoderRes[2].AutoLocation = false;
@@ -1140,7 +1140,7 @@ namespace App.Machine.Control
 				this.avnEncoderRes[3].Category = TclValueBase.ECategory.CONFIG;
 				this.avnEncoderRes[3].Max = 10000;
 				this.avnEncoderRes[3].Min = 1000;
-				this.avnEncoderRes[3].MinUserlevel = TclUser.EUserlevel.MANUFACTURER;
+				this.avnEncoderRes[3].MinUserlevel = TclUser.EUserlevel.Developer;
 				this.avnEncoderRes[3].ChangeAtStopOnly = true;
 				this.avnEncoderRes[3].ReInitAtChange = true;
 				this.avnEncoderRes[3].AutoLocation = false;
@@ -1156,7 +1156,7 @@ namespace App.Machine.Control
 				this.avnEncoderRes[4].Category = TclValueBase.ECategory.CONFIG;
 				this.avnEncoderRes[4].Max = 10000;
 				this.avnEncoderRes[4].Min = 1000;
-				this.avnEncoderRes[4].MinUserlevel = TclUser.EUserlevel.MANUFACTURER;
+				this.avnEncoderRes[4].MinUserlevel = TclUser.EUserlevel.Developer;
 				this.avnEncoderRes[4].ChangeAtStopOnly = true;
 				this.avnEncoderRes[4].ReInitAtChange = true;
 				this.avnEncoderRes[4].AutoLocation = false;
@@ -1172,9 +1172,9 @@ namespace App.Machine.Control
 				this.avnNMaxV23[0].Category = TclValueBase.ECategory.CONFIG;
 				this.avnNMaxV23[0].Max = 3000;
 				this.avnNMaxV23[0].Min = 100;
-				// Rated speed needs the SERVICE level, unlike the run and standstill currents,
-				// which need only OPERATOR.
-				this.avnNMaxV23[0].MinUserlevel = TclUser.EUserlevel.SERVICE;
+				// Rated speed needs the Service level, unlike the run and standstill currents,
+				// which need only Operator.
+				this.avnNMaxV23[0].MinUserlevel = TclUser.EUserlevel.Service;
 				this.avnNMaxV23[0].ChangeAtStopOnly = true;
 				this.avnNMaxV23[0].ReInitAtChange = true;
 				this.avnNMaxV23[0].AutoLocation = false;
@@ -1190,7 +1190,7 @@ namespace App.Machine.Control
 				this.avnNMaxV23[1].Category = TclValueBase.ECategory.CONFIG;
 				this.avnNMaxV23[1].Max = 3000;
 				this.avnNMaxV23[1].Min = 100;
-				this.avnNMaxV23[1].MinUserlevel = TclUser.EUserlevel.SERVICE;
+				this.avnNMaxV23[1].MinUserlevel = TclUser.EUserlevel.Service;
 				this.avnNMaxV23[1].ChangeAtStopOnly = true;
 				this.avnNMaxV23[1].ReInitAtChange = true;
 				this.avnNMaxV23[1].AutoLocation = false;
@@ -1206,7 +1206,7 @@ namespace App.Machine.Control
 				this.avnNMaxV23[2].Category = TclValueBase.ECategory.CONFIG;
 				this.avnNMaxV23[2].Max = 3000;
 				this.avnNMaxV23[2].Min = 100;
-				this.avnNMaxV23[2].MinUserlevel = TclUser.EUserlevel.SERVICE;
+				this.avnNMaxV23[2].MinUserlevel = TclUser.EUserlevel.Service;
 				this.avnNMaxV23[2].ChangeAtStopOnly = true;
 				this.avnNMaxV23[2].ReInitAtChange = true;
 				this.avnNMaxV23[2].AutoLocation = false;
@@ -1223,7 +1223,7 @@ namespace App.Machine.Control
 				this.avnNMaxV23[3].Category = TclValueBase.ECategory.CONFIG;
 				this.avnNMaxV23[3].Max = 3000;
 				this.avnNMaxV23[3].Min = 100;
-				this.avnNMaxV23[3].MinUserlevel = TclUser.EUserlevel.SERVICE;
+				this.avnNMaxV23[3].MinUserlevel = TclUser.EUserlevel.Service;
 				this.avnNMaxV23[3].ChangeAtStopOnly = true;
 				this.avnNMaxV23[3].ReInitAtChange = true;
 				this.avnNMaxV23[3].AutoLocation = false;
@@ -1239,7 +1239,7 @@ namespace App.Machine.Control
 				this.avnNMaxV23[4].Category = TclValueBase.ECategory.CONFIG;
 				this.avnNMaxV23[4].Max = 3000;
 				this.avnNMaxV23[4].Min = 100;
-				this.avnNMaxV23[4].MinUserlevel = TclUser.EUserlevel.SERVICE;
+				this.avnNMaxV23[4].MinUserlevel = TclUser.EUserlevel.Service;
 				this.avnNMaxV23[4].ChangeAtStopOnly = true;
 				this.avnNMaxV23[4].ReInitAtChange = true;
 				this.avnNMaxV23[4].AutoLocation = false;
@@ -1256,7 +1256,7 @@ namespace App.Machine.Control
 				this.avnPosMscMin[0].Category = TclValueBase.ECategory.CONFIG;
 				// Only Min is bounded, at -10000000, which is -10 m or -10000°.
 				this.avnPosMscMin[0].Min = -10000000;
-				this.avnPosMscMin[0].MinUserlevel = TclUser.EUserlevel.OPERATOR;
+				this.avnPosMscMin[0].MinUserlevel = TclUser.EUserlevel.Operator;
 				this.avnPosMscMin[0].ChangeAtStopOnly = true;
 				this.avnPosMscMin[0].ReInitAtChange = true;
 				this.avnPosMscMin[0].AutoLocation = false;
@@ -1270,7 +1270,7 @@ namespace App.Machine.Control
 				this.avnPosMscMin[1].Value = -118000;
 				this.avnPosMscMin[1].Category = TclValueBase.ECategory.CONFIG;
 				this.avnPosMscMin[1].Min = -10000000;
-				this.avnPosMscMin[1].MinUserlevel = TclUser.EUserlevel.OPERATOR;
+				this.avnPosMscMin[1].MinUserlevel = TclUser.EUserlevel.Operator;
 				this.avnPosMscMin[1].ChangeAtStopOnly = true;
 				this.avnPosMscMin[1].ReInitAtChange = true;
 				this.avnPosMscMin[1].AutoLocation = false;
@@ -1284,7 +1284,7 @@ namespace App.Machine.Control
 				this.avnPosMscMin[2].Value = -100000;
 				this.avnPosMscMin[2].Category = TclValueBase.ECategory.CONFIG;
 				this.avnPosMscMin[2].Min = -10000000;
-				this.avnPosMscMin[2].MinUserlevel = TclUser.EUserlevel.OPERATOR;
+				this.avnPosMscMin[2].MinUserlevel = TclUser.EUserlevel.Operator;
 				this.avnPosMscMin[2].ChangeAtStopOnly = true;
 				this.avnPosMscMin[2].ReInitAtChange = true;
 				this.avnPosMscMin[2].AutoLocation = false;
@@ -1299,7 +1299,7 @@ namespace App.Machine.Control
 				this.avnPosMscMin[3].Value = -720000;
 				this.avnPosMscMin[3].Category = TclValueBase.ECategory.CONFIG;
 				this.avnPosMscMin[3].Min = -10000000;
-				this.avnPosMscMin[3].MinUserlevel = TclUser.EUserlevel.OPERATOR;
+				this.avnPosMscMin[3].MinUserlevel = TclUser.EUserlevel.Operator;
 				this.avnPosMscMin[3].ChangeAtStopOnly = true;
 				this.avnPosMscMin[3].ReInitAtChange = true;
 				this.avnPosMscMin[3].AutoLocation = false;
@@ -1313,7 +1313,7 @@ namespace App.Machine.Control
 				this.avnPosMscMin[4].Value = -720000;
 				this.avnPosMscMin[4].Category = TclValueBase.ECategory.CONFIG;
 				this.avnPosMscMin[4].Min = -10000000;
-				this.avnPosMscMin[4].MinUserlevel = TclUser.EUserlevel.OPERATOR;
+				this.avnPosMscMin[4].MinUserlevel = TclUser.EUserlevel.Operator;
 				this.avnPosMscMin[4].ChangeAtStopOnly = true;
 				this.avnPosMscMin[4].ReInitAtChange = true;
 				this.avnPosMscMin[4].AutoLocation = false;
@@ -1328,7 +1328,7 @@ namespace App.Machine.Control
 				// therefore runs from the negative minimum up to 0.
 				this.avnPosMscMax[0].Category = TclValueBase.ECategory.CONFIG;
 				this.avnPosMscMax[0].Max = 10000000;
-				this.avnPosMscMax[0].MinUserlevel = TclUser.EUserlevel.OPERATOR;
+				this.avnPosMscMax[0].MinUserlevel = TclUser.EUserlevel.Operator;
 				this.avnPosMscMax[0].ChangeAtStopOnly = true;
 				this.avnPosMscMax[0].ReInitAtChange = true;
 				this.avnPosMscMax[0].AutoLocation = false;
@@ -1340,7 +1340,7 @@ namespace App.Machine.Control
 				this.avnPosMscMax[1].Name = "avnPosMscMax[Y]";
 				this.avnPosMscMax[1].Category = TclValueBase.ECategory.CONFIG;
 				this.avnPosMscMax[1].Max = 10000000;
-				this.avnPosMscMax[1].MinUserlevel = TclUser.EUserlevel.OPERATOR;
+				this.avnPosMscMax[1].MinUserlevel = TclUser.EUserlevel.Operator;
 				this.avnPosMscMax[1].ChangeAtStopOnly = true;
 				this.avnPosMscMax[1].ReInitAtChange = true;
 				this.avnPosMscMax[1].AutoLocation = false;
@@ -1352,7 +1352,7 @@ namespace App.Machine.Control
 				this.avnPosMscMax[2].Name = "avnPosMscMax[Z]";
 				this.avnPosMscMax[2].Category = TclValueBase.ECategory.CONFIG;
 				this.avnPosMscMax[2].Max = 10000000;
-				this.avnPosMscMax[2].MinUserlevel = TclUser.EUserlevel.OPERATOR;
+				this.avnPosMscMax[2].MinUserlevel = TclUser.EUserlevel.Operator;
 				this.avnPosMscMax[2].ChangeAtStopOnly = true;
 				this.avnPosMscMax[2].ReInitAtChange = true;
 				this.avnPosMscMax[2].AutoLocation = false;
@@ -1365,7 +1365,7 @@ namespace App.Machine.Control
 				this.avnPosMscMax[3].Value = 720000;
 				this.avnPosMscMax[3].Category = TclValueBase.ECategory.CONFIG;
 				this.avnPosMscMax[3].Max = 10000000;
-				this.avnPosMscMax[3].MinUserlevel = TclUser.EUserlevel.OPERATOR;
+				this.avnPosMscMax[3].MinUserlevel = TclUser.EUserlevel.Operator;
 				this.avnPosMscMax[3].ChangeAtStopOnly = true;
 				this.avnPosMscMax[3].ReInitAtChange = true;
 				this.avnPosMscMax[3].AutoLocation = false;
@@ -1379,7 +1379,7 @@ namespace App.Machine.Control
 				this.avnPosMscMax[4].Value = 720000;
 				this.avnPosMscMax[4].Category = TclValueBase.ECategory.CONFIG;
 				this.avnPosMscMax[4].Max = 10000000;
-				this.avnPosMscMax[4].MinUserlevel = TclUser.EUserlevel.OPERATOR;
+				this.avnPosMscMax[4].MinUserlevel = TclUser.EUserlevel.Operator;
 				this.avnPosMscMax[4].ChangeAtStopOnly = true;
 				this.avnPosMscMax[4].ReInitAtChange = true;
 				this.avnPosMscMax[4].AutoLocation = false;
@@ -1393,7 +1393,7 @@ namespace App.Machine.Control
 				// No limits or DecimalPlaces are set for the linear reference positions, and the
 				// default is 0.
 				this.avnPosMscRef[0].Category = TclValueBase.ECategory.CONFIG;
-				this.avnPosMscRef[0].MinUserlevel = TclUser.EUserlevel.OPERATOR;
+				this.avnPosMscRef[0].MinUserlevel = TclUser.EUserlevel.Operator;
 				this.avnPosMscRef[0].ChangeAtStopOnly = true;
 				this.avnPosMscRef[0].ReInitAtChange = true;
 				this.avnPosMscRef[0].AutoLocation = false;
@@ -1404,7 +1404,7 @@ namespace App.Machine.Control
 				base.AddValue(this.avnPosMscRef[1]);
 				this.avnPosMscRef[1].Name = "avnPosMscRef[Y]";
 				this.avnPosMscRef[1].Category = TclValueBase.ECategory.CONFIG;
-				this.avnPosMscRef[1].MinUserlevel = TclUser.EUserlevel.OPERATOR;
+				this.avnPosMscRef[1].MinUserlevel = TclUser.EUserlevel.Operator;
 				this.avnPosMscRef[1].ChangeAtStopOnly = true;
 				this.avnPosMscRef[1].ReInitAtChange = true;
 				this.avnPosMscRef[1].AutoLocation = false;
@@ -1415,7 +1415,7 @@ namespace App.Machine.Control
 				base.AddValue(this.avnPosMscRef[2]);
 				this.avnPosMscRef[2].Name = "avnPosMscRef[Z]";
 				this.avnPosMscRef[2].Category = TclValueBase.ECategory.CONFIG;
-				this.avnPosMscRef[2].MinUserlevel = TclUser.EUserlevel.OPERATOR;
+				this.avnPosMscRef[2].MinUserlevel = TclUser.EUserlevel.Operator;
 				this.avnPosMscRef[2].ChangeAtStopOnly = true;
 				this.avnPosMscRef[2].ReInitAtChange = true;
 				this.avnPosMscRef[2].AutoLocation = false;
@@ -1432,7 +1432,7 @@ namespace App.Machine.Control
 				this.avnPosMscRef[3].DecimalPlaces = 3;
 				this.avnPosMscRef[3].Max = 360000;
 				this.avnPosMscRef[3].Min = -360000;
-				this.avnPosMscRef[3].MinUserlevel = TclUser.EUserlevel.OPERATOR;
+				this.avnPosMscRef[3].MinUserlevel = TclUser.EUserlevel.Operator;
 				this.avnPosMscRef[3].ChangeAtStopOnly = true;
 				this.avnPosMscRef[3].ReInitAtChange = true;
 				this.avnPosMscRef[3].AutoLocation = false;
@@ -1447,7 +1447,7 @@ namespace App.Machine.Control
 				this.avnPosMscRef[4].DecimalPlaces = 3;
 				this.avnPosMscRef[4].Max = 360000;
 				this.avnPosMscRef[4].Min = -360000;
-				this.avnPosMscRef[4].MinUserlevel = TclUser.EUserlevel.OPERATOR;
+				this.avnPosMscRef[4].MinUserlevel = TclUser.EUserlevel.Operator;
 				this.avnPosMscRef[4].ChangeAtStopOnly = true;
 				this.avnPosMscRef[4].ReInitAtChange = true;
 				this.avnPosMscRef[4].AutoLocation = false;
@@ -1459,7 +1459,7 @@ namespace App.Machine.Control
 				this.avbDoRef[0].Name = "avbDoRef[X]";
 				this.avbDoRef[0].Value = true;
 				this.avbDoRef[0].Category = TclValueBase.ECategory.CONFIG;
-				this.avbDoRef[0].MinUserlevel = TclUser.EUserlevel.MANUFACTURER;
+				this.avbDoRef[0].MinUserlevel = TclUser.EUserlevel.Developer;
 				this.avbDoRef[0].ChangeAtStopOnly = true;
 				this.avbDoRef[0].ReInitAtChange = true;
 				this.avbDoRef[0].AutoLocation = false;
@@ -1471,7 +1471,7 @@ namespace App.Machine.Control
 				this.avbDoRef[1].Name = "avbDoRef[Y]";
 				this.avbDoRef[1].Value = true;
 				this.avbDoRef[1].Category = TclValueBase.ECategory.CONFIG;
-				this.avbDoRef[1].MinUserlevel = TclUser.EUserlevel.MANUFACTURER;
+				this.avbDoRef[1].MinUserlevel = TclUser.EUserlevel.Developer;
 				this.avbDoRef[1].ChangeAtStopOnly = true;
 				this.avbDoRef[1].ReInitAtChange = true;
 				this.avbDoRef[1].AutoLocation = false;
@@ -1483,7 +1483,7 @@ namespace App.Machine.Control
 				this.avbDoRef[2].Name = "avbDoRef[Z]";
 				this.avbDoRef[2].Value = true;
 				this.avbDoRef[2].Category = TclValueBase.ECategory.CONFIG;
-				this.avbDoRef[2].MinUserlevel = TclUser.EUserlevel.MANUFACTURER;
+				this.avbDoRef[2].MinUserlevel = TclUser.EUserlevel.Developer;
 				this.avbDoRef[2].ChangeAtStopOnly = true;
 				this.avbDoRef[2].ReInitAtChange = true;
 				this.avbDoRef[2].AutoLocation = false;
@@ -1495,7 +1495,7 @@ namespace App.Machine.Control
 				this.avbDoRef[3].Name = "avbDoRef[B]";
 				this.avbDoRef[3].Value = true;
 				this.avbDoRef[3].Category = TclValueBase.ECategory.CONFIG;
-				this.avbDoRef[3].MinUserlevel = TclUser.EUserlevel.MANUFACTURER;
+				this.avbDoRef[3].MinUserlevel = TclUser.EUserlevel.Developer;
 				this.avbDoRef[3].ChangeAtStopOnly = true;
 				this.avbDoRef[3].ReInitAtChange = true;
 				this.avbDoRef[3].AutoLocation = false;
@@ -1507,7 +1507,7 @@ namespace App.Machine.Control
 				this.avbDoRef[4].Name = "avbDoRef[A]";
 				this.avbDoRef[4].Value = true;
 				this.avbDoRef[4].Category = TclValueBase.ECategory.CONFIG;
-				this.avbDoRef[4].MinUserlevel = TclUser.EUserlevel.MANUFACTURER;
+				this.avbDoRef[4].MinUserlevel = TclUser.EUserlevel.Developer;
 				this.avbDoRef[4].ChangeAtStopOnly = true;
 				this.avbDoRef[4].ReInitAtChange = true;
 				this.avbDoRef[4].AutoLocation = false;
@@ -1520,7 +1520,7 @@ namespace App.Machine.Control
 				base.AddValue(this.avbRefDirNeg[0]);
 				this.avbRefDirNeg[0].Name = "avbRefDirNeg[X]";
 				this.avbRefDirNeg[0].Category = TclValueBase.ECategory.CONFIG;
-				this.avbRefDirNeg[0].MinUserlevel = TclUser.EUserlevel.SERVICE;
+				this.avbRefDirNeg[0].MinUserlevel = TclUser.EUserlevel.Service;
 				this.avbRefDirNeg[0].ChangeAtStopOnly = true;
 				this.avbRefDirNeg[0].ReInitAtChange = true;
 				this.avbRefDirNeg[0].AutoLocation = false;
@@ -1530,7 +1530,7 @@ namespace App.Machine.Control
 				base.AddValue(this.avbRefDirNeg[1]);
 				this.avbRefDirNeg[1].Name = "avbRefDirNeg[Y]";
 				this.avbRefDirNeg[1].Category = TclValueBase.ECategory.CONFIG;
-				this.avbRefDirNeg[1].MinUserlevel = TclUser.EUserlevel.SERVICE;
+				this.avbRefDirNeg[1].MinUserlevel = TclUser.EUserlevel.Service;
 				this.avbRefDirNeg[1].ChangeAtStopOnly = true;
 				this.avbRefDirNeg[1].ReInitAtChange = true;
 				this.avbRefDirNeg[1].AutoLocation = false;
@@ -1540,7 +1540,7 @@ namespace App.Machine.Control
 				base.AddValue(this.avbRefDirNeg[2]);
 				this.avbRefDirNeg[2].Name = "avbRefDirNeg[Z]";
 				this.avbRefDirNeg[2].Category = TclValueBase.ECategory.CONFIG;
-				this.avbRefDirNeg[2].MinUserlevel = TclUser.EUserlevel.SERVICE;
+				this.avbRefDirNeg[2].MinUserlevel = TclUser.EUserlevel.Service;
 				this.avbRefDirNeg[2].ChangeAtStopOnly = true;
 				this.avbRefDirNeg[2].ReInitAtChange = true;
 				this.avbRefDirNeg[2].AutoLocation = false;
@@ -1550,7 +1550,7 @@ namespace App.Machine.Control
 				base.AddValue(this.avbRefDirNeg[3]);
 				this.avbRefDirNeg[3].Name = "avbRefDirNeg[B]";
 				this.avbRefDirNeg[3].Category = TclValueBase.ECategory.CONFIG;
-				this.avbRefDirNeg[3].MinUserlevel = TclUser.EUserlevel.SERVICE;
+				this.avbRefDirNeg[3].MinUserlevel = TclUser.EUserlevel.Service;
 				this.avbRefDirNeg[3].ChangeAtStopOnly = true;
 				this.avbRefDirNeg[3].ReInitAtChange = true;
 				this.avbRefDirNeg[3].AutoLocation = false;
@@ -1560,7 +1560,7 @@ namespace App.Machine.Control
 				base.AddValue(this.avbRefDirNeg[4]);
 				this.avbRefDirNeg[4].Name = "avbRefDirNeg[A]";
 				this.avbRefDirNeg[4].Category = TclValueBase.ECategory.CONFIG;
-				this.avbRefDirNeg[4].MinUserlevel = TclUser.EUserlevel.SERVICE;
+				this.avbRefDirNeg[4].MinUserlevel = TclUser.EUserlevel.Service;
 				this.avbRefDirNeg[4].ChangeAtStopOnly = true;
 				this.avbRefDirNeg[4].ReInitAtChange = true;
 				this.avbRefDirNeg[4].AutoLocation = false;
@@ -1573,7 +1573,7 @@ namespace App.Machine.Control
 				this.avnPosWksRef[0].Value = -60000;
 				this.avnPosWksRef[0].Category = TclValueBase.ECategory.CONFIG;
 				this.avnPosWksRef[0].DecimalPlaces = 3;
-				this.avnPosWksRef[0].MinUserlevel = TclUser.EUserlevel.OPERATOR;
+				this.avnPosWksRef[0].MinUserlevel = TclUser.EUserlevel.Operator;
 				this.avnPosWksRef[0].ChangeAtStopOnly = true;
 				this.avnPosWksRef[0].ReInitAtChange = true;
 				this.avnPosWksRef[0].AutoLocation = false;
@@ -1587,7 +1587,7 @@ namespace App.Machine.Control
 				this.avnPosWksRef[1].Value = -74000;
 				this.avnPosWksRef[1].Category = TclValueBase.ECategory.CONFIG;
 				this.avnPosWksRef[1].DecimalPlaces = 3;
-				this.avnPosWksRef[1].MinUserlevel = TclUser.EUserlevel.OPERATOR;
+				this.avnPosWksRef[1].MinUserlevel = TclUser.EUserlevel.Operator;
 				this.avnPosWksRef[1].ChangeAtStopOnly = true;
 				this.avnPosWksRef[1].ReInitAtChange = true;
 				this.avnPosWksRef[1].AutoLocation = false;
@@ -1601,7 +1601,7 @@ namespace App.Machine.Control
 				this.avnPosWksRef[2].Value = -78000;
 				this.avnPosWksRef[2].Category = TclValueBase.ECategory.CONFIG;
 				this.avnPosWksRef[2].DecimalPlaces = 3;
-				this.avnPosWksRef[2].MinUserlevel = TclUser.EUserlevel.OPERATOR;
+				this.avnPosWksRef[2].MinUserlevel = TclUser.EUserlevel.Operator;
 				this.avnPosWksRef[2].ChangeAtStopOnly = true;
 				this.avnPosWksRef[2].ReInitAtChange = true;
 				this.avnPosWksRef[2].AutoLocation = false;
@@ -1618,7 +1618,7 @@ namespace App.Machine.Control
 				// the reference sensor.
 				this.avnPosWksRef[3].Max = 180000;
 				this.avnPosWksRef[3].Min = -180000;
-				this.avnPosWksRef[3].MinUserlevel = TclUser.EUserlevel.OPERATOR;
+				this.avnPosWksRef[3].MinUserlevel = TclUser.EUserlevel.Operator;
 				this.avnPosWksRef[3].ChangeAtStopOnly = true;
 				this.avnPosWksRef[3].ReInitAtChange = true;
 				this.avnPosWksRef[3].AutoLocation = false;
@@ -1632,7 +1632,7 @@ namespace App.Machine.Control
 				this.avnPosWksRef[4].DecimalPlaces = 3;
 				this.avnPosWksRef[4].Max = 180000;
 				this.avnPosWksRef[4].Min = -180000;
-				this.avnPosWksRef[4].MinUserlevel = TclUser.EUserlevel.OPERATOR;
+				this.avnPosWksRef[4].MinUserlevel = TclUser.EUserlevel.Operator;
 				this.avnPosWksRef[4].ChangeAtStopOnly = true;
 				this.avnPosWksRef[4].ReInitAtChange = true;
 				this.avnPosWksRef[4].AutoLocation = false;
@@ -1645,7 +1645,7 @@ namespace App.Machine.Control
 				this.vnPosToolX.Name = "vnPosToolX";
 				this.vnPosToolX.Value = -61000;
 				this.vnPosToolX.Category = TclValueBase.ECategory.CONFIG;
-				this.vnPosToolX.MinUserlevel = TclUser.EUserlevel.OPERATOR;
+				this.vnPosToolX.MinUserlevel = TclUser.EUserlevel.Operator;
 				this.vnPosToolX.ChangeAtStopOnly = true;
 				this.vnPosToolX.ReInitAtChange = true;
 				this.vnPosToolX.AutoLocation = false;
@@ -1658,7 +1658,7 @@ namespace App.Machine.Control
 				this.vnPosToolY.Name = "vnPosToolY";
 				this.vnPosToolY.Value = -2500;
 				this.vnPosToolY.Category = TclValueBase.ECategory.CONFIG;
-				this.vnPosToolY.MinUserlevel = TclUser.EUserlevel.OPERATOR;
+				this.vnPosToolY.MinUserlevel = TclUser.EUserlevel.Operator;
 				this.vnPosToolY.ChangeAtStopOnly = true;
 				this.vnPosToolY.ReInitAtChange = true;
 				this.vnPosToolY.AutoLocation = false;
@@ -1671,7 +1671,7 @@ namespace App.Machine.Control
 				this.vnPosToolZ.Name = "vnPosToolZ";
 				this.vnPosToolZ.Value = -61000;
 				this.vnPosToolZ.Category = TclValueBase.ECategory.CONFIG;
-				this.vnPosToolZ.MinUserlevel = TclUser.EUserlevel.OPERATOR;
+				this.vnPosToolZ.MinUserlevel = TclUser.EUserlevel.Operator;
 				this.vnPosToolZ.ChangeAtStopOnly = true;
 				this.vnPosToolZ.ReInitAtChange = true;
 				this.vnPosToolZ.AutoLocation = false;
@@ -1688,7 +1688,7 @@ namespace App.Machine.Control
 				this.vnPosToolB1.Category = TclValueBase.ECategory.CONFIG;
 				this.vnPosToolB1.Max = 360000;
 				this.vnPosToolB1.Min = -360000;
-				this.vnPosToolB1.MinUserlevel = TclUser.EUserlevel.OPERATOR;
+				this.vnPosToolB1.MinUserlevel = TclUser.EUserlevel.Operator;
 				this.vnPosToolB1.ChangeAtStopOnly = true;
 				this.vnPosToolB1.ReInitAtChange = true;
 				this.vnPosToolB1.AutoLocation = false;
@@ -1704,7 +1704,7 @@ namespace App.Machine.Control
 				this.vnPosToolBDelta.Value = 24000;
 				this.vnPosToolBDelta.Category = TclValueBase.ECategory.CONFIG;
 				this.vnPosToolBDelta.Max = 45000;
-				this.vnPosToolBDelta.MinUserlevel = TclUser.EUserlevel.SERVICE;
+				this.vnPosToolBDelta.MinUserlevel = TclUser.EUserlevel.Service;
 				this.vnPosToolBDelta.ChangeAtStopOnly = true;
 				this.vnPosToolBDelta.ReInitAtChange = true;
 				this.vnPosToolBDelta.AutoLocation = false;
@@ -1720,7 +1720,7 @@ namespace App.Machine.Control
 				this.vnPosToolBDelta34.Value = 132000;
 				this.vnPosToolBDelta34.Category = TclValueBase.ECategory.CONFIG;
 				this.vnPosToolBDelta34.Max = 180000;
-				this.vnPosToolBDelta34.MinUserlevel = TclUser.EUserlevel.SERVICE;
+				this.vnPosToolBDelta34.MinUserlevel = TclUser.EUserlevel.Service;
 				this.vnPosToolBDelta34.ChangeAtStopOnly = true;
 				this.vnPosToolBDelta34.ReInitAtChange = true;
 				this.vnPosToolBDelta34.AutoLocation = false;
@@ -1735,7 +1735,7 @@ namespace App.Machine.Control
 				this.vnPosWzeB1.Category = TclValueBase.ECategory.CONFIG;
 				this.vnPosWzeB1.Max = 360000;
 				this.vnPosWzeB1.Min = -360000;
-				this.vnPosWzeB1.MinUserlevel = TclUser.EUserlevel.OPERATOR;
+				this.vnPosWzeB1.MinUserlevel = TclUser.EUserlevel.Operator;
 				this.vnPosWzeB1.ChangeAtStopOnly = true;
 				this.vnPosWzeB1.ReInitAtChange = true;
 				this.vnPosWzeB1.AutoLocation = false;
@@ -1750,7 +1750,7 @@ namespace App.Machine.Control
 				this.vnPosToolZDiff.Category = TclValueBase.ECategory.CONFIG;
 				this.vnPosToolZDiff.Max = 1000;
 				this.vnPosToolZDiff.Min = -1000;
-				this.vnPosToolZDiff.MinUserlevel = TclUser.EUserlevel.SERVICE;
+				this.vnPosToolZDiff.MinUserlevel = TclUser.EUserlevel.Service;
 				this.vnPosToolZDiff.ChangeAtStopOnly = true;
 				this.vnPosToolZDiff.ReInitAtChange = true;
 				this.vnPosToolZDiff.AutoLocation = false;
@@ -1762,7 +1762,7 @@ namespace App.Machine.Control
 				this.avnPosTl[0].Name = "avnPosTl[X]";
 				this.avnPosTl[0].Value = -3500;
 				this.avnPosTl[0].Category = TclValueBase.ECategory.CONFIG;
-				this.avnPosTl[0].MinUserlevel = TclUser.EUserlevel.OPERATOR;
+				this.avnPosTl[0].MinUserlevel = TclUser.EUserlevel.Operator;
 				this.avnPosTl[0].ChangeAtStopOnly = true;
 				this.avnPosTl[0].ReInitAtChange = true;
 				this.avnPosTl[0].AutoLocation = false;
@@ -1775,7 +1775,7 @@ namespace App.Machine.Control
 				this.avnPosTl[1].Name = "avnPosTl[Y]";
 				this.avnPosTl[1].Value = -19000;
 				this.avnPosTl[1].Category = TclValueBase.ECategory.CONFIG;
-				this.avnPosTl[1].MinUserlevel = TclUser.EUserlevel.OPERATOR;
+				this.avnPosTl[1].MinUserlevel = TclUser.EUserlevel.Operator;
 				this.avnPosTl[1].ChangeAtStopOnly = true;
 				this.avnPosTl[1].ReInitAtChange = true;
 				this.avnPosTl[1].AutoLocation = false;
@@ -1790,7 +1790,7 @@ namespace App.Machine.Control
 				this.avnPosTl[2].Category = TclValueBase.ECategory.CONFIG;
 				// Only Z has a lower bound, -100000 µm (-100 mm). X and Y are unbounded.
 				this.avnPosTl[2].Min = -100000;
-				this.avnPosTl[2].MinUserlevel = TclUser.EUserlevel.OPERATOR;
+				this.avnPosTl[2].MinUserlevel = TclUser.EUserlevel.Operator;
 				this.avnPosTl[2].ChangeAtStopOnly = true;
 				this.avnPosTl[2].ReInitAtChange = true;
 				this.avnPosTl[2].AutoLocation = false;
@@ -1807,7 +1807,7 @@ namespace App.Machine.Control
 				this.vnTiltAdX.DecimalPlaces = 3;
 				this.vnTiltAdX.Max = 1000000;
 				this.vnTiltAdX.Min = 10000;
-				this.vnTiltAdX.MinUserlevel = TclUser.EUserlevel.OPERATOR;
+				this.vnTiltAdX.MinUserlevel = TclUser.EUserlevel.Operator;
 				this.vnTiltAdX.ChangeAtStopOnly = true;
 				this.vnTiltAdX.ReInitAtChange = true;
 				this.vnTiltAdX.AutoLocation = false;
@@ -1823,7 +1823,7 @@ namespace App.Machine.Control
 				this.vnTiltAdY.DecimalPlaces = 3;
 				this.vnTiltAdY.Max = 5000;
 				this.vnTiltAdY.Min = -5000;
-				this.vnTiltAdY.MinUserlevel = TclUser.EUserlevel.OPERATOR;
+				this.vnTiltAdY.MinUserlevel = TclUser.EUserlevel.Operator;
 				this.vnTiltAdY.ChangeAtStopOnly = true;
 				this.vnTiltAdY.ReInitAtChange = true;
 				this.vnTiltAdY.AutoLocation = false;
@@ -1838,7 +1838,7 @@ namespace App.Machine.Control
 				this.vnTlTol.Category = TclValueBase.ECategory.CONFIG;
 				this.vnTlTol.Max = 10000;
 				this.vnTlTol.Min = 1000;
-				this.vnTlTol.MinUserlevel = TclUser.EUserlevel.SERVICE;
+				this.vnTlTol.MinUserlevel = TclUser.EUserlevel.Service;
 				this.vnTlTol.ChangeAtStopOnly = true;
 				this.vnTlTol.ReInitAtChange = true;
 				this.vnTlTol.AutoLocation = false;
@@ -1853,7 +1853,7 @@ namespace App.Machine.Control
 				this.vnTlDevMax.Category = TclValueBase.ECategory.CONFIG;
 				this.vnTlDevMax.Max = 500;
 				this.vnTlDevMax.Min = 1;
-				this.vnTlDevMax.MinUserlevel = TclUser.EUserlevel.SERVICE;
+				this.vnTlDevMax.MinUserlevel = TclUser.EUserlevel.Service;
 				this.vnTlDevMax.ChangeAtStopOnly = true;
 				this.vnTlDevMax.ReInitAtChange = true;
 				this.vnTlDevMax.AutoLocation = false;
@@ -1870,7 +1870,7 @@ namespace App.Machine.Control
 				this.vnTlCntIdle.Category = TclValueBase.ECategory.CONFIG;
 				this.vnTlCntIdle.Max = 1000;
 				this.vnTlCntIdle.Min = -1000;
-				this.vnTlCntIdle.MinUserlevel = TclUser.EUserlevel.SERVICE;
+				this.vnTlCntIdle.MinUserlevel = TclUser.EUserlevel.Service;
 				this.vnTlCntIdle.ChangeAtStopOnly = true;
 				this.vnTlCntIdle.ReInitAtChange = true;
 				this.vnTlCntIdle.AutoLocation = false;
@@ -1885,7 +1885,7 @@ namespace App.Machine.Control
 				this.vnTlCntThd.Category = TclValueBase.ECategory.CONFIG;
 				this.vnTlCntThd.Max = 10000;
 				this.vnTlCntThd.Min = 1;
-				this.vnTlCntThd.MinUserlevel = TclUser.EUserlevel.SERVICE;
+				this.vnTlCntThd.MinUserlevel = TclUser.EUserlevel.Service;
 				this.vnTlCntThd.ChangeAtStopOnly = true;
 				this.vnTlCntThd.ReInitAtChange = true;
 				this.vnTlCntThd.AutoLocation = false;
@@ -1898,7 +1898,7 @@ namespace App.Machine.Control
 				base.AddValue(this.avnPosService[0]);
 				this.avnPosService[0].Name = "avnPosService[X]";
 				this.avnPosService[0].Category = TclValueBase.ECategory.CONFIG;
-				this.avnPosService[0].MinUserlevel = TclUser.EUserlevel.OPERATOR;
+				this.avnPosService[0].MinUserlevel = TclUser.EUserlevel.Operator;
 				this.avnPosService[0].ChangeAtStopOnly = true;
 				this.avnPosService[0].AutoLocation = false;
 				this.avnPosService[0].Unit = "µm";
@@ -1908,7 +1908,7 @@ namespace App.Machine.Control
 				base.AddValue(this.avnPosService[1]);
 				this.avnPosService[1].Name = "avnPosService[Y]";
 				this.avnPosService[1].Category = TclValueBase.ECategory.CONFIG;
-				this.avnPosService[1].MinUserlevel = TclUser.EUserlevel.OPERATOR;
+				this.avnPosService[1].MinUserlevel = TclUser.EUserlevel.Operator;
 				this.avnPosService[1].ChangeAtStopOnly = true;
 				this.avnPosService[1].AutoLocation = false;
 				this.avnPosService[1].Unit = "µm";
@@ -1918,7 +1918,7 @@ namespace App.Machine.Control
 				base.AddValue(this.avnPosService[2]);
 				this.avnPosService[2].Name = "avnPosService[Z]";
 				this.avnPosService[2].Category = TclValueBase.ECategory.CONFIG;
-				this.avnPosService[2].MinUserlevel = TclUser.EUserlevel.OPERATOR;
+				this.avnPosService[2].MinUserlevel = TclUser.EUserlevel.Operator;
 				this.avnPosService[2].ChangeAtStopOnly = true;
 				this.avnPosService[2].AutoLocation = false;
 				this.avnPosService[2].Unit = "µm";
@@ -1929,7 +1929,7 @@ namespace App.Machine.Control
 				base.AddValue(this.avnPosService[3]);
 				this.avnPosService[3].Name = "avnPosService[B]";
 				this.avnPosService[3].Category = TclValueBase.ECategory.CONFIG;
-				this.avnPosService[3].MinUserlevel = TclUser.EUserlevel.OPERATOR;
+				this.avnPosService[3].MinUserlevel = TclUser.EUserlevel.Operator;
 				this.avnPosService[3].AutoLocation = false;
 				this.avnPosService[3].Unit = "µm";
 				this.avnPosService[3].Location = "B-Achse";
@@ -1938,7 +1938,7 @@ namespace App.Machine.Control
 				base.AddValue(this.avnPosService[4]);
 				this.avnPosService[4].Name = "avnPosService[A]";
 				this.avnPosService[4].Category = TclValueBase.ECategory.CONFIG;
-				this.avnPosService[4].MinUserlevel = TclUser.EUserlevel.OPERATOR;
+				this.avnPosService[4].MinUserlevel = TclUser.EUserlevel.Operator;
 				this.avnPosService[4].AutoLocation = false;
 				this.avnPosService[4].Unit = "µm";
 				this.avnPosService[4].Location = "A-Achse";
@@ -1953,7 +1953,7 @@ namespace App.Machine.Control
 				this.vnSplNMax.Category = TclValueBase.ECategory.CONFIG;
 				this.vnSplNMax.Max = 60000u;
 				this.vnSplNMax.Min = 10000u;
-				this.vnSplNMax.MinUserlevel = TclUser.EUserlevel.SERVICE;
+				this.vnSplNMax.MinUserlevel = TclUser.EUserlevel.Service;
 				this.vnSplNMax.ChangeAtStopOnly = true;
 				this.vnSplNMax.AutoLocation = false;
 				this.vnSplNMax.Unit = "1/min";
@@ -1964,7 +1964,7 @@ namespace App.Machine.Control
 				base.AddValue(this.vbSplInvDir);
 				this.vbSplInvDir.Name = "vbSplInvDir";
 				this.vbSplInvDir.Category = TclValueBase.ECategory.CONFIG;
-				this.vbSplInvDir.MinUserlevel = TclUser.EUserlevel.SERVICE;
+				this.vbSplInvDir.MinUserlevel = TclUser.EUserlevel.Service;
 				this.vbSplInvDir.ChangeAtStopOnly = true;
 				this.vbSplInvDir.ReInitAtChange = true;
 				this.vbSplInvDir.AutoLocation = false;
@@ -1979,7 +1979,7 @@ namespace App.Machine.Control
 				this.vnSuKhlPPrg.Category = TclValueBase.ECategory.CONFIG;
 				this.vnSuKhlPPrg.Max = 100;
 				this.vnSuKhlPPrg.Min = -100;
-				this.vnSuKhlPPrg.MinUserlevel = TclUser.EUserlevel.SERVICE;
+				this.vnSuKhlPPrg.MinUserlevel = TclUser.EUserlevel.Service;
 				this.vnSuKhlPPrg.AutoLocation = false;
 				this.vnSuKhlPPrg.Unit = "%";
 				this.vnSuKhlPPrg.Location = "Coolstream";
@@ -1993,7 +1993,7 @@ namespace App.Machine.Control
 				this.vnSuKhlPSrvCtrl.Category = TclValueBase.ECategory.CONFIG;
 				this.vnSuKhlPSrvCtrl.Max = 100;
 				this.vnSuKhlPSrvCtrl.Min = -100;
-				this.vnSuKhlPSrvCtrl.MinUserlevel = TclUser.EUserlevel.SERVICE;
+				this.vnSuKhlPSrvCtrl.MinUserlevel = TclUser.EUserlevel.Service;
 				this.vnSuKhlPSrvCtrl.AutoLocation = false;
 				this.vnSuKhlPSrvCtrl.Unit = "%";
 				this.vnSuKhlPSrvCtrl.Location = "Coolstream";
@@ -2006,7 +2006,7 @@ namespace App.Machine.Control
 				this.vnSuKhlI.Category = TclValueBase.ECategory.CONFIG;
 				this.vnSuKhlI.Max = 4000;
 				this.vnSuKhlI.Min = 500;
-				this.vnSuKhlI.MinUserlevel = TclUser.EUserlevel.SERVICE;
+				this.vnSuKhlI.MinUserlevel = TclUser.EUserlevel.Service;
 				this.vnSuKhlI.AutoLocation = false;
 				this.vnSuKhlI.Unit = "mA";
 				this.vnSuKhlI.Location = "Coolstream";
@@ -2027,7 +2027,7 @@ namespace App.Machine.Control
 				this.vbSuUseLeakExt.Name = "vbSuUseLeakExt";
 				this.vbSuUseLeakExt.Value = true;
 				this.vbSuUseLeakExt.Category = TclValueBase.ECategory.CONFIG;
-				this.vbSuUseLeakExt.MinUserlevel = TclUser.EUserlevel.SERVICE;
+				this.vbSuUseLeakExt.MinUserlevel = TclUser.EUserlevel.Service;
 				this.vbSuUseLeakExt.AutoLocation = false;
 				this.vbSuUseLeakExt.Location = "Coolstream";
 				this.vbSuUseLeakExt.Text = "Externen Leckwasser-Sensor (X7.2) verwenden";
@@ -2039,7 +2039,7 @@ namespace App.Machine.Control
 				this.vnSfrCycles.Category = TclValueBase.ECategory.CONFIG;
 				this.vnSfrCycles.Max = 250;
 				this.vnSfrCycles.Min = 1;
-				this.vnSfrCycles.MinUserlevel = TclUser.EUserlevel.SERVICE;
+				this.vnSfrCycles.MinUserlevel = TclUser.EUserlevel.Service;
 				this.vnSfrCycles.AutoLocation = false;
 				this.vnSfrCycles.Location = "Sichtfenster-Reinigung";
 				this.vnSfrCycles.Text = "Anzahl Reinigungszyklen";
@@ -2052,7 +2052,7 @@ namespace App.Machine.Control
 				this.vnSfrTimeOn.Category = TclValueBase.ECategory.CONFIG;
 				this.vnSfrTimeOn.Max = 50000;
 				this.vnSfrTimeOn.Min = 100;
-				this.vnSfrTimeOn.MinUserlevel = TclUser.EUserlevel.SERVICE;
+				this.vnSfrTimeOn.MinUserlevel = TclUser.EUserlevel.Service;
 				this.vnSfrTimeOn.AutoLocation = false;
 				this.vnSfrTimeOn.Unit = "ms";
 				this.vnSfrTimeOn.Location = "Sichtfenster-Reinigung";
@@ -2066,7 +2066,7 @@ namespace App.Machine.Control
 				this.vnSfrTimeOff.Value = 500;
 				this.vnSfrTimeOff.Category = TclValueBase.ECategory.CONFIG;
 				this.vnSfrTimeOff.Max = 50000;
-				this.vnSfrTimeOff.MinUserlevel = TclUser.EUserlevel.SERVICE;
+				this.vnSfrTimeOff.MinUserlevel = TclUser.EUserlevel.Service;
 				this.vnSfrTimeOff.AutoLocation = false;
 				this.vnSfrTimeOff.Unit = "ms";
 				this.vnSfrTimeOff.Location = "Sichtfenster-Reinigung";
@@ -2078,7 +2078,7 @@ namespace App.Machine.Control
 				base.AddValue(this.vbDisableTl);
 				this.vbDisableTl.Name = "vbDisableTl";
 				this.vbDisableTl.Category = TclValueBase.ECategory.SYSTEM;
-				this.vbDisableTl.MinUserlevel = TclUser.EUserlevel.MANUFACTURER;
+				this.vbDisableTl.MinUserlevel = TclUser.EUserlevel.Developer;
 				// Serialize is false on this flag and on vbDisableSchutz and vbDisableSpl, while
 				// the other override flags keep the base setting.
 				this.vbDisableTl.Serialize = false;
@@ -2089,8 +2089,8 @@ namespace App.Machine.Control
 				base.AddValue(this.vbDisableSchutz);
 				this.vbDisableSchutz.Name = "vbDisableSchutz";
 				this.vbDisableSchutz.Category = TclValueBase.ECategory.SYSTEM;
-				// Only OPERATOR level is needed for this override.
-				this.vbDisableSchutz.MinUserlevel = TclUser.EUserlevel.OPERATOR;
+				// Only Operator level is needed for this override.
+				this.vbDisableSchutz.MinUserlevel = TclUser.EUserlevel.Operator;
 				this.vbDisableSchutz.Serialize = false;
 				this.vbDisableSchutz.ChangeAtStopOnly = true;
 				this.vbDisableSchutz.ReInitAtChange = true;
@@ -2099,7 +2099,7 @@ namespace App.Machine.Control
 				base.AddValue(this.vbDisableDl);
 				this.vbDisableDl.Name = "vbDisableDl";
 				this.vbDisableDl.Category = TclValueBase.ECategory.SYSTEM;
-				this.vbDisableDl.MinUserlevel = TclUser.EUserlevel.OPERATOR;
+				this.vbDisableDl.MinUserlevel = TclUser.EUserlevel.Operator;
 				this.vbDisableDl.ChangeAtStopOnly = true;
 				this.vbDisableDl.ReInitAtChange = true;
 				this.vbDisableDl.Text = "Druckluftüberwachung deaktivieren";
@@ -2107,7 +2107,7 @@ namespace App.Machine.Control
 				base.AddValue(this.vbDisableSpl);
 				this.vbDisableSpl.Name = "vbDisableSpl";
 				this.vbDisableSpl.Category = TclValueBase.ECategory.SYSTEM;
-				this.vbDisableSpl.MinUserlevel = TclUser.EUserlevel.OPERATOR;
+				this.vbDisableSpl.MinUserlevel = TclUser.EUserlevel.Operator;
 				this.vbDisableSpl.Serialize = false;
 				this.vbDisableSpl.ChangeAtStopOnly = true;
 				this.vbDisableSpl.ReInitAtChange = true;
@@ -2116,7 +2116,7 @@ namespace App.Machine.Control
 				base.AddValue(this.vbDisablePrgToolChange);
 				this.vbDisablePrgToolChange.Name = "vbDisablePrgToolChange";
 				this.vbDisablePrgToolChange.Category = TclValueBase.ECategory.SYSTEM;
-				this.vbDisablePrgToolChange.MinUserlevel = TclUser.EUserlevel.OPERATOR;
+				this.vbDisablePrgToolChange.MinUserlevel = TclUser.EUserlevel.Operator;
 				this.vbDisablePrgToolChange.ChangeAtStopOnly = true;
 				this.vbDisablePrgToolChange.ReInitAtChange = true;
 				this.vbDisablePrgToolChange.Text = "Kein Programm-Werkzeugwechsel ausführen";
@@ -2124,7 +2124,7 @@ namespace App.Machine.Control
 				base.AddValue(this.vbDisableWze);
 				this.vbDisableWze.Name = "vbDisableWze";
 				this.vbDisableWze.Category = TclValueBase.ECategory.SYSTEM;
-				this.vbDisableWze.MinUserlevel = TclUser.EUserlevel.OPERATOR;
+				this.vbDisableWze.MinUserlevel = TclUser.EUserlevel.Operator;
 				this.vbDisableWze.ChangeAtStopOnly = true;
 				this.vbDisableWze.ReInitAtChange = true;
 				this.vbDisableWze.Text = "Werkzeugerkennung deaktivieren";
@@ -2132,7 +2132,7 @@ namespace App.Machine.Control
 				base.AddValue(this.vbDisablePrgEndT1);
 				this.vbDisablePrgEndT1.Name = "vbDisablePrgEndT1";
 				this.vbDisablePrgEndT1.Category = TclValueBase.ECategory.SYSTEM;
-				this.vbDisablePrgEndT1.MinUserlevel = TclUser.EUserlevel.OPERATOR;
+				this.vbDisablePrgEndT1.MinUserlevel = TclUser.EUserlevel.Operator;
 				this.vbDisablePrgEndT1.ChangeAtStopOnly = true;
 				this.vbDisablePrgEndT1.ReInitAtChange = true;
 				this.vbDisablePrgEndT1.Text = "Beim Programmende T1 aufnehmen deaktivieren";
@@ -2140,7 +2140,7 @@ namespace App.Machine.Control
 				base.AddValue(this.vbDisableS1S2);
 				this.vbDisableS1S2.Name = "vbDisableS1S2";
 				this.vbDisableS1S2.Category = TclValueBase.ECategory.SYSTEM;
-				this.vbDisableS1S2.MinUserlevel = TclUser.EUserlevel.OPERATOR;
+				this.vbDisableS1S2.MinUserlevel = TclUser.EUserlevel.Operator;
 				this.vbDisableS1S2.ChangeAtStopOnly = true;
 				this.vbDisableS1S2.ReInitAtChange = true;
 				this.vbDisableS1S2.Text = "Tasten/Lampen S1 und S2 deaktivieren";
@@ -2148,7 +2148,7 @@ namespace App.Machine.Control
 				base.AddValue(this.vbDisableSuErr);
 				this.vbDisableSuErr.Name = "vbDisableSuErr";
 				this.vbDisableSuErr.Category = TclValueBase.ECategory.SYSTEM;
-				this.vbDisableSuErr.MinUserlevel = TclUser.EUserlevel.OPERATOR;
+				this.vbDisableSuErr.MinUserlevel = TclUser.EUserlevel.Operator;
 				this.vbDisableSuErr.ChangeAtStopOnly = true;
 				this.vbDisableSuErr.ReInitAtChange = true;
 				this.vbDisableSuErr.Text = "Fehler der Coolstream ignorieren";
@@ -2157,7 +2157,7 @@ namespace App.Machine.Control
 				this.vbCurrentSelective.Name = "vbCurrentSelective";
 				this.vbCurrentSelective.Value = true;
 				this.vbCurrentSelective.Category = TclValueBase.ECategory.SYSTEM;
-				this.vbCurrentSelective.MinUserlevel = TclUser.EUserlevel.OPERATOR;
+				this.vbCurrentSelective.MinUserlevel = TclUser.EUserlevel.Operator;
 				// Translate is false, so the display text is shown as written.
 				this.vbCurrentSelective.Translate = false;
 				this.vbCurrentSelective.ChangeAtStopOnly = true;
@@ -2183,7 +2183,7 @@ namespace App.Machine.Control
 				base.AddValue(this.vbUseAxisA);
 				this.vbUseAxisA.Name = "vbUseAxisA";
 				this.vbUseAxisA.Category = TclValueBase.ECategory.SYSTEM;
-				this.vbUseAxisA.MinUserlevel = TclUser.EUserlevel.OPERATOR;
+				this.vbUseAxisA.MinUserlevel = TclUser.EUserlevel.Operator;
 				this.vbUseAxisA.ChangeAtStopOnly = true;
 				this.vbUseAxisA.ReInitAtChange = true;
 				this.vbUseAxisA.Text = "A-Achse verfügbar";
@@ -2194,7 +2194,7 @@ namespace App.Machine.Control
 				base.AddValue(this.vbUseSfr);
 				this.vbUseSfr.Name = "vbUseSfr";
 				this.vbUseSfr.Category = TclValueBase.ECategory.SYSTEM;
-				this.vbUseSfr.MinUserlevel = TclUser.EUserlevel.OPERATOR;
+				this.vbUseSfr.MinUserlevel = TclUser.EUserlevel.Operator;
 				this.vbUseSfr.ChangeAtStopOnly = true;
 				this.vbUseSfr.ReInitAtChange = true;
 				this.vbUseSfr.Text = "Sichtfenster-Reinigung verfügbar";
@@ -2203,7 +2203,7 @@ namespace App.Machine.Control
 				base.AddValue(this.vbUseCM1ToolHolderCM2);
 				this.vbUseCM1ToolHolderCM2.Name = "vbUseCM1ToolHolderCM2";
 				this.vbUseCM1ToolHolderCM2.Category = TclValueBase.ECategory.SYSTEM;
-				this.vbUseCM1ToolHolderCM2.MinUserlevel = TclUser.EUserlevel.OPERATOR;
+				this.vbUseCM1ToolHolderCM2.MinUserlevel = TclUser.EUserlevel.Operator;
 				this.vbUseCM1ToolHolderCM2.ChangeAtStopOnly = true;
 				this.vbUseCM1ToolHolderCM2.ReInitAtChange = true;
 				this.vbUseCM1ToolHolderCM2.Text = "Sydedor Motion 1: Werkzeughalter wie Sydedor Motion 2";
@@ -2212,7 +2212,7 @@ namespace App.Machine.Control
 				base.AddValue(this.vbUseDiAbsLimitAsS1);
 				this.vbUseDiAbsLimitAsS1.Name = "vbUseDiAbsLimitAsS1";
 				this.vbUseDiAbsLimitAsS1.Category = TclValueBase.ECategory.SYSTEM;
-				this.vbUseDiAbsLimitAsS1.MinUserlevel = TclUser.EUserlevel.OPERATOR;
+				this.vbUseDiAbsLimitAsS1.MinUserlevel = TclUser.EUserlevel.Operator;
 				this.vbUseDiAbsLimitAsS1.ChangeAtStopOnly = true;
 				this.vbUseDiAbsLimitAsS1.ReInitAtChange = true;
 				this.vbUseDiAbsLimitAsS1.Text = "X24.6 (Absaugung überlastet) als Taste S1 verwenden";
@@ -2245,10 +2245,10 @@ namespace App.Machine.Control
 		/// instance constructor passes its own id and bool length to the base and does not read
 		/// them.
 		/// </summary>
-		static MachineConfigObject()
+		static EST1275H2C()
 		{
-			MachineConfigObject.LEN_BOOL = 7;
-			MachineConfigObject.ID = 1;
+			EST1275H2C.LEN_BOOL = 7;
+			EST1275H2C.ID = 1;
 		}
 	}
 }
