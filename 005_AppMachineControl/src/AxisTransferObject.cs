@@ -42,6 +42,108 @@ namespace EST1275
 
 		public TclValue<ushort> vnElfT;
 
+		public TclValue<bool> vbDvtDi1_1;
+
+		public TclValue<bool> vbDvtDi1_2;
+
+		public TclValue<bool> vbDvtDi1_3;
+
+		public TclValue<bool> vbDvtDi1_4;
+
+		public TclValue<bool> vbDvtDi1_5;
+
+		public TclValue<bool> vbDvtDi1_6;
+
+		public TclValue<bool> vbDvtDi1_7;
+
+		public TclValue<bool> vbDvtDi1_8;
+
+		public TclValue<bool> vbDvtDi2_1;
+
+		public TclValue<bool> vbDvtDi2_2;
+
+		public TclValue<bool> vbDvtDi2_3;
+
+		public TclValue<bool> vbDvtDi2_4;
+
+		public TclValue<bool> vbDvtDi2_5;
+
+		public TclValue<bool> vbDvtDi2_6;
+
+		public TclValue<bool> vbDvtDi2_7;
+
+		public TclValue<bool> vbDvtDi2_8;
+
+		public TclValue<bool> vbDvtDi3_1;
+
+		public TclValue<bool> vbDvtDi3_2;
+
+		public TclValue<bool> vbDvtDi3_3;
+
+		public TclValue<bool> vbDvtDi3_4;
+
+		public TclValue<bool> vbDvtDi3_5;
+
+		public TclValue<bool> vbDvtDi3_6;
+
+		public TclValue<bool> vbDvtDi3_7;
+
+		public TclValue<bool> vbDvtDi3_8;
+
+		public TclValue<bool> vbDvtDi4_1;
+
+		public TclValue<bool> vbDvtDi4_2;
+
+		public TclValue<bool> vbDvtDi4_3;
+
+		public TclValue<bool> vbDvtDi4_4;
+
+		public TclValue<bool> vbDvtDi4_5;
+
+		public TclValue<bool> vbDvtDi4_6;
+
+		public TclValue<bool> vbDvtDi4_7;
+
+		public TclValue<bool> vbDvtDi4_8;
+
+		public TclValue<bool> vbDvtDi5_1;
+
+		public TclValue<bool> vbDvtDi5_2;
+
+		public TclValue<bool> vbDvtDi5_3;
+
+		public TclValue<bool> vbDvtDi5_4;
+
+		public TclValue<bool> vbDvtDi5_5;
+
+		public TclValue<bool> vbDvtDi5_6;
+
+		public TclValue<bool> vbDvtS20_1;
+
+		public TclValue<bool> vbDvtS20_2;
+
+		public TclValue<bool> vbDvtS20_3;
+
+		public TclValue<bool> vbStatDvtTestEquipementConnected;
+
+		public TclValue<bool> vbStatDvtFailedDcMotor;
+
+		public TclValue<bool> vbStatDvtFailedSerialX7;
+
+		public TclValue<bool> vbStatDvtFailedSerialX8;
+
+		public TclValue<bool> vbStatDvtFailedSerialX9;
+
+		public TclValue<bool> vbStatDvtFailedSerialX10A;
+
+		public TclValue<bool> vbStatDvtFailedSerialX10B;
+
+		public TclValue<bool> vbStatDvtFailedSerialX40;
+
+		public TclValue<bool> vbStatDvtFailedSerialX42;
+
+		public TclValue<int> vnSmcData;
+
 		/// <summary>
 		/// Builds every value in one block; if any step throws, the finally releases what the base
 		/// constructor set up, so a half-built object is never left undisposed.
@@ -52,15 +154,15 @@ namespace EST1275
 			bool flag = false;
 			try
 			{
-				// All per-axis arrays hold five entries in the fixed order 0=X, 1=Y, 2=Z, 3=B,
-				// 4=A. Index 3 is B and index 4 is A, so the order is not alphabetical. Keep any
-				// new per-axis array in the same order.
-				avnTestVar = new TclValue<int>[5];
-				avbTestVar = new TclValue<bool>[5];
-				avbStatMinCurrentActive = new TclValue<bool>[5];
-				avnCurrentTest = new TclValue<byte>[5];
-				avnUksPos = new TclValue<ushort>[5];
-				avnUks = new TclValue<ushort>[5];
+				// All per-axis arrays hold one entry per axis in the fixed order of Axis: 0=X, 1=Y,
+				// 2=Z, 3=B, 4=A, then C, BCX, BCY, BCZ. Index 3 is B and index 4 is A, so the order
+				// is not alphabetical. Keep any new per-axis array in the same order.
+				avnTestVar = new TclValue<int>[Axis.MAX + 1];
+				avbTestVar = new TclValue<bool>[Axis.MAX + 1];
+				avbStatMinCurrentActive = new TclValue<bool>[Axis.MAX + 1];
+				avnCurrentTest = new TclValue<byte>[Axis.MAX + 1];
+				avnUksPos = new TclValue<ushort>[Axis.MAX + 1];
+				avnUks = new TclValue<ushort>[Axis.MAX + 1];
 				// Each scalar value is registered through AddValue first, then labelled. The field
 				// keeps the same reference, so setting properties through the field changes the
 				// registered value.
@@ -402,6 +504,65 @@ namespace EST1275
 				avnUks[4].LocationDetail = "Umkehrspiel";
 				avnUks[4].Location = "A-Achse";
 				avnUks[4].Text = "Umkehrspiel";
+				// The axes C, BCX, BCY and BCZ and the values below follow the first layout, so the
+				// slots above keep their places.
+				DataSet.AddAxesLike(this, avnTestVar, Axis.C);
+				DataSet.AddAxesLike(this, avbTestVar, Axis.C);
+				DataSet.AddAxesLike(this, avbStatMinCurrentActive, Axis.C);
+				DataSet.AddAxesLike(this, avnCurrentTest, Axis.C);
+				DataSet.AddAxesLike(this, avnUksPos, Axis.C);
+				DataSet.AddAxesLike(this, avnUks, Axis.C);
+				vbDvtDi1_1 = DataSet.Add<bool>(this, "vbDvtDi1_1", TclValueBase.ECategory.Input, TclUser.EUserlevel.Operator, "Prüfgerät: Eingang 1.1");
+				vbDvtDi1_2 = DataSet.Add<bool>(this, "vbDvtDi1_2", TclValueBase.ECategory.Input, TclUser.EUserlevel.Operator, "Prüfgerät: Eingang 1.2");
+				vbDvtDi1_3 = DataSet.Add<bool>(this, "vbDvtDi1_3", TclValueBase.ECategory.Input, TclUser.EUserlevel.Operator, "Prüfgerät: Eingang 1.3");
+				vbDvtDi1_4 = DataSet.Add<bool>(this, "vbDvtDi1_4", TclValueBase.ECategory.Input, TclUser.EUserlevel.Operator, "Prüfgerät: Eingang 1.4");
+				vbDvtDi1_5 = DataSet.Add<bool>(this, "vbDvtDi1_5", TclValueBase.ECategory.Input, TclUser.EUserlevel.Operator, "Prüfgerät: Eingang 1.5");
+				vbDvtDi1_6 = DataSet.Add<bool>(this, "vbDvtDi1_6", TclValueBase.ECategory.Input, TclUser.EUserlevel.Operator, "Prüfgerät: Eingang 1.6");
+				vbDvtDi1_7 = DataSet.Add<bool>(this, "vbDvtDi1_7", TclValueBase.ECategory.Input, TclUser.EUserlevel.Operator, "Prüfgerät: Eingang 1.7");
+				vbDvtDi1_8 = DataSet.Add<bool>(this, "vbDvtDi1_8", TclValueBase.ECategory.Input, TclUser.EUserlevel.Operator, "Prüfgerät: Eingang 1.8");
+				vbDvtDi2_1 = DataSet.Add<bool>(this, "vbDvtDi2_1", TclValueBase.ECategory.Input, TclUser.EUserlevel.Operator, "Prüfgerät: Eingang 2.1");
+				vbDvtDi2_2 = DataSet.Add<bool>(this, "vbDvtDi2_2", TclValueBase.ECategory.Input, TclUser.EUserlevel.Operator, "Prüfgerät: Eingang 2.2");
+				vbDvtDi2_3 = DataSet.Add<bool>(this, "vbDvtDi2_3", TclValueBase.ECategory.Input, TclUser.EUserlevel.Operator, "Prüfgerät: Eingang 2.3");
+				vbDvtDi2_4 = DataSet.Add<bool>(this, "vbDvtDi2_4", TclValueBase.ECategory.Input, TclUser.EUserlevel.Operator, "Prüfgerät: Eingang 2.4");
+				vbDvtDi2_5 = DataSet.Add<bool>(this, "vbDvtDi2_5", TclValueBase.ECategory.Input, TclUser.EUserlevel.Operator, "Prüfgerät: Eingang 2.5");
+				vbDvtDi2_6 = DataSet.Add<bool>(this, "vbDvtDi2_6", TclValueBase.ECategory.Input, TclUser.EUserlevel.Operator, "Prüfgerät: Eingang 2.6");
+				vbDvtDi2_7 = DataSet.Add<bool>(this, "vbDvtDi2_7", TclValueBase.ECategory.Input, TclUser.EUserlevel.Operator, "Prüfgerät: Eingang 2.7");
+				vbDvtDi2_8 = DataSet.Add<bool>(this, "vbDvtDi2_8", TclValueBase.ECategory.Input, TclUser.EUserlevel.Operator, "Prüfgerät: Eingang 2.8");
+				vbDvtDi3_1 = DataSet.Add<bool>(this, "vbDvtDi3_1", TclValueBase.ECategory.Input, TclUser.EUserlevel.Operator, "Prüfgerät: Eingang 3.1");
+				vbDvtDi3_2 = DataSet.Add<bool>(this, "vbDvtDi3_2", TclValueBase.ECategory.Input, TclUser.EUserlevel.Operator, "Prüfgerät: Eingang 3.2");
+				vbDvtDi3_3 = DataSet.Add<bool>(this, "vbDvtDi3_3", TclValueBase.ECategory.Input, TclUser.EUserlevel.Operator, "Prüfgerät: Eingang 3.3");
+				vbDvtDi3_4 = DataSet.Add<bool>(this, "vbDvtDi3_4", TclValueBase.ECategory.Input, TclUser.EUserlevel.Operator, "Prüfgerät: Eingang 3.4");
+				vbDvtDi3_5 = DataSet.Add<bool>(this, "vbDvtDi3_5", TclValueBase.ECategory.Input, TclUser.EUserlevel.Operator, "Prüfgerät: Eingang 3.5");
+				vbDvtDi3_6 = DataSet.Add<bool>(this, "vbDvtDi3_6", TclValueBase.ECategory.Input, TclUser.EUserlevel.Operator, "Prüfgerät: Eingang 3.6");
+				vbDvtDi3_7 = DataSet.Add<bool>(this, "vbDvtDi3_7", TclValueBase.ECategory.Input, TclUser.EUserlevel.Operator, "Prüfgerät: Eingang 3.7");
+				vbDvtDi3_8 = DataSet.Add<bool>(this, "vbDvtDi3_8", TclValueBase.ECategory.Input, TclUser.EUserlevel.Operator, "Prüfgerät: Eingang 3.8");
+				vbDvtDi4_1 = DataSet.Add<bool>(this, "vbDvtDi4_1", TclValueBase.ECategory.Input, TclUser.EUserlevel.Operator, "Prüfgerät: Eingang 4.1");
+				vbDvtDi4_2 = DataSet.Add<bool>(this, "vbDvtDi4_2", TclValueBase.ECategory.Input, TclUser.EUserlevel.Operator, "Prüfgerät: Eingang 4.2");
+				vbDvtDi4_3 = DataSet.Add<bool>(this, "vbDvtDi4_3", TclValueBase.ECategory.Input, TclUser.EUserlevel.Operator, "Prüfgerät: Eingang 4.3");
+				vbDvtDi4_4 = DataSet.Add<bool>(this, "vbDvtDi4_4", TclValueBase.ECategory.Input, TclUser.EUserlevel.Operator, "Prüfgerät: Eingang 4.4");
+				vbDvtDi4_5 = DataSet.Add<bool>(this, "vbDvtDi4_5", TclValueBase.ECategory.Input, TclUser.EUserlevel.Operator, "Prüfgerät: Eingang 4.5");
+				vbDvtDi4_6 = DataSet.Add<bool>(this, "vbDvtDi4_6", TclValueBase.ECategory.Input, TclUser.EUserlevel.Operator, "Prüfgerät: Eingang 4.6");
+				vbDvtDi4_7 = DataSet.Add<bool>(this, "vbDvtDi4_7", TclValueBase.ECategory.Input, TclUser.EUserlevel.Operator, "Prüfgerät: Eingang 4.7");
+				vbDvtDi4_8 = DataSet.Add<bool>(this, "vbDvtDi4_8", TclValueBase.ECategory.Input, TclUser.EUserlevel.Operator, "Prüfgerät: Eingang 4.8");
+				vbDvtDi5_1 = DataSet.Add<bool>(this, "vbDvtDi5_1", TclValueBase.ECategory.Input, TclUser.EUserlevel.Operator, "Prüfgerät: Eingang 5.1");
+				vbDvtDi5_2 = DataSet.Add<bool>(this, "vbDvtDi5_2", TclValueBase.ECategory.Input, TclUser.EUserlevel.Operator, "Prüfgerät: Eingang 5.2");
+				vbDvtDi5_3 = DataSet.Add<bool>(this, "vbDvtDi5_3", TclValueBase.ECategory.Input, TclUser.EUserlevel.Operator, "Prüfgerät: Eingang 5.3");
+				vbDvtDi5_4 = DataSet.Add<bool>(this, "vbDvtDi5_4", TclValueBase.ECategory.Input, TclUser.EUserlevel.Operator, "Prüfgerät: Eingang 5.4");
+				vbDvtDi5_5 = DataSet.Add<bool>(this, "vbDvtDi5_5", TclValueBase.ECategory.Input, TclUser.EUserlevel.Operator, "Prüfgerät: Eingang 5.5");
+				vbDvtDi5_6 = DataSet.Add<bool>(this, "vbDvtDi5_6", TclValueBase.ECategory.Input, TclUser.EUserlevel.Operator, "Prüfgerät: Eingang 5.6");
+				vbDvtS20_1 = DataSet.Add<bool>(this, "vbDvtS20_1", TclValueBase.ECategory.Input, TclUser.EUserlevel.Operator, "Prüfgerät: Schalter S20.1");
+				vbDvtS20_2 = DataSet.Add<bool>(this, "vbDvtS20_2", TclValueBase.ECategory.Input, TclUser.EUserlevel.Operator, "Prüfgerät: Schalter S20.2");
+				vbDvtS20_3 = DataSet.Add<bool>(this, "vbDvtS20_3", TclValueBase.ECategory.Input, TclUser.EUserlevel.Operator, "Prüfgerät: Schalter S20.3");
+				vbStatDvtTestEquipementConnected = DataSet.Add<bool>(this, "vbStatDvtTestEquipementConnected", TclValueBase.ECategory.Result, TclUser.EUserlevel.Operator, "Prüfgerät verbunden");
+				vbStatDvtFailedDcMotor = DataSet.Add<bool>(this, "vbStatDvtFailedDcMotor", TclValueBase.ECategory.Result, TclUser.EUserlevel.Operator, "Prüfgerät: Test DC-Motor fehlgeschlagen");
+				vbStatDvtFailedSerialX7 = DataSet.Add<bool>(this, "vbStatDvtFailedSerialX7", TclValueBase.ECategory.Result, TclUser.EUserlevel.Operator, "Prüfgerät: Test serielle Schnittstelle X7 fehlgeschlagen");
+				vbStatDvtFailedSerialX8 = DataSet.Add<bool>(this, "vbStatDvtFailedSerialX8", TclValueBase.ECategory.Result, TclUser.EUserlevel.Operator, "Prüfgerät: Test serielle Schnittstelle X8 fehlgeschlagen");
+				vbStatDvtFailedSerialX9 = DataSet.Add<bool>(this, "vbStatDvtFailedSerialX9", TclValueBase.ECategory.Result, TclUser.EUserlevel.Operator, "Prüfgerät: Test serielle Schnittstelle X9 fehlgeschlagen");
+				vbStatDvtFailedSerialX10A = DataSet.Add<bool>(this, "vbStatDvtFailedSerialX10A", TclValueBase.ECategory.Result, TclUser.EUserlevel.Operator, "Prüfgerät: Test serielle Schnittstelle X10A fehlgeschlagen");
+				vbStatDvtFailedSerialX10B = DataSet.Add<bool>(this, "vbStatDvtFailedSerialX10B", TclValueBase.ECategory.Result, TclUser.EUserlevel.Operator, "Prüfgerät: Test serielle Schnittstelle X10B fehlgeschlagen");
+				vbStatDvtFailedSerialX40 = DataSet.Add<bool>(this, "vbStatDvtFailedSerialX40", TclValueBase.ECategory.Result, TclUser.EUserlevel.Operator, "Prüfgerät: Test serielle Schnittstelle X40 fehlgeschlagen");
+				vbStatDvtFailedSerialX42 = DataSet.Add<bool>(this, "vbStatDvtFailedSerialX42", TclValueBase.ECategory.Result, TclUser.EUserlevel.Operator, "Prüfgerät: Test serielle Schnittstelle X42 fehlgeschlagen");
+				vnSmcData = DataSet.Add<int>(this, "vnSmcData", TclValueBase.ECategory.Result, TclUser.EUserlevel.Developer, "Motorsteuerung: Daten");
 				// Set only after the last value is registered. Any earlier exception leaves it
 				// false and triggers the base disposal below.
 				flag = true;
@@ -447,7 +608,7 @@ namespace EST1275
 		/// </summary>
 		static AxisTransferObject()
 		{
-			AxisTransferObject.LEN_BOOL = 2;
+			AxisTransferObject.LEN_BOOL = 10;
 			AxisTransferObject.ID = 5;
 		}
 	}

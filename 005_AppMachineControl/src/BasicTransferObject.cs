@@ -318,6 +318,8 @@ namespace EST1275
         public TclValue<bool> vbAgLiveMachineActivated;
         public TclValue<bool> vbCErrMachineType;
         public TclValue<bool> vbErrCommTestEquipement;
+        public TclValue<bool> vbErrToolLenTooShortTake;
+        public TclValue<bool> vbErrToolLenTooLongTake;
         public TclValue<bool> vbInfDemoMode;
         public TclValue<bool> vbInfDisplayAttention;
         public TclValue<bool> vbInfPrgStopNcM71;
@@ -616,6 +618,8 @@ namespace EST1275
                 vbAgLiveMachineActivated = DataSet.Add<bool>(this, "vbAgLiveMachineActivated", ECategory.Status, EUserlevel.Operator, "AG.LIVE: Maschine aktiviert");
                 vbCErrMachineType = DataSet.Add<bool>(this, "vbCErrMachineType", ECategory.CriticalError, EUserlevel.Operator, "Maschinentyp ungültig");
                 vbErrCommTestEquipement = DataSet.Add<bool>(this, "vbErrCommTestEquipement", ECategory.Error, EUserlevel.Operator, "Kommunikation mit Prüfgerät gestört");
+                vbErrToolLenTooShortTake = DataSet.Add<bool>(this, "vbErrToolLenTooShortTake", ECategory.Error, EUserlevel.Operator, "Werkzeug zu kurz (Aufnehmen)");
+                vbErrToolLenTooLongTake = DataSet.Add<bool>(this, "vbErrToolLenTooLongTake", ECategory.Error, EUserlevel.Operator, "Werkzeug zu lang (Aufnehmen)");
                 vbInfDemoMode = DataSet.Add<bool>(this, "vbInfDemoMode", ECategory.Info, EUserlevel.Operator, "Demo-Modus");
                 vbInfDisplayAttention = DataSet.Add<bool>(this, "vbInfDisplayAttention", ECategory.Info, EUserlevel.Operator, "Bitte Anzeige beachten");
                 vbInfPrgStopNcM71 = DataSet.Add<bool>(this, "vbInfPrgStopNcM71", ECategory.Info, EUserlevel.Operator, "Programmhalt (M71)");

@@ -12,7 +12,7 @@ namespace EST1275
         /// them at runtime.
         /// </summary>
         public static Byte ID = 3;
-        public static Int32 LEN_BOOL = 5;
+        public static Int32 LEN_BOOL = 13;
 
         // Öffentliche Variablen (TPP Variablen)
         public TclValue<Boolean>[] avbTestAxisUsed;
@@ -43,7 +43,7 @@ namespace EST1275
 
 
         public TclValue<Boolean> vbDoStr;
-        public TclValue<Boolean> vbDonSpz;
+        public TclValue<Boolean> vbDoSpz;
         public TclValue<Boolean> vbDoSlf;
         public TclValue<Boolean> vbDoKhl;
         public TclValue<Boolean> vbDoAbs;
@@ -52,8 +52,67 @@ namespace EST1275
         public TclValue<Boolean> vbDoH1;
         public TclValue<Boolean> vbDoH2;
         public TclValue<Boolean> vbDoSfr;
-        public TclValue<Boolean> vbDoRes;
+        public TclValue<Boolean> vbDoRes1;
         public TclValue<Int32> vnAoSuPump;
+
+        public TclValue<Boolean>[] avbDvtTestAxis;
+        public TclValue<Boolean> vbDvtRun;
+        public TclValue<Boolean> vbDvtTestFpga;
+        public TclValue<Boolean> vbDvtTestSpl;
+        public TclValue<Boolean> vbDvtTestDcMotor;
+        public TclValue<Boolean> vbDvtTestSerial;
+        public TclValue<Boolean> vbDvtDo1_1;
+        public TclValue<Boolean> vbDvtDo1_2;
+        public TclValue<Boolean> vbDvtDo1_3;
+        public TclValue<Boolean> vbDvtDo1_4;
+        public TclValue<Boolean> vbDvtDo1_5;
+        public TclValue<Boolean> vbDvtDo1_6;
+        public TclValue<Boolean> vbDvtDo1_7;
+        public TclValue<Boolean> vbDvtDo1_8;
+        public TclValue<Boolean> vbDvtDo2_1;
+        public TclValue<Boolean> vbDvtDo2_2;
+        public TclValue<Boolean> vbDvtDo2_3;
+        public TclValue<Boolean> vbDvtDo2_4;
+        public TclValue<Boolean> vbDvtDo2_5;
+        public TclValue<Boolean> vbDvtDo2_6;
+        public TclValue<Boolean> vbDvtDo2_7;
+        public TclValue<Boolean> vbDvtDo2_8;
+        public TclValue<Boolean> vbDvtDo3_1;
+        public TclValue<Boolean> vbDvtDo3_2;
+        public TclValue<Boolean> vbDvtDo3_3;
+        public TclValue<Boolean> vbDvtDo3_4;
+        public TclValue<Boolean> vbDvtDo3_5;
+        public TclValue<Boolean> vbDvtDo3_6;
+        public TclValue<Boolean> vbDvtDo3_7;
+        public TclValue<Boolean> vbDvtDo4_1;
+        public TclValue<Boolean> vbDvtDo4_2;
+        public TclValue<Boolean> vbDvtDo4_3;
+        public TclValue<Boolean> vbDvtDo4_4;
+        public TclValue<Boolean> vbDvtDo4_5;
+        public TclValue<Boolean> vbDvtDoStr;
+        public TclValue<Boolean> vbDvtDoSpz;
+        public TclValue<Boolean> vbDvtDoSlf;
+        public TclValue<Boolean> vbDvtDoKhl;
+        public TclValue<Boolean> vbDvtDoAbs;
+        public TclValue<Boolean> vbDvtDoH1;
+        public TclValue<Boolean> vbDvtDoH2;
+        public TclValue<Boolean> vbDvtDoH3R;
+        public TclValue<Boolean> vbDvtDoH3G;
+        public TclValue<Boolean> vbDvtDoH3B;
+        public TclValue<Boolean> vbDvtDoSfr;
+        public TclValue<Boolean> vbDvtDoFan;
+        public TclValue<Boolean> vbDvtDoPwrDlk;
+        public TclValue<Boolean> vbDvtDoPwrRes;
+        public TclValue<Boolean> vbDvtDoRes1;
+        public TclValue<Boolean> vbDvtDoRes2;
+        public TclValue<Int32> vnDvtAo1_1;
+        public TclValue<Boolean> vbMinCurrentMethod2;
+        public TclValue<Byte> vnSmcAxis;
+        public TclValue<Byte> vnSmcCmd;
+        public TclValue<UInt16> vnSmcIdx;
+        public TclValue<Byte> vnSmcSubIdx;
+        public TclValue<Byte> vnSmcSize;
+        public TclValue<Int32> vnSmcData;
 
         /// <summary>
         /// The id, the receive and transmit addresses and the bool length are passed straight to
@@ -64,11 +123,11 @@ namespace EST1275
         {
             try {
 
-                // Both arrays hold five entries, one per axis in the order X, Y, Z, B, A. The
-                // index-to-axis mapping is fixed only by the names given below, so a new axis has
-                // to be appended at index 5 with its own name and location in both arrays.
-                avbTestAxisUsed = new TclValue<Boolean>[5];
-                avbMinCurrentToggleRun = new TclValue<Boolean>[5];
+                // Both arrays hold one entry per axis in the order of Axis (X, Y, Z, B, A, then C,
+                // BCX, BCY, BCZ). The index-to-axis mapping is fixed only by the names given below,
+                // so a new axis is appended with its own name and location in both arrays.
+                avbTestAxisUsed = new TclValue<Boolean>[Axis.MAX + 1];
+                avbMinCurrentToggleRun = new TclValue<Boolean>[Axis.MAX + 1];
 
                 // The value is registered with AddValue before its properties are set. The same
                 // pattern repeats for every value below.
@@ -476,15 +535,15 @@ namespace EST1275
 
 
 
-                TclValue<Boolean> vbDonSpz_expr = new TclValue<Boolean>(); this.vbDonSpz = vbDonSpz_expr;
-                this.AddValue(vbDonSpz_expr);
-                this.vbDonSpz.Name = "vbDonSpz";
-                this.vbDonSpz.Category = TclValueBase.ECategory.HW_OUTPUT;
-                this.vbDonSpz.Translate = false;
-                this.vbDonSpz.Serialize = false;
-                this.vbDonSpz.AutoLocation = false;
-                this.vbDonSpz.Location = "Spindel";
-                this.vbDonSpz.Text = "Spannzange schliessen";
+                TclValue<Boolean> vbDoSpz_expr = new TclValue<Boolean>(); this.vbDoSpz = vbDoSpz_expr;
+                this.AddValue(vbDoSpz_expr);
+                this.vbDoSpz.Name = "vbDoSpz";
+                this.vbDoSpz.Category = TclValueBase.ECategory.HW_OUTPUT;
+                this.vbDoSpz.Translate = false;
+                this.vbDoSpz.Serialize = false;
+                this.vbDoSpz.AutoLocation = false;
+                this.vbDoSpz.Location = "Spindel";
+                this.vbDoSpz.Text = "Spannzange schliessen";
 
 
 
@@ -577,13 +636,13 @@ namespace EST1275
                 this.vbDoSfr.Serialize = false;
                 this.vbDoSfr.Text = "Sichtfenster reinigen";
 
-                TclValue<Boolean> vbDoRes_expr = new TclValue<Boolean>(); this.vbDoRes = vbDoRes_expr;
-                this.AddValue(vbDoRes_expr);
-                this.vbDoRes.Name = "vbDoRes";
-                this.vbDoRes.Category = TclValueBase.ECategory.HW_OUTPUT;
-                this.vbDoRes.Translate = false;
-                this.vbDoRes.Serialize = false;
-                this.vbDoRes.Text = "Reserve-Ausgang";
+                TclValue<Boolean> vbDoRes1_expr = new TclValue<Boolean>(); this.vbDoRes1 = vbDoRes1_expr;
+                this.AddValue(vbDoRes1_expr);
+                this.vbDoRes1.Name = "vbDoRes1";
+                this.vbDoRes1.Category = TclValueBase.ECategory.HW_OUTPUT;
+                this.vbDoRes1.Translate = false;
+                this.vbDoRes1.Serialize = false;
+                this.vbDoRes1.Text = "Reserve-Ausgang";
                 TclValue<Int32> vnAoSuPump_expr = new TclValue<Int32>(); this.vnAoSuPump = vnAoSuPump_expr;
                 this.AddValue(vnAoSuPump_expr);
                 this.vnAoSuPump.Name = "vnAoSuPump";
@@ -593,6 +652,74 @@ namespace EST1275
                 this.vnAoSuPump.AutoLocation = false;
                 this.vnAoSuPump.Location = "Coolstream";
                 this.vnAoSuPump.Text = "Drehzahl Pumpe";
+                // The axes C, BCX, BCY and BCZ and the values below follow the first layout, so the
+                // slots above keep their places.
+                int nFirst = GetCount();
+                DataSet.AddAxesLike(this, avbTestAxisUsed, Axis.C);
+                DataSet.AddAxesLike(this, avbMinCurrentToggleRun, Axis.C);
+                avbDvtTestAxis = DataSet.AddAxes<Boolean>(this, "avbDvtTestAxis", TclValueBase.ECategory.CONTROL, TclUser.EUserlevel.Service, "Prüfgerät: Achse testen");
+                vbDvtRun = DataSet.Add<Boolean>(this, "vbDvtRun", TclValueBase.ECategory.CONTROL, TclUser.EUserlevel.Service, "Prüfgerät: Test läuft");
+                vbDvtTestFpga = DataSet.Add<Boolean>(this, "vbDvtTestFpga", TclValueBase.ECategory.CONTROL, TclUser.EUserlevel.Service, "Prüfgerät: Test FPGA");
+                vbDvtTestSpl = DataSet.Add<Boolean>(this, "vbDvtTestSpl", TclValueBase.ECategory.CONTROL, TclUser.EUserlevel.Service, "Prüfgerät: Test Spindel");
+                vbDvtTestDcMotor = DataSet.Add<Boolean>(this, "vbDvtTestDcMotor", TclValueBase.ECategory.CONTROL, TclUser.EUserlevel.Service, "Prüfgerät: Test DC-Motor");
+                vbDvtTestSerial = DataSet.Add<Boolean>(this, "vbDvtTestSerial", TclValueBase.ECategory.CONTROL, TclUser.EUserlevel.Service, "Prüfgerät: Test serielle Schnittstellen");
+                vbDvtDo1_1 = DataSet.Add<Boolean>(this, "vbDvtDo1_1", TclValueBase.ECategory.HW_OUTPUT, TclUser.EUserlevel.Service, "Prüfgerät: Ausgang 1.1");
+                vbDvtDo1_2 = DataSet.Add<Boolean>(this, "vbDvtDo1_2", TclValueBase.ECategory.HW_OUTPUT, TclUser.EUserlevel.Service, "Prüfgerät: Ausgang 1.2");
+                vbDvtDo1_3 = DataSet.Add<Boolean>(this, "vbDvtDo1_3", TclValueBase.ECategory.HW_OUTPUT, TclUser.EUserlevel.Service, "Prüfgerät: Ausgang 1.3");
+                vbDvtDo1_4 = DataSet.Add<Boolean>(this, "vbDvtDo1_4", TclValueBase.ECategory.HW_OUTPUT, TclUser.EUserlevel.Service, "Prüfgerät: Ausgang 1.4");
+                vbDvtDo1_5 = DataSet.Add<Boolean>(this, "vbDvtDo1_5", TclValueBase.ECategory.HW_OUTPUT, TclUser.EUserlevel.Service, "Prüfgerät: Ausgang 1.5");
+                vbDvtDo1_6 = DataSet.Add<Boolean>(this, "vbDvtDo1_6", TclValueBase.ECategory.HW_OUTPUT, TclUser.EUserlevel.Service, "Prüfgerät: Ausgang 1.6");
+                vbDvtDo1_7 = DataSet.Add<Boolean>(this, "vbDvtDo1_7", TclValueBase.ECategory.HW_OUTPUT, TclUser.EUserlevel.Service, "Prüfgerät: Ausgang 1.7");
+                vbDvtDo1_8 = DataSet.Add<Boolean>(this, "vbDvtDo1_8", TclValueBase.ECategory.HW_OUTPUT, TclUser.EUserlevel.Service, "Prüfgerät: Ausgang 1.8");
+                vbDvtDo2_1 = DataSet.Add<Boolean>(this, "vbDvtDo2_1", TclValueBase.ECategory.HW_OUTPUT, TclUser.EUserlevel.Service, "Prüfgerät: Ausgang 2.1");
+                vbDvtDo2_2 = DataSet.Add<Boolean>(this, "vbDvtDo2_2", TclValueBase.ECategory.HW_OUTPUT, TclUser.EUserlevel.Service, "Prüfgerät: Ausgang 2.2");
+                vbDvtDo2_3 = DataSet.Add<Boolean>(this, "vbDvtDo2_3", TclValueBase.ECategory.HW_OUTPUT, TclUser.EUserlevel.Service, "Prüfgerät: Ausgang 2.3");
+                vbDvtDo2_4 = DataSet.Add<Boolean>(this, "vbDvtDo2_4", TclValueBase.ECategory.HW_OUTPUT, TclUser.EUserlevel.Service, "Prüfgerät: Ausgang 2.4");
+                vbDvtDo2_5 = DataSet.Add<Boolean>(this, "vbDvtDo2_5", TclValueBase.ECategory.HW_OUTPUT, TclUser.EUserlevel.Service, "Prüfgerät: Ausgang 2.5");
+                vbDvtDo2_6 = DataSet.Add<Boolean>(this, "vbDvtDo2_6", TclValueBase.ECategory.HW_OUTPUT, TclUser.EUserlevel.Service, "Prüfgerät: Ausgang 2.6");
+                vbDvtDo2_7 = DataSet.Add<Boolean>(this, "vbDvtDo2_7", TclValueBase.ECategory.HW_OUTPUT, TclUser.EUserlevel.Service, "Prüfgerät: Ausgang 2.7");
+                vbDvtDo2_8 = DataSet.Add<Boolean>(this, "vbDvtDo2_8", TclValueBase.ECategory.HW_OUTPUT, TclUser.EUserlevel.Service, "Prüfgerät: Ausgang 2.8");
+                vbDvtDo3_1 = DataSet.Add<Boolean>(this, "vbDvtDo3_1", TclValueBase.ECategory.HW_OUTPUT, TclUser.EUserlevel.Service, "Prüfgerät: Ausgang 3.1");
+                vbDvtDo3_2 = DataSet.Add<Boolean>(this, "vbDvtDo3_2", TclValueBase.ECategory.HW_OUTPUT, TclUser.EUserlevel.Service, "Prüfgerät: Ausgang 3.2");
+                vbDvtDo3_3 = DataSet.Add<Boolean>(this, "vbDvtDo3_3", TclValueBase.ECategory.HW_OUTPUT, TclUser.EUserlevel.Service, "Prüfgerät: Ausgang 3.3");
+                vbDvtDo3_4 = DataSet.Add<Boolean>(this, "vbDvtDo3_4", TclValueBase.ECategory.HW_OUTPUT, TclUser.EUserlevel.Service, "Prüfgerät: Ausgang 3.4");
+                vbDvtDo3_5 = DataSet.Add<Boolean>(this, "vbDvtDo3_5", TclValueBase.ECategory.HW_OUTPUT, TclUser.EUserlevel.Service, "Prüfgerät: Ausgang 3.5");
+                vbDvtDo3_6 = DataSet.Add<Boolean>(this, "vbDvtDo3_6", TclValueBase.ECategory.HW_OUTPUT, TclUser.EUserlevel.Service, "Prüfgerät: Ausgang 3.6");
+                vbDvtDo3_7 = DataSet.Add<Boolean>(this, "vbDvtDo3_7", TclValueBase.ECategory.HW_OUTPUT, TclUser.EUserlevel.Service, "Prüfgerät: Ausgang 3.7");
+                vbDvtDo4_1 = DataSet.Add<Boolean>(this, "vbDvtDo4_1", TclValueBase.ECategory.HW_OUTPUT, TclUser.EUserlevel.Service, "Prüfgerät: Ausgang 4.1");
+                vbDvtDo4_2 = DataSet.Add<Boolean>(this, "vbDvtDo4_2", TclValueBase.ECategory.HW_OUTPUT, TclUser.EUserlevel.Service, "Prüfgerät: Ausgang 4.2");
+                vbDvtDo4_3 = DataSet.Add<Boolean>(this, "vbDvtDo4_3", TclValueBase.ECategory.HW_OUTPUT, TclUser.EUserlevel.Service, "Prüfgerät: Ausgang 4.3");
+                vbDvtDo4_4 = DataSet.Add<Boolean>(this, "vbDvtDo4_4", TclValueBase.ECategory.HW_OUTPUT, TclUser.EUserlevel.Service, "Prüfgerät: Ausgang 4.4");
+                vbDvtDo4_5 = DataSet.Add<Boolean>(this, "vbDvtDo4_5", TclValueBase.ECategory.HW_OUTPUT, TclUser.EUserlevel.Service, "Prüfgerät: Ausgang 4.5");
+                vbDvtDoStr = DataSet.Add<Boolean>(this, "vbDvtDoStr", TclValueBase.ECategory.HW_OUTPUT, TclUser.EUserlevel.Service, "Schutztür verriegeln");
+                vbDvtDoSpz = DataSet.Add<Boolean>(this, "vbDvtDoSpz", TclValueBase.ECategory.HW_OUTPUT, TclUser.EUserlevel.Service, "Spannzange");
+                vbDvtDoSlf = DataSet.Add<Boolean>(this, "vbDvtDoSlf", TclValueBase.ECategory.HW_OUTPUT, TclUser.EUserlevel.Service, "Sperrluft");
+                vbDvtDoKhl = DataSet.Add<Boolean>(this, "vbDvtDoKhl", TclValueBase.ECategory.HW_OUTPUT, TclUser.EUserlevel.Service, "Kühlung");
+                vbDvtDoAbs = DataSet.Add<Boolean>(this, "vbDvtDoAbs", TclValueBase.ECategory.HW_OUTPUT, TclUser.EUserlevel.Service, "Absaugung");
+                vbDvtDoH1 = DataSet.Add<Boolean>(this, "vbDvtDoH1", TclValueBase.ECategory.HW_OUTPUT, TclUser.EUserlevel.Service, "Lampe 1");
+                vbDvtDoH2 = DataSet.Add<Boolean>(this, "vbDvtDoH2", TclValueBase.ECategory.HW_OUTPUT, TclUser.EUserlevel.Service, "Lampe 2");
+                vbDvtDoH3R = DataSet.Add<Boolean>(this, "vbDvtDoH3R", TclValueBase.ECategory.HW_OUTPUT, TclUser.EUserlevel.Service, "Beleuchtung R");
+                vbDvtDoH3G = DataSet.Add<Boolean>(this, "vbDvtDoH3G", TclValueBase.ECategory.HW_OUTPUT, TclUser.EUserlevel.Service, "Beleuchtung G");
+                vbDvtDoH3B = DataSet.Add<Boolean>(this, "vbDvtDoH3B", TclValueBase.ECategory.HW_OUTPUT, TclUser.EUserlevel.Service, "Beleuchtung B");
+                vbDvtDoSfr = DataSet.Add<Boolean>(this, "vbDvtDoSfr", TclValueBase.ECategory.HW_OUTPUT, TclUser.EUserlevel.Service, "Sichtfenster reinigen");
+                vbDvtDoFan = DataSet.Add<Boolean>(this, "vbDvtDoFan", TclValueBase.ECategory.HW_OUTPUT, TclUser.EUserlevel.Service, "Lüfter");
+                vbDvtDoPwrDlk = DataSet.Add<Boolean>(this, "vbDvtDoPwrDlk", TclValueBase.ECategory.HW_OUTPUT, TclUser.EUserlevel.Service, "Versorgung Druckluftkompressor");
+                vbDvtDoPwrRes = DataSet.Add<Boolean>(this, "vbDvtDoPwrRes", TclValueBase.ECategory.HW_OUTPUT, TclUser.EUserlevel.Service, "Versorgung Reserve");
+                vbDvtDoRes1 = DataSet.Add<Boolean>(this, "vbDvtDoRes1", TclValueBase.ECategory.HW_OUTPUT, TclUser.EUserlevel.Service, "Reserve 1");
+                vbDvtDoRes2 = DataSet.Add<Boolean>(this, "vbDvtDoRes2", TclValueBase.ECategory.HW_OUTPUT, TclUser.EUserlevel.Service, "Reserve 2");
+                vnDvtAo1_1 = DataSet.Add<Int32>(this, "vnDvtAo1_1", TclValueBase.ECategory.HW_OUTPUT_ANALOG, TclUser.EUserlevel.Service, "Prüfgerät: Analogausgang 1.1");
+                vnSmcAxis = DataSet.Add<Byte>(this, "vnSmcAxis", TclValueBase.ECategory.CONTROL, TclUser.EUserlevel.Developer, "Motorsteuerung: Achse");
+                vnSmcCmd = DataSet.Add<Byte>(this, "vnSmcCmd", TclValueBase.ECategory.CONTROL, TclUser.EUserlevel.Developer, "Motorsteuerung: Befehl");
+                vnSmcIdx = DataSet.Add<UInt16>(this, "vnSmcIdx", TclValueBase.ECategory.CONTROL, TclUser.EUserlevel.Developer, "Motorsteuerung: Index");
+                vnSmcSubIdx = DataSet.Add<Byte>(this, "vnSmcSubIdx", TclValueBase.ECategory.CONTROL, TclUser.EUserlevel.Developer, "Motorsteuerung: Subindex");
+                vnSmcSize = DataSet.Add<Byte>(this, "vnSmcSize", TclValueBase.ECategory.CONTROL, TclUser.EUserlevel.Developer, "Motorsteuerung: Grösse");
+                vnSmcData = DataSet.Add<Int32>(this, "vnSmcData", TclValueBase.ECategory.CONTROL, TclUser.EUserlevel.Developer, "Motorsteuerung: Daten");
+                for (int i = nFirst; i < GetCount(); i++)
+                {
+                    this[i].Serialize = false;
+                }
+                // The test method is kept with the other test settings.
+                vbMinCurrentMethod2 = DataSet.Add<Boolean>(this, "vbMinCurrentMethod2", TclValueBase.ECategory.CONTROL, TclUser.EUserlevel.Service, "Minimalstrom: Methode 2");
             } catch {
                 // If any value fails to build, the base part is disposed before the exception is
                 // rethrown, so values already registered with AddValue are not left behind on a

@@ -1,5 +1,7 @@
 using System.Reflection;
 using CYNETIX;
+using static CYNETIX.TclValueBase;
+using static CYNETIX.TclUser;
 
 namespace EST1275
 {
@@ -14,8 +16,87 @@ namespace EST1275
 		/// </summary>
 		public new static byte ID;
 
+
+		public TclValue<bool>[] avbSmcCheckComm;
+
+		public TclValue<bool>[] avbSmcClosedLoop;
+
+		public TclValue<short>[] avnEncoderAlignment;
+
+		public TclValue<ushort>[] avnIPeak;
+
+		public TclValue<short>[] avnUks;
+
+		public TclValue<ushort>[] avnSKp;
+
+		public TclValue<ushort>[] avnSKi;
+
+		public TclValue<ushort>[] avnVKp;
+
+		public TclValue<ushort>[] avnVKi;
+
+		public TclValue<ushort>[] avnIKp;
+
+		public TclValue<ushort>[] avnIKi;
+
+		public TclValue<bool> vbRefAuto;
+
+		public TclValue<bool> vbKhlCheck;
+
+		public TclValue<bool> vbPrgAutoRepeat;
+
+		public TclValue<bool> vbPrgForceVMax;
+
+		public TclValue<bool> vbPrgForceNMax;
+
+		public TclValue<bool> vbDisableInput;
+
+		public TclValue<bool> vbDisableKhl;
+
+		public TclValue<bool> vbDisableLeak;
+
+		public TclValue<bool> vbDisablePnmErr;
+
+		public TclValue<bool> vbDisableToolAbrasion;
+
+		public TclValue<bool> vbUseDlSensorAnalog;
+
+		public TclValue<bool> vbUseExternalSpl;
+
+		public TclValue<bool> vbUseIntegratedDlk;
+
+		public TclValue<bool> vbUseIntegratedKhl;
+
+		public TclValue<bool> vbUseSplLid30;
+
+		public TclValue<bool> vbUseTlSwitch;
+
+		public TclValue<ushort> vnDlPMin;
+
+		public TclValue<ushort> vnMinSegmentLength;
+
+		public TclValue<byte> vnRotativeI;
+
+		public TclValue<ushort> vnRotativeN;
+
+		public TclValue<ushort> vnSplTWarmup;
+
+		public TclValue<byte> vnSplType;
+
+		public TclValue<byte> vnSuKhlPPrgV36;
+
+		public TclValue<byte> vnSuKhlPSrvCtrlV36;
+
+		public TclValue<short> vnTlLenCorrOffset;
+
+		public TclValue<string> vsItemNbr;
+
+		public TclValue<string> vsAgLiveKey1;
+
+		public TclValue<string> vsAgLiveKey2;
+
 		/// <summary>
-		/// The value is set to 7 in the static constructor. Callers pass the length to the
+		/// The value is set to 15 in the static constructor. Callers pass the length to the
 		/// constructor separately.
 		/// </summary>
 		public new static int LEN_BOOL;
@@ -184,29 +265,29 @@ namespace EST1275
 				// Slot 0 is never assigned in this constructor, so code that walks the whole array
 				// must skip a null at index 0.
 				this.avnToolSMaxV23 = new TclValue<ushort>[7];
-				// Every 5-element per-axis array uses the same index order: 0 = X, 1 = Y, 2 = Z, 3
-				// = B, 4 = A. The suffix of each value's Name follows that order, so index and
-				// name must change together.
-				this.avnGearNum = new TclValue<byte>[5];
-				this.avnGearDen = new TclValue<ushort>[5];
-				this.avnCurrentRun = new TclValue<byte>[5];
-				this.avnCurrentStop = new TclValue<byte>[5];
-				this.avbInvDirSm = new TclValue<bool>[5];
-				this.avbInvDirEnc = new TclValue<bool>[5];
-				this.avbEncLoop = new TclValue<bool>[5];
-				this.avbEncWatch = new TclValue<bool>[5];
-				this.avbSmcTMCM1030TM = new TclValue<bool>[5];
-				this.avnEncoderRes = new TclValue<ushort>[5];
-				this.avnNMaxV23 = new TclValue<ushort>[5];
-				this.avnPosMscMin = new TclValue<int>[5];
-				this.avnPosMscMax = new TclValue<int>[5];
-				this.avnPosMscRef = new TclValue<int>[5];
-				this.avbDoRef = new TclValue<bool>[5];
-				this.avbRefDirNeg = new TclValue<bool>[5];
-				this.avnPosWksRef = new TclValue<int>[5];
+				// Every per-axis array uses the index order of Axis: 0 = X, 1 = Y, 2 = Z, 3 = B,
+				// 4 = A, then C, BCX, BCY, BCZ. The suffix of each value's Name follows that order,
+				// so index and name must change together.
+				this.avnGearNum = new TclValue<byte>[Axis.MAX + 1];
+				this.avnGearDen = new TclValue<ushort>[Axis.MAX + 1];
+				this.avnCurrentRun = new TclValue<byte>[Axis.MAX + 1];
+				this.avnCurrentStop = new TclValue<byte>[Axis.MAX + 1];
+				this.avbInvDirSm = new TclValue<bool>[Axis.MAX + 1];
+				this.avbInvDirEnc = new TclValue<bool>[Axis.MAX + 1];
+				this.avbEncLoop = new TclValue<bool>[Axis.MAX + 1];
+				this.avbEncWatch = new TclValue<bool>[Axis.MAX + 1];
+				this.avbSmcTMCM1030TM = new TclValue<bool>[Axis.MAX + 1];
+				this.avnEncoderRes = new TclValue<ushort>[Axis.MAX + 1];
+				this.avnNMaxV23 = new TclValue<ushort>[Axis.MAX + 1];
+				this.avnPosMscMin = new TclValue<int>[Axis.MAX + 1];
+				this.avnPosMscMax = new TclValue<int>[Axis.MAX + 1];
+				this.avnPosMscRef = new TclValue<int>[Axis.MAX + 1];
+				this.avbDoRef = new TclValue<bool>[Axis.MAX + 1];
+				this.avbRefDirNeg = new TclValue<bool>[Axis.MAX + 1];
+				this.avnPosWksRef = new TclValue<int>[Axis.MAX + 1];
 				// Only the linear axes X, Y and Z are used here, at indices 0 to 2.
 				this.avnPosTl = new TclValue<int>[3];
-				this.avnPosService = new TclValue<int>[5];
+				this.avnPosService = new TclValue<int>[Axis.MAX + 1];
 				// Each value is registered with AddValue right after it is created, before its
 				// properties are set. The order of the AddValue calls is the order in which the
 				// values reach the base object. Moving a block changes that order.
@@ -2216,6 +2297,99 @@ namespace EST1275
 				this.vbUseDiAbsLimitAsS1.ChangeAtStopOnly = true;
 				this.vbUseDiAbsLimitAsS1.ReInitAtChange = true;
 				this.vbUseDiAbsLimitAsS1.Text = "X24.6 (Absaugung überlastet) als Taste S1 verwenden";
+				// The axes C, BCX, BCY and BCZ and the values below follow the first layout, so the
+				// slots above keep their places.
+				DataSet.AddAxesLike(this, this.avnGearNum, Axis.C);
+				DataSet.AddAxesLike(this, this.avnGearDen, Axis.C);
+				DataSet.AddAxesLike(this, this.avnCurrentRun, Axis.C);
+				DataSet.AddAxesLike(this, this.avnCurrentStop, Axis.C);
+				DataSet.AddAxesLike(this, this.avbInvDirSm, Axis.C);
+				DataSet.AddAxesLike(this, this.avbInvDirEnc, Axis.C);
+				DataSet.AddAxesLike(this, this.avbEncLoop, Axis.C);
+				DataSet.AddAxesLike(this, this.avbEncWatch, Axis.C);
+				DataSet.AddAxesLike(this, this.avbSmcTMCM1030TM, Axis.C);
+				DataSet.AddAxesLike(this, this.avnEncoderRes, Axis.C);
+				DataSet.AddAxesLike(this, this.avnNMaxV23, Axis.C);
+				DataSet.AddAxesLike(this, this.avnPosMscMin, Axis.C);
+				DataSet.AddAxesLike(this, this.avnPosMscMax, Axis.C);
+				DataSet.AddAxesLike(this, this.avnPosMscRef, Axis.C);
+				DataSet.AddAxesLike(this, this.avbDoRef, Axis.C);
+				DataSet.AddAxesLike(this, this.avbRefDirNeg, Axis.C);
+				DataSet.AddAxesLike(this, this.avnPosWksRef, Axis.C);
+				DataSet.AddAxesLike(this, this.avnPosService, Axis.C);
+				this.avbSmcCheckComm = DataSet.AddAxes<bool>(this, "avbSmcCheckComm", ECategory.CONFIG, EUserlevel.Developer, "Motorsteuerung: Kommunikation überwachen");
+				this.avbSmcClosedLoop = DataSet.AddAxes<bool>(this, "avbSmcClosedLoop", ECategory.CONFIG, EUserlevel.Developer, "Motorsteuerung: geschlossener Regelkreis");
+				this.avnEncoderAlignment = DataSet.AddAxes<short>(this, "avnEncoderAlignment", ECategory.CONFIG, EUserlevel.Developer, "Drehgeber-Ausrichtung");
+				this.avnIPeak = DataSet.AddAxes<ushort>(this, "avnIPeak", ECategory.CONFIG, EUserlevel.Service, "Spitzenstrom");
+				this.avnUks = DataSet.AddAxes<short>(this, "avnUks", ECategory.CONFIG, EUserlevel.Service, "Umkehrspiel");
+				this.avnSKp = DataSet.AddAxes<ushort>(this, "avnSKp", ECategory.CONFIG, EUserlevel.Developer, "Lageregler Kp");
+				this.avnSKi = DataSet.AddAxes<ushort>(this, "avnSKi", ECategory.CONFIG, EUserlevel.Developer, "Lageregler Ki");
+				this.avnVKp = DataSet.AddAxes<ushort>(this, "avnVKp", ECategory.CONFIG, EUserlevel.Developer, "Drehzahlregler Kp");
+				this.avnVKi = DataSet.AddAxes<ushort>(this, "avnVKi", ECategory.CONFIG, EUserlevel.Developer, "Drehzahlregler Ki");
+				this.avnIKp = DataSet.AddAxes<ushort>(this, "avnIKp", ECategory.CONFIG, EUserlevel.Developer, "Stromregler Kp");
+				this.avnIKi = DataSet.AddAxes<ushort>(this, "avnIKi", ECategory.CONFIG, EUserlevel.Developer, "Stromregler Ki");
+				for (int i = Axis.MIN; i <= Axis.MAX; i++)
+				{
+					// Controller tuning defaults, chosen here; they must match the controller.
+					this.avnIPeak[i].Default = 4000;
+					this.avnIPeak[i].Unit = "mA";
+					this.avnUks[i].Unit = "µm";
+					this.avnSKp[i].Default = 100;
+					this.avnSKi[i].Default = 10;
+					this.avnVKp[i].Default = 100;
+					this.avnVKi[i].Default = 10;
+					this.avnIKp[i].Default = 100;
+					this.avnIKi[i].Default = 10;
+					this.avbSmcClosedLoop[i].Default = true;
+					this.avbSmcCheckComm[i].Default = true;
+					foreach (TclValueBase v in new TclValueBase[] { this.avnIPeak[i], this.avnSKp[i], this.avnSKi[i], this.avnVKp[i], this.avnVKi[i], this.avnIKp[i], this.avnIKi[i], this.avbSmcClosedLoop[i], this.avbSmcCheckComm[i] })
+					{
+						v.SetValueToDefault();
+					}
+				}
+				this.vbRefAuto = DataSet.Add<bool>(this, "vbRefAuto", ECategory.SYSTEM, EUserlevel.Operator, "Automatische Referenzfahrt");
+				this.vbKhlCheck = DataSet.Add<bool>(this, "vbKhlCheck", ECategory.SYSTEM, EUserlevel.Service, "Kühlung überwachen");
+				this.vbPrgAutoRepeat = DataSet.Add<bool>(this, "vbPrgAutoRepeat", ECategory.SYSTEM, EUserlevel.Developer, "Programm automatisch wiederholen");
+				this.vbPrgForceVMax = DataSet.Add<bool>(this, "vbPrgForceVMax", ECategory.CONFIG, EUserlevel.Developer, "Programm mit maximaler Geschwindigkeit");
+				this.vbPrgForceNMax = DataSet.Add<bool>(this, "vbPrgForceNMax", ECategory.CONFIG, EUserlevel.Developer, "Programm mit maximaler Drehzahl");
+				this.vbDisableInput = DataSet.Add<bool>(this, "vbDisableInput", ECategory.SYSTEM, EUserlevel.Service, "Eingangsüberwachung deaktivieren");
+				this.vbDisableKhl = DataSet.Add<bool>(this, "vbDisableKhl", ECategory.SYSTEM, EUserlevel.Service, "Kühlungsüberwachung deaktivieren");
+				this.vbDisableLeak = DataSet.Add<bool>(this, "vbDisableLeak", ECategory.SYSTEM, EUserlevel.Service, "Leckwasserüberwachung deaktivieren");
+				this.vbDisablePnmErr = DataSet.Add<bool>(this, "vbDisablePnmErr", ECategory.SYSTEM, EUserlevel.Service, "Pneumatikfehler ignorieren");
+				this.vbDisableToolAbrasion = DataSet.Add<bool>(this, "vbDisableToolAbrasion", ECategory.SYSTEM, EUserlevel.Service, "Werkzeugverschleiss-Überwachung deaktivieren");
+				this.vbUseDlSensorAnalog = DataSet.Add<bool>(this, "vbUseDlSensorAnalog", ECategory.SYSTEM, EUserlevel.Service, "Analoger Druckluftsensor verfügbar");
+				this.vbUseExternalSpl = DataSet.Add<bool>(this, "vbUseExternalSpl", ECategory.SYSTEM, EUserlevel.Service, "Externe Spindel verfügbar");
+				this.vbUseIntegratedDlk = DataSet.Add<bool>(this, "vbUseIntegratedDlk", ECategory.SYSTEM, EUserlevel.Service, "Integrierter Druckluftkompressor verfügbar");
+				this.vbUseIntegratedKhl = DataSet.Add<bool>(this, "vbUseIntegratedKhl", ECategory.SYSTEM, EUserlevel.Service, "Integrierte Kühlung verfügbar");
+				this.vbUseSplLid30 = DataSet.Add<bool>(this, "vbUseSplLid30", ECategory.SYSTEM, EUserlevel.Service, "Spindeldeckel 30 verfügbar");
+				this.vbUseTlSwitch = DataSet.Add<bool>(this, "vbUseTlSwitch", ECategory.SYSTEM, EUserlevel.Service, "Werkzeuglängenmessung mit Schalter");
+				foreach (TclValue<bool> v in new TclValue<bool>[] { this.vbRefAuto, this.vbKhlCheck, this.vbPrgAutoRepeat, this.vbDisableInput, this.vbDisableKhl, this.vbDisableLeak, this.vbDisablePnmErr, this.vbDisableToolAbrasion, this.vbUseDlSensorAnalog, this.vbUseExternalSpl, this.vbUseIntegratedDlk, this.vbUseIntegratedKhl, this.vbUseSplLid30, this.vbUseTlSwitch })
+				{
+					// As the SYSTEM values above: changed only at standstill, and the controller
+					// initialises again.
+					v.ChangeAtStopOnly = true;
+					v.ReInitAtChange = true;
+				}
+				this.vnDlPMin = DataSet.Add<ushort>(this, "vnDlPMin", ECategory.CONFIG, EUserlevel.Service, "Minimaler Druckluftdruck");
+				this.vnMinSegmentLength = DataSet.Add<ushort>(this, "vnMinSegmentLength", ECategory.CONFIG, EUserlevel.Developer, "Minimale Segmentlänge");
+				this.vnRotativeI = DataSet.Add<byte>(this, "vnRotativeI", ECategory.CONFIG, EUserlevel.Service, "Strom Drehachsen");
+				this.vnRotativeN = DataSet.Add<ushort>(this, "vnRotativeN", ECategory.CONFIG, EUserlevel.Service, "Drehzahl Drehachsen");
+				this.vnSplTWarmup = DataSet.Add<ushort>(this, "vnSplTWarmup", ECategory.CONFIG, EUserlevel.Service, "Warmlaufzeit Spindel");
+				this.vnSplType = DataSet.Add<byte>(this, "vnSplType", ECategory.CONFIG, EUserlevel.Service, "Spindeltyp");
+				this.vnSuKhlPPrgV36 = DataSet.Add<byte>(this, "vnSuKhlPPrgV36", ECategory.CONFIG, EUserlevel.Service, "Förderleistung Kühlmittelpumpe");
+				this.vnSuKhlPSrvCtrlV36 = DataSet.Add<byte>(this, "vnSuKhlPSrvCtrlV36", ECategory.CONFIG, EUserlevel.Service, "Förderleistung Kühlmittelpumpe");
+				this.vnTlLenCorrOffset = DataSet.Add<short>(this, "vnTlLenCorrOffset", ECategory.CONFIG, EUserlevel.Service, "Versatz Werkzeuglängenkorrektur");
+				this.vsItemNbr = DataSet.Add<string>(this, "vsItemNbr", ECategory.SYSTEM, EUserlevel.Operator, "Artikelnummer");
+				this.vsAgLiveKey1 = DataSet.Add<string>(this, "vsAgLiveKey1", ECategory.SYSTEM, EUserlevel.Operator, "AG.LIVE Schlüssel 1");
+				this.vsAgLiveKey2 = DataSet.Add<string>(this, "vsAgLiveKey2", ECategory.SYSTEM, EUserlevel.Operator, "AG.LIVE Schlüssel 2");
+				this.vnSuKhlPPrgV36.Unit = "%";
+				this.vnSuKhlPSrvCtrlV36.Unit = "%";
+				// The event log (EventLog.csv) names a value by its Id: each gets its own, 1, 2, ...
+				// in registration order.
+				for (int i = 0; i < GetCount(); i++)
+				{
+					this[i].Id = (ushort)(i + 1);
+				}
 				// This must stay the last statement in the try block. Anything placed after it
 				// would no longer cause cleanup if it threw.
 				initialized = true;
@@ -2247,7 +2421,7 @@ namespace EST1275
 		/// </summary>
 		static EST1275H2C()
 		{
-			EST1275H2C.LEN_BOOL = 7;
+			EST1275H2C.LEN_BOOL = 15;
 			EST1275H2C.ID = 1;
 		}
 	}

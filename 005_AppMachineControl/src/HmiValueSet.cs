@@ -57,6 +57,12 @@ namespace EST1275 {
     public TclValue<bool> vbStatInitOk;
     public TclValue<bool> vbStatCommOk;
     public TclValue<byte> vnOverrideVMin;
+    public TclValue<bool> vbErrCfgPar;
+    public TclValue<bool> vbWarAgLiveNotOk;
+    public TclValue<bool> vbWarItemNbrNotDefined;
+    public TclValue<bool> vbInfReady;
+    public TclValue<uint> vnDvtDuration;
+    public TclValue<int> vnDvtVibration;
 
     public HmiValueSet(byte nId, byte nRxAddr, byte nTxAddr, int nLenBool) : 
             base(nId, nRxAddr, nTxAddr, nLenBool) {
@@ -429,6 +435,31 @@ namespace EST1275 {
         vnOverrideVMin.Unit = "%";
         vnOverrideVMin.Text = "v Override Minimum";
         vnOverrideVMin.Default = 1;
+        // The values below follow the first layout; the messages take Ids after those of their
+        // category.
+        vbErrCfgPar = DataSet.Add<bool>(this, "vbErrCfgPar", TclValueBase.ECategory.ErrProcess, TclUser.EUserlevel.Operator, "Konfiguration/Parameter nicht verfügbar");
+        vbErrCfgPar.Id = 1000;
+        vbWarAgLiveNotOk = DataSet.Add<bool>(this, "vbWarAgLiveNotOk", TclValueBase.ECategory.Warning, TclUser.EUserlevel.Operator, "AG.LIVE nicht bereit");
+        vbWarAgLiveNotOk.Id = 1002;
+        vbWarItemNbrNotDefined = DataSet.Add<bool>(this, "vbWarItemNbrNotDefined", TclValueBase.ECategory.Warning, TclUser.EUserlevel.Operator, "Artikelnummer nicht definiert");
+        vbWarItemNbrNotDefined.Id = 1003;
+        vbInfReady = DataSet.Add<bool>(this, "vbInfReady", TclValueBase.ECategory.StatusInfo, TclUser.EUserlevel.Operator, "Bereit");
+        vbInfReady.Id = 1001;
+        foreach (TclValueBase v in new TclValueBase[] { vbErrCfgPar, vbWarAgLiveNotOk, vbWarItemNbrNotDefined, vbInfReady })
+        {
+          v.Serialize = false;
+        }
+        // The test-device settings are kept by the host (Serialize stays true).
+        vnDvtDuration = DataSet.Add<uint>(this, "vnDvtDuration", TclValueBase.ECategory.MachineSpecific, TclUser.EUserlevel.Service, "Prüfgerät: Testdauer");
+        vnDvtDuration.Unit = "s";
+        vnDvtDuration.Max = 3600;
+        vnDvtDuration.Default = 60;
+        vnDvtDuration.SetValueToDefault();
+        vnDvtVibration = DataSet.Add<int>(this, "vnDvtVibration", TclValueBase.ECategory.MachineSpecific, TclUser.EUserlevel.Service, "Prüfgerät: Vibration");
+        vnDvtVibration.Unit = "%";
+        vnDvtVibration.Max = 100;
+        vnDvtVibration.Default = 50;
+        vnDvtVibration.SetValueToDefault();
         // This must stay the last statement in the try block. Anything added after it would not
         // trigger the cleanup in finally if it failed.
         initialized = true;

@@ -180,9 +180,51 @@ namespace EST1275
 
 		public TclValue<bool> vbStatPrgDownload;
 
+		public TclValue<bool>[] avbCtrlSmcSetup;
+
+		public TclValue<bool> vbCtrlManTestStart;
+
+		public TclValue<byte> vnManTestAxis;
+
+		public TclValue<byte> vnSrvCtrlCmd;
+
+		public TclValue<bool> vbCtrlWizardPrev;
+
+		public TclValue<bool> vbCtrlWizardNext;
+
+		public TclValue<bool> vbCtrlWizardCancel;
+
+		public TclValue<bool> vbCtrlWizardRepeat;
+
+		public TclValue<byte> vnCtrlCalSelAxis;
+
+		public TclValue<short> vnCalObjectZ_Nom10;
+
+		public TclValue<short> vnCalObjectZ_Nom11;
+
+		public TclValue<short> vnCalObjectZ_Nom12;
+
+		public TclValue<bool> vbCtrlClearEventLog;
+
+		public TclValue<bool> vbCtrlClearMsgHst;
+
+		public TclValue<bool> vbCtrlWlanNetScan;
+
+		public TclValue<bool> vbCtrlWlanReset;
+
+		public TclValue<bool> vbDomainAG;
+
+		public TclValue<bool> vbAgLiveValid;
+
+		public TclValue<bool> vbAgLiveMachineActivated;
+
+		public TclValue<bool> vbAgLiveBdtVoluntary;
+
+		public TclValue<byte> vnAgLiveStatus;
+
 		public static byte ID;
 
-		public static int LEN_BOOL = 9;
+		public static int LEN_BOOL = 12;
 
 		/// <summary>
 		/// Builds every entry of the data set and registers each one with the base class through
@@ -198,11 +240,11 @@ namespace EST1275
 			bool flag = false;
 			try
 			{
-				// One slot per axis in the order X, Y, Z, B, A, as the Name suffixes below show.
-				// avbCtrlAdvN uses the same order, so the same index means the same axis in both
-				// arrays.
-				this.avbCtrlAdvP = new TclValue<bool>[5];
-				this.avbCtrlAdvN = new TclValue<bool>[5];
+				// One slot per axis in the order of Axis (X, Y, Z, B, A, then C, BCX, BCY, BCZ), as
+				// the Name suffixes below show. avbCtrlAdvN uses the same order, so the same index
+				// means the same axis in both arrays.
+				this.avbCtrlAdvP = new TclValue<bool>[Axis.MAX + 1];
+				this.avbCtrlAdvN = new TclValue<bool>[Axis.MAX + 1];
 				// Seven slots, but only indexes 1 to 6 are filled below, named T1 to T6. Index
 				// equals tool number, so slot 0 stays null. Code that loops over the whole array
 				// or indexes it with vnTool must handle a null at 0.
@@ -1130,6 +1172,42 @@ namespace EST1275
 				this.vbStatPrgDownload.Serialize = false;
 				this.vbStatPrgDownload.RecordToHistory = false;
 				this.vbStatPrgDownload.Text = "Programm wird übertragen...";
+				// The axes C, BCX, BCY and BCZ and the values below follow the first layout, so the
+				// slots above keep their places. None of them is a setting the host keeps.
+				int nFirst = GetCount();
+				DataSet.AddAxesLike(this, this.avbCtrlAdvP, Axis.C);
+				DataSet.AddAxesLike(this, this.avbCtrlAdvN, Axis.C);
+				this.avbCtrlSmcSetup = DataSet.AddAxes<bool>(this, "avbCtrlSmcSetup", TclValueBase.ECategory.CTC_COMMAND, TclUser.EUserlevel.Developer, "Motor-Einrichtung");
+				this.vbCtrlManTestStart = DataSet.Add<bool>(this, "vbCtrlManTestStart", TclValueBase.ECategory.CTC_COMMAND, TclUser.EUserlevel.Service, "Achstest starten");
+				this.vnManTestAxis = DataSet.Add<byte>(this, "vnManTestAxis", TclValueBase.ECategory.CTC_SETTING, TclUser.EUserlevel.Service, "Achstest: Achse");
+				this.vnSrvCtrlCmd = DataSet.Add<byte>(this, "vnSrvCtrlCmd", TclValueBase.ECategory.CTC_COMMAND, TclUser.EUserlevel.Operator, "Servicesteuerung: Befehl");
+				this.vbCtrlWizardPrev = DataSet.Add<bool>(this, "vbCtrlWizardPrev", TclValueBase.ECategory.CTC_COMMAND, TclUser.EUserlevel.Operator, "Assistent: zurück");
+				this.vbCtrlWizardNext = DataSet.Add<bool>(this, "vbCtrlWizardNext", TclValueBase.ECategory.CTC_COMMAND, TclUser.EUserlevel.Operator, "Assistent: weiter");
+				this.vbCtrlWizardCancel = DataSet.Add<bool>(this, "vbCtrlWizardCancel", TclValueBase.ECategory.CTC_COMMAND, TclUser.EUserlevel.Operator, "Assistent: abbrechen");
+				this.vbCtrlWizardRepeat = DataSet.Add<bool>(this, "vbCtrlWizardRepeat", TclValueBase.ECategory.CTC_COMMAND, TclUser.EUserlevel.Operator, "Assistent: wiederholen");
+				this.vnCtrlCalSelAxis = DataSet.Add<byte>(this, "vnCtrlCalSelAxis", TclValueBase.ECategory.CTC_SETTING, TclUser.EUserlevel.Supervisor, "Kalibrierung: Achsen");
+				this.vnCalObjectZ_Nom10 = DataSet.Add<short>(this, "vnCalObjectZ_Nom10", TclValueBase.ECategory.CTC_SETTING, TclUser.EUserlevel.Supervisor, "Höhe Kalibrierobjekt");
+				this.vnCalObjectZ_Nom11 = DataSet.Add<short>(this, "vnCalObjectZ_Nom11", TclValueBase.ECategory.CTC_SETTING, TclUser.EUserlevel.Supervisor, "Höhe Kalibrierobjekt");
+				this.vnCalObjectZ_Nom12 = DataSet.Add<short>(this, "vnCalObjectZ_Nom12", TclValueBase.ECategory.CTC_SETTING, TclUser.EUserlevel.Supervisor, "Höhe Kalibrierobjekt");
+				// Nominal heights in µm, the values Calibration sets below Supervisor level (11000
+				// chosen between them).
+				this.vnCalObjectZ_Nom10.Default = 9900;
+				this.vnCalObjectZ_Nom11.Default = 11000;
+				this.vnCalObjectZ_Nom12.Default = 12000;
+				this.vbCtrlClearEventLog = DataSet.Add<bool>(this, "vbCtrlClearEventLog", TclValueBase.ECategory.CTC_COMMAND, TclUser.EUserlevel.Operator, "Ereignisprotokoll löschen");
+				this.vbCtrlClearMsgHst = DataSet.Add<bool>(this, "vbCtrlClearMsgHst", TclValueBase.ECategory.CTC_COMMAND, TclUser.EUserlevel.Operator, "Meldungshistorie löschen");
+				this.vbCtrlWlanNetScan = DataSet.Add<bool>(this, "vbCtrlWlanNetScan", TclValueBase.ECategory.CTC_COMMAND, TclUser.EUserlevel.Operator, "WLAN-Netze suchen");
+				this.vbCtrlWlanReset = DataSet.Add<bool>(this, "vbCtrlWlanReset", TclValueBase.ECategory.CTC_COMMAND, TclUser.EUserlevel.Operator, "WLAN zurücksetzen");
+				this.vbDomainAG = DataSet.Add<bool>(this, "vbDomainAG", TclValueBase.ECategory.CTC_SETTING, TclUser.EUserlevel.Operator, "Domäne AG");
+				this.vbAgLiveValid = DataSet.Add<bool>(this, "vbAgLiveValid", TclValueBase.ECategory.CTC_SETTING, TclUser.EUserlevel.Operator, "AG.LIVE: Daten gültig");
+				this.vbAgLiveMachineActivated = DataSet.Add<bool>(this, "vbAgLiveMachineActivated", TclValueBase.ECategory.CTC_SETTING, TclUser.EUserlevel.Operator, "AG.LIVE: Maschine aktiviert");
+				this.vbAgLiveBdtVoluntary = DataSet.Add<bool>(this, "vbAgLiveBdtVoluntary", TclValueBase.ECategory.CTC_SETTING, TclUser.EUserlevel.Operator, "AG.LIVE: freiwillige Betriebsdaten");
+				this.vnAgLiveStatus = DataSet.Add<byte>(this, "vnAgLiveStatus", TclValueBase.ECategory.CTC_SETTING, TclUser.EUserlevel.Operator, "AG.LIVE: Status");
+				for (int i = nFirst; i < GetCount(); i++)
+				{
+					this[i].Serialize = false;
+					this[i].SetValueToDefault();
+				}
 				flag = true;
 			}
 			finally

@@ -16,7 +16,7 @@ namespace EST1275
 		//
 		public static byte ID = 6;
 		//
-		public static int LEN_BOOL = 5;
+		public static int LEN_BOOL = 7;
 		//
 		// Description          : VARIABLES
 		//
@@ -32,7 +32,7 @@ namespace EST1275
 		public CYNETIX.TclValue<bool> vbDiWze;//INPUT
 		public CYNETIX.TclValue<bool> vbDiCt;//INPUT
 		public CYNETIX.TclValue<bool> vbDiVsd;//INPUT
-		public CYNETIX.TclValue<bool> vbDiLeak;//INPUT
+		public CYNETIX.TclValue<bool> vbDiLeak1;//INPUT
 		public CYNETIX.TclValue<bool> vbDiSuCoolantLevel1;//INPUT
 		public CYNETIX.TclValue<bool> vbDiSuCoolantLevel2;//INPUT
 		public CYNETIX.TclValue<bool> vbDiSuRefluxOk;//INPUT
@@ -55,7 +55,7 @@ namespace EST1275
 		public CYNETIX.TclValue<int> vnAiOverrideV;//OUTPUT
 		public CYNETIX.TclValue<int> vnAiOverrideN;//OUTPUT
 		public CYNETIX.TclValue<bool> vbDoStr;//OUTPUT
-		public CYNETIX.TclValue<bool> vbDonSpz;//OUTPUT
+		public CYNETIX.TclValue<bool> vbDoSpz;//OUTPUT
 		public CYNETIX.TclValue<bool> vbDoSlf;//OUTPUT
 		public CYNETIX.TclValue<bool> vbDoKhl;//OUTPUT
 		public CYNETIX.TclValue<bool> vbDoAbs;//OUTPUT
@@ -64,7 +64,21 @@ namespace EST1275
 		public CYNETIX.TclValue<bool> vbDoH1;//OUTPUT
 		public CYNETIX.TclValue<bool> vbDoH2;//OUTPUT
 		public CYNETIX.TclValue<bool> vbDoSfr;//OUTPUT
-		public CYNETIX.TclValue<bool> vbDoRes;//OUTPUT
+		public CYNETIX.TclValue<bool> vbDoRes1;//OUTPUT
+		public CYNETIX.TclValue<bool> vbDiTl;//INPUT
+		public CYNETIX.TclValue<bool> vbDiKhlOk;//INPUT
+		public CYNETIX.TclValue<bool> vbDiNbs;//INPUT
+		public CYNETIX.TclValue<bool> vbDiLeak2;//INPUT
+		public CYNETIX.TclValue<bool> vbDiS1eff;//INPUT
+		public CYNETIX.TclValue<bool> vbDiS2eff;//INPUT
+		public CYNETIX.TclValue<bool> vbDiCoolantLevel1;//INPUT
+		public CYNETIX.TclValue<bool> vbDiCoolantLevel2;//INPUT
+		public CYNETIX.TclValue<bool> vbDiX21_4;//INPUT
+		public CYNETIX.TclValue<bool> vbDiX22_1;//INPUT
+		public CYNETIX.TclValue<bool> vbDiX22_2;//INPUT
+		public CYNETIX.TclValue<bool> vbDiX22_3;//INPUT
+		public CYNETIX.TclValue<bool>[] avbDiPnmOn;//INPUT
+		public CYNETIX.TclValue<bool>[] avbDoPnmOn;//OUTPUT
 		//
 		//***************************************************************************
 		// CIO
@@ -84,7 +98,7 @@ namespace EST1275
 				//
 				// Description          : INIT ARRAYS...
 				//
-				avbDiRef = new CYNETIX.TclValue<bool>[5];
+				avbDiRef = new CYNETIX.TclValue<bool>[Axis.MAX + 1];
 				//
 				avbDiRef[(int) (0)] = new CYNETIX.TclValue<bool>();
 				// Per the constructor note, each AddValue appends to the transfer list defined in
@@ -231,14 +245,14 @@ namespace EST1275
 				this.vbDiVsd.Location = "Maschine";
 				this.vbDiVsd.Text = "Überwachung Verschlussdeckel";
 				//
-				this.vbDiLeak = new CYNETIX.TclValue<bool>();
-				this.AddValue(this.vbDiLeak);
-				this.vbDiLeak.Name = "vbDiLeak";
-				this.vbDiLeak.Category = CYNETIX.TclValueBase.ECategory.Input;
-				this.vbDiLeak.Translate = false;
-				this.vbDiLeak.AutoLocation = false;
-				this.vbDiLeak.Location = "Maschine";
-				this.vbDiLeak.Text = "Überwachung Leckwasser";
+				this.vbDiLeak1 = new CYNETIX.TclValue<bool>();
+				this.AddValue(this.vbDiLeak1);
+				this.vbDiLeak1.Name = "vbDiLeak1";
+				this.vbDiLeak1.Category = CYNETIX.TclValueBase.ECategory.Input;
+				this.vbDiLeak1.Translate = false;
+				this.vbDiLeak1.AutoLocation = false;
+				this.vbDiLeak1.Location = "Maschine";
+				this.vbDiLeak1.Text = "Überwachung Leckwasser";
 				//
 				this.vbDiSuCoolantLevel1 = new CYNETIX.TclValue<bool>();
 				this.AddValue(this.vbDiSuCoolantLevel1);
@@ -369,17 +383,17 @@ namespace EST1275
 				this.vbDoStr.Location = "Maschine";
 				this.vbDoStr.Text = "Schutztür verrieglen";
 				//
-				this.vbDonSpz = new CYNETIX.TclValue<bool>();
-				this.AddValue(this.vbDonSpz);
-				this.vbDonSpz.Name = "vbDonSpz";
-				this.vbDonSpz.Category = CYNETIX.TclValueBase.ECategory.Output;
-				this.vbDonSpz.Translate = false;
-				this.vbDonSpz.AutoLocation = false;
+				this.vbDoSpz = new CYNETIX.TclValue<bool>();
+				this.AddValue(this.vbDoSpz);
+				this.vbDoSpz.Name = "vbDoSpz";
+				this.vbDoSpz.Category = CYNETIX.TclValueBase.ECategory.Output;
+				this.vbDoSpz.Translate = false;
+				this.vbDoSpz.AutoLocation = false;
 				// Spindle outputs use Location "Spindel" and name the part in LocationDetail. The
 				// same pattern is used for vbDoSlf below.
-				this.vbDonSpz.LocationDetail = "Spannzange";
-				this.vbDonSpz.Location = "Spindel";
-				this.vbDonSpz.Text = "Spannzange schliessen";
+				this.vbDoSpz.LocationDetail = "Spannzange";
+				this.vbDoSpz.Location = "Spindel";
+				this.vbDoSpz.Text = "Spannzange schliessen";
 				//
 				this.vbDoSlf = new CYNETIX.TclValue<bool>();
 				this.AddValue(this.vbDoSlf);
@@ -449,12 +463,31 @@ namespace EST1275
 				this.vbDoSfr.Translate = false;
 				this.vbDoSfr.Text = "Sichtfenster reinigen";
 				//
-				this.vbDoRes = new CYNETIX.TclValue<bool>();
-				this.AddValue(this.vbDoRes);
-				this.vbDoRes.Name = "vbDoRes";
-				this.vbDoRes.Category = CYNETIX.TclValueBase.ECategory.Output;
-				this.vbDoRes.Translate = false;
-				this.vbDoRes.Text = "Reserve-Ausgang";
+				this.vbDoRes1 = new CYNETIX.TclValue<bool>();
+				this.AddValue(this.vbDoRes1);
+				this.vbDoRes1.Name = "vbDoRes1";
+				this.vbDoRes1.Category = CYNETIX.TclValueBase.ECategory.Output;
+				this.vbDoRes1.Translate = false;
+				this.vbDoRes1.Text = "Reserve-Ausgang";
+				// The axes C, BCX, BCY and BCZ and the values below follow the first layout, so the
+				// slots above keep their places.
+				DataSet.AddAxesLike(this, avbDiRef, Axis.C);
+				vbDiTl = DataSet.Add<bool>(this, "vbDiTl", CYNETIX.TclValueBase.ECategory.Input, CYNETIX.TclUser.EUserlevel.Operator, "Sensor Werkzeuglängenmessung");
+				vbDiKhlOk = DataSet.Add<bool>(this, "vbDiKhlOk", CYNETIX.TclValueBase.ECategory.Input, CYNETIX.TclUser.EUserlevel.Operator, "Kühlung ok");
+				vbDiNbs = DataSet.Add<bool>(this, "vbDiNbs", CYNETIX.TclValueBase.ECategory.Input, CYNETIX.TclUser.EUserlevel.Operator, "Nassbearbeitungsschale");
+				vbDiLeak2 = DataSet.Add<bool>(this, "vbDiLeak2", CYNETIX.TclValueBase.ECategory.Input, CYNETIX.TclUser.EUserlevel.Operator, "Überwachung Leckwasser 2");
+				vbDiS1eff = DataSet.Add<bool>(this, "vbDiS1eff", CYNETIX.TclValueBase.ECategory.Input, CYNETIX.TclUser.EUserlevel.Operator, "Taste 1 (wirksam)");
+				vbDiS2eff = DataSet.Add<bool>(this, "vbDiS2eff", CYNETIX.TclValueBase.ECategory.Input, CYNETIX.TclUser.EUserlevel.Operator, "Taste 2 (wirksam)");
+				vbDiCoolantLevel1 = DataSet.Add<bool>(this, "vbDiCoolantLevel1", CYNETIX.TclValueBase.ECategory.Input, CYNETIX.TclUser.EUserlevel.Operator, "Kühlmittelfüllstand 1");
+				vbDiCoolantLevel2 = DataSet.Add<bool>(this, "vbDiCoolantLevel2", CYNETIX.TclValueBase.ECategory.Input, CYNETIX.TclUser.EUserlevel.Operator, "Kühlmittelfüllstand 2");
+				vbDiX21_4 = DataSet.Add<bool>(this, "vbDiX21_4", CYNETIX.TclValueBase.ECategory.Input, CYNETIX.TclUser.EUserlevel.Operator, "X21 DI4");
+				vbDiX22_1 = DataSet.Add<bool>(this, "vbDiX22_1", CYNETIX.TclValueBase.ECategory.Input, CYNETIX.TclUser.EUserlevel.Operator, "X22 DI1");
+				vbDiX22_2 = DataSet.Add<bool>(this, "vbDiX22_2", CYNETIX.TclValueBase.ECategory.Input, CYNETIX.TclUser.EUserlevel.Operator, "X22 DI2");
+				vbDiX22_3 = DataSet.Add<bool>(this, "vbDiX22_3", CYNETIX.TclValueBase.ECategory.Input, CYNETIX.TclUser.EUserlevel.Operator, "X22 DI3");
+				avbDiPnmOn = new CYNETIX.TclValue<bool>[Pnm.MAX + 1];
+				avbDoPnmOn = new CYNETIX.TclValue<bool>[Pnm.MAX + 1];
+				avbDiPnmOn[Pnm.Tmz] = DataSet.Add<bool>(this, "avbDiPnmOn[Tmz]", CYNETIX.TclValueBase.ECategory.Input, CYNETIX.TclUser.EUserlevel.Operator, "Pneumatik Tmz ein");
+				avbDoPnmOn[Pnm.Tmz] = DataSet.Add<bool>(this, "avbDoPnmOn[Tmz]", CYNETIX.TclValueBase.ECategory.Output, CYNETIX.TclUser.EUserlevel.Operator, "Pneumatik Tmz ein");
 				// This must stay the last statement in the try block. Anything added after it
 				// would not be covered by the cleanup in the finally block.
 				bDone = true; //noerror
