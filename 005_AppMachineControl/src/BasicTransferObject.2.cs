@@ -37,7 +37,7 @@ namespace EST1275
 		/// </summary>
 		static BasicTransferObject()
 		{
-			BasicTransferObject.LEN_BOOL = 45;
+			BasicTransferObject.LEN_BOOL = 50;
 			BasicTransferObject.ID = 4;
 		}
 	}

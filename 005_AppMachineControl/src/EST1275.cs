@@ -86,7 +86,8 @@ namespace EST1275
 	}
 
 	/// <summary>
-	/// Tool positions; index of the per-tool arrays (slot 0 unused).
+	/// Tool positions; index of the per-tool arrays (slot 0 unused). Up to ten tools
+	/// (Tools.GetToolCnt).
 	/// </summary>
 	public static class Tool
 	{
@@ -97,7 +98,7 @@ namespace EST1275
 		public const int T5 = 5;
 		public const int T6 = 6;
 		public const int TMin = T1;
-		public const int TMax = T6;
+		public const int TMax = 10;
 	}
 
 	/// <summary>
