@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using CYNETIX.TclUser;
+using static CYNETIX.TclUser;
 using CYNETIX;
 using S1272;
 using S1257;

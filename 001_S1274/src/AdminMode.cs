@@ -3,8 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Globalization;
 
-using ESA0010;
-using APICommunication;
+using CYNETIX;
 
 namespace S1274
 {
@@ -14,7 +13,7 @@ namespace S1274
     private int m_nYearMin;
     private int m_nYearMax;
     private int m_nPwdInvalidCnt = 0;
-    private TclUser.EUserlevel m_eUserLevel = TclUser.EUserlevel.Default;
+    private TclUser.EUserlevel m_eUserLevel = TclUser.EUserlevel.Operator;
     private int m_nExpMonth = 0;
     private int m_nExpYear = 0;
     private TclDateTime m_dtLastAccess = new TclDateTime();
@@ -22,7 +21,7 @@ namespace S1274
     public bool MaxPasswordRetriesExceeded { get { return m_nPwdInvalidCnt >= 3; } }
     public string UserName { get { return m_txtName.Text; } }
     public TclUser.EUserlevel UserLevel { get { return m_eUserLevel; } set { m_eUserLevel = value; } }
-    public bool BetaTest { get { return Tools.StringContains(m_txtName.Text, "beta@product.example") && UserLevel == TclUser.EUserlevel.Beta; } }
+    public bool BetaTest { get { return Tools.StringContains(m_txtName.Text, "beta@product.example") && UserLevel == TclUser.EUserlevel.Supervisor; } }
     public int ExpMonth { get { return m_nExpMonth; } }
     public int ExpYear { get { return m_nExpYear; } }
     public TclDateTime LastAccess { get { return m_dtLastAccess; } }
@@ -66,7 +65,7 @@ namespace S1274
        && !Tools.StringEquals(m_txtName.Text, "test@vendor.example"))
       {
         // overwrite user level in case user changed the user name
-        m_eUserLevel = TclUser.EUserlevel.Default;
+        m_eUserLevel = TclUser.EUserlevel.Operator;
       }
     }
 
@@ -150,20 +149,20 @@ namespace S1274
     public bool UpdateCredentials()
     {
       int nUserLevel = 0;
-      m_eUserLevel = TclUser.EUserlevel.Default;
+      m_eUserLevel = TclUser.EUserlevel.Operator;
 
       if (Tools.StringEquals(m_txtName.Text, "service.one@customer.example") && Tools.StringContains(m_txtPassword.Text, "<SECRET_A>"))
       {
         m_nPwdInvalidCnt = 0;
-        m_eUserLevel = TclUser.EUserlevel.Beta;
+        m_eUserLevel = TclUser.EUserlevel.Supervisor;
         if (Tools.StringEquals(m_txtPassword.Text, "<SECRET_A>1"))
-          m_eUserLevel = TclUser.EUserlevel.Beta;
+          m_eUserLevel = TclUser.EUserlevel.Supervisor;
         if (Tools.StringEquals(m_txtPassword.Text, "<SECRET_A>2"))
-          m_eUserLevel = TclUser.EUserlevel.User;
-        if (Tools.StringEquals(m_txtPassword.Text, "<SECRET_A>3"))
           m_eUserLevel = TclUser.EUserlevel.Service;
+        if (Tools.StringEquals(m_txtPassword.Text, "<SECRET_A>3"))
+          m_eUserLevel = TclUser.EUserlevel.ServiceSupervisor;
         if (Tools.StringEquals(m_txtPassword.Text, "<SECRET_A>4"))
-          m_eUserLevel = TclUser.EUserlevel.Master;
+          m_eUserLevel = TclUser.EUserlevel.Developer;
         m_nExpMonth = 12;
         m_nExpYear = 2032;
         UpdateLastAccess();
@@ -173,15 +172,15 @@ namespace S1274
       if (Tools.StringEquals(m_txtName.Text, "service.two@customer.example") && Tools.StringContains(m_txtPassword.Text, "<SECRET_B>"))
       {
         m_nPwdInvalidCnt = 0;
-        m_eUserLevel = TclUser.EUserlevel.Beta;
+        m_eUserLevel = TclUser.EUserlevel.Supervisor;
         if (Tools.StringEquals(m_txtPassword.Text, "<SECRET_B>1"))
-          m_eUserLevel = TclUser.EUserlevel.Beta;
+          m_eUserLevel = TclUser.EUserlevel.Supervisor;
         if (Tools.StringEquals(m_txtPassword.Text, "<SECRET_B>2"))
-          m_eUserLevel = TclUser.EUserlevel.User;
-        if (Tools.StringEquals(m_txtPassword.Text, "<SECRET_B>3"))
           m_eUserLevel = TclUser.EUserlevel.Service;
+        if (Tools.StringEquals(m_txtPassword.Text, "<SECRET_B>3"))
+          m_eUserLevel = TclUser.EUserlevel.ServiceSupervisor;
         if (Tools.StringEquals(m_txtPassword.Text, "<SECRET_B>4"))
-          m_eUserLevel = TclUser.EUserlevel.Master;
+          m_eUserLevel = TclUser.EUserlevel.Developer;
         m_nExpMonth = 12;
         m_nExpYear = 2032;
         UpdateLastAccess();
@@ -191,15 +190,15 @@ namespace S1274
       if (Tools.StringEquals(m_txtName.Text, "service.three@customer.example") && Tools.StringContains(m_txtPassword.Text, "<SECRET_C>"))
       {
         m_nPwdInvalidCnt = 0;
-        m_eUserLevel = TclUser.EUserlevel.Beta;
+        m_eUserLevel = TclUser.EUserlevel.Supervisor;
         if (Tools.StringEquals(m_txtPassword.Text, "<SECRET_C>1"))
-          m_eUserLevel = TclUser.EUserlevel.Beta;
+          m_eUserLevel = TclUser.EUserlevel.Supervisor;
         if (Tools.StringEquals(m_txtPassword.Text, "<SECRET_C>2"))
-          m_eUserLevel = TclUser.EUserlevel.User;
-        if (Tools.StringEquals(m_txtPassword.Text, "<SECRET_C>3"))
           m_eUserLevel = TclUser.EUserlevel.Service;
+        if (Tools.StringEquals(m_txtPassword.Text, "<SECRET_C>3"))
+          m_eUserLevel = TclUser.EUserlevel.ServiceSupervisor;
         if (Tools.StringEquals(m_txtPassword.Text, "<SECRET_C>4"))
-          m_eUserLevel = TclUser.EUserlevel.Master;
+          m_eUserLevel = TclUser.EUserlevel.Developer;
         m_nExpMonth = 12;
         m_nExpYear = 2032;
         UpdateLastAccess();
@@ -214,15 +213,15 @@ namespace S1274
         || Tools.StringEquals(m_txtPassword.Text, "test4")))
       {
         m_nPwdInvalidCnt = 0;
-        m_eUserLevel = TclUser.EUserlevel.Service;
+        m_eUserLevel = TclUser.EUserlevel.ServiceSupervisor;
         if (Tools.StringEquals(m_txtPassword.Text, "test1"))
-          m_eUserLevel = TclUser.EUserlevel.Beta;
+          m_eUserLevel = TclUser.EUserlevel.Supervisor;
         if (Tools.StringEquals(m_txtPassword.Text, "test2"))
-          m_eUserLevel = TclUser.EUserlevel.User;
-        if (Tools.StringEquals(m_txtPassword.Text, "test3"))
           m_eUserLevel = TclUser.EUserlevel.Service;
+        if (Tools.StringEquals(m_txtPassword.Text, "test3"))
+          m_eUserLevel = TclUser.EUserlevel.ServiceSupervisor;
         if (Tools.StringEquals(m_txtPassword.Text, "test4"))
-          m_eUserLevel = TclUser.EUserlevel.Master;
+          m_eUserLevel = TclUser.EUserlevel.Developer;
         m_nExpMonth = 12;
         m_nExpYear = 2032;
         UpdateLastAccess();
@@ -240,11 +239,11 @@ namespace S1274
         {
           switch (nUserLevel)
           {
-            case 1: m_eUserLevel = TclUser.EUserlevel.Beta; break;
-            case 2: m_eUserLevel = TclUser.EUserlevel.User; break;
-            case 3: m_eUserLevel = TclUser.EUserlevel.Service; break;
-            case 4: m_eUserLevel = TclUser.EUserlevel.Master; break;
-            default: m_eUserLevel = TclUser.EUserlevel.Default; break;
+            case 1: m_eUserLevel = TclUser.EUserlevel.Supervisor; break;
+            case 2: m_eUserLevel = TclUser.EUserlevel.Service; break;
+            case 3: m_eUserLevel = TclUser.EUserlevel.ServiceSupervisor; break;
+            case 4: m_eUserLevel = TclUser.EUserlevel.Developer; break;
+            default: m_eUserLevel = TclUser.EUserlevel.Operator; break;
           }
           UpdateLastAccess();
           return true;
@@ -291,7 +290,7 @@ namespace S1274
         m_txtName.Focus();
       else
         m_txtPassword.Focus();
-      m_eUserLevel = TclUser.EUserlevel.Default;
+      m_eUserLevel = TclUser.EUserlevel.Operator;
     }
 
     // ------------------------------------------------------------------
@@ -324,7 +323,7 @@ namespace S1274
       if (nChar == 27) // ESCAPE
       {
         e.Handled = true;
-        m_eUserLevel = TclUser.EUserlevel.Default;
+        m_eUserLevel = TclUser.EUserlevel.Operator;
         DialogResult = DialogResult.Cancel;
         Close();
       }
@@ -338,7 +337,7 @@ namespace S1274
         Close();
         return;
       }
-      m_eUserLevel = TclUser.EUserlevel.Default;
+      m_eUserLevel = TclUser.EUserlevel.Operator;
       m_txtPassword.Text = "";
       m_txtPassword.Focus();
     }

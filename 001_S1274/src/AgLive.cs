@@ -1,7 +1,6 @@
 using APICommunication;
-using ESA0010;
+using CYNETIX;
 using EST1275;
-using MRG.Controls.UI;
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -512,7 +511,7 @@ namespace S1274
         {
             // API debug output, and the "[AG.LIVE]" log lines from OnApiDebugMsg, are active only
             // from SERVICE level upward.
-            m_Api.DebugEnabled = (App.UserLevel >= UserLevelNo.SERVICE);
+            m_Api.DebugEnabled = (App.UserLevel >= TclUser.EUserlevel.Service);
 
             WriteMachineId();
 
@@ -539,7 +538,7 @@ namespace S1274
             {
                 // Step changes are logged only at DEVELOP level. The old value is updated anyway,
                 // so raising the level does not replay earlier steps.
-                if (App.UserLevel >= UserLevelNo.DEVELOP)
+                if (App.UserLevel >= TclUser.EUserlevel.Developer)
                     TclLog.AddMessage("AgLive RunStep = " + m_nRunStep + "\n");
                 m_nRunStepOld = m_nRunStep;
             }

@@ -1,7 +1,6 @@
 using APICommunication.Client;
 using System;
 using System.Windows.Forms;
-using MCom;
 using System.IO;
 
 namespace S1274

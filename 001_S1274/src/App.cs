@@ -9,11 +9,7 @@ using System.Threading;
 using System.Runtime.InteropServices;
 using System.Diagnostics;
 using Microsoft.Win32;
-using ESA0010;
-using ESA0022;
-using NationalInstruments;
-using NationalInstruments.UI;
-using NationalInstruments.UI.WindowsForms;
+using CYNETIX;
 
 using EST1275;
 using S1274.Properties;
@@ -37,10 +33,10 @@ namespace S1274
 		public static Data Data = new Data();
 		public static Config Config = new Config();
 		public static TclNcKernel NcKernel = new TclNcKernel();
-		public static NcPosTransform NcPosTransform = new NcPosTransform();
+		public static TclNcPosTransform NcPosTransform = new TclNcPosTransform();
 		public static Strings Str = new Strings();
 		public static TclPlatformPc Platform = new TclPlatformPc();
-		public static TclDataTransfer DataTransfer = new TclDataTransfer();
+		public static TclTeamTransfer DataTransfer = new TclTeamTransfer();
 		public static TclDeviceServicesClient Dsc = new TclDeviceServicesClient();
 
 		public static RemoteControl RemoteControl = new RemoteControl();
@@ -622,7 +618,7 @@ namespace S1274
 					}
 					App.RemoteControl.Open();
 					App.RemoteControl.Close();
-					Console.Write(S1274.RemoteControl.ReserveUrlResultString);
+					Console.Write(App.RemoteControl.ReserveUrlResultString);
 					try { System.Windows.Forms.SendKeys.SendWait("{ENTER}"); }
 					catch { }
 

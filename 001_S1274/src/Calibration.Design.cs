@@ -1100,15 +1100,15 @@ namespace S1274 {
 		/// Button clicks only load these timers. Run mirrors each "Time != 0" to a controller flag,
 		/// so one click becomes a pulse held while the timer runs.
 		/// </summary>
-		private ESA0010.TclTimer m_timerPrev = new ESA0010.TclTimer();
-		private ESA0010.TclTimer m_timerNext = new ESA0010.TclTimer();
-		private ESA0010.TclTimer m_timerCancel = new ESA0010.TclTimer();
-		private ESA0010.TclTimer m_timerRepeat = new ESA0010.TclTimer();
+		private CYNETIX.TclTimer m_timerPrev = new CYNETIX.TclTimer();
+		private CYNETIX.TclTimer m_timerNext = new CYNETIX.TclTimer();
+		private CYNETIX.TclTimer m_timerCancel = new CYNETIX.TclTimer();
+		private CYNETIX.TclTimer m_timerRepeat = new CYNETIX.TclTimer();
 		/// <summary>
 		/// Gives the controller 1000 ms after the calibration command before step 2 reads its
 		/// state.
 		/// </summary>
-		private ESA0010.TclTimer m_timerRun = new ESA0010.TclTimer();
+		private CYNETIX.TclTimer m_timerRun = new CYNETIX.TclTimer();
 
 		/// <summary>
 		/// 0 means idle. 1 sends the calibration command, 2 waits for Applied or Idle, and 3 waits

@@ -1,4 +1,3 @@
-using NationalInstruments.UI.WindowsForms;
 using System;
 using System.Windows.Forms;
 
@@ -37,10 +36,10 @@ namespace S1274 {
 			return "Calibration";
 		}
 
-		public void ApplySettings(ESA0010.TclFileHandle file) {
+		public void ApplySettings(CYNETIX.TclFileHandle file) {
 		}
 
-		public void SaveSettings(ESA0010.TclFileHandle file) {
+		public void SaveSettings(CYNETIX.TclFileHandle file) {
 		}
 
 		private void AdjustItems() {
@@ -171,7 +170,7 @@ namespace S1274 {
 
 			if (App.Data.C2H.vnCalState.Value == EST1275.CalState.WaitForStart) {
 
-				m_gbSelAxis.Visible = App.UserLevel >= EOperator.UserLevel.Supervisor;
+				m_gbSelAxis.Visible = App.UserLevel >= CYNETIX.TclUser.EUserlevel.Supervisor;
 
 				ulong ulSelAxis = 0;
 				// All five axes are selected by default. Only a supervisor, who sees the axis
@@ -210,7 +209,7 @@ namespace S1274 {
 			if (Visible && m_nCalState == EST1275.CalState.WaitForStart) {
 				// Below supervisor level, the two nominal heights are forced to fixed values on
 				// every Run while waiting for start.
-				if (App.UserLevel < EOperator.UserLevel.Supervisor) {
+				if (App.UserLevel < CYNETIX.TclUser.EUserlevel.Supervisor) {
 					App.Data.H2CX.vnCalObjectZ_Nom10.Value = (short)9900;
 					App.Data.H2CX.vnCalObjectZ_Nom12.Value = (short)12000;
 					m_vCalObjectZ.Visible = false;
@@ -221,8 +220,8 @@ namespace S1274 {
 			}
 
 			// Kalibrierabschluss
-			m_gbResults.Visible = App.UserLevel >= EOperator.UserLevel.Supervisor;
-			m_btnAppliedRepeat.Visible = App.UserLevel >= EOperator.UserLevel.Supervisor;
+			m_gbResults.Visible = App.UserLevel >= CYNETIX.TclUser.EUserlevel.Supervisor;
+			m_btnAppliedRepeat.Visible = App.UserLevel >= CYNETIX.TclUser.EUserlevel.Supervisor;
 
 			// Kalibrierablauf durchführen
 			switch (m_nRunStep) {

@@ -2,7 +2,7 @@
 
 // declarations and conditionals --------------------------------------------------------------
 
-using ESA0010;
+using CYNETIX;
 using System;
 using System.IO;
 using System.Text;
@@ -165,7 +165,7 @@ namespace S1274
 		// class entry gate
 		public void Run()
 		{
-			m_btnClear.Enabled = App.UserLevel >= S0022.UserLevel.OEMManager && m_listChg.Count > 0;
+			m_btnClear.Enabled = App.UserLevel >= TclUser.EUserlevel.ServiceSupervisor && m_listChg.Count > 0;
 
 			// The clear-log flag stays set as long as m_timerClearEventLog.Time is non-zero; the
 			// clear handler sets it to 1000 after deleting the file.

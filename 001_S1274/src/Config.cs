@@ -40,9 +40,9 @@ namespace S1274
         public void UpdatePlatform()
         //-------------------------
         {
-            EHA0001 = (App.PlatformMachine == ESA0010.TclPlatform.EId.EHA0001);            
-            EHA0037 = (App.PlatformMachine == ESA0010.TclPlatform.EId.EHA0037);
-            EHT2340 = (App.PlatformMachine == ESA0010.TclPlatform.EId.EHT2340);
+            EHA0001 = (App.PlatformMachine == CYNETIX.TclPlatform.EId.EHA0001);            
+            EHA0037 = (App.PlatformMachine == CYNETIX.TclPlatform.EId.EHA0037);
+            EHT2340 = (App.PlatformMachine == CYNETIX.TclPlatform.EId.EHT2340);
             // This must come after the two flags it combines.
             EHA0001_EHA0037 = (EHA0001 || EHA0037);
         }

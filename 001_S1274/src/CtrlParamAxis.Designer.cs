@@ -1,6 +1,6 @@
 namespace S1274
 {
- using ESA0010;
+ using CYNETIX;
 
  partial class CtrlParamAxis
  {

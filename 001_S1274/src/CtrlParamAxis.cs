@@ -2,8 +2,7 @@ namespace S1274
 {
  using System;
  using System.Windows.Forms;
- using ESA0010;
- using MRG.Controls.UI;
+ using CYNETIX;
  using EST1275;
 
 
@@ -70,7 +69,7 @@ namespace S1274
   public void RunTest(bool bStart)
   {
    // The test button is shown only in manual mode and only to users at service level or above.
-   m_btnTest.Visible = App.Data.H2CX.vnMode.Value == EST1275.Mode.Man && App.UserLevel >= EUserlevel.Service;
+   m_btnTest.Visible = App.Data.H2CX.vnMode.Value == EST1275.Mode.Man && App.UserLevel >= TclUser.EUserlevel.Service;
 
    // The button stays disabled while a test sequence is running and is enabled again once the step
    // is back at 0.

@@ -1,8 +1,7 @@
 namespace S1274
 {
    using System.Windows.Forms;
-   using S1277;
-   using ESA0010;
+   using CYNETIX;
    using EST1275;
 
 

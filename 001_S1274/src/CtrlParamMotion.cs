@@ -57,7 +57,7 @@ namespace S1274
         return;
 
       // Visibility (level):
-      m_gbTest.Visible = App.UserLevel >= UserLevel.DeveloperA;
+      m_gbTest.Visible = App.UserLevel >= CYNETIX.TclUser.EUserlevel.Developer;
       m_vRotativeI.Enabled = App.Config.EHT2340;
 
       // Programm override flags:

@@ -2,7 +2,7 @@ using System.Windows.Forms;
 using System;
 using System.Drawing;
 using System.ComponentModel;
-using ESA0010;
+using CYNETIX;
 
 namespace S1274
 {

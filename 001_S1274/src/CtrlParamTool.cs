@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Framework;
-using S1277.Conversion;
 
 namespace S1274
 {

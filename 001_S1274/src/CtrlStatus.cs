@@ -3,9 +3,7 @@ namespace S1274
     #region Using directives
 
     using System.Windows.Forms;
-    using Diag;
-    using ESA0010;
-    using ESA0022;
+    using CYNETIX;
 
     #endregion
 

@@ -118,10 +118,10 @@ namespace S1274
 
 		private void AdjustItems()
 		{
-			m_btnImport.Visible = App.UserLevel >= UserLevel.Service;
-			m_btnDelete.Visible = App.UserLevel >= UserLevel.Service;
-			m_btnDeleteUnused.Visible = App.UserLevel >= UserLevel.Service;
-			m_btnUpdateHmiTextFile.Visible = App.UserLevel >= UserLevel.Service;
+			m_btnImport.Visible = App.UserLevel >= CYNETIX.TclUser.EUserlevel.Service;
+			m_btnDelete.Visible = App.UserLevel >= CYNETIX.TclUser.EUserlevel.Service;
+			m_btnDeleteUnused.Visible = App.UserLevel >= CYNETIX.TclUser.EUserlevel.Service;
+			m_btnUpdateHmiTextFile.Visible = App.UserLevel >= CYNETIX.TclUser.EUserlevel.Service;
 
 			//nur möglich falls deutsch eingestellt ist, da 
 			//das referenz-Table ist !
@@ -178,7 +178,7 @@ namespace S1274
 
 		private void m_lvData_DoubleClick(object sender, System.EventArgs e)
 		{
-			if (App.UserLevel < UserLevel.Adjust)
+			if (App.UserLevel < CYNETIX.TclUser.EUserlevel.Service)
 				return;
 			if (App.Settings.Language != Settings.ELanguage.DE)
 				return;

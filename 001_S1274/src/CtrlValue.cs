@@ -337,7 +337,7 @@ namespace S1274
             {
                 // The value is editable only when enabled and the application's user level reaches
                 // the value's minimum. Otherwise both the label and the text box are greyed out.
-                if (m_bEnabled == true && App.Userlevel >= m_Value.MinUserlevel)
+                if (m_bEnabled == true && App.UserLevel >= m_Value.MinUserlevel)
                 {
                     // カーソル化
                     if (m_bMouseOver == true || m_bEditActive == true)
@@ -422,7 +422,7 @@ namespace S1274
                 }
                 // The result is read back from m_ValueDouble and scaled to thousandths with
                 // rounding, so an entry of 1.2346 is stored as 1235.
-                Tool.InputValue(ref valueDouble, strTitle);
+                Tools.InputValue(ref valueDouble, strTitle);
                 ((TclValue<Int16>)m_Value).Value = (Int16)Math.Round(m_ValueDouble.Value * 1000.0);
             }
             else if (m_bInt32AsDouble == true)
@@ -432,13 +432,13 @@ namespace S1274
                 {
                     valueDouble.Unit = m_strUnit;
                 }
-                Tool.InputValue(ref valueDouble, strTitle);
+                Tools.InputValue(ref valueDouble, strTitle);
                 ((TclValue<Int32>)m_Value).Value = (Int32)Math.Round(m_ValueDouble.Value * 1000.0);
             }
             else
             {
                 // Other types are edited directly through the ref.
-                Tool.InputValue(ref m_Value, strTitle);
+                Tools.InputValue(ref m_Value, strTitle);
             }
             m_lblValue.Focus();
 

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Diagnostics;
 using System.Drawing;
-using ESA0010;
+using CYNETIX;
 
 namespace S1274
 {

@@ -1,9 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using ESA0010;
-using ESA0022;
-using ESA0042;
+using CYNETIX;
 using S1274;
 
 namespace S1274

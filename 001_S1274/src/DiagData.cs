@@ -1,7 +1,5 @@
 using System.Windows.Forms;
-using ESA0010;
-using ESA0022;
-using ESA0042;
+using CYNETIX;
 using S1274;
 
 namespace S1274

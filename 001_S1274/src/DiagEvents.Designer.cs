@@ -1,11 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using ESA0010;
-using ESA0022;
-using ESA0042;
-using S1277;
-using APICommunication;
+using CYNETIX;
 using System.Collections.Generic;
 namespace S1274
 {
@@ -78,7 +74,7 @@ namespace S1274
 			m_SystemLog.Run();
 
 			// Änderungen
-			if(App.UserLevel < UserLevel.Advanced)
+			if(App.UserLevel < TclUser.EUserlevel.Supervisor)
 			{
 				m_tcEvents.TabPages.Remove(m_tabChanges);
 			}
@@ -92,7 +88,7 @@ namespace S1274
 			}
 
 			// System log
-			if(App.UserLevel < UserLevel.Service)
+			if(App.UserLevel < TclUser.EUserlevel.Service)
 			{
 				m_tcEvents.TabPages.Remove(m_tabSystem);
 				return;

@@ -1,9 +1,5 @@
 using System.Windows.Forms;
-using ESA0010;
-using ESA0022;
-using ESA0042;
-using S1277;
-using APICommunication;
+using CYNETIX;
 
 namespace S1274
 {

@@ -8,16 +8,11 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using System.ServiceModel;
 
-using NationalInstruments.UI.WindowsForms;
 
-using ESA0010;
-using ESA0042;
-using ESA0022;
+using CYNETIX;
 
 using EST1275;
 
-using CS.Controls;
-using CS.Utilities;
 
 #endregion
 

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using MCom;
-using S1274.Data;
-using ESA0010;
+using CYNETIX;
 using System.Linq;
 
 

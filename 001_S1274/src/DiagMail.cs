@@ -67,7 +67,7 @@ namespace S1274
 
                 App.FileIo.WriteLine(file, "");
                 
-                for (int i = S1275.Tool.T1; i <= S1275.Tool.TMax; i++)
+                for (int i = EST1275.Tool.T1; i <= EST1275.Tool.TMax; i++)
 			    {
                     // Wear = 100 * used / max, truncated; e.g. 150 of 200 gives 75. Doubles avoid
                     // integer truncation before the division.

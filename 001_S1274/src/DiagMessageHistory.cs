@@ -211,7 +211,7 @@ namespace S1274
 		private void AdjustItems()
 		{
 			// Clearing needs user level 1 or higher and a non-empty history.
-			m_btnHstClear.Enabled = ((int)App.Userlevel >= 1) && (m_listMsg.Count > 0);
+			m_btnHstClear.Enabled = ((int)App.UserLevel >= 1) && (m_listMsg.Count > 0);
 		}
 
 		public void UpdateControls()

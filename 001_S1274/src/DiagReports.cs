@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.Net;
 using System.Net.Mail;
 using System.Threading;
-using ESA0010;
+using CYNETIX;
 
 namespace S1274
 {

@@ -2,12 +2,10 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using ESA0010;
-using ESA0022;
+using CYNETIX;
 using System.Globalization;
 using System.Drawing.Drawing2D;
 using S1274.Properties;
-using ESA0042;
 using EST1275;
 
 namespace S1274

@@ -7,7 +7,7 @@ using System.Management;
 using System.Windows.Forms;
 using EST1275;
 using S1277;
-using ESA0010;
+using CYNETIX;
 
 namespace S1274
 {
@@ -31,18 +31,18 @@ namespace S1274
 		int m_nRunStepRxTx = 0;
 
 		// Timer.
-		ESA0010.TclTimer m_timerRxTx = new ESA0010.TclTimer();			// Zeit zwischen zwei Sendungen.
+		CYNETIX.TclTimer m_timerRxTx = new CYNETIX.TclTimer();			// Zeit zwischen zwei Sendungen.
 		/// <summary>
 		/// Armed by assigning milliseconds and read as expired when Time is 0; 1000 gives one
 		/// second.
 		/// </summary>
-		ESA0010.TclTimer m_timerRxTxTimeout = new ESA0010.TclTimer();	// Zeit, die gewartet wird, bevor die Verbindung als getrennt angesehen wird.
-		ESA0010.TclTimer m_timerInhibitCheckStatus = new ESA0010.TclTimer();	// Zeit, die gewartet wird, (Sperrzeit bei Setzen von ErrSuMotorController) bis Zurücksetzen (m_S2C.nStatus) ignoriert wird.
+		CYNETIX.TclTimer m_timerRxTxTimeout = new CYNETIX.TclTimer();	// Zeit, die gewartet wird, bevor die Verbindung als getrennt angesehen wird.
+		CYNETIX.TclTimer m_timerInhibitCheckStatus = new CYNETIX.TclTimer();	// Zeit, die gewartet wird, (Sperrzeit bei Setzen von ErrSuMotorController) bis Zurücksetzen (m_S2C.nStatus) ignoriert wird.
 
 		// Declared fields (S1277).
-		ESA0010.TclComDeviceSerialPc m_ComDevice = new ESA0010.TclComDeviceSerialPc();  // RS232-ComDevice.
-		ESA0010.TclComChannelSerial m_cc = new ESA0010.TclComChannelSerial();           // RS232-ComChannel.
-		ESA0010.TclCanObject m_cob = new ESA0010.TclCanObject();                        // Datenobjekt.
+		CYNETIX.TclComDeviceSerialPc m_ComDevice = new CYNETIX.TclComDeviceSerialPc();  // RS232-ComDevice.
+		CYNETIX.TclComChannelSerial m_cc = new CYNETIX.TclComChannelSerial();           // RS232-ComChannel.
+		CYNETIX.TclCanObject m_cob = new CYNETIX.TclCanObject();                        // Datenobjekt.
 
 		S1277.S1277C2S m_C2S = new S1277.S1277C2S();
 		S1277.S1277S2C m_S2C = new S1277.S1277S2C();

@@ -155,7 +155,7 @@ namespace S1274
                 rect = new System.Drawing.Rectangle(0,
                 0, ClientSize.Width, ClientSize.Height);
                 using (System.Drawing.Drawing2D.LinearGradientBrush brush
-                    = new System.Drawing.Drawing2D.LinearGradientBrush(rect, App.BgColor1, App.BgColor2, System.Drawing.Drawing2D.LinearGradientMode.Vertical))
+                    = new System.Drawing.Drawing2D.LinearGradientBrush(rect, Oem.BgColor1, Oem.BgColor2, System.Drawing.Drawing2D.LinearGradientMode.Vertical))
                 {
                     e.Graphics.FillRectangle(brush, rect);
                 }

@@ -226,12 +226,12 @@ namespace S1274
         /// </summary>
         public static void ThemeControl(Control c)
         {
-            if (!(c is ESA0010.TclControlBool))
+            if (!(c is CYNETIX.TclControlBool))
             {
                 return;
             }
 
-            ESA0010.TclControlBool cb = (ESA0010.TclControlBool)c;
+            CYNETIX.TclControlBool cb = (CYNETIX.TclControlBool)c;
 
             // Errors are swallowed so one control failing to take a colour does not stop theming
             // the rest.
@@ -240,7 +240,7 @@ namespace S1274
                 // Controls in E1 mode get a transparent off state with black text; every other
                 // mode uses the brand off colour with white text. On, hover border and disabled
                 // colours are the same for all.
-                if (cb.Mode == ESA0010.TclControlBool.EMode.E1)
+                if (cb.Mode == CYNETIX.TclControlBool.EMode.E1)
                 {
                     cb.ColorOff = Color.Transparent;
                     cb.TextColorOff = Color.Black;
@@ -250,7 +250,7 @@ namespace S1274
                     cb.ColorOff = ColorOff;
                     cb.TextColorOff = Color.White;
                 }
-                cb.Style = ESA0010.TclControlBool.EStyle.Color;
+                cb.Style = CYNETIX.TclControlBool.EStyle.Color;
                 cb.ColorOn = ColorOn;
                 cb.ColorMouseOverBorder = ColorOn;
                 cb.TextColorOn = Color.White;
@@ -329,8 +329,8 @@ namespace S1274
         /// </summary>
         public static void Open()
         {
-            ESA0010.TclFileHandle fh = new ESA0010.TclFileHandle();
-            if (App.FileIo.Open(fh, Application.StartupPath + "\\OEM\\EST1274.OEM.txt", ESA0010.TclFileIo.EFileOpenMode.ReadOnly))
+            CYNETIX.TclFileHandle fh = new CYNETIX.TclFileHandle();
+            if (App.FileIo.Open(fh, Application.StartupPath + "\\OEM\\EST1274.OEM.txt", CYNETIX.TclFileIo.EFileOpenMode.ReadOnly))
             {
                 try
                 {
@@ -482,7 +482,7 @@ namespace S1274
 
         private bool m_bUsePing = true;
 
-        private ESA0010.TclTimer m_timerRun = new ESA0010.TclTimer();
+        private CYNETIX.TclTimer m_timerRun = new CYNETIX.TclTimer();
 
         public IpAddrNode(int nAddr)
         {
@@ -528,7 +528,7 @@ namespace S1274
                         // one is pending, so any earlier request is cancelled first.
                         m_Ping.SendAsyncCancel();
                         // The ping timeout is 4500 ms; the 10-byte payload is all zeros.
-                        m_Ping.SendAsync(ESA0010.TclTcpIp.GetName(m_nAddr), 4500, m_anFrame, m_PingOptions, null);
+                        m_Ping.SendAsync(CYNETIX.TclTcpIp.GetName(m_nAddr), 4500, m_anFrame, m_PingOptions, null);
                         m_bPingActive = true;
                     }
                     else
@@ -536,7 +536,7 @@ namespace S1274
                         // Without ping the name is resolved through DNS, and the callback fills
                         // IpAddr.
                         System.Net.Dns.BeginGetHostAddresses(
-                            ESA0010.TclTcpIp.GetName(m_nAddr),
+                            CYNETIX.TclTcpIp.GetName(m_nAddr),
                             OnGetHostAddressesCompleted,
                             null);
                     }
@@ -616,7 +616,7 @@ namespace S1274
         public int AddrMin { set { m_nAddrMin = value; } }
         public int AddrMax { set { m_nAddrMax = value; } }
 
-        private ESA0010.TclTimer m_timerScan = new ESA0010.TclTimer();
+        private CYNETIX.TclTimer m_timerScan = new CYNETIX.TclTimer();
 
         public IpAddrScan()
         {
@@ -690,7 +690,7 @@ namespace S1274
             for (int i = m_nAddrMin; i <= m_nAddrMax; ++i)
             {
                 m_listNodes[i].Start(bPing);
-                ESA0010.TclTimer.Delay(50000);
+                CYNETIX.TclTimer.Delay(50000);
             }
 
             // The scan timer starts only after every node in range has been started.

@@ -120,11 +120,11 @@ namespace S1274
 
 			// Below Setup level only Open stays visible, so such users cannot create, save or
 			// close files from this menu.
-			m_miFileNew.Visible = (int)App.Userlevel >= (int)CYNETIX.TclUserlevel.Setup;
-			m_miFileSave.Visible = (int)App.Userlevel >= (int)CYNETIX.TclUserlevel.Setup;
-			m_miFileSaveAs.Visible = (int)App.Userlevel >= (int)CYNETIX.TclUserlevel.Setup;
-			m_miFileClose.Visible = (int)App.Userlevel >= (int)CYNETIX.TclUserlevel.Setup;
-			m_miFileSeparator1.Visible = (int)App.Userlevel >= (int)CYNETIX.TclUserlevel.Setup;
+			m_miFileNew.Visible = (int)App.UserLevel >= (int)CYNETIX.TclUser.EUserlevel.Supervisor;
+			m_miFileSave.Visible = (int)App.UserLevel >= (int)CYNETIX.TclUser.EUserlevel.Supervisor;
+			m_miFileSaveAs.Visible = (int)App.UserLevel >= (int)CYNETIX.TclUser.EUserlevel.Supervisor;
+			m_miFileClose.Visible = (int)App.UserLevel >= (int)CYNETIX.TclUser.EUserlevel.Supervisor;
+			m_miFileSeparator1.Visible = (int)App.UserLevel >= (int)CYNETIX.TclUser.EUserlevel.Supervisor;
 			UpdateTitle();
 
 		}
@@ -229,7 +229,7 @@ namespace S1274
 			// Save not allowed and check not necessary
 			// when user is userlevel trainee
 
-			if ((m_bFileActive == false) || (App.Userlevel < CYNETIX.TclUserlevel.Setup)) return true;
+			if ((m_bFileActive == false) || (App.UserLevel < CYNETIX.TclUser.EUserlevel.Supervisor)) return true;
 
 			// Save current settings in temp file
 

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using ESA0010;
+using CYNETIX;
 
 namespace S1274
 {
@@ -58,7 +58,7 @@ namespace S1274
 
 		private void AdjustItems()
 		{
-			m_btnAppDataDir.Visible = (App.UserLevel >= TclUserLevel.Admin);
+			m_btnAppDataDir.Visible = (App.UserLevel >= TclUser.EUserlevel.Service);
 		}
 
 		public void GetInfo()

@@ -115,9 +115,9 @@ namespace S1274
                 // This applies to every TclControlBool in m_gbDo, so a button added there later
                 // switches mode with the others. The checkbox is a CheckBox and is not affected.
                 foreach (Control c in m_gbDo.Controls)
-                    if (c is ESA0010.TclControlBool)
+                    if (c is CYNETIX.TclControlBool)
                     {
-                        ((ESA0010.TclControlBool)c).Mode = ESA0010.TclControlBool.EMode.SwitchWithUndo;
+                        ((CYNETIX.TclControlBool)c).Mode = CYNETIX.TclControlBool.EMode.SwitchWithUndo;
                         c.Cursor = Cursors.Hand;
                     }
             }
@@ -134,9 +134,9 @@ namespace S1274
                 m_btnDoSfr.AssignValue(App.Data.CIO.vbDoSfr);
                 m_btnDoRes.AssignValue(App.Data.CIO.vbDoRes1);
                 foreach (Control c in m_gbDo.Controls)
-                    if (c is ESA0010.TclControlBool)
+                    if (c is CYNETIX.TclControlBool)
                     {
-                        ((ESA0010.TclControlBool)c).Mode = ESA0010.TclControlBool.EMode.Property;
+                        ((CYNETIX.TclControlBool)c).Mode = CYNETIX.TclControlBool.EMode.Property;
                         c.Cursor = Cursors.Arrow;
                     }
             }            

@@ -5,9 +5,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Design;
 
-using ESA0010;
-using ESA0022;
-using S1277;
+using CYNETIX;
 using NationalInstruments.UI.WindowsForms;
 using NationalInstruments.UI;
 

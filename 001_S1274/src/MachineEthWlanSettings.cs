@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Net;
-using ESA0010;
+using CYNETIX;
 
 namespace S1274
 {

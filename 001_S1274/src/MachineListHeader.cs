@@ -176,7 +176,7 @@ namespace S1274
 		/// Restores column widths from the file, or the defaults when the file is null, then pushes
 		/// them to the header and to every machine row.
 		/// </summary>
-		public void ApplySettings(ESA0010.TclFileHandle file)
+		public void ApplySettings(CYNETIX.TclFileHandle file)
 		{
 			// Defaults are reset first so a missing key falls back to them rather than to the
 			// previous width.
@@ -241,7 +241,7 @@ namespace S1274
 		/// The keys must match those read in ApplySettings, or saved widths are not found on the
 		/// next load.
 		/// </summary>
-		public void SaveSettings(ESA0010.TclFileHandle file)
+		public void SaveSettings(CYNETIX.TclFileHandle file)
 		{
 			App.FileIo.Write(file, "MachineListHeader.WidthAddr", m_nWidthAddr);
 			App.FileIo.Write(file, "MachineListHeader.WidthName", m_nWidthName);

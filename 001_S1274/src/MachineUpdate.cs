@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Windows.Forms;
-using ESA0010;
+using CYNETIX;
 
 namespace S1274
 {

@@ -1,5 +1,4 @@
-using ESA0010;
-using MRG.Controls.UI;
+using CYNETIX;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

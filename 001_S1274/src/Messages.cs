@@ -1,4 +1,4 @@
-using ESA0010;
+using CYNETIX;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -269,7 +269,7 @@ namespace S1274
 		public void Run()
 		{
 			// Clearing needs Maintenance level or higher and at least one entry.
-			m_btnClear.Enabled = App.UserLevel >= EUserLevel.Maintenance && m_listMsg.Count > 0;
+			m_btnClear.Enabled = App.UserLevel >= TclUser.EUserlevel.Service && m_listMsg.Count > 0;
 
 			// The clear request stays set for as long as the timer armed by the clear button is
 			// still running.

@@ -3,9 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using ESA0010;
-using ESA0022;
-using ESA0042;
+using CYNETIX;
 using MRG.Controls.UI;
 
 namespace S1274
@@ -115,10 +113,10 @@ namespace S1274
 			m_lblInit.Visible = !m_MachineUpdate.WaitAskUpdate;
 
 			// The step counters are diagnostics shown only from Service level upwards.
-			m_lblStepRun.Visible = App.UserLevel >= TclUserLevel.EUserLevel.Service;
-			m_lblStepNetwork.Visible = App.UserLevel >= TclUserLevel.EUserLevel.Service;
-			m_lblStepUpdate.Visible = App.UserLevel >= TclUserLevel.EUserLevel.Service;
-			m_lblStepFiles.Visible = App.UserLevel >= TclUserLevel.EUserLevel.Service;
+			m_lblStepRun.Visible = App.UserLevel >= TclUser.EUserlevel.Service;
+			m_lblStepNetwork.Visible = App.UserLevel >= TclUser.EUserlevel.Service;
+			m_lblStepUpdate.Visible = App.UserLevel >= TclUser.EUserlevel.Service;
+			m_lblStepFiles.Visible = App.UserLevel >= TclUser.EUserlevel.Service;
 		}
 
 		public void UpdateControls()

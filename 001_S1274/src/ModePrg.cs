@@ -4,10 +4,8 @@ namespace S1274
 	using System.Drawing;
 	using System.Drawing.Drawing2D;
 	using System.Windows.Forms;
-	using ESA0010;
-	using ESA0022;
+	using CYNETIX;
 	using EST1275;
-	using MCom;
 
 	/// <summary>
 	/// Program.

@@ -5,7 +5,7 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 
 using CYNETIX;
-using S1275;
+using EST1275;
 
 namespace S1274
 {
@@ -44,9 +44,9 @@ namespace S1274
 		private void AdjustItems()
 		{
             // The mode buttons are shown only from Service level upward.
-            m_pnlMode.Visible = App.Userlevel >= TclUser.EUserlevel.Service;
+            m_pnlMode.Visible = App.UserLevel >= TclUser.EUserlevel.ServiceSupervisor;
 
-            bool bEnable = !Tool.MachineRun &&
+            bool bEnable = !Tools.MachineRun &&
                             !App.theApp.PrgDownloadActive() &&
                             !App.SolveSplErr.Visible &&
                            !App.Data.C2H.vbStatActiveToolChange.Value && 
@@ -90,7 +90,7 @@ namespace S1274
             // Mode changes wait until C2H data is valid.
             if (App.Data.C2H.Valid)
             {
-                if (App.Userlevel == TclUser.EUserlevel.User &&
+                if (App.UserLevel == TclUser.EUserlevel.Service &&
                     App.Data.H2CX.vnMode.Value != Mode.Prg)
                     m_bSwitchToModePrg = true;
 
@@ -140,7 +140,7 @@ namespace S1274
 				// the catch leaves only the base background.
 				RectangleF rect = new RectangleF(0, 0, ClientRectangle.Width - m_pbLogo.Width - 100, ClientRectangle.Height);
 
-				using (LinearGradientBrush brush = new LinearGradientBrush(rect, App.BgColor1, App.BgColor2, LinearGradientMode.Horizontal))
+				using (LinearGradientBrush brush = new LinearGradientBrush(rect, Oem.BgColor1, Oem.BgColor2, LinearGradientMode.Horizontal))
 				{
 					e.Graphics.FillRectangle(brush, rect);
 				}

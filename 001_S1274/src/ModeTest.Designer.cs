@@ -1,11 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using NationalInstruments;
-using NationalInstruments.UI;
-using NationalInstruments.UI.WindowsForms;
 using CYNETIX;
-using S1277;
 
 namespace S1274
 {

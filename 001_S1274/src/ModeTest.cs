@@ -1,10 +1,6 @@
 using System;
 using System.Windows.Forms;
-using NationalInstruments;
-using NationalInstruments.UI;
-using NationalInstruments.UI.WindowsForms;
 using CYNETIX;
-using S1277;
 
 namespace S1274
 {
@@ -43,7 +39,7 @@ namespace S1274
 		private void AdjustItems()
 		{
 			// Achsen 'Rund' TAB und Page
-			if (App.Userlevel < Userlevel.Konstrukteur)
+			if (App.UserLevel < TclUser.EUserlevel.Developer)
 				m_tcTest.TabPages.Remove(m_tabAxesRound);
 			else if (m_tcTest.TabPages.IndexOf(m_tabAxesRound) < 0)
 				m_tcTest.TabPages.Insert(m_tcTest.TabPages.IndexOf(m_tabMinCurrent) + 1, m_tabAxesRound);
@@ -67,7 +63,7 @@ namespace S1274
 		private void ModeTest_Load(object sender, EventArgs e)
 		{
 			UpdateControls();
-			BackColor = App.BgColor1;
+			BackColor = Oem.BgColor1;
 		}
 
 		private void m_tcTest_Selecting(object sender, TabControlCancelEventArgs e)

@@ -3,8 +3,7 @@ using System.ComponentModel;
 using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
-using ESA0010;
-using ESA0042;
+using CYNETIX;
 using EST1275;
 
 namespace S1274

@@ -23,7 +23,7 @@ namespace S1274
             this.m_lblEnd = new System.Windows.Forms.Label();
             this.m_lblStart = new System.Windows.Forms.Label();
             this.m_pnlBlank = new System.Windows.Forms.Panel();
-            this.m_btnDelete = new ESA0010.TclControlBool();
+            this.m_btnDelete = new CYNETIX.TclControlBool();
             this.m_lblBlankName = new System.Windows.Forms.Label();
             this.m_splitter1 = new System.Windows.Forms.Splitter();
             this.m_pnlName = new System.Windows.Forms.Panel();
@@ -138,7 +138,7 @@ namespace S1274
             this.m_btnDelete.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.m_btnDelete.Image = ((System.Drawing.Image)(resources.GetObject("m_btnDelete.Image")));
             this.m_btnDelete.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.m_btnDelete.ImageStretch = ESA0010.TclControlBool.EImageStretch.Fit;
+            this.m_btnDelete.ImageStretch = CYNETIX.TclControlBool.EImageStretch.Fit;
             this.m_btnDelete.Location = new System.Drawing.Point(718, 9);
             this.m_btnDelete.Name = "m_btnDelete";
             this.m_btnDelete.OffDelay = ((uint)(500u));
@@ -277,6 +277,6 @@ namespace S1274
         private System.Windows.Forms.Label m_lblEnd;
         private NationalInstruments.UI.WindowsForms.Tank m_tankProgress;
         private System.Windows.Forms.Label m_lblH1;
-        private ESA0010.TclControlBool m_btnDelete;
+        private CYNETIX.TclControlBool m_btnDelete;
     }
 }

@@ -1,7 +1,4 @@
-using ESA0010;
-using MRG.Controls.UI;
-using NationalInstruments.UI;
-using NationalInstruments.UI.WindowsForms;
+using CYNETIX;
 using System.IO;
 
 using System.Timers;
@@ -11,9 +8,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using NationalInstruments;
 using System.Globalization;
-using S1261.File;
 
 namespace S1274
 {

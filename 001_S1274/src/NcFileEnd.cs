@@ -1,4 +1,4 @@
-using ESA0010;
+using CYNETIX;
 using S1274.Properties;
 using System;
 using System.ComponentModel;
@@ -238,10 +238,10 @@ namespace S1274
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(NcFileEnd));
             this.m_lblInfo = new System.Windows.Forms.Label();
             this.m_pbInfo = new System.Windows.Forms.PictureBox();
-            this.m_btnPrgReset = new ESA0010.TclControlBool();
-            this.m_btnPrgOk = new ESA0010.TclControlBool();
+            this.m_btnPrgReset = new CYNETIX.TclControlBool();
+            this.m_btnPrgOk = new CYNETIX.TclControlBool();
             this.m_btnClose = new System.Windows.Forms.Button();
-            this.m_btnPrgDelete = new ESA0010.TclControlBool();
+            this.m_btnPrgDelete = new CYNETIX.TclControlBool();
             ((System.ComponentModel.ISupportInitialize)(this.m_pbInfo)).BeginInit();
             this.SuspendLayout();
             // 

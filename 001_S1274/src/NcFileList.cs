@@ -209,7 +209,7 @@ namespace S1274
                 {
                     // The 100000-byte limit applies only to unencrypted files at the US_INIT user
                     // level.
-                    if (App.UserLevel == ESA0010.TclUser.EUserlevel.US_INIT)
+                    if (App.UserLevel == CYNETIX.TclUser.EUserlevel.None)
                     {
                         FileInfo fi = new FileInfo(strFilePath);
                         if (fi.Length > 100000) continue;
@@ -318,8 +318,8 @@ namespace S1274
             // controls stay on screen.
             m_listFiles.Clear();
             m_listFilesSelected.Clear();
-            ESA0010.TclFileHandle FileHandle = new ESA0010.TclFileHandle();
-            if (!(App.FileIo.Open(FileHandle, m_strSource, ESA0010.TclFileIo.EFileOpenMode.FILE_READ)))
+            CYNETIX.TclFileHandle FileHandle = new CYNETIX.TclFileHandle();
+            if (!(App.FileIo.Open(FileHandle, m_strSource, CYNETIX.TclFileIo.EFileOpenMode.FILE_READ)))
             {
                 m_pnlList.Controls.Clear();
                 return;

@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using ESA0010;
+using CYNETIX;
 
 namespace S1274
 {

@@ -1,4 +1,4 @@
-using ESA0010;
+using CYNETIX;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -31,7 +31,7 @@ namespace S1274
 		}
 
 		private int				m_nCycleBlinkBlankHolder	= 0;
-		private TclTimer		m_timerBlinkBlankHolder		= new ESA0010.TclTimer();
+		private TclTimer		m_timerBlinkBlankHolder		= new CYNETIX.TclTimer();
 		private TclTimer		m_timerInhibitResizeBlankHolderColumns
 															= new TclTimer();
 		private bool			m_bOk;
@@ -936,7 +936,7 @@ namespace S1274
 	partial class NcFileStart
 	{
 		private System.ComponentModel.Container components = null;
-		private ESA0010.TclControlBool	m_btnParkTool;
+		private CYNETIX.TclControlBool	m_btnParkTool;
 		private System.Windows.Forms.ListView m_lvBlank;
 		private System.Windows.Forms.ColumnHeader m_colSlot;
 		private System.Windows.Forms.ColumnHeader m_colName;
@@ -944,8 +944,8 @@ namespace S1274
 		private System.Windows.Forms.ColumnHeader m_colMaterial;
 		private System.Windows.Forms.Label m_lblToolSet;
 		private System.Windows.Forms.GroupBox m_gbActions;
-		private ESA0010.TclControlBool m_btnParkToolMoveToPosBlankHolderChange;
-		private ESA0010.TclControlBool m_btnMoveToPosPlacement;
+		private CYNETIX.TclControlBool m_btnParkToolMoveToPosBlankHolderChange;
+		private CYNETIX.TclControlBool m_btnMoveToPosPlacement;
 		private System.Windows.Forms.ColumnHeader m_colColor;
 		private System.Windows.Forms.GroupBox m_gbToolSet;
 		private System.Windows.Forms.Panel m_pnlToolSetAlternatives;
@@ -957,7 +957,7 @@ namespace S1274
 		private System.Windows.Forms.ColumnHeader columnHeader1;
 		private System.Windows.Forms.ColumnHeader columnHeader2;
 		private System.Windows.Forms.ColumnHeader columnHeader3;
-		private ESA0010.TclControlBool m_btnMoveToPosToolChange;
+		private CYNETIX.TclControlBool m_btnMoveToPosToolChange;
 		private System.Windows.Forms.Label m_lblActionTip;
 
 		private void InitializeComponent()
@@ -989,7 +989,7 @@ namespace S1274
             this.columnHeader2 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader3 = new System.Windows.Forms.ColumnHeader();
             this.m_lblToolSet = new System.Windows.Forms.Label();
-            this.m_btnParkTool = new ESA0010.TclControlBool();
+            this.m_btnParkTool = new CYNETIX.TclControlBool();
             this.m_gbBlankHolder = new System.Windows.Forms.GroupBox();
             this.m_pbBlankholder = new System.Windows.Forms.PictureBox();
             this.m_lblValueBlankHolderId = new System.Windows.Forms.Label();
@@ -997,9 +997,9 @@ namespace S1274
             this.m_lblValueBlankHolderName = new System.Windows.Forms.Label();
             this.m_lblBlankHolderName = new System.Windows.Forms.Label();
             this.m_gbActions = new System.Windows.Forms.GroupBox();
-            this.m_btnMoveToPosToolChange = new ESA0010.TclControlBool();
-            this.m_btnMoveToPosPlacement = new ESA0010.TclControlBool();
-            this.m_btnParkToolMoveToPosBlankHolderChange = new ESA0010.TclControlBool();
+            this.m_btnMoveToPosToolChange = new CYNETIX.TclControlBool();
+            this.m_btnMoveToPosPlacement = new CYNETIX.TclControlBool();
+            this.m_btnParkToolMoveToPosBlankHolderChange = new CYNETIX.TclControlBool();
             this.m_gbToolSet = new System.Windows.Forms.GroupBox();
             this.m_pnlToolSetAlternatives = new System.Windows.Forms.Panel();
             this.m_rbMillSintron = new System.Windows.Forms.RadioButton();
@@ -1213,7 +1213,7 @@ namespace S1274
             this.m_btnParkTool.Name = "m_btnParkTool";
             this.m_btnParkTool.OffDelay = ((uint)(500u));
             this.m_btnParkTool.Size = new System.Drawing.Size(453, 34);
-            this.m_btnParkTool.Style = ESA0010.TclControlBool.EStyle.Red;
+            this.m_btnParkTool.Style = CYNETIX.TclControlBool.EStyle.Red;
             this.m_btnParkTool.TabIndex = 51;
             this.m_btnParkTool.Text = "Werkzeug ablegen";
             this.m_btnParkTool.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -1333,7 +1333,7 @@ namespace S1274
             this.m_btnMoveToPosToolChange.Name = "m_btnMoveToPosToolChange";
             this.m_btnMoveToPosToolChange.OffDelay = ((uint)(500u));
             this.m_btnMoveToPosToolChange.Size = new System.Drawing.Size(453, 34);
-            this.m_btnMoveToPosToolChange.Style = ESA0010.TclControlBool.EStyle.Red;
+            this.m_btnMoveToPosToolChange.Style = CYNETIX.TclControlBool.EStyle.Red;
             this.m_btnMoveToPosToolChange.TabIndex = 54;
             this.m_btnMoveToPosToolChange.Text = "Werkzeug-Wechselpositionen anfahren";
             this.m_btnMoveToPosToolChange.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -1361,7 +1361,7 @@ namespace S1274
             this.m_btnMoveToPosPlacement.Name = "m_btnMoveToPosPlacement";
             this.m_btnMoveToPosPlacement.OffDelay = ((uint)(500u));
             this.m_btnMoveToPosPlacement.Size = new System.Drawing.Size(453, 34);
-            this.m_btnMoveToPosPlacement.Style = ESA0010.TclControlBool.EStyle.Red;
+            this.m_btnMoveToPosPlacement.Style = CYNETIX.TclControlBool.EStyle.Red;
             this.m_btnMoveToPosPlacement.TabIndex = 53;
             this.m_btnMoveToPosPlacement.Text = "Rohlings-Bestückungsposition anfahren";
             this.m_btnMoveToPosPlacement.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -1389,7 +1389,7 @@ namespace S1274
             this.m_btnParkToolMoveToPosBlankHolderChange.Name = "m_btnParkToolMoveToPosBlankHolderChange";
             this.m_btnParkToolMoveToPosBlankHolderChange.OffDelay = ((uint)(500u));
             this.m_btnParkToolMoveToPosBlankHolderChange.Size = new System.Drawing.Size(453, 34);
-            this.m_btnParkToolMoveToPosBlankHolderChange.Style = ESA0010.TclControlBool.EStyle.Red;
+            this.m_btnParkToolMoveToPosBlankHolderChange.Style = CYNETIX.TclControlBool.EStyle.Red;
             this.m_btnParkToolMoveToPosBlankHolderChange.TabIndex = 52;
             this.m_btnParkToolMoveToPosBlankHolderChange.Text = "Werkzeug ablegen und Rohlingshalter wechseln";
             this.m_btnParkToolMoveToPosBlankHolderChange.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;

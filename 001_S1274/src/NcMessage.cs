@@ -26,72 +26,72 @@ namespace S1274
         /// Shows the panel and appends one row per parse result. Earlier rows stay until Clear or
         /// OK, so several results from one read build up in the list.
         /// </summary>
-        public void Add( ESA0010.TclNcFileParseResult r )
+        public void Add( CYNETIX.TclNcFileParseResult r )
         {
             this.Visible = true;
             string strError = "";
             switch (r.Error)
             {  
                 //Missing file
-                case ESA0010.TclNcFileParseResult.EError.FileNotFound:
+                case CYNETIX.TclNcFileParseResult.EError.FileNotFound:
                     strError = App.Str.MsgErrFileExist.Text;
                     break;
                 //Unable to open
-                case ESA0010.TclNcFileParseResult.EError.FailOpen:
+                case CYNETIX.TclNcFileParseResult.EError.FailOpen:
                     strError = App.Str.MsgErrFileOpen.Text;
                     break;
                 //Unable to create data dir
-                case ESA0010.TclNcFileParseResult.EError.FailCreateDataDir:
+                case CYNETIX.TclNcFileParseResult.EError.FailCreateDataDir:
                     strError = App.Str.MsgErrFileCreate.Text;
                     break;
                 //Decimal sign usage
-                case ESA0010.TclNcFileParseResult.EError.NcSyntaxDecimalSign:
+                case CYNETIX.TclNcFileParseResult.EError.NcSyntaxDecimalSign:
                     strError = App.Str.NcSyntaxDecimalSign.Text;
                     break;
                     //Invalid minus
-                case ESA0010.TclNcFileParseResult.EError.NcSyntaxValueNegative:
+                case CYNETIX.TclNcFileParseResult.EError.NcSyntaxValueNegative:
                     strError = App.Str.NcSyntaxValueNegative.Text;
                     break;
                 //Invalid format
-                case ESA0010.TclNcFileParseResult.EError.NcSyntaxNumberFormat:
+                case CYNETIX.TclNcFileParseResult.EError.NcSyntaxNumberFormat:
                     strError = App.Str.NcSyntaxNumberFormat.Text;
                     break;
                 //Value missing
-                case ESA0010.TclNcFileParseResult.EError.NcSyntaxValueMissing:
+                case CYNETIX.TclNcFileParseResult.EError.NcSyntaxValueMissing:
                     strError = App.Str.NcSyntaxValueMissing.Text;
                     break;
                 //Too many args
-                case ESA0010.TclNcFileParseResult.EError.NcSyntaxMultiArgs:
+                case CYNETIX.TclNcFileParseResult.EError.NcSyntaxMultiArgs:
                     strError = App.Str.NcSyntaxMultiArgs.Text;
                     break;
                 //T
-                case ESA0010.TclNcFileParseResult.EError.NcUnsupportedT:
+                case CYNETIX.TclNcFileParseResult.EError.NcUnsupportedT:
                     strError = App.Str.NcUnsupportedT.Text;
                     break;
                 //G
-                case ESA0010.TclNcFileParseResult.EError.NcUnsupportedG:
+                case CYNETIX.TclNcFileParseResult.EError.NcUnsupportedG:
                     strError = App.Str.NcUnsupportedG.Text;
                     break;
                 //M
-                case ESA0010.TclNcFileParseResult.EError.NcUnsupportedM:
+                case CYNETIX.TclNcFileParseResult.EError.NcUnsupportedM:
                     strError = App.Str.NcUnsupportedM.Text;
                     break;
 
                 //Axis positions out of permisible range
-                case ESA0010.TclNcFileParseResult.EError.NcMoveOffLimits:
+                case CYNETIX.TclNcFileParseResult.EError.NcMoveOffLimits:
                     strError = App.Str.NcMoveOffLimits.Text;
                     break;
 
                 //Axis positions out of permisible range
-                case ESA0010.TclNcFileParseResult.EError.NcMoveOffLimitsPosTrf:
+                case CYNETIX.TclNcFileParseResult.EError.NcMoveOffLimitsPosTrf:
                     strError = App.Str.NcMoveOffLimitsPosTrf.Text;
                     break;
 
-                case ESA0010.TclNcFileParseResult.EError.NcKhlNotSupported:
+                case CYNETIX.TclNcFileParseResult.EError.NcKhlNotSupported:
                     strError = App.Str.NcKhlNotSupported.Text;
                     break;
 
-                case ESA0010.TclNcFileParseResult.EError.NcPosWithControl:
+                case CYNETIX.TclNcFileParseResult.EError.NcPosWithControl:
                     strError = App.Str.NcPosWithControl.Text;
                     break;
 

@@ -20,7 +20,7 @@ namespace S1274
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(NcSection));
             this.m_lblName = new System.Windows.Forms.Label();
-            this.m_btnGoto = new ESA0010.TclControlBool();
+            this.m_btnGoto = new CYNETIX.TclControlBool();
             this.m_timerRun = new System.Windows.Forms.Timer(this.components);
             this.m_tankProgress = new NationalInstruments.UI.WindowsForms.Tank();
             this.m_lblStart = new System.Windows.Forms.Label();
@@ -129,7 +129,7 @@ namespace S1274
         #endregion
 
         private System.Windows.Forms.Label m_lblName;
-        private ESA0010.TclControlBool m_btnGoto;
+        private CYNETIX.TclControlBool m_btnGoto;
         private System.Windows.Forms.Timer m_timerRun;
         private NationalInstruments.UI.WindowsForms.Tank m_tankProgress;
         private System.Windows.Forms.Label m_lblStart;

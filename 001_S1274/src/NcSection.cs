@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using ESA0010; // Tcl...
+using CYNETIX; // Tcl...
 
 namespace S1274
 {
@@ -62,7 +62,7 @@ namespace S1274
 			m_btnGoto.Enabled = !App.Data.C2H.vbStatRunPrg.Value 
 							 && !App.Data.C2H.vbStatRunSrvCtrl.Value
 							 && !App.theApp.PrgDownloadActive()
-							 && App.UserLevel >= EUserLevel_LC.Operator;
+							 && App.UserLevel >= TclUser.EUserlevel.Operator;
 		}
 		
 		void UpdateIndicators()

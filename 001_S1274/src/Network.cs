@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
-using ESA0010;
+using CYNETIX;
 using System.Globalization;
 using System.Management;
 using System.Net;

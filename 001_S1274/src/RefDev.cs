@@ -4,11 +4,8 @@ namespace S1274
 
     using System;
     using System.Windows.Forms;
-    using Diag;
-    using ESA0010;
-    using ESA0022;
+    using CYNETIX;
     using EST1275;
-    using MRG.Controls.UI;
     using System.ComponentModel;
     using System.Drawing;
 

@@ -19,8 +19,8 @@ namespace S1274
 
         ServiceHost m_ServiceHost;
 
-        private ESA0010.TclTimer m_timerWarRemoteControl = new ESA0010.TclTimer();
-        ESA0010.TclTimer m_timerRun = new ESA0010.TclTimer();
+        private CYNETIX.TclTimer m_timerWarRemoteControl = new CYNETIX.TclTimer();
+        CYNETIX.TclTimer m_timerRun = new CYNETIX.TclTimer();
         string m_strRcFolder = "";
 
         int m_nMachine;
@@ -32,10 +32,10 @@ namespace S1274
         List<string> m_listResult = new List<string>();
 
         bool m_bDoJobReset = false;
-        ESA0010.TclTimer m_timerJobReset = new ESA0010.TclTimer();
+        CYNETIX.TclTimer m_timerJobReset = new CYNETIX.TclTimer();
         bool m_bAppUserCloseEnabled = true;
 
-        ESA0010.TclTimer m_timerJobLoadStarted = new ESA0010.TclTimer();
+        CYNETIX.TclTimer m_timerJobLoadStarted = new CYNETIX.TclTimer();
 
         public string ReserveUrlResultString { get; private set; } = "";
         public int ReserveUrlResultCode { get; private set; } = -1;
@@ -95,7 +95,7 @@ namespace S1274
                 }
                 catch
                 {
-                    ESA0010.TclLog.AddMessage("Command '" + processInfo.FileName + "' not found or not executable.\n");
+                    CYNETIX.TclLog.AddMessage("Command '" + processInfo.FileName + "' not found or not executable.\n");
                     Console.Write("Command '" + processInfo.FileName + "' not found or not executable.\n");
                 }
 
@@ -111,8 +111,8 @@ namespace S1274
             {
                 if (m_strRcFolder == "")
                 {
-                    ESA0010.TclFileHandle file = new ESA0010.TclFileHandle();
-                    if (App.FileIo.Open(file, Application.StartupPath + @"\RemoteControl\Config\EST1274.RemoteControl.config", ESA0010.TclFileIo.EFileOpenMode.Read))
+                    CYNETIX.TclFileHandle file = new CYNETIX.TclFileHandle();
+                    if (App.FileIo.Open(file, Application.StartupPath + @"\RemoteControl\Config\EST1274.RemoteControl.config", CYNETIX.TclFileIo.EFileOpenMode.Read))
                     {
                         App.FileIo.Read(file, "RC.FileIoFolder", ref m_strRcFolder, @"C:\CmRc");
                         m_strRcFolder += @"\";
@@ -160,7 +160,7 @@ namespace S1274
             catch (Exception eErr)
             {
                 m_timerWarRemoteControl.Time = 10000;
-                ESA0010.TclLog.AddMessage(eErr.ToString() + "\n");
+                CYNETIX.TclLog.AddMessage(eErr.ToString() + "\n");
                 Console.Write(eErr.ToString() + "\n");
             }
         }
@@ -214,11 +214,11 @@ namespace S1274
             string CfgParFile = "";
             foreach (string DirName in Directory.GetDirectories(App.Platform.GetAppDataDir()))
             {
-                if (ESA0010.Tools.StringContains(DirName, "Machine#" + m_nMachine.ToString() + " "))
+                if (Tools.StringContains(DirName, "Machine#" + m_nMachine.ToString() + " "))
                 {
                     foreach (string FileName in Directory.GetFiles(DirName))
                     {
-                        if (ESA0010.Tools.StringContains(FileName, "CfgPar"))
+                        if (Tools.StringContains(FileName, "CfgPar"))
                         {
                             if (File.GetLastWriteTimeUtc(FileName) > LastWrite)
                             {
@@ -230,8 +230,8 @@ namespace S1274
                 }
             }
 
-            ESA0010.TclFileHandle file = new ESA0010.TclFileHandle();
-            if (App.FileIo.Open(file, CfgParFile, ESA0010.TclFileIo.EFileOpenMode.Read) == false)
+            CYNETIX.TclFileHandle file = new CYNETIX.TclFileHandle();
+            if (App.FileIo.Open(file, CfgParFile, CYNETIX.TclFileIo.EFileOpenMode.Read) == false)
                 return false;
 
             App.FileIo.Read(file, m_CfgPar, "");
@@ -242,11 +242,11 @@ namespace S1274
 
         private bool IsWetProcessingAvailable()
         {
-            foreach (ESA0010.TclValueBase val in m_CfgPar)
+            foreach (CYNETIX.TclValueBase val in m_CfgPar)
             {
                 if (val.Name == "vbUseSupplyUnit" || val.Name == "vbUseIntegratedKhl")
                 {
-                    if (ESA0010.Tools.StringEquals(val.ToString(), "True"))
+                    if (Tools.StringEquals(val.ToString(), "True"))
                     {
                         return true;
                     }
@@ -257,11 +257,11 @@ namespace S1274
 
         private bool ExecuteApp()
         {
-            if (!ESA0010.Tools.StringContains(m_strCommand, "App."))
+            if (!Tools.StringContains(m_strCommand, "App."))
                 return false;
             string Cmd = m_strCommand.Remove(0, "App".Length).Replace(" ", "");
 
-            if (ESA0010.Tools.StringEquals(Cmd, ".Echo"))
+            if (Tools.StringEquals(Cmd, ".Echo"))
             {
                 foreach (string Argument in m_listArguments)
                 {
@@ -270,7 +270,7 @@ namespace S1274
                 return true;
             }
 
-            if (ESA0010.Tools.StringEquals(Cmd, ".GetSoftwareIdOldFormat"))
+            if (Tools.StringEquals(Cmd, ".GetSoftwareIdOldFormat"))
             {
                 m_listResult.Add(App.SwId.ToString());
                 m_listResult.Add(App.SwVer.ToString());
@@ -278,22 +278,22 @@ namespace S1274
                 return true;
             }
 
-            if (ESA0010.Tools.StringEquals(Cmd, ".GetSoftwareId"))
+            if (Tools.StringEquals(Cmd, ".GetSoftwareId"))
             {
                 m_listResult.Add(App.SwIdVerAsString + "|" + App.SwId.ToString() + "|" + App.SwVer.ToString() + "|" + App.SwVerSub.ToString());
                 return true;
             }
 
-            if (ESA0010.Tools.StringEquals(Cmd, ".Hide"))
+            if (Tools.StringEquals(Cmd, ".Hide"))
             {
                 if (m_listArguments.Count > 0)
                 {
-                    if (ESA0010.Tools.StringEquals(m_listArguments[0].Replace(" ", ""), "NotifyIconShowOnClick"))
+                    if (Tools.StringEquals(m_listArguments[0].Replace(" ", ""), "NotifyIconShowOnClick"))
                     {
                         App.theApp.AppHide(true, true);
                         m_listResult.Add("OK");
                     }
-                    else if (ESA0010.Tools.StringEquals(m_listArguments[0].Replace(" ", ""), "NotifyIcon"))
+                    else if (Tools.StringEquals(m_listArguments[0].Replace(" ", ""), "NotifyIcon"))
                     {
                         App.theApp.AppHide(true, false);
                         m_listResult.Add("OK");
@@ -311,41 +311,41 @@ namespace S1274
                 return true;
             }
 
-            if (ESA0010.Tools.StringEquals(Cmd, ".Show"))
+            if (Tools.StringEquals(Cmd, ".Show"))
             {
                 App.theApp.AppShow();
                 m_listResult.Add("OK");
                 return true;
             }
 
-            if (ESA0010.Tools.StringEquals(Cmd, ".IsHidden"))
+            if (Tools.StringEquals(Cmd, ".IsHidden"))
             {
                 m_listResult.Add(App.IsHidden.ToString());
                 return true;
             }
 
-            if (ESA0010.Tools.StringEquals(Cmd, ".UserCloseDisable"))
+            if (Tools.StringEquals(Cmd, ".UserCloseDisable"))
             {
                 m_bAppUserCloseEnabled = false;
                 m_listResult.Add("OK");
                 return true;
             }
 
-            if (ESA0010.Tools.StringEquals(Cmd, ".UserCloseEnable"))
+            if (Tools.StringEquals(Cmd, ".UserCloseEnable"))
             {
                 m_bAppUserCloseEnabled = true;
                 m_listResult.Add("OK");
                 return true;
             }
 
-            if (ESA0010.Tools.StringEquals(Cmd, ".Close"))
+            if (Tools.StringEquals(Cmd, ".Close"))
             {
                 App.theApp.AppClose();
                 m_listResult.Add("OK");
                 return true;
             }
 
-            if (ESA0010.Tools.StringEquals(Cmd, ".GetLanguages"))
+            if (Tools.StringEquals(Cmd, ".GetLanguages"))
             {
                 m_listResult.Add("DE|German");
                 m_listResult.Add("EN|English");
@@ -362,7 +362,7 @@ namespace S1274
                 return true;
             }
 
-            if (ESA0010.Tools.StringEquals(Cmd, ".SetLanguage"))
+            if (Tools.StringEquals(Cmd, ".SetLanguage"))
             {
                 if (m_listArguments.Count == 0)
                 {
@@ -402,11 +402,11 @@ namespace S1274
 
         private bool ExecuteStatus()
         {
-            if (!ESA0010.Tools.StringContains(m_strCommand, "Status."))
+            if (!Tools.StringContains(m_strCommand, "Status."))
                 return false;
             string Cmd = m_strCommand.Remove(0, "Status".Length).Replace(" ", "");
 
-            if (ESA0010.Tools.StringEquals(Cmd, ".GetMessages"))
+            if (Tools.StringEquals(Cmd, ".GetMessages"))
             {
                 ListView MessagesList = App.theApp.GetMessageList();
                 if (MessagesList.Items.Count == 0)
@@ -437,26 +437,26 @@ namespace S1274
                 return true;
             }
 
-            if (ESA0010.Tools.StringEquals(Cmd, ".Refresh"))
+            if (Tools.StringEquals(Cmd, ".Refresh"))
             {
                 App.ErrWarStpInf.ClearErrWarStpInf();
                 m_listResult.Add("OK");
                 return true;
             }
 
-            if (ESA0010.Tools.StringEquals(Cmd, ".IsAnyErrorActive"))
+            if (Tools.StringEquals(Cmd, ".IsAnyErrorActive"))
             {
                 m_listResult.Add(App.Data.C2H.vbStatAnyErr.Value.ToString());
                 return true;
             }
 
-            if (ESA0010.Tools.StringEquals(Cmd, ".IsAnyErrorStopActive"))
+            if (Tools.StringEquals(Cmd, ".IsAnyErrorStopActive"))
             {
                 m_listResult.Add(App.Data.C2H.vbStatAnyErrStp.Value.ToString());
                 return true;
             }
 
-            if (ESA0010.Tools.StringEquals(Cmd, ".IsAnyErrorStopWarningActive"))
+            if (Tools.StringEquals(Cmd, ".IsAnyErrorStopWarningActive"))
             {
                 m_listResult.Add(App.Data.C2H.vbStatAnyErrStp.Value.ToString());
                 return true;
@@ -466,11 +466,11 @@ namespace S1274
 
         private bool ExecuteResource()
         {
-            if (!ESA0010.Tools.StringContains(m_strCommand, "Resource."))
+            if (!Tools.StringContains(m_strCommand, "Resource."))
                 return false;
             string Cmd = m_strCommand.Remove(0, "Resource".Length).Replace(" ", "");
 
-            if (ESA0010.Tools.StringEquals(Cmd, ".GetMachinesKnownOldFormat"))
+            if (Tools.StringEquals(Cmd, ".GetMachinesKnownOldFormat"))
             {
                 for (int n = 1; n <= Network.MAX_MSC; n++)
                 {
@@ -484,7 +484,7 @@ namespace S1274
                 return true;
             }
 
-            if (ESA0010.Tools.StringEquals(Cmd, ".GetMachinesKnown"))
+            if (Tools.StringEquals(Cmd, ".GetMachinesKnown"))
             {
                 for (int n = 1; n <= Network.MAX_MSC; n++)
                 {
@@ -501,7 +501,7 @@ namespace S1274
                 return true;
             }
 
-            if (ESA0010.Tools.StringEquals(Cmd, ".GetMachinesOnline"))
+            if (Tools.StringEquals(Cmd, ".GetMachinesOnline"))
             {
                 if (App.Network.IsSearchDone())
                 {
@@ -520,7 +520,7 @@ namespace S1274
                 return true;
             }
 
-            if (ESA0010.Tools.StringEquals(Cmd, ".UpdateMachinesOnline"))
+            if (Tools.StringEquals(Cmd, ".UpdateMachinesOnline"))
             {
                 if (IsMachineConnected())
                 {
@@ -534,7 +534,7 @@ namespace S1274
                 return true;
             }
 
-            if (ESA0010.Tools.StringEquals(Cmd, ".SelectMachine"))
+            if (Tools.StringEquals(Cmd, ".SelectMachine"))
             {
                 if (m_listArguments.Count == 0)
                 {
@@ -581,7 +581,7 @@ namespace S1274
                 return true;
             }
 
-            if (ESA0010.Tools.StringEquals(Cmd, ".GetSelectedMachine"))
+            if (Tools.StringEquals(Cmd, ".GetSelectedMachine"))
             {
                 if (m_nMachine == 0)
                 {
@@ -598,7 +598,7 @@ namespace S1274
 
         private bool ExecuteMachine()
         {
-            if (!ESA0010.Tools.StringContains(m_strCommand, "Machine."))
+            if (!Tools.StringContains(m_strCommand, "Machine."))
                 return false;
             string Cmd = m_strCommand.Remove(0, "Machine".Length).Replace(" ", "");
 
@@ -607,7 +607,7 @@ namespace S1274
                 m_listResult.Add("Machine not selected");
                 return true;
             }
-            if (ESA0010.Tools.StringEquals(Cmd, ".Connect"))
+            if (Tools.StringEquals(Cmd, ".Connect"))
             {
                 if (IsMachineConnected())
                 {
@@ -629,7 +629,7 @@ namespace S1274
                 return true;
             }
 
-            if (ESA0010.Tools.StringEquals(Cmd, ".Disconnect"))
+            if (Tools.StringEquals(Cmd, ".Disconnect"))
             {
                 if (IsMachineConnected())
                 {
@@ -644,7 +644,7 @@ namespace S1274
                 return true;
             }
 
-            if (ESA0010.Tools.StringEquals(Cmd, ".IsConnected"))
+            if (Tools.StringEquals(Cmd, ".IsConnected"))
             {
                 m_listResult.Add(IsMachineConnected().ToString());
                 return true;
@@ -656,14 +656,14 @@ namespace S1274
                 return true;
             }
 
-            if (ESA0010.Tools.StringEquals(Cmd, ".ToggleRun"))
+            if (Tools.StringEquals(Cmd, ".ToggleRun"))
             {
                 App.theApp.ToggleRun();
                 m_listResult.Add("OK");
                 return true;
             }
 
-            if (ESA0010.Tools.StringEquals(Cmd, ".IsRunning"))
+            if (Tools.StringEquals(Cmd, ".IsRunning"))
             {
                 m_listResult.Add(Tools.MachineRun.ToString());
                 return true;
@@ -674,7 +674,7 @@ namespace S1274
 
         private bool ExecuteJob()
         {
-            if (!ESA0010.Tools.StringContains(m_strCommand, "Job."))
+            if (!Tools.StringContains(m_strCommand, "Job."))
                 return false;
             string Cmd = m_strCommand.Remove(0, "Job".Length).Replace(" ", "");
 
@@ -685,13 +685,13 @@ namespace S1274
                 return true;
             }
 
-            if (ESA0010.Tools.StringEquals(Cmd, ".IsReadyToLoad"))
+            if (Tools.StringEquals(Cmd, ".IsReadyToLoad"))
             {
                 m_listResult.Add((App.theApp.NcFileLoadEnabled() && m_timerJobLoadStarted.Time == 0).ToString());
                 return true;
             }
 
-            if (ESA0010.Tools.StringEquals(Cmd, ".Load"))
+            if (Tools.StringEquals(Cmd, ".Load"))
             {
                 if (m_listArguments.Count == 0)
                 {
@@ -726,14 +726,14 @@ namespace S1274
                 return true;
             }
 
-            if (ESA0010.Tools.StringEquals(Cmd, ".LoadAbort"))
+            if (Tools.StringEquals(Cmd, ".LoadAbort"))
             {
                 App.NcFileManager.Abort();
                 m_listResult.Add("OK");
                 return true;
             }
 
-            if (ESA0010.Tools.StringEquals(Cmd, ".LoadGetStatusAndProgress"))
+            if (Tools.StringEquals(Cmd, ".LoadGetStatusAndProgress"))
             {
                 string strResult = "";
                 switch (App.NcFileManager.GetStatus())
@@ -754,7 +754,7 @@ namespace S1274
                 return true;
             }
 
-            if (ESA0010.Tools.StringEquals(Cmd, ".Get"))
+            if (Tools.StringEquals(Cmd, ".Get"))
             {
                 if (App.ModePrg.FileList.Files.Count > 0 && !App.NcFileManager.PrgDownloadActive() && m_timerJobLoadStarted.Time == 0)
                 {
@@ -770,7 +770,7 @@ namespace S1274
                 return true;
             }
 
-            if (ESA0010.Tools.StringEquals(Cmd, ".Reset"))
+            if (Tools.StringEquals(Cmd, ".Reset"))
             {
                 if (Tools.MachineRun)
                 {
@@ -785,7 +785,7 @@ namespace S1274
                 return true;
             }
 
-            if (ESA0010.Tools.StringEquals(Cmd, ".Delete"))
+            if (Tools.StringEquals(Cmd, ".Delete"))
             {
                 if (Tools.MachineRun)
                 {
@@ -799,7 +799,7 @@ namespace S1274
                 return true;
             }
 
-            if (ESA0010.Tools.StringEquals(Cmd, ".GetProgress"))
+            if (Tools.StringEquals(Cmd, ".GetProgress"))
             {
                 uint nLineCnt = App.Data.C2H.vnPrgLineCnt.Value;
                 double dPercent = 0;
@@ -816,7 +816,7 @@ namespace S1274
                 return true;
             }
 
-            if (ESA0010.Tools.StringEquals(Cmd, ".GetTimeSpanExecuted"))
+            if (Tools.StringEquals(Cmd, ".GetTimeSpanExecuted"))
             {
                 if (App.ModePrg.TimeSpanExecutedString == "-")
                 {
@@ -826,7 +826,7 @@ namespace S1274
                 {
                     try
                     {
-                        if (ESA0010.Tools.StringContains(m_listArguments[0], "seconds"))
+                        if (Tools.StringContains(m_listArguments[0], "seconds"))
                         {
                             m_listResult.Add(App.ModePrg.TimeSpanExecuted.TotalSeconds.ToString());
                         }
@@ -843,7 +843,7 @@ namespace S1274
                 return true;
             }
 
-            if (ESA0010.Tools.StringEquals(Cmd, ".GetTimeSpanRemaining"))
+            if (Tools.StringEquals(Cmd, ".GetTimeSpanRemaining"))
             {
                 if (App.ModePrg.TimeSpanRemainingString == "-")
                 {
@@ -853,7 +853,7 @@ namespace S1274
                 {
                     try
                     {
-                        if (ESA0010.Tools.StringContains(m_listArguments[0], "seconds"))
+                        if (Tools.StringContains(m_listArguments[0], "seconds"))
                         {
                             m_listResult.Add(App.ModePrg.TimeSpanRemaining.TotalSeconds.ToString());
                         }
@@ -870,7 +870,7 @@ namespace S1274
                 return true;
             }
 
-            if (ESA0010.Tools.StringEquals(Cmd, ".GetDateTimeReady"))
+            if (Tools.StringEquals(Cmd, ".GetDateTimeReady"))
             {
                 if (App.ModePrg.DateTimeReadyString == "-")
                 {
@@ -888,7 +888,7 @@ namespace S1274
 
         private bool ExecuteMaintenance()
         {
-            if (!ESA0010.Tools.StringContains(m_strCommand, "Maintenance."))
+            if (!Tools.StringContains(m_strCommand, "Maintenance."))
                 return false;
             string Cmd = m_strCommand.Remove(0, "Maintenance".Length).Replace(" ", "");
 
@@ -898,25 +898,25 @@ namespace S1274
                 return true;
             }
 
-            if (ESA0010.Tools.StringEquals(Cmd, ".Hourmeter"))
+            if (Tools.StringEquals(Cmd, ".Hourmeter"))
             {
                 m_listResult.Add(App.Data.C2H.vnHourMeter.ToString());
                 return true;
             }
 
-            if (ESA0010.Tools.StringEquals(Cmd, ".NextMachineMaintenance"))
+            if (Tools.StringEquals(Cmd, ".NextMachineMaintenance"))
             {
                 m_listResult.Add(App.Data.C2H.vnMtncNext.ToString());
                 return true;
             }
 
-            if (ESA0010.Tools.StringEquals(Cmd, ".NextSpindleCleaning"))
+            if (Tools.StringEquals(Cmd, ".NextSpindleCleaning"))
             {
                 m_listResult.Add(App.Data.C2H.vnMtncNextSpl.ToString());
                 return true;
             }
 
-            if (ESA0010.Tools.StringEquals(Cmd, ".NextExhaustionMaintenance"))
+            if (Tools.StringEquals(Cmd, ".NextExhaustionMaintenance"))
             {
                 if (App.Data.H2C.vbUseAbsNoMtnc.Value)
                 {
@@ -929,7 +929,7 @@ namespace S1274
                 return true;
             }
 
-            if (ESA0010.Tools.StringEquals(Cmd, ".NextCoolantCheck"))
+            if (Tools.StringEquals(Cmd, ".NextCoolantCheck"))
             {
                 m_listResult.Add(App.theApp.StatusLeft.MtncNextKhl.ToShortDateString() + "|" +
                                  App.theApp.StatusLeft.MtncNextKhl.Year.ToString() + "|" +
@@ -938,7 +938,7 @@ namespace S1274
                 return true;
             }
 
-            if (ESA0010.Tools.StringEquals(Cmd, ".NextCoolantCleaning"))
+            if (Tools.StringEquals(Cmd, ".NextCoolantCleaning"))
             {
                 m_listResult.Add(App.theApp.StatusLeft.MtncNextKhlClean.ToShortDateString() + "|" +
                                  App.theApp.StatusLeft.MtncNextKhlClean.Year.ToString() + "|" +
@@ -952,7 +952,7 @@ namespace S1274
 
         private bool ExecuteCfgPar()
         {
-            if (!ESA0010.Tools.StringContains(m_strCommand, "CfgPar."))
+            if (!Tools.StringContains(m_strCommand, "CfgPar."))
                 return false;
             string Cmd = m_strCommand.Remove(0, "CfgPar".Length).Replace(" ", "");
 
@@ -967,32 +967,32 @@ namespace S1274
                 return true;
             }
 
-            if (ESA0010.Tools.StringEquals(Cmd, ".GetMachineType"))
+            if (Tools.StringEquals(Cmd, ".GetMachineType"))
             {
                 m_listResult.Add(m_CfgPar.vnMachineType.ToString() + "|" + Oem.GetNameMachineType(m_CfgPar.vnMachineType.Value));
                 return true;
             }
 
-            if (ESA0010.Tools.StringEquals(Cmd, ".GetSerialNumber"))
+            if (Tools.StringEquals(Cmd, ".GetSerialNumber"))
             {
                 m_listResult.Add(m_CfgPar.vsSerialNbr.Value.ToString());
                 return true;
             }
 
-            if (ESA0010.Tools.StringEquals(Cmd, ".GetWetProcessingAvailable"))
+            if (Tools.StringEquals(Cmd, ".GetWetProcessingAvailable"))
             {
                 m_listResult.Add(IsWetProcessingAvailable().ToString());
                 return true;
             }
 
-            if (ESA0010.Tools.StringEquals(Cmd, ".GetAxisCount"))
+            if (Tools.StringEquals(Cmd, ".GetAxisCount"))
             {
                 byte nMachineType = MachineType.Undefined;
-                foreach (ESA0010.TclValueBase val in m_CfgPar)
+                foreach (CYNETIX.TclValueBase val in m_CfgPar)
                 {
                     if (val.Name == "vnMachineType")
                     {
-                        nMachineType = ((ESA0010.TclValue<byte>)val).Value;
+                        nMachineType = ((CYNETIX.TclValue<byte>)val).Value;
                         break;
                     }
                 }
@@ -1052,7 +1052,7 @@ namespace S1274
                 return true;
             }
 
-            if (ESA0010.Tools.StringEquals(Cmd, ".GetValue"))
+            if (Tools.StringEquals(Cmd, ".GetValue"))
             {
                 if (m_listArguments.Count == 0)
                 {
@@ -1063,9 +1063,9 @@ namespace S1274
                 foreach (string strArg in m_listArguments)
                 {
                     bool bArgFound = false;
-                    foreach (ESA0010.TclValueBase val in m_CfgPar)
+                    foreach (CYNETIX.TclValueBase val in m_CfgPar)
                     {
-                        if (ESA0010.Tools.StringEquals(val.Name, strArg))
+                        if (Tools.StringEquals(val.Name, strArg))
                         {
                             m_listResult.Add(val.ToString());
                             bArgFound = true;
@@ -1094,31 +1094,31 @@ namespace S1274
                 bool bCommandSet = false;
 
                 // Handle old format of some execute commands
-                if (ESA0010.Tools.StringEquals(Command, "Echo"))
+                if (Tools.StringEquals(Command, "Echo"))
                 {
                     m_strCommand = "App.Echo";
                 }
-                if (ESA0010.Tools.StringEquals(Command, "GetSoftwareId"))
+                if (Tools.StringEquals(Command, "GetSoftwareId"))
                 {
                     m_strCommand = "App.GetSoftwareIdOldFormat";
                 }
-                if (ESA0010.Tools.StringEquals(Command, "GetAvailableMachines"))
+                if (Tools.StringEquals(Command, "GetAvailableMachines"))
                 {
                     m_strCommand = "Resource.GetMachinesKnownOldFormat";
                 }
-                if (ESA0010.Tools.StringEquals(Command, "SetMachine"))
+                if (Tools.StringEquals(Command, "SetMachine"))
                 {
                     m_strCommand = "Resource.SelectMachine";
                 }
-                if (ESA0010.Tools.StringEquals(Command, "GetMachine"))
+                if (Tools.StringEquals(Command, "GetMachine"))
                 {
                     m_strCommand = "Resource.GetSelectedMachine";
                 }
-                if (ESA0010.Tools.StringEquals(Command, "IsMachineConnected"))
+                if (Tools.StringEquals(Command, "IsMachineConnected"))
                 {
                     m_strCommand = "Machine.IsConnected";
                 }
-                if (ESA0010.Tools.StringEquals(Command, "GetCfgPar"))
+                if (Tools.StringEquals(Command, "GetCfgPar"))
                 {
                     if (m_listArguments.Count == 0)
                     {

@@ -1,4 +1,4 @@
-using ESA0010;
+using CYNETIX;
 using System.Net.NetworkInformation;
 
 namespace S1274

@@ -12,7 +12,7 @@ namespace S1274
 		private System.Windows.Forms.GroupBox m_gbFromDevice;
 		private System.Windows.Forms.TextBox m_txtMsgFromDevice;
 		private System.Windows.Forms.Button m_btnClear;
-		private ESA0010.TclControlBool m_btnRun;
+		private CYNETIX.TclControlBool m_btnRun;
 		private System.Windows.Forms.ComboBox m_cbMessageToDevice;
 		private System.Windows.Forms.Button m_btnListCommands;
 
@@ -21,7 +21,7 @@ namespace S1274
 			this.m_gbToDevice = new System.Windows.Forms.GroupBox();
 			this.m_cbMessageToDevice = new System.Windows.Forms.ComboBox();
 			this.m_gbFromDevice = new System.Windows.Forms.GroupBox();
-			this.m_btnRun = new ESA0010.TclControlBool();
+			this.m_btnRun = new CYNETIX.TclControlBool();
 			this.m_txtMsgFromDevice = new System.Windows.Forms.TextBox();
 			this.m_btnClear = new System.Windows.Forms.Button();
 			this.m_btnListCommands = new System.Windows.Forms.Button();
@@ -84,7 +84,7 @@ namespace S1274
 			this.m_btnRun.ColorOn = System.Drawing.Color.DodgerBlue;
 			this.m_btnRun.Image = null;
 			this.m_btnRun.Location = new System.Drawing.Point(727, 281);
-			this.m_btnRun.Mode = ESA0010.TclControlBool.EMode.Pushed;
+			this.m_btnRun.Mode = CYNETIX.TclControlBool.EMode.Pushed;
 			this.m_btnRun.Name = "m_btnRun";
 			this.m_btnRun.OffDelay = ((uint)(0u));
 			this.m_btnRun.Size = new System.Drawing.Size(135, 32);

@@ -1,9 +1,8 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using S1098;
 using EST1275;
-using ESA0010;
+using CYNETIX;
 
 namespace S1274
 {
@@ -281,12 +280,12 @@ namespace S1274
       m_pbZSave.Visible = (Control & ScData.MOVE_RELATIVE) == 0;
       m_cbWks.Visible   = (Control & ScData.MOVE_RELATIVE) == 0;
 
-      m_txtName.Enabled  = (App.UserLevel >= EUserLevel.eSL080_Service);
-      m_cbZSave.Enabled  = (App.UserLevel >= EUserLevel.eSL080_Service); 
-      m_cbRel.Enabled    = (App.UserLevel >= EUserLevel.eSL080_Service);
-      m_cbWks.Enabled    = (App.UserLevel >= EUserLevel.eSL080_Service);
+      m_txtName.Enabled  = (App.UserLevel >= TclUser.EUserlevel.Service);
+      m_cbZSave.Enabled  = (App.UserLevel >= TclUser.EUserlevel.Service); 
+      m_cbRel.Enabled    = (App.UserLevel >= TclUser.EUserlevel.Service);
+      m_cbWks.Enabled    = (App.UserLevel >= TclUser.EUserlevel.Service);
       // V can also be edited below service level when the command carries USEREDIT_V.
-      m_valV.Enabled     = (App.UserLevel >= EUserLevel.eSL080_Service)
+      m_valV.Enabled     = (App.UserLevel >= TclUser.EUserlevel.Service)
                          || ((Control & ScData.USEREDIT_V) != 0); 
 
       m_posX.AdjustItems();

@@ -11,7 +11,7 @@ namespace S1274
     public class ScCmdPos : UserControl
     {
         private ScCmd m_ScCmd;
-        private ESA0010.TclValue<int> m_vPos;
+        private CYNETIX.TclValue<int> m_vPos;
         private int m_nAxis = EST1275.Axis.X;
         private uint m_nAxisUsed = EST1275.ScData.X;
         private uint m_nEditable = EST1275.ScData.USEREDIT_X;
@@ -25,9 +25,9 @@ namespace S1274
             {
                 // Setup level and above may always edit. Lower levels may edit the position only
                 // when this axis's USEREDIT bit is set, and may never switch the axis on or off.
-                m_cbUsed.Enabled = (App.UserLevel >= ESA0010.Level.Setup);
-                m_valPos.Enabled = (App.UserLevel >= ESA0010.Level.Setup || ((m_ScCmd.Control & m_nEditable) != 0));
-                m_btnApply.Enabled = (App.UserLevel >= ESA0010.Level.Setup || ((m_ScCmd.Control & m_nEditable) != 0));
+                m_cbUsed.Enabled = (App.UserLevel >= CYNETIX.TclUser.EUserlevel.Supervisor);
+                m_valPos.Enabled = (App.UserLevel >= CYNETIX.TclUser.EUserlevel.Supervisor || ((m_ScCmd.Control & m_nEditable) != 0));
+                m_btnApply.Enabled = (App.UserLevel >= CYNETIX.TclUser.EUserlevel.Supervisor || ((m_ScCmd.Control & m_nEditable) != 0));
             }
             catch
             {
@@ -96,7 +96,7 @@ namespace S1274
         /// Call this before any other method, because m_ScCmd and m_vPos are used without null
         /// checks.
         /// </summary>
-        public void SetAxis(int nAxis, ScCmd ScCmdParent, ESA0010.TclValue<int> vPos)
+        public void SetAxis(int nAxis, ScCmd ScCmdParent, CYNETIX.TclValue<int> vPos)
         {
             m_nAxis = nAxis;
             m_ScCmd = ScCmdParent;

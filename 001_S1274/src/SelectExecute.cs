@@ -4,8 +4,7 @@ namespace S1274
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
-    using ESA0010;
-    using ESA0022;
+    using CYNETIX;
     using EST1275;
 
     public class SelectExecute : UserControl, IModule
@@ -205,10 +204,10 @@ namespace S1274
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SelectExecute));
-            m_btnModeRef = new ESA0010.TclControlBool();
-            m_btnModePrg = new ESA0010.TclControlBool();
-            m_btnModeMan = new ESA0010.TclControlBool();
-            m_btnModeTest = new ESA0010.TclControlBool();
+            m_btnModeRef = new CYNETIX.TclControlBool();
+            m_btnModePrg = new CYNETIX.TclControlBool();
+            m_btnModeMan = new CYNETIX.TclControlBool();
+            m_btnModeTest = new CYNETIX.TclControlBool();
             m_pnlMode = new System.Windows.Forms.Panel();
             m_lblCredentials = new System.Windows.Forms.Label();
             m_pbUserLevel = new System.Windows.Forms.PictureBox();
@@ -234,7 +233,7 @@ namespace S1274
             m_btnModeRef.ImageMargin = 0;
             m_btnModeRef.Location = new System.Drawing.Point(1, 0);
             m_btnModeRef.Margin = new System.Windows.Forms.Padding(0);
-            m_btnModeRef.Mode = ESA0010.TclControlBool.EMode.Continuous;
+            m_btnModeRef.Mode = CYNETIX.TclControlBool.EMode.Continuous;
             m_btnModeRef.Name = "m_btnModeRef";
             m_btnModeRef.OffDelay = ((uint)(0u));
             m_btnModeRef.Size = new System.Drawing.Size(93, 49);
@@ -261,7 +260,7 @@ namespace S1274
             m_btnModePrg.Image = null;
             m_btnModePrg.ImageMargin = 0;
             m_btnModePrg.Location = new System.Drawing.Point(298, 0);
-            m_btnModePrg.Mode = ESA0010.TclControlBool.EMode.Continuous;
+            m_btnModePrg.Mode = CYNETIX.TclControlBool.EMode.Continuous;
             m_btnModePrg.Name = "m_btnModePrg";
             m_btnModePrg.OffDelay = ((uint)(0u));
             m_btnModePrg.Size = new System.Drawing.Size(93, 49);
@@ -288,7 +287,7 @@ namespace S1274
             m_btnModeMan.Image = null;
             m_btnModeMan.ImageMargin = 0;
             m_btnModeMan.Location = new System.Drawing.Point(199, 0);
-            m_btnModeMan.Mode = ESA0010.TclControlBool.EMode.Continuous;
+            m_btnModeMan.Mode = CYNETIX.TclControlBool.EMode.Continuous;
             m_btnModeMan.Name = "m_btnModeMan";
             m_btnModeMan.OffDelay = ((uint)(0u));
             m_btnModeMan.Size = new System.Drawing.Size(93, 49);
@@ -315,7 +314,7 @@ namespace S1274
             m_btnModeTest.Image = null;
             m_btnModeTest.ImageMargin = 0;
             m_btnModeTest.Location = new System.Drawing.Point(100, 0);
-            m_btnModeTest.Mode = ESA0010.TclControlBool.EMode.Continuous;
+            m_btnModeTest.Mode = CYNETIX.TclControlBool.EMode.Continuous;
             m_btnModeTest.Name = "m_btnModeTest";
             m_btnModeTest.OffDelay = ((uint)(0u));
             m_btnModeTest.Size = new System.Drawing.Size(93, 49);

@@ -2,8 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Net;
 using System.Windows.Forms;
-using ESA0010;
-using S1277;
+using CYNETIX;
 using S1274;
 
 namespace S1274
@@ -59,7 +58,7 @@ namespace S1274
 
         private string m_strDirUserBackup = "";
 
-        private ESA0010. TclDeviceServicesClientJob m_DscJob = new ESA0010. TclDeviceServicesClientJob();
+        private CYNETIX. TclDeviceServicesClientJob m_DscJob = new CYNETIX. TclDeviceServicesClientJob();
 
         /// <summary>
         /// Registers itself as a module on construction; the instance is meant to live for the

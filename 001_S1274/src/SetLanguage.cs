@@ -1,4 +1,4 @@
-using ESA0010;
+using CYNETIX;
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -245,18 +245,18 @@ namespace S1274
 		{
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SetLanguage));
 			this.m_btnClose = new System.Windows.Forms.Button();
-			this.m_btnDe = new ESA0010.TclControlBool();
-			this.m_btnEn = new ESA0010.TclControlBool();
-			this.m_btnEs = new ESA0010.TclControlBool();
-			this.m_btnFr = new ESA0010.TclControlBool();
-			this.m_btnIt = new ESA0010.TclControlBool();
-			this.m_btnZhCn = new ESA0010.TclControlBool();
-			this.m_btnZhTw = new ESA0010.TclControlBool();
-			this.m_btnCz = new ESA0010.TclControlBool();
-			this.m_btnHr = new ESA0010.TclControlBool();
-			this.m_btnPl = new ESA0010.TclControlBool();
-			this.m_btnTr = new ESA0010.TclControlBool();
-			this.m_btnKr = new ESA0010.TclControlBool();
+			this.m_btnDe = new CYNETIX.TclControlBool();
+			this.m_btnEn = new CYNETIX.TclControlBool();
+			this.m_btnEs = new CYNETIX.TclControlBool();
+			this.m_btnFr = new CYNETIX.TclControlBool();
+			this.m_btnIt = new CYNETIX.TclControlBool();
+			this.m_btnZhCn = new CYNETIX.TclControlBool();
+			this.m_btnZhTw = new CYNETIX.TclControlBool();
+			this.m_btnCz = new CYNETIX.TclControlBool();
+			this.m_btnHr = new CYNETIX.TclControlBool();
+			this.m_btnPl = new CYNETIX.TclControlBool();
+			this.m_btnTr = new CYNETIX.TclControlBool();
+			this.m_btnKr = new CYNETIX.TclControlBool();
 			this.SuspendLayout();
 			// 
 			// m_btnClose
@@ -283,7 +283,7 @@ namespace S1274
 			this.m_btnDe.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
 			this.m_btnDe.ImageMargin = 8;
 			this.m_btnDe.Location = new System.Drawing.Point(11, 18);
-			this.m_btnDe.Mode = ESA0010.TclControlBool.EMode.ImageGrayscaleWhenOff;
+			this.m_btnDe.Mode = CYNETIX.TclControlBool.EMode.ImageGrayscaleWhenOff;
 			this.m_btnDe.Name = "m_btnDe";
 			this.m_btnDe.OffDelay = ((uint)(0u));
 			this.m_btnDe.Size = new System.Drawing.Size(163, 38);
@@ -311,7 +311,7 @@ namespace S1274
 			this.m_btnEn.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
 			this.m_btnEn.ImageMargin = 8;
 			this.m_btnEn.Location = new System.Drawing.Point(11, 56);
-			this.m_btnEn.Mode = ESA0010.TclControlBool.EMode.ImageGrayscaleWhenOff;
+			this.m_btnEn.Mode = CYNETIX.TclControlBool.EMode.ImageGrayscaleWhenOff;
 			this.m_btnEn.Name = "m_btnEn";
 			this.m_btnEn.OffDelay = ((uint)(0u));
 			this.m_btnEn.Size = new System.Drawing.Size(163, 37);
@@ -339,7 +339,7 @@ namespace S1274
 			this.m_btnEs.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
 			this.m_btnEs.ImageMargin = 8;
 			this.m_btnEs.Location = new System.Drawing.Point(11, 93);
-			this.m_btnEs.Mode = ESA0010.TclControlBool.EMode.ImageGrayscaleWhenOff;
+			this.m_btnEs.Mode = CYNETIX.TclControlBool.EMode.ImageGrayscaleWhenOff;
 			this.m_btnEs.Name = "m_btnEs";
 			this.m_btnEs.OffDelay = ((uint)(0u));
 			this.m_btnEs.Size = new System.Drawing.Size(163, 38);
@@ -367,7 +367,7 @@ namespace S1274
 			this.m_btnFr.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
 			this.m_btnFr.ImageMargin = 8;
 			this.m_btnFr.Location = new System.Drawing.Point(11, 131);
-			this.m_btnFr.Mode = ESA0010.TclControlBool.EMode.ImageGrayscaleWhenOff;
+			this.m_btnFr.Mode = CYNETIX.TclControlBool.EMode.ImageGrayscaleWhenOff;
 			this.m_btnFr.Name = "m_btnFr";
 			this.m_btnFr.OffDelay = ((uint)(0u));
 			this.m_btnFr.Size = new System.Drawing.Size(163, 37);
@@ -395,7 +395,7 @@ namespace S1274
 			this.m_btnIt.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
 			this.m_btnIt.ImageMargin = 8;
 			this.m_btnIt.Location = new System.Drawing.Point(11, 168);
-			this.m_btnIt.Mode = ESA0010.TclControlBool.EMode.ImageGrayscaleWhenOff;
+			this.m_btnIt.Mode = CYNETIX.TclControlBool.EMode.ImageGrayscaleWhenOff;
 			this.m_btnIt.Name = "m_btnIt";
 			this.m_btnIt.OffDelay = ((uint)(0u));
 			this.m_btnIt.Size = new System.Drawing.Size(163, 38);
@@ -423,7 +423,7 @@ namespace S1274
 			this.m_btnZhCn.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
 			this.m_btnZhCn.ImageMargin = 8;
 			this.m_btnZhCn.Location = new System.Drawing.Point(11, 356);
-			this.m_btnZhCn.Mode = ESA0010.TclControlBool.EMode.ImageGrayscaleWhenOff;
+			this.m_btnZhCn.Mode = CYNETIX.TclControlBool.EMode.ImageGrayscaleWhenOff;
 			this.m_btnZhCn.Name = "m_btnZhCn";
 			this.m_btnZhCn.OffDelay = ((uint)(0u));
 			this.m_btnZhCn.Size = new System.Drawing.Size(163, 37);
@@ -451,7 +451,7 @@ namespace S1274
 			this.m_btnZhTw.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
 			this.m_btnZhTw.ImageMargin = 8;
 			this.m_btnZhTw.Location = new System.Drawing.Point(11, 393);
-			this.m_btnZhTw.Mode = ESA0010.TclControlBool.EMode.ImageGrayscaleWhenOff;
+			this.m_btnZhTw.Mode = CYNETIX.TclControlBool.EMode.ImageGrayscaleWhenOff;
 			this.m_btnZhTw.Name = "m_btnZhTw";
 			this.m_btnZhTw.OffDelay = ((uint)(0u));
 			this.m_btnZhTw.Size = new System.Drawing.Size(163, 38);
@@ -479,7 +479,7 @@ namespace S1274
 			this.m_btnCz.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
 			this.m_btnCz.ImageMargin = 8;
 			this.m_btnCz.Location = new System.Drawing.Point(11, 206);
-			this.m_btnCz.Mode = ESA0010.TclControlBool.EMode.ImageGrayscaleWhenOff;
+			this.m_btnCz.Mode = CYNETIX.TclControlBool.EMode.ImageGrayscaleWhenOff;
 			this.m_btnCz.Name = "m_btnCz";
 			this.m_btnCz.OffDelay = ((uint)(0u));
 			this.m_btnCz.Size = new System.Drawing.Size(163, 37);
@@ -507,7 +507,7 @@ namespace S1274
 			this.m_btnHr.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
 			this.m_btnHr.ImageMargin = 8;
 			this.m_btnHr.Location = new System.Drawing.Point(11, 243);
-			this.m_btnHr.Mode = ESA0010.TclControlBool.EMode.ImageGrayscaleWhenOff;
+			this.m_btnHr.Mode = CYNETIX.TclControlBool.EMode.ImageGrayscaleWhenOff;
 			this.m_btnHr.Name = "m_btnHr";
 			this.m_btnHr.OffDelay = ((uint)(0u));
 			this.m_btnHr.Size = new System.Drawing.Size(163, 38);
@@ -535,7 +535,7 @@ namespace S1274
 			this.m_btnPl.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
 			this.m_btnPl.ImageMargin = 8;
 			this.m_btnPl.Location = new System.Drawing.Point(11, 281);
-			this.m_btnPl.Mode = ESA0010.TclControlBool.EMode.ImageGrayscaleWhenOff;
+			this.m_btnPl.Mode = CYNETIX.TclControlBool.EMode.ImageGrayscaleWhenOff;
 			this.m_btnPl.Name = "m_btnPl";
 			this.m_btnPl.OffDelay = ((uint)(0u));
 			this.m_btnPl.Size = new System.Drawing.Size(163, 37);
@@ -563,7 +563,7 @@ namespace S1274
 			this.m_btnTr.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
 			this.m_btnTr.ImageMargin = 8;
 			this.m_btnTr.Location = new System.Drawing.Point(11, 318);
-			this.m_btnTr.Mode = ESA0010.TclControlBool.EMode.ImageGrayscaleWhenOff;
+			this.m_btnTr.Mode = CYNETIX.TclControlBool.EMode.ImageGrayscaleWhenOff;
 			this.m_btnTr.Name = "m_btnTr";
 			this.m_btnTr.OffDelay = ((uint)(0u));
 			this.m_btnTr.Size = new System.Drawing.Size(163, 38);
@@ -591,7 +591,7 @@ namespace S1274
 			this.m_btnKr.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
 			this.m_btnKr.ImageMargin = 8;
 			this.m_btnKr.Location = new System.Drawing.Point(11, 431);
-			this.m_btnKr.Mode = ESA0010.TclControlBool.EMode.ImageGrayscaleWhenOff;
+			this.m_btnKr.Mode = CYNETIX.TclControlBool.EMode.ImageGrayscaleWhenOff;
 			this.m_btnKr.Name = "m_btnKr";
 			this.m_btnKr.OffDelay = ((uint)(0u));
 			this.m_btnKr.Size = new System.Drawing.Size(163, 38);

@@ -4,10 +4,9 @@ namespace S1274
     using System.ComponentModel;
     using System.Drawing;
     using System.Globalization;
-    using S1277;
     using System.IO;
     using System.Windows.Forms;
-    using ESA0010;
+    using CYNETIX;
 
     public class SetMscParam : Form, IModule
     {
@@ -112,13 +111,13 @@ namespace S1274
             // Apply is blocked during a parameter or event log transfer, a machine run, a program
             // download, or any firmware update.
             this.m_btnApply.Enabled = (!App.Data.CfgParToMachineActive && !App.Data.EventLogToMachineActive) && ((!Tools.MachineRun && !App.theApp.PrgDownloadActive()) && ((!App.Data.C2H.vbStpSplFwUpdateActive.Value && !App.Data.C2H.vbStpSmcFwUpdateActive.Value) && !App.Data.C2H.vbStpHmiFwUpdateActive.Value));
-            this.m_btnSaveAs.Visible = (App.UserLevel >= Data.EUserLevel.Technician) && !App.Data.CfgParToMachineActive;
+            this.m_btnSaveAs.Visible = (App.UserLevel >= TclUser.EUserlevel.Supervisor) && !App.Data.CfgParToMachineActive;
             // Save As is disabled while any HMI or HMIX value in the copy differs from the live
             // value.
             this.m_btnSaveAs.Enabled = !flag;
-            this.m_btnOpen.Visible = (App.UserLevel >= Data.EUserLevel.Technician) && !App.Data.CfgParToMachineActive;
-            this.m_btnStandard.Visible = ((App.UserLevel >= Data.EUserLevel.TechnicianPlus) && !App.Data.CfgParToMachineActive) && !App.Config.MachineTypeCMATIK;
-            this.m_btnSetup.Visible = ((App.UserLevel >= Data.EUserLevel.Service) && !App.Data.CfgParToMachineActive) && (App.Settings.Language == Settings.ELanguage.DE);
+            this.m_btnOpen.Visible = (App.UserLevel >= TclUser.EUserlevel.Supervisor) && !App.Data.CfgParToMachineActive;
+            this.m_btnStandard.Visible = ((App.UserLevel >= TclUser.EUserlevel.Service) && !App.Data.CfgParToMachineActive) && !App.Config.MachineTypeCMATIK;
+            this.m_btnSetup.Visible = ((App.UserLevel >= TclUser.EUserlevel.ServiceSupervisor) && !App.Data.CfgParToMachineActive) && (App.Settings.Language == Settings.ELanguage.DE);
             this.m_lblStatus.Visible = App.Data.CfgParToMachineActive;
             if ((App.Data.H2Ccopy.vnMachineType.Value == EST1275.MachineType.CM1) || (App.Data.H2Ccopy.vnMachineType.Value == EST1275.MachineType.CM2_4AX))
             {
@@ -1032,7 +1031,7 @@ namespace S1274
             // The missing item number warning needs an empty applied value, completed
             // initialization and working communication. It is never raised for EHA0003 or EHA0007,
             // and only for Service level or higher.
-            App.Data.HMI.vbWarItemNbrNotDefined.Value = ((App.Data.H2C.vsItemNbr.Value.Length == 0) && App.Data.HMI.vbStatInitOk.Value && App.Data.HMI.vbStatCommOk.Value) && (!App.Config.MachineTypeEHA0003 && !App.Config.MachineTypeEHA0007) && (App.UserLevel >= Data.EUserLevel.Service);
+            App.Data.HMI.vbWarItemNbrNotDefined.Value = ((App.Data.H2C.vsItemNbr.Value.Length == 0) && App.Data.HMI.vbStatInitOk.Value && App.Data.HMI.vbStatCommOk.Value) && (!App.Config.MachineTypeEHA0003 && !App.Config.MachineTypeEHA0007) && (App.UserLevel >= TclUser.EUserlevel.ServiceSupervisor);
             App.Data.H2CX.vbMtncNextApply.Value = this.m_timerMtncNextApply.Time != 0;
             if ((this.m_timerMtncNextApply.Time == 0) && this.m_bAssignMtncNext)
             {

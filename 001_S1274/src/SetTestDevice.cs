@@ -224,7 +224,7 @@ namespace S1274
         /// Die gespeicherten Einstellungen aus der Datei lesen und in die
         /// Module übernehmen.
         /// </summary>
-        public void ApplySettings(ESA0010.TclFileHandle file)
+        public void ApplySettings(CYNETIX.TclFileHandle file)
         {
             // With no file, the field initializers stay in place (enabled, empty folder, 2 labels)
             // and the controls are not refreshed.
@@ -244,7 +244,7 @@ namespace S1274
         /// <summary>
         /// Aufruf beim Speichern der Einstellungen
         /// </summary>
-        public void SaveSettings(ESA0010.TclFileHandle file)
+        public void SaveSettings(CYNETIX.TclFileHandle file)
         {
             // Writes the committed fields, not the current control contents, so edits that were
             // cancelled are not saved.

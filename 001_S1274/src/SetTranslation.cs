@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using ESA0010;
+using CYNETIX;
 using System.ComponentModel;
 
 namespace S1274
@@ -57,7 +57,7 @@ namespace S1274
 			return "SetTranslation";
 		}
 
-		public void ApplySettings(ESA0010.TclFileHandle file)
+		public void ApplySettings(CYNETIX.TclFileHandle file)
 		{
 		}
 

@@ -3,7 +3,7 @@ using System.Globalization;
 using System.Windows.Forms;
 using System.Drawing;
 using Microsoft.Win32;
-using ESA0010;
+using CYNETIX;
 
 namespace S1274
 {

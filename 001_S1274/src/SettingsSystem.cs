@@ -1,7 +1,7 @@
 namespace S1274
 {
     using System.Net;
-    using ESA0010;
+    using CYNETIX;
 
     public class SettingsSystem
     {

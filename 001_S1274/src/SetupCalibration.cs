@@ -55,7 +55,7 @@ namespace S1274
 		public string GetName() { return "SetupCalibration"; }
 
 		// Datei lesen
-		public void ApplySettings(ESA0010.TclFileHandle file)
+		public void ApplySettings(CYNETIX.TclFileHandle file)
 		{
 			if (null == file) return;
 
@@ -63,7 +63,7 @@ namespace S1274
 		}
 
 		// Datei schreiben
-		public void SaveSettings(ESA0010.TclFileHandle file)
+		public void SaveSettings(CYNETIX.TclFileHandle file)
 		{
 			m_FileManager.SaveSettings(file, GetName());
 		}
@@ -71,7 +71,7 @@ namespace S1274
 		// Anzeigen nachführen
 		private void AdjustItems()
 		{
-			bool bSuperVisor = (App.UserLevel >= UserLevel.SuperVisor);
+			bool bSuperVisor = (App.UserLevel >= CYNETIX.TclUser.EUserlevel.Supervisor);
 
 			m_ScCmdProperties.Visible  = (bSuperVisor && m_FileManager.IsFileActive() && m_ScCmdProperties.ScCmd != null);
 			m_miCmd.Visible            = (bSuperVisor &&  m_FileManager.IsFileActive() );
@@ -245,7 +245,7 @@ namespace S1274
 			UpdateList();
 		}
 
-		private void OnFileOpen(ESA0010.TclFileHandle File)
+		private void OnFileOpen(CYNETIX.TclFileHandle File)
 		{
 			uint		CmdCnt = 0u;
 
@@ -262,7 +262,7 @@ namespace S1274
 			UpdateList();
 		}
 
-		private void OnFileSave(ESA0010.TclFileHandle File)
+		private void OnFileSave(CYNETIX.TclFileHandle File)
 		{
 			// The count must be written together with the indexed entries that OnFileOpen reads
 			// back.

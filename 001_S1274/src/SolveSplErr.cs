@@ -2,9 +2,8 @@ using System.Windows.Forms;
 using System;
 using System.ComponentModel;
 using System.Drawing;
-using ESA0010;
+using CYNETIX;
 using EST1275;
-using APICommunication;
 
 namespace S1274
 {

@@ -1,7 +1,5 @@
 using System;
-using ESA0010;
-using ESA0042;
-using ESA0022;
+using CYNETIX;
 using System.Windows.Forms;
 using System.Drawing;
 
@@ -63,18 +61,18 @@ namespace S1274
       this.m_tpMessages = new S1274.StatMessages();
       this.m_tabPosition = new System.Windows.Forms.TabPage();
       this.m_tpPosition = new S1274.StatPosition();
-      this.m_ledTool1 = new ESA0010.TclControlBool();
-      this.m_ledTool2 = new ESA0010.TclControlBool();
-      this.m_ledTool4 = new ESA0010.TclControlBool();
-      this.m_ledTool3 = new ESA0010.TclControlBool();
-      this.m_ledTool6 = new ESA0010.TclControlBool();
-      this.m_ledTool5 = new ESA0010.TclControlBool();
+      this.m_ledTool1 = new CYNETIX.TclControlBool();
+      this.m_ledTool2 = new CYNETIX.TclControlBool();
+      this.m_ledTool4 = new CYNETIX.TclControlBool();
+      this.m_ledTool3 = new CYNETIX.TclControlBool();
+      this.m_ledTool6 = new CYNETIX.TclControlBool();
+      this.m_ledTool5 = new CYNETIX.TclControlBool();
       this.m_lblToolLen = new System.Windows.Forms.Label();
-      this.m_btnReconnect = new ESA0010.TclControlBool();
-      this.m_ledTool7 = new ESA0010.TclControlBool();
-      this.m_ledTool8 = new ESA0010.TclControlBool();
-      this.m_ledTool9 = new ESA0010.TclControlBool();
-      this.m_ledTool10 = new ESA0010.TclControlBool();
+      this.m_btnReconnect = new CYNETIX.TclControlBool();
+      this.m_ledTool7 = new CYNETIX.TclControlBool();
+      this.m_ledTool8 = new CYNETIX.TclControlBool();
+      this.m_ledTool9 = new CYNETIX.TclControlBool();
+      this.m_ledTool10 = new CYNETIX.TclControlBool();
       this.m_lblBlank = new System.Windows.Forms.Label();
       this.m_statusStrip.SuspendLayout();
       this.m_tcStatus.SuspendLayout();
@@ -176,7 +174,7 @@ namespace S1274
       this.m_ledTool1.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.m_ledTool1.Image = null;
       this.m_ledTool1.Location = new System.Drawing.Point(753, 133);
-      this.m_ledTool1.Mode = ESA0010.TclControlBool.EMode.Indicator;
+      this.m_ledTool1.Mode = CYNETIX.TclControlBool.EMode.Indicator;
       this.m_ledTool1.Name = "m_ledTool1";
       this.m_ledTool1.OffDelay = ((uint)(0u));
       this.m_ledTool1.Size = new System.Drawing.Size(34, 21);
@@ -204,7 +202,7 @@ namespace S1274
       this.m_ledTool2.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.m_ledTool2.Image = null;
       this.m_ledTool2.Location = new System.Drawing.Point(790, 133);
-      this.m_ledTool2.Mode = ESA0010.TclControlBool.EMode.Indicator;
+      this.m_ledTool2.Mode = CYNETIX.TclControlBool.EMode.Indicator;
       this.m_ledTool2.Name = "m_ledTool2";
       this.m_ledTool2.OffDelay = ((uint)(0u));
       this.m_ledTool2.Size = new System.Drawing.Size(34, 21);
@@ -232,7 +230,7 @@ namespace S1274
       this.m_ledTool4.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.m_ledTool4.Image = null;
       this.m_ledTool4.Location = new System.Drawing.Point(864, 133);
-      this.m_ledTool4.Mode = ESA0010.TclControlBool.EMode.Indicator;
+      this.m_ledTool4.Mode = CYNETIX.TclControlBool.EMode.Indicator;
       this.m_ledTool4.Name = "m_ledTool4";
       this.m_ledTool4.OffDelay = ((uint)(0u));
       this.m_ledTool4.Size = new System.Drawing.Size(34, 21);
@@ -260,7 +258,7 @@ namespace S1274
       this.m_ledTool3.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.m_ledTool3.Image = null;
       this.m_ledTool3.Location = new System.Drawing.Point(827, 133);
-      this.m_ledTool3.Mode = ESA0010.TclControlBool.EMode.Indicator;
+      this.m_ledTool3.Mode = CYNETIX.TclControlBool.EMode.Indicator;
       this.m_ledTool3.Name = "m_ledTool3";
       this.m_ledTool3.OffDelay = ((uint)(0u));
       this.m_ledTool3.Size = new System.Drawing.Size(34, 21);
@@ -288,7 +286,7 @@ namespace S1274
       this.m_ledTool6.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.m_ledTool6.Image = null;
       this.m_ledTool6.Location = new System.Drawing.Point(938, 133);
-      this.m_ledTool6.Mode = ESA0010.TclControlBool.EMode.Indicator;
+      this.m_ledTool6.Mode = CYNETIX.TclControlBool.EMode.Indicator;
       this.m_ledTool6.Name = "m_ledTool6";
       this.m_ledTool6.OffDelay = ((uint)(0u));
       this.m_ledTool6.Size = new System.Drawing.Size(34, 21);
@@ -316,7 +314,7 @@ namespace S1274
       this.m_ledTool5.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.m_ledTool5.Image = null;
       this.m_ledTool5.Location = new System.Drawing.Point(901, 133);
-      this.m_ledTool5.Mode = ESA0010.TclControlBool.EMode.Indicator;
+      this.m_ledTool5.Mode = CYNETIX.TclControlBool.EMode.Indicator;
       this.m_ledTool5.Name = "m_ledTool5";
       this.m_ledTool5.OffDelay = ((uint)(0u));
       this.m_ledTool5.Size = new System.Drawing.Size(34, 21);
@@ -387,7 +385,7 @@ namespace S1274
       this.m_ledTool7.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.m_ledTool7.Image = null;
       this.m_ledTool7.Location = new System.Drawing.Point(975, 133);
-      this.m_ledTool7.Mode = ESA0010.TclControlBool.EMode.Indicator;
+      this.m_ledTool7.Mode = CYNETIX.TclControlBool.EMode.Indicator;
       this.m_ledTool7.Name = "m_ledTool7";
       this.m_ledTool7.OffDelay = ((uint)(0u));
       this.m_ledTool7.Size = new System.Drawing.Size(34, 21);
@@ -415,7 +413,7 @@ namespace S1274
       this.m_ledTool8.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.m_ledTool8.Image = null;
       this.m_ledTool8.Location = new System.Drawing.Point(1012, 133);
-      this.m_ledTool8.Mode = ESA0010.TclControlBool.EMode.Indicator;
+      this.m_ledTool8.Mode = CYNETIX.TclControlBool.EMode.Indicator;
       this.m_ledTool8.Name = "m_ledTool8";
       this.m_ledTool8.OffDelay = ((uint)(0u));
       this.m_ledTool8.Size = new System.Drawing.Size(34, 21);
@@ -443,7 +441,7 @@ namespace S1274
       this.m_ledTool9.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.m_ledTool9.Image = null;
       this.m_ledTool9.Location = new System.Drawing.Point(1049, 133);
-      this.m_ledTool9.Mode = ESA0010.TclControlBool.EMode.Indicator;
+      this.m_ledTool9.Mode = CYNETIX.TclControlBool.EMode.Indicator;
       this.m_ledTool9.Name = "m_ledTool9";
       this.m_ledTool9.OffDelay = ((uint)(0u));
       this.m_ledTool9.Size = new System.Drawing.Size(34, 21);
@@ -471,7 +469,7 @@ namespace S1274
       this.m_ledTool10.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.m_ledTool10.Image = null;
       this.m_ledTool10.Location = new System.Drawing.Point(1086, 133);
-      this.m_ledTool10.Mode = ESA0010.TclControlBool.EMode.Indicator;
+      this.m_ledTool10.Mode = CYNETIX.TclControlBool.EMode.Indicator;
       this.m_ledTool10.Name = "m_ledTool10";
       this.m_ledTool10.OffDelay = ((uint)(0u));
       this.m_ledTool10.Size = new System.Drawing.Size(34, 21);

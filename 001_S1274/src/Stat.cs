@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using ESA0010;
-using ESA0042;
-using ESA0022;
+using CYNETIX;
 
 namespace S1274
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using ESA0010;
+using CYNETIX;
 using EST1275;
 using NationalInstruments.UI;
 
@@ -99,7 +99,7 @@ namespace S1274
         /// </summary>
         void AdjustItems()
         {
-            m_btnSelOverride.Visible = App.UserLevel >= EUserLevel.Operator_1;
+            m_btnSelOverride.Visible = App.UserLevel >= TclUser.EUserlevel.Supervisor;
             // check override v min
             if (App.Data.HMI.vnOverrideVMin.Value != m_nOverrideVMin)
             {
@@ -110,10 +110,10 @@ namespace S1274
                 m_slideV.CustomDivisions[0].Value = m_nOverrideVMin;
                 m_slideV.CustomDivisions[0].Text = m_nOverrideVMin.ToString() + "%";
             }
-            m_pnlN.Visible = (App.Data.H2CX.vnMode.Value != Mode.Ref) && (App.UserLevel >= EUserLevel.Setup_3);
-            m_pnlA.Visible = (App.Data.H2CX.vnMode.Value != Mode.Ref) && (App.UserLevel >= EUserLevel.Setup_3);
-            m_pnlS.Visible = (App.Data.H2CX.vnMode.Value != Mode.Ref) && (App.UserLevel >= EUserLevel.Setup_3);
-            if (App.UserLevel < EUserLevel.Operator_1)
+            m_pnlN.Visible = (App.Data.H2CX.vnMode.Value != Mode.Ref) && (App.UserLevel >= TclUser.EUserlevel.ServiceSupervisor);
+            m_pnlA.Visible = (App.Data.H2CX.vnMode.Value != Mode.Ref) && (App.UserLevel >= TclUser.EUserlevel.ServiceSupervisor);
+            m_pnlS.Visible = (App.Data.H2CX.vnMode.Value != Mode.Ref) && (App.UserLevel >= TclUser.EUserlevel.ServiceSupervisor);
+            if (App.UserLevel < TclUser.EUserlevel.Supervisor)
             {
                 // A user who drops below Operator_1 loses the hidden override button. If its panel
                 // was open, the tool usage panel is selected instead.
@@ -801,10 +801,10 @@ namespace S1274
             this.m_lblKhlP = new System.Windows.Forms.Label();
             this.m_gbUser = new System.Windows.Forms.GroupBox();
             this.m_pnlSelect = new System.Windows.Forms.Panel();
-            this.m_btnSelOverride = new ESA0010.TclControlBool();
-            this.m_btnSelTu = new ESA0010.TclControlBool();
-            this.m_btnSelMtnc = new ESA0010.TclControlBool();
-            this.m_btnSelBlankHolder = new ESA0010.TclControlBool();
+            this.m_btnSelOverride = new CYNETIX.TclControlBool();
+            this.m_btnSelTu = new CYNETIX.TclControlBool();
+            this.m_btnSelMtnc = new CYNETIX.TclControlBool();
+            this.m_btnSelBlankHolder = new CYNETIX.TclControlBool();
             this.m_pnlTu = new System.Windows.Forms.Panel();
             this.m_tuT7 = new S1274.StatToolSUsage();
             this.m_tuT8 = new S1274.StatToolSUsage();
@@ -1539,7 +1539,7 @@ namespace S1274
             this.m_btnSelOverride.Image = null;
             this.m_btnSelOverride.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.m_btnSelOverride.Location = new System.Drawing.Point(3, 66);
-            this.m_btnSelOverride.Mode = ESA0010.TclControlBool.EMode.Toggle;
+            this.m_btnSelOverride.Mode = CYNETIX.TclControlBool.EMode.Toggle;
             this.m_btnSelOverride.Name = "m_btnSelOverride";
             this.m_btnSelOverride.OffDelay = ((uint)(250u));
             this.m_btnSelOverride.Size = new System.Drawing.Size(214, 20);
@@ -1568,7 +1568,7 @@ namespace S1274
             this.m_btnSelTu.Image = null;
             this.m_btnSelTu.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.m_btnSelTu.Location = new System.Drawing.Point(3, 3);
-            this.m_btnSelTu.Mode = ESA0010.TclControlBool.EMode.Toggle;
+            this.m_btnSelTu.Mode = CYNETIX.TclControlBool.EMode.Toggle;
             this.m_btnSelTu.Name = "m_btnSelTu";
             this.m_btnSelTu.OffDelay = ((uint)(250u));
             this.m_btnSelTu.Size = new System.Drawing.Size(214, 20);
@@ -1598,7 +1598,7 @@ namespace S1274
             this.m_btnSelMtnc.Image = null;
             this.m_btnSelMtnc.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.m_btnSelMtnc.Location = new System.Drawing.Point(3, 45);
-            this.m_btnSelMtnc.Mode = ESA0010.TclControlBool.EMode.Toggle;
+            this.m_btnSelMtnc.Mode = CYNETIX.TclControlBool.EMode.Toggle;
             this.m_btnSelMtnc.Name = "m_btnSelMtnc";
             this.m_btnSelMtnc.OffDelay = ((uint)(250u));
             this.m_btnSelMtnc.Size = new System.Drawing.Size(214, 20);
@@ -1627,7 +1627,7 @@ namespace S1274
             this.m_btnSelBlankHolder.Image = null;
             this.m_btnSelBlankHolder.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.m_btnSelBlankHolder.Location = new System.Drawing.Point(3, 24);
-            this.m_btnSelBlankHolder.Mode = ESA0010.TclControlBool.EMode.Toggle;
+            this.m_btnSelBlankHolder.Mode = CYNETIX.TclControlBool.EMode.Toggle;
             this.m_btnSelBlankHolder.Name = "m_btnSelBlankHolder";
             this.m_btnSelBlankHolder.OffDelay = ((uint)(250u));
             this.m_btnSelBlankHolder.Size = new System.Drawing.Size(214, 20);

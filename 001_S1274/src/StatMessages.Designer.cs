@@ -25,7 +25,7 @@ namespace S1274
             this.m_colLocation = new System.Windows.Forms.ColumnHeader();
             this.m_colMessage = new System.Windows.Forms.ColumnHeader();
             this.m_ilStatus = new System.Windows.Forms.ImageList(this.components);
-            this.m_btnClearErrWarStpInf = new ESA0010.TclControlBool();
+            this.m_btnClearErrWarStpInf = new CYNETIX.TclControlBool();
             this.SuspendLayout();
             // 
             // m_lvStatus
@@ -133,6 +133,6 @@ namespace S1274
         private System.Windows.Forms.ColumnHeader m_colMessage;
         private System.Windows.Forms.ColumnHeader m_colId;
         private System.Windows.Forms.ImageList m_ilStatus;
-        private ESA0010.TclControlBool m_btnClearErrWarStpInf;
+        private CYNETIX.TclControlBool m_btnClearErrWarStpInf;
     }
 }

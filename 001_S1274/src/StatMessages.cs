@@ -5,7 +5,7 @@ using System.Drawing.Drawing2D;
 using System.Windows;
 using System.Windows.Forms;
 
-using ESA0010;
+using CYNETIX;
 
 using EST1275;
 

@@ -45,9 +45,9 @@ namespace S1274
             this.m_vPosMscA = new CtrlValue();
             this.m_vPosMscZ = new CtrlValue();
             this.m_vPosMscX = new CtrlValue();
-            this.m_btnModeZY = new ESA0010.TclControlBool();
-            this.m_btnModeXZ = new ESA0010.TclControlBool();
-            this.m_btnModeXY = new ESA0010.TclControlBool();
+            this.m_btnModeZY = new CYNETIX.TclControlBool();
+            this.m_btnModeXZ = new CYNETIX.TclControlBool();
+            this.m_btnModeXY = new CYNETIX.TclControlBool();
             ((System.ComponentModel.ISupportInitialize)(this.m_Graph)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.m_Cursor)).BeginInit();
             this.m_gbMsc.SuspendLayout();
@@ -356,7 +356,7 @@ namespace S1274
             this.m_btnModeZY.Image = ((System.Drawing.Image)(resources.GetObject("m_btnModeZY.Image")));
             this.m_btnModeZY.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.m_btnModeZY.Location = new System.Drawing.Point(142, 121);
-            this.m_btnModeZY.Mode = ESA0010.TclControlBool.EMode.Toggle;
+            this.m_btnModeZY.Mode = CYNETIX.TclControlBool.EMode.Toggle;
             this.m_btnModeZY.Name = "m_btnModeZY";
             this.m_btnModeZY.OffDelay = ((uint)(250u));
             this.m_btnModeZY.Size = new System.Drawing.Size(82, 44);
@@ -382,7 +382,7 @@ namespace S1274
             this.m_btnModeXZ.Image = ((System.Drawing.Image)(resources.GetObject("m_btnModeXZ.Image")));
             this.m_btnModeXZ.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.m_btnModeXZ.Location = new System.Drawing.Point(142, 71);
-            this.m_btnModeXZ.Mode = ESA0010.TclControlBool.EMode.Toggle;
+            this.m_btnModeXZ.Mode = CYNETIX.TclControlBool.EMode.Toggle;
             this.m_btnModeXZ.Name = "m_btnModeXZ";
             this.m_btnModeXZ.OffDelay = ((uint)(250u));
             this.m_btnModeXZ.Size = new System.Drawing.Size(82, 44);
@@ -408,7 +408,7 @@ namespace S1274
             this.m_btnModeXY.Image = ((System.Drawing.Image)(resources.GetObject("m_btnModeXY.Image")));
             this.m_btnModeXY.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.m_btnModeXY.Location = new System.Drawing.Point(142, 21);
-            this.m_btnModeXY.Mode = ESA0010.TclControlBool.EMode.Toggle;
+            this.m_btnModeXY.Mode = CYNETIX.TclControlBool.EMode.Toggle;
             this.m_btnModeXY.Name = "m_btnModeXY";
             this.m_btnModeXY.OffDelay = ((uint)(250u));
             this.m_btnModeXY.Size = new System.Drawing.Size(82, 44);
@@ -446,9 +446,9 @@ namespace S1274
         private NationalInstruments.UI.YAxis m_AxisY;
         private System.Windows.Forms.Timer m_timerUpdate;
         private System.Windows.Forms.GroupBox m_gbMsc;
-        private ESA0010.TclControlBool m_btnModeXY;
-        private ESA0010.TclControlBool m_btnModeZY;
-        private ESA0010.TclControlBool m_btnModeXZ;
+        private CYNETIX.TclControlBool m_btnModeXY;
+        private CYNETIX.TclControlBool m_btnModeZY;
+        private CYNETIX.TclControlBool m_btnModeXZ;
         private System.Windows.Forms.Label m_lblPosMscA;
         private System.Windows.Forms.Label m_lblPosMscZ;
         private System.Windows.Forms.Label m_lblPosMscY;

@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using EST1275;
-using ESA0010;
+using CYNETIX;
 using NationalInstruments.UI;
 
 namespace S1274

@@ -17,7 +17,7 @@ namespace S1274
 		/// </summary>
 		private System.ComponentModel.IContainer components = null;
 		NationalInstruments.UI.WindowsForms.Tank m_tankUsage;
-		ESA0010.TclControlBool m_btnReset;
+		CYNETIX.TclControlBool m_btnReset;
 		Label m_lblName;
 		byte m_nTool = EST1275.Tool.T1;
 		public string _Name
@@ -48,7 +48,7 @@ namespace S1274
 			}
 		}
 
-		ESA0010.TclTimer m_timerSetS = new ESA0010.TclTimer();
+		CYNETIX.TclTimer m_timerSetS = new CYNETIX.TclTimer();
 		System.Windows.Forms.Timer m_timerRun;
 
 		public StatToolSUsage()
@@ -227,7 +227,7 @@ namespace S1274
 			NationalInstruments.UI.ScaleRangeFill scaleRangeFill2 = new NationalInstruments.UI.ScaleRangeFill();
 			NationalInstruments.UI.ScaleRangeFill scaleRangeFill3 = new NationalInstruments.UI.ScaleRangeFill();
 			this.m_tankUsage = new NationalInstruments.UI.WindowsForms.Tank();
-			this.m_btnReset = new ESA0010.TclControlBool();
+			this.m_btnReset = new CYNETIX.TclControlBool();
 			this.m_lblName = new System.Windows.Forms.Label();
 			this.m_timerRun = new System.Windows.Forms.Timer(this.components);
 			((System.ComponentModel.ISupportInitialize)(this.m_tankUsage)).BeginInit();
@@ -286,7 +286,7 @@ namespace S1274
 			this.m_btnReset.Name = "m_btnReset";
 			this.m_btnReset.OffDelay = 500;
 			this.m_btnReset.Size = new System.Drawing.Size(36, 27);
-			this.m_btnReset.Style = ESA0010.TclControlBool.EStyle.Button;
+			this.m_btnReset.Style = CYNETIX.TclControlBool.EStyle.Button;
 			this.m_btnReset.TabIndex = 13;
 			this.m_btnReset.Text = "= 0";
 			this.m_btnReset.TextColorDisabledOff = System.Drawing.Color.Gray;

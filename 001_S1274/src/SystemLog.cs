@@ -1,4 +1,4 @@
-using ESA0010;
+using CYNETIX;
 using System.Drawing;
 using System.Windows.Forms;
 

@@ -55,11 +55,11 @@ namespace S1274
 
 		#region Load/Save
 
-		public void ApplySettings( ESA0010.TclFileHandle file )
+		public void ApplySettings( CYNETIX.TclFileHandle file )
 		{
 		}
 
-		public void SaveSettings( ESA0010.TclFileHandle file )
+		public void SaveSettings( CYNETIX.TclFileHandle file )
 		{
 		}
 

@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using ESA0010;
+using CYNETIX;
 using EST1275;
 using Axis = EST1275.Axis;
 

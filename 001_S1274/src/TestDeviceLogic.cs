@@ -2,8 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using ESA0010;
-using MRG.Controls.UI;
+using CYNETIX;
 
 namespace S1274
 {

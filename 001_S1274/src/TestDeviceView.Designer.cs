@@ -6,7 +6,7 @@ namespace S1274
 
         private System.Windows.Forms.Label m_lblWarning;
         private System.Windows.Forms.SaveFileDialog m_dlgFileSave;
-        private ESA0010.TclControlBool m_btnDvtToggleRun;
+        private CYNETIX.TclControlBool m_btnDvtToggleRun;
         private System.Windows.Forms.Panel m_pnlList;
         private System.Windows.Forms.Button m_btnSelectAll;
         private System.Windows.Forms.Button m_btnSelectNone;
@@ -64,7 +64,7 @@ namespace S1274
         {
             this.m_lblWarning = new System.Windows.Forms.Label();
             this.m_dlgFileSave = new System.Windows.Forms.SaveFileDialog();
-            this.m_btnDvtToggleRun = new ESA0010.TclControlBool();
+            this.m_btnDvtToggleRun = new CYNETIX.TclControlBool();
             this.m_pnlList = new System.Windows.Forms.Panel();
             this.m_btnSelectAll = new System.Windows.Forms.Button();
             this.m_btnSelectNone = new System.Windows.Forms.Button();
@@ -137,11 +137,11 @@ namespace S1274
             this.m_btnDvtToggleRun.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.m_btnDvtToggleRun.Image = null;
             this.m_btnDvtToggleRun.Location = new System.Drawing.Point(14, 608);
-            this.m_btnDvtToggleRun.Mode = ESA0010.TclControlBool.EMode.SwitchRelease;
+            this.m_btnDvtToggleRun.Mode = CYNETIX.TclControlBool.EMode.SwitchRelease;
             this.m_btnDvtToggleRun.Name = "m_btnDvtToggleRun";
             this.m_btnDvtToggleRun.OffDelay = ((uint)(500u));
             this.m_btnDvtToggleRun.Size = new System.Drawing.Size(242, 33);
-            this.m_btnDvtToggleRun.Style = ESA0010.TclControlBool.EStyle.Button;
+            this.m_btnDvtToggleRun.Style = CYNETIX.TclControlBool.EStyle.Button;
             this.m_btnDvtToggleRun.TabIndex = 7;
             this.m_btnDvtToggleRun.Tag = "NoTranslate";
             this.m_btnDvtToggleRun.Text = "Test(s) ausführen";

@@ -12,7 +12,7 @@ namespace S1274
 
     private void AdjustItems ()
     {
-      if (App.PlatformMachine == ESA0010.TclPlatform.EId.CMT)
+      if (App.PlatformMachine == CYNETIX.TclPlatform.EId.CMT)
       {
         // X, Y, Z, A und B-Achse anzeigen, sofern in TM enhalten
         m_MinCurrentX.Visible = App.Data.H2C.avbSmcTMCM1030TM [EST1275.Axis.X].Value;

@@ -21,7 +21,7 @@ namespace S1274
       this.m_gbAxis = new GroupBox ();
       this.m_lblMinCurrent = new Label ();
       this.m_tankCurrent = new NationalInstruments.UI.WindowsForms.Tank ();
-      this.m_btnMinCurrentToggleRun = new ESA0010.TclControlBool ();
+      this.m_btnMinCurrentToggleRun = new CYNETIX.TclControlBool ();
       this.m_gbAxis.SuspendLayout ();
       ((System.ComponentModel.ISupportInitialize)(this.m_tankCurrent)).BeginInit ();
       this.SuspendLayout ();
@@ -93,7 +93,7 @@ namespace S1274
       this.m_btnMinCurrentToggleRun.Name = "m_btnMinCurrentToggleRun";
       this.m_btnMinCurrentToggleRun.OffDelay = ((uint) (500U));
       this.m_btnMinCurrentToggleRun.Size = new System.Drawing.Size (136, 34);
-      this.m_btnMinCurrentToggleRun.Style = ESA0010.TclControlBool.EStyle.Toggle;
+      this.m_btnMinCurrentToggleRun.Style = CYNETIX.TclControlBool.EStyle.Toggle;
       this.m_btnMinCurrentToggleRun.TabIndex = 14;
       this.m_btnMinCurrentToggleRun.Text = "Start";
       this.m_btnMinCurrentToggleRun.TextColorDisabledOff = System.Drawing.Color.Gray;
@@ -116,7 +116,7 @@ namespace S1274
     }
 
     private GroupBox m_gbAxis;
-    private ESA0010.TclControlBool m_btnMinCurrentToggleRun;
+    private CYNETIX.TclControlBool m_btnMinCurrentToggleRun;
     private NationalInstruments.UI.WindowsForms.Tank m_tankCurrent;
     private Label m_lblMinCurrent;
   }

@@ -33,7 +33,7 @@ namespace S1274
         m_btnMinCurrentToggleRun.AssignValue (App.Data.H2CT.avbMinCurrentToggleRun [m_nAxis]);
       else
         // ggf. Zuordnung auflösen
-        m_btnMinCurrentToggleRun.AssignValue ((ESA0010.TclValue<bool>) null);
+        m_btnMinCurrentToggleRun.AssignValue ((CYNETIX.TclValue<bool>) null);
 
       // Buttontext anpassen
       if (App.Data.C2HT.avbStatMinCurrentActive [m_nAxis].Value)

@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using ESA0010;
+using CYNETIX;
 using EST1275;
 
 namespace S1274
@@ -44,15 +44,15 @@ namespace S1274
 
 		private CtrlValue m_vUksI;
 
-		private ESA0010.TclControlBool m_btnElfToggleRun;
+		private CYNETIX.TclControlBool m_btnElfToggleRun;
 
 		private GroupBox m_gbMinCurrent;
 
-		private ESA0010.TclControlBool m_btnMinCurrentToggleRun;
+		private CYNETIX.TclControlBool m_btnMinCurrentToggleRun;
 
-		private ESA0010.TclControlBool m_btnUksToggleRun;
+		private CYNETIX.TclControlBool m_btnUksToggleRun;
 
-		private ESA0010.TclControlBool m_btnUksToggleLock;
+		private CYNETIX.TclControlBool m_btnUksToggleLock;
 
 		private Label m_lblWarning;
 
@@ -372,13 +372,13 @@ namespace S1274
 			this.m_lblInspector = new System.Windows.Forms.Label();
 			this.m_gbInspection = new System.Windows.Forms.GroupBox();
 			this.m_gbElf = new System.Windows.Forms.GroupBox();
-			this.m_btnElfToggleRun = new ESA0010.TclControlBool();
+			this.m_btnElfToggleRun = new CYNETIX.TclControlBool();
 			this.m_gbUks = new System.Windows.Forms.GroupBox();
 			this.m_cbUksDoRef = new System.Windows.Forms.CheckBox();
-			this.m_btnUksToggleLock = new ESA0010.TclControlBool();
-			this.m_btnUksToggleRun = new ESA0010.TclControlBool();
+			this.m_btnUksToggleLock = new CYNETIX.TclControlBool();
+			this.m_btnUksToggleRun = new CYNETIX.TclControlBool();
 			this.m_gbMinCurrent = new System.Windows.Forms.GroupBox();
-			this.m_btnMinCurrentToggleRun = new ESA0010.TclControlBool();
+			this.m_btnMinCurrentToggleRun = new CYNETIX.TclControlBool();
 			this.m_lblWarning = new System.Windows.Forms.Label();
 			this.m_dlgFileSave = new System.Windows.Forms.SaveFileDialog();
 			this.m_vUksS = new S1274.CtrlValue();
@@ -441,7 +441,7 @@ namespace S1274
 			this.m_btnElfToggleRun.Name = "m_btnElfToggleRun";
 			this.m_btnElfToggleRun.OffDelay = 500u;
 			this.m_btnElfToggleRun.Size = new System.Drawing.Size(76, 25);
-			this.m_btnElfToggleRun.Style = ESA0010.TclControlBool.EStyle.Button;
+			this.m_btnElfToggleRun.Style = CYNETIX.TclControlBool.EStyle.Button;
 			this.m_btnElfToggleRun.TabIndex = 15;
 			this.m_btnElfToggleRun.Tag = "NoTranslate";
 			this.m_btnElfToggleRun.Text = "Start";
@@ -476,11 +476,11 @@ namespace S1274
 			this.m_btnUksToggleLock.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			this.m_btnUksToggleLock.Image = null;
 			this.m_btnUksToggleLock.Location = new System.Drawing.Point(184, 35);
-			this.m_btnUksToggleLock.Mode = ESA0010.TclControlBool.EMode.Toggle;
+			this.m_btnUksToggleLock.Mode = CYNETIX.TclControlBool.EMode.Toggle;
 			this.m_btnUksToggleLock.Name = "m_btnUksToggleLock";
 			this.m_btnUksToggleLock.OffDelay = 500u;
 			this.m_btnUksToggleLock.Size = new System.Drawing.Size(76, 25);
-			this.m_btnUksToggleLock.Style = ESA0010.TclControlBool.EStyle.Button;
+			this.m_btnUksToggleLock.Style = CYNETIX.TclControlBool.EStyle.Button;
 			this.m_btnUksToggleLock.TabIndex = 17;
 			this.m_btnUksToggleLock.Tag = "NoTranslate";
 			this.m_btnUksToggleLock.Text = "Klemmung";
@@ -499,7 +499,7 @@ namespace S1274
 			this.m_btnUksToggleRun.Name = "m_btnUksToggleRun";
 			this.m_btnUksToggleRun.OffDelay = 500u;
 			this.m_btnUksToggleRun.Size = new System.Drawing.Size(76, 25);
-			this.m_btnUksToggleRun.Style = ESA0010.TclControlBool.EStyle.Button;
+			this.m_btnUksToggleRun.Style = CYNETIX.TclControlBool.EStyle.Button;
 			this.m_btnUksToggleRun.TabIndex = 16;
 			this.m_btnUksToggleRun.Text = "Start";
 			this.m_btnUksToggleRun.TextColorOff = System.Drawing.Color.Black;
@@ -524,7 +524,7 @@ namespace S1274
 			this.m_btnMinCurrentToggleRun.Name = "m_btnMinCurrentToggleRun";
 			this.m_btnMinCurrentToggleRun.OffDelay = 500u;
 			this.m_btnMinCurrentToggleRun.Size = new System.Drawing.Size(76, 25);
-			this.m_btnMinCurrentToggleRun.Style = ESA0010.TclControlBool.EStyle.Button;
+			this.m_btnMinCurrentToggleRun.Style = CYNETIX.TclControlBool.EStyle.Button;
 			this.m_btnMinCurrentToggleRun.TabIndex = 15;
 			this.m_btnMinCurrentToggleRun.Text = "Start";
 			this.m_btnMinCurrentToggleRun.TextColorOff = System.Drawing.Color.Black;

@@ -73,7 +73,7 @@ namespace S1274
             m_txtInspector = txtInspector;
         }
 
-        public void ApplySettings(ESA0010.TclFileHandle file)
+        public void ApplySettings(CYNETIX.TclFileHandle file)
         {
             // With no file, the serial number box keeps its current text.
             if ((object)file == null) { return; }
@@ -87,7 +87,7 @@ namespace S1274
             m_txtSerialNbr.Text = strData;
         }
 
-        public void SaveSettings(ESA0010.TclFileHandle file)
+        public void SaveSettings(CYNETIX.TclFileHandle file)
         {
             // associated data
             // -> .SerialNbr
@@ -206,9 +206,9 @@ namespace S1274
             catch { }
 
             // create file
-            ESA0010.TclFileHandle file = new ESA0010.TclFileHandle();
+            CYNETIX.TclFileHandle file = new CYNETIX.TclFileHandle();
             // If the file cannot be opened, nothing is written.
-            if (!App.FileIo.Open(file, m_dlgFileSave.FileName, ESA0010.TclFileIo.EFileOpenMode.Write))
+            if (!App.FileIo.Open(file, m_dlgFileSave.FileName, CYNETIX.TclFileIo.EFileOpenMode.Write))
             {
                 MessageBox.Show("Datei " + m_dlgFileSave.FileName + " kann nicht geschrieben werden (in einem anderen Programm geöffnet?)");
                 return;

@@ -1,4 +1,4 @@
-using ESA0010;
+using CYNETIX;
 using EST1275;
 using System;
 using System.Collections.Generic;

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Collections;
 using System.IO;
-using ESA0010;
+using CYNETIX;
 
 namespace S1274
 {
@@ -412,7 +412,7 @@ namespace S1274
 		/// </summary>
 		public void UpdateTranslationFile()
 		{
-			if(App.Settings.Language!=Settings.ELanguage.German)
+			if(App.Settings.Language!=Settings.ELanguage.DE)
 			{ return; }
 							
 			//	add new translations
@@ -515,7 +515,7 @@ namespace S1274
 		/// </summary>
 		public void SortTranslationFile(int nLanguageIndex)
 		{
-			if(App.Settings.Language!=Settings.ELanguage.German)
+			if(App.Settings.Language!=Settings.ELanguage.DE)
 			{ return; }
 
 			m_alTranslation.Sort(new MultiLanguageStringComparer(nLanguageIndex));

@@ -1,5 +1,5 @@
 using System;
-using ESA0010;
+using CYNETIX;
 
 namespace S1274
 {
