@@ -1,4 +1,4 @@
-using APICommunication;
+using APICommunication.Client;
 using CYNETIX;
 using EST1275;
 using System;
@@ -349,17 +349,17 @@ namespace S1274
         /// </summary>
         private void ErrorMsg()
         {
-            if (m_Api.LastResult == Client.Result.NoConnection)
+            if (m_Api.LastResult == Result.NoConnection)
                 m_txtErr.Text = App.Str.AGLIVE_Keine_Server_Verbindung.Text;
-            else if (m_Api.LastResult == Client.Result.NoMachine)
+            else if (m_Api.LastResult == Result.NoMachine)
                 m_txtErr.Text = App.Str.AGLIVE_Ihre_Maschine_wurde_nicht_gefunden.Text + GetMachineId();
-            else if (m_Api.LastResult == Client.Result.WrongAccount)
+            else if (m_Api.LastResult == Result.WrongAccount)
                 m_txtErr.Text = App.Str.AGLIVE_Ihre_Maschine_wurde_mit_einem_anderen_Benutzerkonto_registriert.Text + GetMachineId();
-            else if (m_Api.LastResult == Client.Result.MachineAlreadyExists)
+            else if (m_Api.LastResult == Result.MachineAlreadyExists)
                 m_txtErr.Text = "Duplicate MAC" + GetMachineId();
-            else if (m_Api.LastResult == Client.Result.MachineStatus)
+            else if (m_Api.LastResult == Result.MachineStatus)
                 m_txtErr.Text = "Wrong status" + GetMachineId();
-            else if (m_Api.LastResult == Client.Result.Exception)
+            else if (m_Api.LastResult == Result.Exception)
                 m_txtErr.Text = m_Api.LastMethod + ": " + m_Api.LastException;
             else
                 m_txtErr.Text = m_Api.LastMethod + ": " + m_Api.LastResult.ToString();
@@ -628,13 +628,13 @@ namespace S1274
                 case (int)RunStep.ActivateMachine:
                     if (m_Api.IsMachineActivated() && App.Data.H2CX.vbAgLiveMachineActivated.Value == true)
                     {
-                        if (m_Api.LastResult == Client.Result.OK)
+                        if (m_Api.LastResult == Result.OK)
                             m_nRunStep = (int)RunStep.ActivateMachineDone;
                         else
                             m_nRunStep = (int)RunStep.Error;
                     }
-                    else if (m_Api.LastResult == Client.Result.OK ||
-                             m_Api.LastResult == Client.Result.Activation)
+                    else if (m_Api.LastResult == Result.OK ||
+                             m_Api.LastResult == Result.Activation)
                     {
                         m_lblMsg.Text = App.Str.AGLIVE_Maschine_nicht_registriert.Text;
                         m_txtErr.Text = "";
@@ -690,7 +690,7 @@ namespace S1274
                         m_bActivateMachineOk = true;
                         m_nRunStep++;
                     }
-                    else if (m_Api.LastResult == Client.Result.Activation)
+                    else if (m_Api.LastResult == Result.Activation)
                     {
                         // Cleared before the background activation starts, so
                         // ActivateMachineDoneResult waits for this call rather than an earlier
@@ -716,7 +716,7 @@ namespace S1274
                         App.Data.H2CX.vbAgLiveMachineActivated.Value = true;
                         m_nRunStep = (int)RunStep.MachineInfo;
                     }
-                    else if (m_Api.LastResult == Client.Result.SpecialControlsPC)
+                    else if (m_Api.LastResult == Result.SpecialControlsPC)
                     {
                         Reset();
                         return;
@@ -738,7 +738,7 @@ namespace S1274
 
                 case (int)RunStep.MachineInfo:
                     m_Api.GetMachineInfo(ref m_MachineInfo);
-                    if (m_Api.LastResult == Client.Result.OK)
+                    if (m_Api.LastResult == Result.OK)
                     {
                         m_Api.ShowMachineInfo(m_MachineInfo);
                         // The portal's item number overrides the local one, and the changed
@@ -782,7 +782,7 @@ namespace S1274
 
                 case (int)RunStep.IsMachineLocked:
                     m_bBlankDataTransferAllowed = m_Api.IsBlankDataTransferAllowed();
-                    if (m_Api.LastResult == Client.Result.OK)
+                    if (m_Api.LastResult == Result.OK)
                     { 
                         m_nRunStep = (int)RunStep.Done;
                     }

@@ -35,6 +35,18 @@ namespace S1274
             m_strMessage = strMessage;
 		}
 
+        /// <summary>
+        /// With bDefaultNo the focus starts on No, so Enter does not confirm by accident.
+        /// </summary>
+        public DialogYesNo(string strMessage, bool bDefaultNo) : this(strMessage)
+        {
+            if (bDefaultNo)
+            {
+                m_btnNo.TabIndex = 0;
+                m_btnYes.TabIndex = 1;
+            }
+        }
+
         //========================================================
         // events
         //========================================================
