@@ -21,6 +21,25 @@ namespace CYNETIX
 		/// </summary>
 		protected static TclTimer m_timerTimeStamp = new TclTimer(1000, true);
 
+		/// <summary>
+		/// Milliseconds, counting down to zero: the form every caller uses with Time = n and
+		/// Time == 0.
+		/// </summary>
+		public TclTimer() : this(1000, false)
+		{
+		}
+
+		/// <summary>
+		/// nResolution is the length of one unit in microseconds. The timer starts enabled at 0.
+		/// </summary>
+		public TclTimer(uint nResolution, bool bCountUp)
+		{
+			SetResolution(nResolution);
+			m_bCountUp = bCountUp;
+			m_bEnabled = true;
+			SetTime(0);
+		}
+
 		public uint Time
 		{
 			get 
@@ -496,6 +515,19 @@ namespace CYNETIX
 			return ToString(true);
 		}
 
+		/// <summary>
+		/// "yyyy-MM-dd HH:mm:ss", or without the seconds when bSeconds is false.
+		/// </summary>
+		public string ToString(bool bSeconds)
+		{
+			string str = string.Format("{0:0000}-{1:00}-{2:00} {3:00}:{4:00}", m_nYear, m_nMonth, m_nDay, m_nHour, m_nMinute);
+			if (bSeconds)
+			{
+				str += string.Format(":{0:00}", m_nSecond);
+			}
+			return str;
+		}
+
 		#region GETTERS_AND_SETTERS
 		public ushort GetYear()
 		{
@@ -703,6 +735,62 @@ namespace CYNETIX
 				}
 			}
 			return(true);
+		}
+
+		/// <summary>
+		/// Gives the variable its slot and stores tVar there: a bool takes the next free bit of
+		/// the first nLenBool bytes and returns its bit index, any other type is appended at Len
+		/// and returns its byte offset. The controller packs its data the same way.
+		/// </summary>
+		public int AssignVariable<Type>(Type tVar)
+		{
+			int nPos;
+			if (typeof(Type) == typeof(bool))
+			{
+				nPos = m_nCntBits;
+				PosOk(nPos, true);
+				m_nCntBits++;
+			}
+			else
+			{
+				byte[] anVar = null;
+				TclTools.NativeToByteArray(tVar, ref anVar);
+				nPos = m_nLen;
+				if (nPos + anVar.Length > TTD_SIZE)
+				{
+					TclException.ThrowArgumentOutOfRange("TclTeamTransferData::AssignVariable");
+				}
+				m_nLen = nPos + anVar.Length;
+			}
+			SetVariable(nPos, tVar);
+			return nPos;
+		}
+
+		public void SetVariable<Type>(int nPos, Type tVar)
+		{
+			if (typeof(Type) == typeof(bool))
+			{
+				PosOk(nPos, true);
+				int n1 = nPos % 8;
+				if ((bool)(object)tVar)
+				{
+					m_anData[(nPos - n1) / 8] |= (byte)(1 << n1);
+				}
+				else
+				{
+					m_anData[(nPos - n1) / 8] &= (byte)~(1 << n1);
+				}
+			}
+			else
+			{
+				PosOk(nPos, false);
+				byte[] anVar = null;
+				TclTools.NativeToByteArray(tVar, ref anVar);
+				for (int i = 0; i < anVar.Length; i++)
+				{
+					m_anData[nPos + i] = anVar[i];
+				}
+			}
 		}
 
 		public void GetVariable<Type>(int nPos, ref Type rtVar)
@@ -1158,6 +1246,13 @@ namespace CYNETIX
 		private int m_nCount;
 		private int m_nSize;
 
+		public ByteQueue3(int nSize)
+		{
+			m_nSize = nSize;
+			m_Queue = new byte[nSize];
+			m_pQueue = m_Queue;
+		}
+
 		public int Count
 		{
 			get
@@ -1445,6 +1540,17 @@ namespace CYNETIX
 		}
 
 		/// <summary>
+		/// Queues the text byte by byte for GetMessage; characters above 255 lose their high byte.
+		/// </summary>
+		public static void AddMessage(string strMessage)
+		{
+			foreach (char c in strMessage)
+			{
+				m_qMsg.Enqueue((byte)c);
+			}
+		}
+
+		/// <summary>
 		/// Sizes are fixed here. m_aCumulative has m_nMaxCategory + 1 slots, one per ECategory
 		/// value.
 		/// </summary>
@@ -1453,7 +1559,7 @@ namespace CYNETIX
 			m_nObjCountMax = 100;
 			m_nLogCountMax = 100;
 			m_nMaxCategory = 2;
-			m_qMsg = new ByteQueue3();
+			m_qMsg = new ByteQueue3(4096);
 			m_aLog = new TclLogItem[m_nLogCountMax];
 			m_aObj = new TclObject[m_nObjCountMax];
 			m_aCumulative = new uint[m_nMaxCategory + 1];

@@ -198,6 +198,21 @@ namespace CYNETIX
         }
         public override string ToString() { return ToString(false); }
 
+        /// <summary>
+        /// Id, RTR, length and data bytes in hex, e.g. "123 R 2: 0A FF"; the time stamp is added
+        /// when bTimeStamp is set.
+        /// </summary>
+        public string ToString([MarshalAs(UnmanagedType.U1)] bool bTimeStamp) {
+            string str = m_nId.ToString("X3") + (m_bRtr ? " R " : " D ") + m_nDataLen + ":";
+            for (int i = 0; i < m_nDataLen; ++i) {
+                str += " " + m_anData[i].ToString("X2");
+            }
+            if (bTimeStamp) {
+                str += " @" + m_nTimeStamp;
+            }
+            return str;
+        }
+
         //public function -----------------------
         public void SetId(uint nId) {
             // The allowed range depends on the 29-bit flag at the time of the call, so set

@@ -1,4 +1,3 @@
-using std;
 using System;
 using System.Reflection;
 using System.Runtime.InteropServices;

@@ -38,8 +38,25 @@ namespace CYNETIX {
       m_nConnectTimeout  = 1000;
     }
 
+    /// <summary>
+    /// Pause between two transmitted packets, in milliseconds (WLAN links use 5).
+    /// </summary>
+    public uint TxDelay {
+      set {
+        m_nTxCycle = value;
+      }
+    }
+
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     public bool Open(int nAddr, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool bSetError) {
+      return Open(nAddr, bSetError, "");
+    }
+
+    /// <summary>
+    /// strIpAddr, when not empty, is connected to in place of the host name of nAddr.
+    /// </summary>
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    public bool Open(int nAddr, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool bSetError, string strIpAddr) {
       // Reopening the same address while connected keeps the socket; any other address closes the
       // old link first.
       if(nAddr == m_nAddr && m_bConnected) {
@@ -61,7 +78,7 @@ namespace CYNETIX {
       m_pSocket.Blocking       = true;
       // Both the connect wait and the Poll use m_nConnectTimeout, in milliseconds for WaitOne and
       // microseconds for Poll, so 1000 gives 1 s each.
-      if(m_pSocket.BeginConnect(TclTcpIp.GetName(nAddr), 10000, null, null).AsyncWaitHandle.WaitOne(m_nConnectTimeout, true)) {
+      if(m_pSocket.BeginConnect(strIpAddr.Length > 0 ? strIpAddr : TclTcpIp.GetName(nAddr), 10000, null, null).AsyncWaitHandle.WaitOne(m_nConnectTimeout, true)) {
         m_bConnected = m_pSocket.Poll(m_nConnectTimeout * 1000, System.Net.Sockets.SelectMode.SelectWrite);
       } else {
         m_bConnected = false;
@@ -170,6 +187,46 @@ namespace CYNETIX {
         while(i < nDataLen);
       }
       return true;
+    }
+
+    /// <summary>
+    /// Closes the link and drops what is still queued in either direction.
+    /// </summary>
+    public override void Close() {
+      base.Close();
+      if(m_pSocket != null) {
+        m_pSocket.Close();
+        m_pSocket = null;
+      }
+      m_bConnected = false;
+      m_qRx.Clear();
+      m_qTx.Clear();
+    }
+
+    /// <summary>
+    /// Sends one packet of at most TX_PACKETSIZE queued bytes once the TxDelay since the last
+    /// packet has passed. A failed send sets error 512 (transmit timeout), and its message is
+    /// logged once until a send succeeds again.
+    /// </summary>
+    private void RunTx() {
+      if(m_qTx.GetCount() == 0 || m_timerTx.GetTime() != 0) {
+        return;
+      }
+      int nLen = Math.Min(m_qTx.GetCount(), TX_PACKETSIZE);
+      for(int i = 0; i < nLen; i++) {
+        m_anDataTx[i] = m_qTx.Dequeue();
+      }
+      try {
+        m_pSocket.Send(m_anDataTx, 0, nLen, System.Net.Sockets.SocketFlags.None);
+        m_strTxExceptionMsgOld = null;
+      } catch(System.Exception ex) {
+        if(ex.Message != m_strTxExceptionMsgOld) {
+          TclLog.AddMessage("TclComDeviceEthPc::RunTx: " + ex.Message + "\n");
+          m_strTxExceptionMsgOld = ex.Message;
+        }
+        SetError(512u);
+      }
+      m_timerTx.SetTime(m_nTxCycle);
     }
 
     private void RunRx() {

@@ -567,6 +567,7 @@ namespace CYNETIX
         /// </summary>
         private void RunApplicationStart()
         {
+            uint hy;
             TclDeviceServicesClientJob job;
             switch (this.m_nRunStep - 1)
             {
@@ -662,8 +663,8 @@ namespace CYNETIX
                         job = this.m_pJob;
                         // Error bit 1 marks a timeout. Bits are OR-ed, so earlier error bits on
                         // the job are kept.
-                        Module1.hy = (uint)(int)job.Error | 1u;
-                        job.Error = (TclDeviceServicesClientJob.EError)(int)Module1.hy;
+                        hy = (uint)(int)job.Error | 1u;
+                        job.Error = (TclDeviceServicesClientJob.EError)(int)hy;
                         this.Abort();
                         return;
                     }
@@ -680,6 +681,7 @@ namespace CYNETIX
         /// </summary>
         private void RunApplicationStop()
         {
+            uint hy;
             TclDeviceServicesClientJob job;
             switch (this.m_nRunStep - 1)
             {
@@ -749,8 +751,8 @@ namespace CYNETIX
                             return;
                         }
                         job = this.m_pJob;
-                        Module1.hy = (uint)(int)job.Error | 1u;
-                        job.Error = (TclDeviceServicesClientJob.EError)(int)Module1.hy;
+                        hy = (uint)(int)job.Error | 1u;
+                        job.Error = (TclDeviceServicesClientJob.EError)(int)hy;
                         this.Abort();
                         return;
                     }
@@ -777,6 +779,7 @@ namespace CYNETIX
         /// </summary>
         private void RunReset()
         {
+            uint hy;
             TclDeviceServicesClientJob job;
             switch (this.m_nRunStep - 1)
             {
@@ -849,8 +852,8 @@ namespace CYNETIX
                             return;
                         }
                         job = this.m_pJob;
-                        Module1.hy = (uint)(int)job.Error | 1u;
-                        job.Error = (TclDeviceServicesClientJob.EError)(int)Module1.hy;
+                        hy = (uint)(int)job.Error | 1u;
+                        job.Error = (TclDeviceServicesClientJob.EError)(int)hy;
                         this.Abort();
                         return;
                     }
@@ -885,6 +888,7 @@ namespace CYNETIX
         /// </summary>
         private void RunCheckConnection(uint nTimeout, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool bSetTimeoutError)
         {
+            uint hy;
             TclDeviceServicesClientJob job;
             TclCanObject cobRx;
             switch (this.m_nRunStep)
@@ -960,8 +964,8 @@ namespace CYNETIX
                         if (bSetTimeoutError)
                         {
                             job = this.m_pJob;
-                            Module1.hy = (uint)(int)job.Error | 1u;
-                            job.Error = (TclDeviceServicesClientJob.EError)(int)Module1.hy;
+                            hy = (uint)(int)job.Error | 1u;
+                            job.Error = (TclDeviceServicesClientJob.EError)(int)hy;
                             this.Abort();
                             return;
                         }
@@ -1003,6 +1007,7 @@ namespace CYNETIX
         /// </summary>
         private void RunFileDownload()
         {
+            uint hy;
             TclDeviceServicesClientJob job;
             TclCanObject cobRx;
             switch (this.m_nRunStep - 1)
@@ -1282,8 +1287,8 @@ namespace CYNETIX
                         this.m_pFileIo.Close(this.m_File);
                         this.m_timerDuration.SetEnabled(false);
                         job = this.m_pJob;
-                        Module1.hy = (uint)(int)job.Error | 1u;
-                        job.Error = (TclDeviceServicesClientJob.EError)(int)Module1.hy;
+                        hy = (uint)(int)job.Error | 1u;
+                        job.Error = (TclDeviceServicesClientJob.EError)(int)hy;
                         this.Abort();
                     }
                     return;
@@ -1315,8 +1320,8 @@ namespace CYNETIX
                         this.m_pFileIo.Close(this.m_File);
                         this.m_timerDuration.SetEnabled(false);
                         job = this.m_pJob;
-                        Module1.hy = (uint)(int)job.Error | 1u;
-                        job.Error = (TclDeviceServicesClientJob.EError)(int)Module1.hy;
+                        hy = (uint)(int)job.Error | 1u;
+                        job.Error = (TclDeviceServicesClientJob.EError)(int)hy;
                         this.Abort();
                     }
                     return;
@@ -1378,6 +1383,7 @@ namespace CYNETIX
         /// </summary>
         private void RunFileUpload()
         {
+            uint hy;
             TclDeviceServicesClientJob job;
             TclCanObject cobRx;
             switch (this.m_nRunStep - 1)
@@ -1582,8 +1588,8 @@ namespace CYNETIX
                     this.m_pFileIo.Delete(this.m_pJob.FileNameClient);
                     this.m_timerDuration.SetEnabled(false);
                     job = this.m_pJob;
-                    Module1.hy = (uint)(int)job.Error | 1u;
-                    job.Error = (TclDeviceServicesClientJob.EError)(int)Module1.hy;
+                    hy = (uint)(int)job.Error | 1u;
+                    job.Error = (TclDeviceServicesClientJob.EError)(int)hy;
                     this.Abort();
                     return;
                 default:
@@ -1599,6 +1605,7 @@ namespace CYNETIX
         /// </summary>
         private void RunFileVerify()
         {
+            uint hy;
             TclDeviceServicesClientJob job;
             switch (this.m_nRunStep)
             {
@@ -1642,8 +1649,8 @@ namespace CYNETIX
                         if (nCrcServer != nCrcClient)
                         {
                             job = this.m_pJob;
-                            Module1.hy = (uint)(int)job.Error | 2u;
-                            job.Error = (TclDeviceServicesClientJob.EError)(int)Module1.hy;
+                            hy = (uint)(int)job.Error | 2u;
+                            job.Error = (TclDeviceServicesClientJob.EError)(int)hy;
                             this.Abort();
                         }
                         this.JobStop();
@@ -1651,8 +1658,8 @@ namespace CYNETIX
                     if (this.m_timerRun.GetTime() == 0u)
                     {
                         job = this.m_pJob;
-                        Module1.hy = (uint)(int)job.Error | 1u;
-                        job.Error = (TclDeviceServicesClientJob.EError)(int)Module1.hy;
+                        hy = (uint)(int)job.Error | 1u;
+                        job.Error = (TclDeviceServicesClientJob.EError)(int)hy;
                         this.Abort();
                     }
                     return;
@@ -1695,6 +1702,7 @@ namespace CYNETIX
         /// </summary>
         private void RunGetFileList()
         {
+            uint hy;
             TclDeviceServicesClientJob job;
             TclCanObject cobRx;
             switch (this.m_nRunStep - 1)
@@ -1801,8 +1809,8 @@ namespace CYNETIX
                         }
                         this.m_pfiTmp = null;
                         job = this.m_pJob;
-                        Module1.hy = (uint)(int)job.Error | 1u;
-                        job.Error = (TclDeviceServicesClientJob.EError)(int)Module1.hy;
+                        hy = (uint)(int)job.Error | 1u;
+                        job.Error = (TclDeviceServicesClientJob.EError)(int)hy;
                         this.Abort();
                     }
                     return;
@@ -1825,6 +1833,7 @@ namespace CYNETIX
         /// </summary>
         private void RunGetMessage()
         {
+            uint hy;
             try
             {
                 int num = this.m_nRunStep;
@@ -1860,9 +1869,9 @@ namespace CYNETIX
                         if (this.m_timerRun.Time == 0u)
                         {
                             TclDeviceServicesClientJob job = this.m_pJob;
-                            Module1.hy = (uint)(int)job.Error;
-                            Module1.hy |= 1u;
-                            job.Error = (TclDeviceServicesClientJob.EError)(int)Module1.hy;
+                            hy = (uint)(int)job.Error;
+                            hy |= 1u;
+                            job.Error = (TclDeviceServicesClientJob.EError)(int)hy;
                             this.m_pJob.MessageLen = 0;
                             this.JobStop();
                         }
@@ -1944,6 +1953,7 @@ namespace CYNETIX
 
         private void RunGetDateTime()
         {
+            uint hy;
             TclDeviceServicesClientJob job;
             TclCanObject cobRx;
             switch (this.m_nRunStep)
@@ -1985,8 +1995,8 @@ namespace CYNETIX
                     if (this.m_timerRun.GetTime() == 0u)
                     {
                         job = this.m_pJob;
-                        Module1.hy = (uint)(int)job.Error | 1u;
-                        job.Error = (TclDeviceServicesClientJob.EError)(int)Module1.hy;
+                        hy = (uint)(int)job.Error | 1u;
+                        job.Error = (TclDeviceServicesClientJob.EError)(int)hy;
                         this.Abort();
                     }
                     return;
@@ -2023,6 +2033,7 @@ namespace CYNETIX
 
         private void RunGetHourMeter()
         {
+            uint hy;
             TclDeviceServicesClientJob job;
             switch (this.m_nRunStep)
             {
@@ -2048,8 +2059,8 @@ namespace CYNETIX
                     if (this.m_timerRun.GetTime() == 0u)
                     {
                         job = this.m_pJob;
-                        Module1.hy = (uint)(int)job.Error | 1u;
-                        job.Error = (TclDeviceServicesClientJob.EError)(int)Module1.hy;
+                        hy = (uint)(int)job.Error | 1u;
+                        job.Error = (TclDeviceServicesClientJob.EError)(int)hy;
                         this.Abort();
                     }
                     return;
@@ -2076,6 +2087,7 @@ namespace CYNETIX
 
         private void RunGetTemperature()
         {
+            uint hy;
             TclDeviceServicesClientJob job;
             switch (this.m_nRunStep)
             {
@@ -2099,8 +2111,8 @@ namespace CYNETIX
                     if (this.m_timerRun.GetTime() == 0u)
                     {
                         job = this.m_pJob;
-                        Module1.hy = (uint)(int)job.Error | 1u;
-                        job.Error = (TclDeviceServicesClientJob.EError)(int)Module1.hy;
+                        hy = (uint)(int)job.Error | 1u;
+                        job.Error = (TclDeviceServicesClientJob.EError)(int)hy;
                         this.Abort();
                     }
                     return;
@@ -2151,6 +2163,7 @@ namespace CYNETIX
 
         private void RunGetSetting()
         {
+            uint hy;
             TclDeviceServicesClientJob job;
             switch (this.m_nRunStep)
             {
@@ -2176,8 +2189,8 @@ namespace CYNETIX
                     if (this.m_timerRun.GetTime() == 0u)
                     {
                         job = this.m_pJob;
-                        Module1.hy = (uint)(int)job.Error | 1u;
-                        job.Error = (TclDeviceServicesClientJob.EError)(int)Module1.hy;
+                        hy = (uint)(int)job.Error | 1u;
+                        job.Error = (TclDeviceServicesClientJob.EError)(int)hy;
                         this.Abort();
                     }
                     return;
@@ -2256,6 +2269,7 @@ namespace CYNETIX
         /// </summary>
         private void RunGetMonitorItemWatch()
         {
+            uint hy;
             int num = this.m_nRunStep;
             if (num != 1)
             {
@@ -2334,8 +2348,8 @@ namespace CYNETIX
                     if (this.m_timerRun.GetTime() == 0u)
                     {
                         TclDeviceServicesClientJob job = this.m_pJob;
-                        Module1.hy = (uint)(int)job.Error | 1u;
-                        job.Error = (TclDeviceServicesClientJob.EError)(int)Module1.hy;
+                        hy = (uint)(int)job.Error | 1u;
+                        job.Error = (TclDeviceServicesClientJob.EError)(int)hy;
                         this.Abort();
                     }
                     return;
@@ -2385,6 +2399,7 @@ namespace CYNETIX
         /// </summary>
         private void RunGetMonitorTrace()
         {
+            uint hy;
             int num = this.m_nRunStep;
             if (num != 1)
             {
@@ -2444,8 +2459,8 @@ namespace CYNETIX
                     if (this.m_timerRun.GetTime() == 0u)
                     {
                         TclDeviceServicesClientJob job = this.m_pJob;
-                        Module1.hy = (uint)(int)job.Error | 1u;
-                        job.Error = (TclDeviceServicesClientJob.EError)(int)Module1.hy;
+                        hy = (uint)(int)job.Error | 1u;
+                        job.Error = (TclDeviceServicesClientJob.EError)(int)hy;
                         this.Abort();
                     }
                     return;
@@ -2498,18 +2513,18 @@ namespace CYNETIX
             this.m_pFileIo = TclPlatform.GetPlatform().GetFileIo();
             switch (this.m_pJob.Command)
             {
-                case TclDeviceServicesClientJob.ECommand.CanWays:
+                case TclDeviceServicesClientJob.ECommand.ScanConnection:
                     // A quick check waits 250 per unit of ResponseWaitFactor and ends without an
-                    // error on timeout. The Admin check waits 500 and aborts with error bit 1.
+                    // error on timeout. The full check waits 500 and aborts with error bit 1.
                     this.RunCheckConnection(this.m_nResponseWaitFactor * 250u, false);
                     break;
-                case TclDeviceServicesClientJob.ECommand.Admin:
+                case TclDeviceServicesClientJob.ECommand.CheckConnection:
                     this.RunCheckConnection(this.m_nResponseWaitFactor * 500u, true);
                     break;
-                case TclDeviceServicesClientJob.ECommand.AppStart:
+                case TclDeviceServicesClientJob.ECommand.ApplicationStart:
                     this.RunApplicationStart();
                     break;
-                case TclDeviceServicesClientJob.ECommand.AppStop:
+                case TclDeviceServicesClientJob.ECommand.ApplicationStop:
                     this.RunApplicationStop();
                     break;
                 case TclDeviceServicesClientJob.ECommand.Reset:
@@ -2593,6 +2608,237 @@ namespace CYNETIX
                 case TclDeviceServicesClientJob.ECommand.SetTxTime:
                     this.RunSetTxTime();
                     break;
+            }
+        }
+
+        /// <summary>
+        /// Sends the server file name as command 48 in frames of up to 7 characters, each cut to
+        /// one byte. 176 is 48 | 128 (first frame, the node clears its name) and 64 marks the last
+        /// frame. An empty name is one frame flagged first and last.
+        /// </summary>
+        private void SetServerFileName(byte nAddr, string strFileName)
+        {
+            this.m_cobTx.SetId(nAddr | 1280u);
+            this.m_cobTx.GetData()[0] = 176;
+            int nIndex = 0;
+            do
+            {
+                int nLen = Math.Min(7, strFileName.Length - nIndex);
+                this.m_cobTx.SetDataLen(nLen + 1);
+                for (int i = 0; i < nLen; i++)
+                {
+                    this.m_cobTx.GetData()[i + 1] = (byte)strFileName[nIndex++];
+                }
+                if (nIndex >= strFileName.Length)
+                {
+                    this.m_cobTx.GetData()[0] = (byte)(this.m_cobTx.GetData()[0] | 64);
+                }
+                if (!this.m_qTx.Enqueue(this.m_cobTx))
+                {
+                    this.SetError(32u);
+                }
+                this.m_cobTx.GetData()[0] = (byte)(this.m_cobTx.GetData()[0] & 127);
+            }
+            while (nIndex < strFileName.Length);
+        }
+
+        /// <summary>
+        /// Command 6: setting id in byte 1, value in bytes 2 to 5 (low byte first), index in byte 6,
+        /// the layout the node's RunSetSetting reads. No reply is awaited.
+        /// </summary>
+        private void RunSetSetting()
+        {
+            this.m_cobTx.SetId(this.m_pJob.Address | 1280u);
+            this.m_cobTx.SetDataLen(7);
+            this.m_cobTx.GetData()[0] = 6;
+            this.m_cobTx.GetData()[1] = (byte)this.m_pJob.SettingId;
+            this.m_cobTx.GetData()[2] = (byte)this.m_pJob.SettingData;
+            this.m_cobTx.GetData()[3] = (byte)(this.m_pJob.SettingData >> 8);
+            this.m_cobTx.GetData()[4] = (byte)(this.m_pJob.SettingData >> 16);
+            this.m_cobTx.GetData()[5] = (byte)(this.m_pJob.SettingData >> 24);
+            this.m_cobTx.GetData()[6] = this.m_pJob.SettingIndex;
+            this.m_qTx.Enqueue(this.m_cobTx);
+            this.JobStop();
+        }
+
+        /// <summary>
+        /// Command 19: address in bytes 1 to 4 (low byte first) and length in byte 5. The node
+        /// answers with the bytes in frames of up to 4, the last flagged 64 (83 is 19 | 64); they
+        /// are collected into the job's Memory.
+        /// </summary>
+        private void RunGetMemory()
+        {
+            uint hy;
+            TclDeviceServicesClientJob job;
+            switch (this.m_nRunStep)
+            {
+                case 1:
+                    job = this.m_pJob;
+                    this.m_cobTx.SetId(job.Address | 1280u);
+                    this.m_cobTx.SetDataLen(6);
+                    this.m_cobTx.GetData()[0] = 19;
+                    this.m_cobTx.GetData()[1] = (byte)job.MemoryAddress;
+                    this.m_cobTx.GetData()[2] = (byte)(job.MemoryAddress >> 8);
+                    this.m_cobTx.GetData()[3] = (byte)(job.MemoryAddress >> 16);
+                    this.m_cobTx.GetData()[4] = (byte)(job.MemoryAddress >> 24);
+                    this.m_cobTx.GetData()[5] = (byte)job.MemoryLen;
+                    this.m_qTx.Enqueue(this.m_cobTx);
+                    this.m_nTmpLen = 0;
+                    this.m_timerRun.SetTime(this.m_nResponseWaitFactor * 1000u);
+                    this.m_nRunStep++;
+                    return;
+                case 2:
+                    if (this.CheckRxCmd(19))
+                    {
+                        TclCanObject cobRx = this.m_cobRx;
+                        for (int i = 1; i < cobRx.GetDataLen(); i++)
+                        {
+                            if (this.m_nTmpLen < this.m_pJob.Memory.Length)
+                            {
+                                this.m_pJob.Memory[this.m_nTmpLen] = cobRx.GetData()[i];
+                                this.m_nTmpLen++;
+                            }
+                        }
+                        if ((byte)(cobRx.GetData()[0] & 64) != 0)
+                        {
+                            this.JobStop();
+                            return;
+                        }
+                    }
+                    if (this.m_timerRun.GetTime() == 0u)
+                    {
+                        job = this.m_pJob;
+                        hy = (uint)(int)job.Error | 1u;
+                        job.Error = (TclDeviceServicesClientJob.EError)(int)hy;
+                        this.Abort();
+                    }
+                    return;
+                default:
+                    return;
+            }
+        }
+
+        /// <summary>
+        /// Command 20: the first frame (148 is 20 | 128) carries the address in bytes 1 to 4, the
+        /// following frames carry up to 7 bytes of the job's Memory, the last flagged 64. No reply
+        /// is awaited.
+        /// </summary>
+        private void RunSetMemory()
+        {
+            TclDeviceServicesClientJob job = this.m_pJob;
+            this.m_cobTx.SetId(job.Address | 1280u);
+            this.m_cobTx.SetDataLen(5);
+            this.m_cobTx.GetData()[0] = 148;
+            this.m_cobTx.GetData()[1] = (byte)job.MemoryAddress;
+            this.m_cobTx.GetData()[2] = (byte)(job.MemoryAddress >> 8);
+            this.m_cobTx.GetData()[3] = (byte)(job.MemoryAddress >> 16);
+            this.m_cobTx.GetData()[4] = (byte)(job.MemoryAddress >> 24);
+            this.m_qTx.Enqueue(this.m_cobTx);
+            int nIndex = 0;
+            do
+            {
+                int nLen = Math.Min(7, job.MemoryLen - nIndex);
+                this.m_cobTx.SetDataLen(nLen + 1);
+                this.m_cobTx.GetData()[0] = 20;
+                for (int i = 0; i < nLen; i++)
+                {
+                    this.m_cobTx.GetData()[i + 1] = job.Memory[nIndex++];
+                }
+                if (nIndex >= job.MemoryLen)
+                {
+                    this.m_cobTx.GetData()[0] = 84;
+                }
+                this.m_qTx.Enqueue(this.m_cobTx);
+            }
+            while (nIndex < job.MemoryLen);
+            this.JobStop();
+        }
+
+        /// <summary>
+        /// Rebuilds the monitor from the node: command 21 gives the item count (bytes 1 and 2),
+        /// then command 22 with the item index asks for each item. Its frames carry the kind in
+        /// byte 1: MonitorItemName (characters from byte 2), MonitorItemId (byte 2) or
+        /// MonitorItemAddrTypeBase (address in bytes 2 to 5, type in 6, base in 7); flag 64 ends
+        /// the item.
+        /// </summary>
+        private void RunGetMonitorItemList()
+        {
+            uint hy;
+            TclDeviceServicesClientJob job;
+            TclCanObject cobRx = this.m_cobRx;
+            switch (this.m_nRunStep)
+            {
+                case 1:
+                    this.m_cobTx.SetId(this.m_pJob.Address | 1280u);
+                    this.m_cobTx.SetDataLen(1);
+                    this.m_cobTx.GetData()[0] = 21;
+                    this.m_qTx.Enqueue(this.m_cobTx);
+                    this.m_timerRun.SetTime(this.m_nResponseWaitFactor * 1000u);
+                    this.m_nRunStep++;
+                    return;
+                case 2:
+                    if (this.CheckRxCmd(21))
+                    {
+                        this.m_nMonitorItemCount = (ushort)(cobRx.GetData()[2] << 8 | cobRx.GetData()[1]);
+                        this.m_nMonitorItemIndex = 0;
+                        this.m_Monitor.Clear();
+                        this.m_nRunStep = this.m_nMonitorItemCount != 0 ? 3 : 5;
+                        return;
+                    }
+                    break;
+                case 3:
+                    this.m_cobTx.SetId(this.m_pJob.Address | 1280u);
+                    this.m_cobTx.SetDataLen(3);
+                    this.m_cobTx.GetData()[0] = 22;
+                    this.m_cobTx.GetData()[1] = (byte)this.m_nMonitorItemIndex;
+                    this.m_cobTx.GetData()[2] = (byte)(this.m_nMonitorItemIndex >> 8);
+                    this.m_qTx.Enqueue(this.m_cobTx);
+                    this.m_pmiTmp = new TclMonitorItem();
+                    this.m_timerRun.SetTime(this.m_nResponseWaitFactor * 1000u);
+                    this.m_nRunStep++;
+                    return;
+                case 4:
+                    if (this.CheckRxCmd(22))
+                    {
+                        byte nKind = cobRx.GetData()[1];
+                        if (nKind == MonitorItemName)
+                        {
+                            for (int i = 2; i < cobRx.GetDataLen(); i++)
+                            {
+                                this.m_pmiTmp.SetName(this.m_pmiTmp.GetName() + (char)cobRx.GetData()[i]);
+                            }
+                        }
+                        else if (nKind == MonitorItemId)
+                        {
+                            this.m_pmiTmp.SetId(cobRx.GetData()[2]);
+                        }
+                        else if (nKind == MonitorItemAddrTypeBase)
+                        {
+                            this.m_pmiTmp.SetAddress((((uint)cobRx.GetData()[5] << 8 | cobRx.GetData()[4]) << 8 | cobRx.GetData()[3]) << 8 | cobRx.GetData()[2]);
+                            this.m_pmiTmp.SetType((TclMonitorItem.EType)cobRx.GetData()[6]);
+                            this.m_pmiTmp.SetBase((TclMonitorItem.EBase)cobRx.GetData()[7]);
+                        }
+                        if ((byte)(cobRx.GetData()[0] & 64) != 0)
+                        {
+                            this.m_Monitor.Add(this.m_pmiTmp);
+                            this.m_nMonitorItemIndex++;
+                            this.m_nRunStep = this.m_nMonitorItemIndex < this.m_nMonitorItemCount ? 3 : 5;
+                            return;
+                        }
+                    }
+                    break;
+                case 5:
+                    this.JobStop();
+                    return;
+                default:
+                    return;
+            }
+            if (this.m_timerRun.GetTime() == 0u)
+            {
+                job = this.m_pJob;
+                hy = (uint)(int)job.Error | 1u;
+                job.Error = (TclDeviceServicesClientJob.EError)(int)hy;
+                this.Abort();
             }
         }
 

@@ -4,12 +4,17 @@ namespace CYNETIX
 	public class TclDeviceServicesClientJob : TclObject, IDisposable
 	{
 		/// <summary>
-		/// Numbering starts at 1, so Error's default value 0 matches none of these names.
+		/// Error bits, OR-ed into a job; 0 is no error.
 		/// </summary>
 		public enum EError
 		{
 			TimeoutRx = 1,
-			VerifyFailed
+			VerifyFailed,
+			// Names the callers use: no error, a lost connection (no reply) and any failure.
+			None = 0,
+			Ok = None,
+			Connection = TimeoutRx,
+			Executed = TimeoutRx | VerifyFailed
 		}
 		/// <summary>
 		/// Values run implicitly from 0 in this order, so Undefined is the default; inserting or
@@ -48,7 +53,29 @@ namespace CYNETIX
 			GetMonitorItemWatch,
 			SetMonitorItemValue,
 			GetMonitorTrace,
-			SetTxTime
+			SetTxTime,
+			// Names the callers in 001 use for the same jobs.
+			HandshakeMachine = CheckConnection,
+			StartApp = ApplicationStart,
+			StopMachine = ApplicationStop,
+			SystemRestart = Reset,
+			SendFile = FileDownload,
+			TransferFileDwnl = FileUpload,
+			Verify = FileVerify,
+			FileOpen = FileVerify,
+			DeleteFile = FileDelete,
+			GetDirectory = GetFileList,
+			Rx = GetMessage,
+			Tx = SetMessage,
+			SetDateTimeToMachine = SetDateTime,
+			DetectMscs = GetFwId,
+			GetServerInfo = GetFwId,
+			GetCfgPar = GetFwId,
+			Get = GetSetting,
+			GetSettings = GetSetting,
+			Set = SetSetting,
+			SetSetup = SetSetting,
+			SettingWrite = SetSetting
 		}
 		/// <summary>
 		/// Implicit values from 0 in this order; inserting or moving a member shifts every later
@@ -67,7 +94,35 @@ namespace CYNETIX
 			SettingTcpIpAddr,
 			SettingTcpIpAddrGateway,
 			SettingTcpIpSubNetMask,
-			SettingNameUnicode
+			SettingNameUnicode,
+			// Settings of the machine controller that 001 reads and writes; their numbers are not
+			// in the repository: chosen here, the controller stand-in uses the same.
+			BurnError,
+			UpdateRun,
+			IsPingSupported,
+			GetFilesFromMachineRequest,
+			WlanUse,
+			WlanIpUseDhcp,
+			WlanIpAddr,
+			WlanIpAddrGateway,
+			WlanIpSubNetMask,
+			WlanNetEncryption,
+			WlanNetName,
+			WlanNetPassword,
+			// Names the callers in 001 use for the settings above.
+			SaveToEeprom = SettingSave,
+			WriteDisable = SettingSave,
+			GenSettMachineNbr = SettingAddress,
+			MachineAdr = SettingAddress,
+			MachineName = SettingNameUnicode,
+			EthDhcpenable = SettingTcpIpUseDhcp,
+			IpUseDhcp = SettingTcpIpUseDhcp,
+			EthAddrIpv4 = SettingTcpIpAddr,
+			IpAddr = SettingTcpIpAddr,
+			EthAddrGateway = SettingTcpIpAddrGateway,
+			IpAddrGateway = SettingTcpIpAddrGateway,
+			EthAddrSubNetMask = SettingTcpIpSubNetMask,
+			IpSubNetMask = SettingTcpIpSubNetMask
 		}
 		public static int SIZE_MEMORY;
 		public static int SIZE_MONITOR_ITEM_VALUE;

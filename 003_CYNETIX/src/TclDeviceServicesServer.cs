@@ -1,6 +1,5 @@
 namespace CYNETIX
 {
-	using S1010;
 
 	public partial class TclDeviceServicesServer : TclDeviceServices
 	{
@@ -1176,6 +1175,327 @@ namespace CYNETIX
 				m_nAddrBroadcast = 0;
 			}
 			RunFileWriteFast();
+		}
+
+		/// <summary>
+		/// Answers the connection check (command 0): platform id in byte 1, the first four
+		/// characters of the platform name in bytes 2 to 5 and the application state in byte 6.
+		/// </summary>
+		private void RunCheckConnection()
+		{
+			TclPlatform pPlatform = TclPlatform.GetPlatform();
+			string strName = pPlatform.GetName() != null ? pPlatform.GetName().Value : "";
+			m_cobTx.SetId(m_nAddr | (uint)1152);
+			m_cobTx.SetDataLen(7);
+			m_cobTx.GetData()[0] = 0;
+			m_cobTx.GetData()[1] = (byte)pPlatform.GetId();
+			for (int i = 0; i < 4; i++)
+			{
+				m_cobTx.GetData()[i + 2] = (strName != null && i < strName.Length) ? (byte)strName[i] : (byte)0;
+			}
+			m_cobTx.GetData()[6] = (byte)(m_bAppRunning ? 1 : 0);
+			m_qTx.Enqueue(m_cobTx);
+		}
+
+		/// <summary>
+		/// Sends the next block of the open file (command 52, block size in bytes 1 to 4), packed
+		/// with TclTools.Compress, in frames of 7 bytes: 180 is 52 | 128 (first frame) and 64 marks
+		/// the last. At the end of the file one frame without data flagged 64 is sent.
+		/// </summary>
+		private void RunFileRead()
+		{
+			TclCanObject tclCanObject = m_cobRx;
+			uint nBlockSize = (((uint)tclCanObject.GetData()[4] << 8 | tclCanObject.GetData()[3]) << 8 | tclCanObject.GetData()[2]) << 8 | tclCanObject.GetData()[1];
+			if (nBlockSize > (uint)SIZE_FILE_BLOCK)
+			{
+				nBlockSize = (uint)SIZE_FILE_BLOCK;
+			}
+			m_bFileReadActive = true;
+			m_timerFileIoActive.SetTime(m_nFileIoTimeout);
+			uint nRead = m_pFileIo.Read(m_File, m_anFileBlock, nBlockSize);
+			m_cobTx.SetId(m_nAddr | (uint)1152);
+			if (nRead == 0)
+			{
+				m_cobTx.SetDataLen(1);
+				m_cobTx.GetData()[0] = 116;
+				m_qTx.Enqueue(m_cobTx);
+				return;
+			}
+			int nLen = TclTools.Compress(m_anFileBlockCompressed, m_anFileBlock, (int)nRead);
+			int nIndex = 0;
+			m_cobTx.GetData()[0] = 180;
+			do
+			{
+				int nChunkLen = System.Math.Min(7, nLen - nIndex);
+				m_cobTx.SetDataLen(nChunkLen + 1);
+				for (int i = 0; i < nChunkLen; i++)
+				{
+					m_cobTx.GetData()[i + 1] = m_anFileBlockCompressed[nIndex++];
+				}
+				if (nIndex >= nLen)
+				{
+					m_cobTx.GetData()[0] |= 64;
+				}
+				if (!m_qTx.Enqueue(m_cobTx))
+				{
+					SetError(32u);
+				}
+				m_cobTx.GetData()[0] &= 127;
+			}
+			while (nIndex < nLen);
+		}
+
+		/// <summary>
+		/// Collects a packed block of command 53 (flag 128 starts it, flag 64 ends it). The
+		/// unpacked bytes go into the file buffer, which command 59 writes out, and the block is
+		/// acknowledged with 53.
+		/// </summary>
+		private void RunFileWrite()
+		{
+			TclCanObject tclCanObject = m_cobRx;
+			if ((tclCanObject.GetData()[0] & 128) != 0)
+			{
+				m_nFileBlockLenCompressed = 0;
+			}
+			m_bFileWriteActive = true;
+			m_timerFileIoActive.SetTime(m_nFileIoTimeout);
+			for (int i = 1; i < tclCanObject.GetDataLen(); i++)
+			{
+				if (m_nFileBlockLenCompressed < SIZE_FILE_BLOCK)
+				{
+					m_anFileBlockCompressed[m_nFileBlockLenCompressed++] = tclCanObject.GetData()[i];
+				}
+			}
+			if ((tclCanObject.GetData()[0] & 64) != 0)
+			{
+				FileBufferAdd();
+			}
+		}
+
+		/// <summary>
+		/// Fast write: once the raw payload announced by command 30 has arrived through the
+		/// device, it is handled like a block of command 53.
+		/// </summary>
+		private void RunFileWriteFast()
+		{
+			TclComDevice pComDevice = m_pComDevice;
+			if (m_bFileWriteFastActive && pComDevice != null && pComDevice.IsDirectRxCompleted())
+			{
+				m_bFileWriteFastActive = false;
+				m_bFileWriteActive = true;
+				m_timerFileIoActive.SetTime(m_nFileIoTimeout);
+				m_nFileBlockLenCompressed = (int)pComDevice.GetDirectRxCntReceived();
+				FileBufferAdd();
+			}
+		}
+
+		private void FileBufferAdd()
+		{
+			int nLen = TclTools.Decompress(m_anFileBlock, m_anFileBlockCompressed, m_nFileBlockLenCompressed);
+			if (m_nFileBufferCnt + nLen > SIZE_FILE_BUFFER)
+			{
+				RunFileWriteToMedia();
+			}
+			System.Array.Copy(m_anFileBlock, 0, m_anFileBuffer, m_nFileBufferCnt, nLen);
+			m_nFileBufferCnt += nLen;
+			m_nFileBlockLenCompressed = 0;
+			m_cobTx.SetId(m_nAddr | (uint)1152);
+			m_cobTx.SetDataLen(1);
+			m_cobTx.GetData()[0] = 53;
+			m_qTx.Enqueue(m_cobTx);
+		}
+
+		/// <summary>
+		/// Command 58: the sum of TclTools.GetCrc16 over each 1000-byte piece of the named file, in
+		/// bytes 1 to 4. bStart opens the file; later calls go on with up to 100 pieces each, so a
+		/// large file does not hold up the link. A file that cannot be opened sums to 0.
+		/// </summary>
+		private void RunFileGetCheckSum(bool bStart)
+		{
+			if (bStart)
+			{
+				m_nCheckSum = 0u;
+				m_nRunStepCheckSum = m_pFileIo.Open(m_FileTest, m_strFileName, TclFileIo.EFileOpenMode.OpenRead) ? 1 : 2;
+				return;
+			}
+			if (m_nRunStepCheckSum == 1)
+			{
+				for (int nPiece = 0; nPiece < 100; nPiece++)
+				{
+					int nRead = (int)m_pFileIo.Read(m_FileTest, m_anTmp, 1000u);
+					if (nRead == 0)
+					{
+						m_pFileIo.Close(m_FileTest);
+						m_nRunStepCheckSum = 2;
+						break;
+					}
+					m_nCheckSum += TclTools.GetCrc16(m_anTmp, 0, nRead);
+				}
+			}
+			if (m_nRunStepCheckSum == 2)
+			{
+				m_cobTx.SetId(m_nAddr | (uint)1152);
+				m_cobTx.SetDataLen(5);
+				m_cobTx.GetData()[0] = 58;
+				m_cobTx.GetData()[1] = (byte)m_nCheckSum;
+				m_cobTx.GetData()[2] = (byte)(m_nCheckSum >> 8);
+				m_cobTx.GetData()[3] = (byte)(m_nCheckSum >> 16);
+				m_cobTx.GetData()[4] = (byte)(m_nCheckSum >> 24);
+				m_qTx.Enqueue(m_cobTx);
+				m_nRunStepCheckSum = 0;
+			}
+		}
+
+		/// <summary>
+		/// Command 55: size, date, time and attributes of the named file.
+		/// </summary>
+		private void RunFileGetFileInfo()
+		{
+			TclFileInfo pFileInfo = new TclFileInfo();
+			TclFileIo.EAttributes eAttributes = 0;
+			pFileInfo.SetSize(m_pFileIo.GetSize(m_strFileName));
+			m_pFileIo.GetDateTime(m_strFileName, pFileInfo.GetDateTime());
+			m_pFileIo.GetAttributes(m_strFileName, ref eAttributes);
+			pFileInfo.SetAttributes((TclFileInfo.EAttributes)eAttributes);
+			TxFileInfo(55, pFileInfo, false);
+		}
+
+		/// <summary>
+		/// Command 33: the next entry of the directory scan with its name, or one frame of kind
+		/// FileInfoReady flagged 64 when the scan is through.
+		/// </summary>
+		private void RunGetFileInfoNext()
+		{
+			TclFileInfo pFileInfo = new TclFileInfo();
+			if (m_pFileIo.GetFileInfoNext(pFileInfo))
+			{
+				TxFileInfo(33, pFileInfo, true);
+				return;
+			}
+			m_cobTx.SetId(m_nAddr | (uint)1152);
+			m_cobTx.SetDataLen(2);
+			m_cobTx.GetData()[0] = 225;
+			m_cobTx.GetData()[1] = FileInfoReady;
+			m_qTx.Enqueue(m_cobTx);
+		}
+
+		/// <summary>
+		/// Frames of one file info, the kind in byte 1: the name in pieces of 6 characters, the
+		/// size in bytes 2 to 5, date and time as three 16-bit fields from byte 2 (low byte first),
+		/// the attributes in byte 2. The last frame is flagged 64.
+		/// </summary>
+		private void TxFileInfo(byte nCmd, TclFileInfo pFileInfo, bool bName)
+		{
+			m_cobTx.SetId(m_nAddr | (uint)1152);
+			m_cobTx.GetData()[0] = (byte)(nCmd | 128);
+			string strName = pFileInfo.GetName() ?? "";
+			for (int nIndex = 0; bName && nIndex < strName.Length; )
+			{
+				int nLen = System.Math.Min(6, strName.Length - nIndex);
+				m_cobTx.SetDataLen(nLen + 2);
+				m_cobTx.GetData()[1] = FileInfoName;
+				for (int i = 0; i < nLen; i++)
+				{
+					m_cobTx.GetData()[i + 2] = (byte)strName[nIndex++];
+				}
+				m_qTx.Enqueue(m_cobTx);
+				m_cobTx.GetData()[0] = nCmd;
+			}
+			uint nSize = pFileInfo.GetSize();
+			m_cobTx.SetDataLen(6);
+			m_cobTx.GetData()[1] = FileInfoSize;
+			m_cobTx.GetData()[2] = (byte)nSize;
+			m_cobTx.GetData()[3] = (byte)(nSize >> 8);
+			m_cobTx.GetData()[4] = (byte)(nSize >> 16);
+			m_cobTx.GetData()[5] = (byte)(nSize >> 24);
+			m_qTx.Enqueue(m_cobTx);
+			m_cobTx.GetData()[0] = nCmd;
+			TclDateTime dt = pFileInfo.GetDateTime();
+			ushort[] anField = { dt.GetYear(), dt.GetMonth(), dt.GetDay(), dt.GetHour(), dt.GetMinute(), dt.GetSecond() };
+			for (int nFrame = 0; nFrame < 2; nFrame++)
+			{
+				m_cobTx.SetDataLen(8);
+				m_cobTx.GetData()[1] = nFrame == 0 ? FileInfoDate : FileInfoTime;
+				for (int i = 0; i < 3; i++)
+				{
+					m_cobTx.GetData()[2 + 2 * i] = (byte)anField[3 * nFrame + i];
+					m_cobTx.GetData()[3 + 2 * i] = (byte)(anField[3 * nFrame + i] >> 8);
+				}
+				m_qTx.Enqueue(m_cobTx);
+			}
+			m_cobTx.SetDataLen(3);
+			m_cobTx.GetData()[0] = (byte)(nCmd | 64);
+			m_cobTx.GetData()[1] = FileInfoAttributes;
+			m_cobTx.GetData()[2] = (byte)pFileInfo.GetAttributes();
+			m_qTx.Enqueue(m_cobTx);
+		}
+
+		/// <summary>
+		/// Answers command 5 (setting id in byte 1, index in byte 2) with the value in bytes 2 to
+		/// 5, low byte first, in the layout RunSetSetting reads. Settings this platform does not
+		/// hold answer 0.
+		/// </summary>
+		private void RunGetSetting()
+		{
+			TclPlatform pPlatform = TclPlatform.GetPlatform();
+			byte nId = m_cobRx.GetData()[1];
+			byte nIndex = m_cobRx.GetData()[2];
+			int nValue = 0;
+			switch (nId)
+			{
+			case 1:
+				nValue = pPlatform.GetAddress().Value;
+				break;
+			case 2:
+				nValue = pPlatform.GetAutoStart().Value ? 1 : 0;
+				break;
+			case 3:
+				nValue = (int)pPlatform.GetBitrateCan1().Value;
+				break;
+			case 4:
+				nValue = (int)pPlatform.GetBitrateCan2().Value;
+				break;
+			case 5:
+				nValue = pPlatform.GetDisplayContrast().Value;
+				break;
+			case 6:
+			{
+				string strName = pPlatform.GetName().Value ?? "";
+				for (int i = 0; i < 4 && i < strName.Length; i++)
+				{
+					nValue |= (byte)strName[i] << (8 * i);
+				}
+				break;
+			}
+			case 7:
+				nValue = pPlatform.GetTcpIpUseDhcp().Value ? 1 : 0;
+				break;
+			case 8:
+				nValue = (int)pPlatform.GetTcpIpAddr().Value;
+				break;
+			case 9:
+				nValue = (int)pPlatform.GetTcpIpAddrGateway().Value;
+				break;
+			case 10:
+				nValue = (int)pPlatform.GetTcpIpSubNetMask().Value;
+				break;
+			case 11:
+				if (nIndex < 64)
+				{
+					nValue = pPlatform.GetNameUnicode(nIndex).Value;
+				}
+				break;
+			}
+			m_cobTx.SetId(m_nAddr | (uint)1152);
+			m_cobTx.SetDataLen(7);
+			m_cobTx.GetData()[0] = 5;
+			m_cobTx.GetData()[1] = nId;
+			m_cobTx.GetData()[2] = (byte)nValue;
+			m_cobTx.GetData()[3] = (byte)(nValue >> 8);
+			m_cobTx.GetData()[4] = (byte)(nValue >> 16);
+			m_cobTx.GetData()[5] = (byte)(nValue >> 24);
+			m_cobTx.GetData()[6] = nIndex;
+			m_qTx.Enqueue(m_cobTx);
 		}
 
 		public void Run()

@@ -1523,6 +1523,33 @@ namespace CYNETIX
 			}
 		}
 
+		/// <summary>
+		/// Shrinks the value font from its designed 27.75 pt, one point at a time down to 8 pt,
+		/// until the text fits the width of the value field.
+		/// </summary>
+		private void AdjustFont()
+		{
+			float fSize = 27.75F;
+			using (System.Drawing.Graphics g = m_lblValue.CreateGraphics())
+			{
+				while (fSize > 8F)
+				{
+					using (System.Drawing.Font font = new System.Drawing.Font(m_lblValue.Font.FontFamily, fSize, m_lblValue.Font.Style))
+					{
+						if (g.MeasureString(m_lblValue.Text, font).Width <= m_lblValue.ClientSize.Width)
+						{
+							break;
+						}
+					}
+					fSize -= 1F;
+				}
+			}
+			if (m_lblValue.Font.Size != fSize)
+			{
+				m_lblValue.Font = new System.Drawing.Font(m_lblValue.Font.FontFamily, fSize, m_lblValue.Font.Style);
+			}
+		}
+
 		private void TclDialogInputNumeric_Load(object sender, System.EventArgs e)
 		{
 			UpdateControls(false);

@@ -37,6 +37,12 @@ namespace CYNETIX
         readonly TclDateTime    m_DateTime;     // date and time of last modification
         EAttributes             m_eAttributes;  // Attributes of a directory entry
 
+        public TclFileInfo()
+        {
+            m_strName = "";
+            m_DateTime = new TclDateTime();
+        }
+
         public string Name
         {
             get

@@ -15,14 +15,33 @@ namespace CYNETIX
         {
             OpenRead,
             OpenWrite,
-            OpenWriteExisting
+            OpenWriteExisting,
+            // Names the callers in 001 use: reading, or writing a new or emptied file.
+            Read = OpenRead,
+            READ = OpenRead,
+            ReadOnly = OpenRead,
+            ReadExisting = OpenRead,
+            FILE_READ = OpenRead,
+            Write = OpenWrite,
+            write = OpenWrite,
+            WriteOnly = OpenWrite,
+            WriteNew = OpenWrite,
+            WriteCreate = OpenWrite,
+            Create = OpenWrite,
+            CREATE = OpenWrite,
+            CreateText = OpenWrite,
+            CreateTextWritePlus = OpenWrite,
+            CreateOrTruncate = OpenWrite,
+            New = OpenWrite
         };
 
         public enum EFileSetPositionMode
         {
             FromBegin,
             FromCurrent,
-            FromEnd
+            FromEnd,
+            Absolute = FromBegin,
+            End = FromEnd
         };
 
         /// <summary>
@@ -46,6 +65,11 @@ namespace CYNETIX
         private UInt32 m_nReadValuePosition;
         private UInt32 m_nReadValueMaxLines;
         
+        protected TclFileIo()
+        {
+            m_anLine = new Byte[256];
+        }
+
         ////////////////////////////////////////////////////////////////////////////////
         // 초기화
         public virtual void Init() { }
@@ -99,6 +123,97 @@ namespace CYNETIX
             rtData = pValue.GetValue();
 
             return bRet;
+        }
+
+        /// <summary>
+        /// A missing key leaves rtData as it was.
+        /// </summary>
+        public Boolean Read<Type>(TclFileHandle pHandle, String strKey, ref Type rtData)
+        {
+            return Read(pHandle, strKey, ref rtData, rtData);
+        }
+
+        /// <summary>
+        /// Finds "prefix+name=value" in an ASCII file like ReadUnicode: from ReadValuePosition,
+        /// key case-insensitive, text after "//" ignored; any failure leaves pValue at its default.
+        /// </summary>
+        public virtual Boolean Read(TclFileHandle pHandle, TclValueBase pValue, String strPrefix)
+        {
+            var strLine = "";
+
+            if (pHandle.GetHandle() == null)
+            {
+                pValue.SetValueToDefault();
+
+                return false;
+            }
+
+            SetPosition(pHandle, (Int32)m_nReadValuePosition, EFileSetPositionMode.FromBegin);
+
+            var strValueName = (strPrefix + pValue.GetName()).ToUpper();
+
+            UInt32 nReadCount = 0;
+
+            while (ReadLine(pHandle, ref strLine))
+            {
+                var nComment = strLine.IndexOf("//");
+
+                if (nComment >= 0)
+                {
+                    strLine = strLine.Substring(0, nComment);
+                }
+
+                var nIndex = strLine.IndexOf('=');
+
+                if (nIndex < 0)
+                {
+                    continue;
+                }
+
+                if (strLine.Substring(0, nIndex).ToUpper() == strValueName)
+                {
+                    if (!pValue.FromString(strLine.Substring(nIndex + 1)))
+                    {
+                        SetCriticalError(64);
+
+                        pValue.SetValueToDefault();
+
+                        return false;
+                    }
+
+                    return true;
+                }
+
+                nReadCount++;
+
+                if (nReadCount >= m_nReadValueMaxLines && m_nReadValueMaxLines > 0)
+                {
+                    break;
+                }
+            }
+
+            pValue.SetValueToDefault();
+
+            return false;
+        }
+
+        /// <summary>
+        /// Reads a value of Type in its native byte layout (TclTools), e.g. 2 bytes for a ushort.
+        /// </summary>
+        public Boolean Read<Type>(TclFileHandle pHandle, ref Type rtData)
+        {
+            Byte[] anData = null;
+
+            TclTools.NativeToByteArray(rtData, ref anData);
+
+            if (Read(pHandle, anData, (UInt32)anData.Length) != anData.Length)
+            {
+                return false;
+            }
+
+            TclTools.ByteArrayToNative(ref rtData, anData, 0);
+
+            return true;
         }
 
         /// <summary>
@@ -216,6 +331,11 @@ namespace CYNETIX
             rtData = pValue.GetValue();
 
             return bRet;
+        }
+
+        public Boolean ReadUnicode<Type>(TclFileHandle pHandle, String strKey, ref Type rtData)
+        {
+            return ReadUnicode(pHandle, strKey, ref rtData, rtData);
         }
 
         /// <summary>
@@ -444,6 +564,24 @@ namespace CYNETIX
         }
 
         /// <summary>
+        /// Writes the text as one ASCII line with CR LF, one byte per character, the form ReadLine
+        /// reads.
+        /// </summary>
+        public virtual Boolean WriteLine(TclFileHandle pHandle, String strLine)
+        {
+            var strT = strLine + "\r\n";
+
+            var anData = new Byte[strT.Length];
+
+            for (Int32 nIndex = 0; nIndex < strT.Length; nIndex++)
+            {
+                anData[nIndex] = (Byte)strT[nIndex];
+            }
+
+            return Write(pHandle, anData, (UInt32)anData.Length);
+        }
+
+        /// <summary>
         /// Stops at the first failed write, so the list may be written only in part.
         /// </summary>
         public virtual Boolean Write(TclFileHandle pHandle, TclList<TclValueBase> pList, String strPrefix)
@@ -581,6 +719,34 @@ namespace CYNETIX
             var strDummy = "";
 
             return Find(pFileInfo, strFind, strDummy, strDummy);
+        }
+
+        /// <summary>
+        /// Scans strDirectory ("" is the current one) for the first file whose name holds every
+        /// given pattern, case-insensitive; empty patterns match any name.
+        /// </summary>
+        public virtual Boolean Find(TclFileInfo pFileInfo, String strFind1, String strFind2, String strDirectory)
+        {
+            Boolean bFound = false;
+
+            GetFileInfoStart(strDirectory);
+
+            while (GetFileInfoNext(pFileInfo))
+            {
+                var strName = pFileInfo.GetName().ToUpper();
+
+                if ((pFileInfo.GetAttributes() & TclFileInfo.EAttributes.Directory) == 0
+                    && strName.Contains(strFind1.ToUpper()) && strName.Contains(strFind2.ToUpper()))
+                {
+                    bFound = true;
+
+                    break;
+                }
+            }
+
+            GetFileInfoStop();
+
+            return bFound;
         }
 
         public virtual UInt64 GetVolumeSize(Int32 nVolume) { return 0; }

@@ -2,13 +2,11 @@ using Microsoft.VisualC;
 using System.IO.Ports;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using ZM2L1;
 
 namespace CYNETIX
 {
     /// <summary>
-    /// Windows implementation of the file interface over Win32 handles. A null handle means no file
-    /// is open.
+    /// File interface of the PC over FileStream handles. A null handle means no file is open.
     /// </summary>
     public class TclFileIoPc : TclFileIo
     {
@@ -27,16 +25,16 @@ namespace CYNETIX
 	    /// </summary>
 	    private bool m_bGetFileInfoStart;
 	    private string m_strGetFileInfoDirectory;
-	    private unsafe void* m_hGetFileInfo;
+	    private System.Collections.IEnumerator m_hGetFileInfo;
 	    
         /**
 	     *コンストラクタ
 	     */
-	    public unsafe TclFileIoPc()
+	    public TclFileIoPc()
         {
 	        m_bGetFileInfoStart = false;
 	        m_strGetFileInfoDirectory = "";
-	        m_hGetFileInfo = (void *)0;
+	        m_hGetFileInfo = null;
         }
 	    
         /**
@@ -54,12 +52,12 @@ namespace CYNETIX
 	     * @param pHandle ファイルハンドル
 	     */
 	    
-        public override unsafe void Close(TclFileHandle pHandle)
+        public override void Close(TclFileHandle pHandle)
         {
             // Closing twice is harmless, because the handle is set to null after the first close.
             if (pHandle.GetHandle() != null)
             {
-		        NativeMethods.CloseHandle(pHandle.GetHandle());
+		        pHandle.GetHandle().Dispose();
 		        pHandle.SetHandle(null);
 	        }
         }
@@ -72,7 +70,7 @@ namespace CYNETIX
 	     * @return ファイルの位置
 	     */
 	    
-        public override unsafe uint GetPosition(TclFileHandle pHandle)
+        public override uint GetPosition(TclFileHandle pHandle)
         {
             // Without an open file this returns 0, which cannot be told apart from position 0 of
             // an open file.
@@ -82,7 +80,7 @@ namespace CYNETIX
 	        }
 	
 	        // 現在位置を取得
-	        return NativeMethods.SetFilePointer(pHandle.GetHandle(), 0, (void *)0, FILE_CURRENT);
+	        return (uint)pHandle.GetHandle().Position;
         }
 	    
         /**
@@ -96,9 +94,9 @@ namespace CYNETIX
 	     */
 	    [return: MarshalAsAttribute(UnmanagedType.U1)]
 	    
-        public override unsafe bool SetPosition(TclFileHandle pHandle, int nDistance, EFileSetPositionMode eFileSetPositionMode)
+        public override bool SetPosition(TclFileHandle pHandle, int nDistance, EFileSetPositionMode eFileSetPositionMode)
         {
-            // Fails without calling Win32 when no file is open.
+            // Fails when no file is open.
             if (pHandle.GetHandle() == null)
             {
 		        return false;
@@ -122,7 +120,14 @@ namespace CYNETIX
 	        }
 		
 	        // ファイル位置の設定
-	        return NativeMethods.SetFilePointer(pHandle.GetHandle(), nDistance, (void *)0, dwMoveMethod) != INVALID_SET_FILE_POINTER;
+	        try
+	        {
+		        return (uint)pHandle.GetHandle().Seek(nDistance, (System.IO.SeekOrigin)dwMoveMethod) != INVALID_SET_FILE_POINTER;
+	        }
+	        catch (System.IO.IOException)
+	        {
+		        return false;
+	        }
         }
 	    
         /**
@@ -131,7 +136,7 @@ namespace CYNETIX
 	     * @return ファイルサイズ
 	     */
 	    
-        public override unsafe uint GetSize(string strFileName)
+        public override uint GetSize(string strFileName)
         {
 	        TclFileHandle hFile = null;
 	
@@ -150,7 +155,7 @@ namespace CYNETIX
 		        uint nSize;
 		
 		        // ファイルサイズを取得
-		        nSize = NativeMethods.GetFileSize(hFile.GetHandle(), null);
+		        nSize = (uint)hFile.GetHandle().Length;
 		
 		        // ファイルを閉じる
 		        Close(hFile);
@@ -166,14 +171,14 @@ namespace CYNETIX
 	     * @param pHandle ファイルハンドル
 	     */
 	    
-        public override unsafe uint GetSize(TclFileHandle pHandle)
+        public override uint GetSize(TclFileHandle pHandle)
         {
             if (pHandle.GetHandle() == null)
             {
 		        return 0;
 	        }
 	
-	        return NativeMethods.GetFileSize(pHandle.GetHandle(), null);
+	        return (uint)pHandle.GetHandle().Length;
         }
 	    
         /**
@@ -210,16 +215,15 @@ namespace CYNETIX
 	     * ファイル情報の走査
 	     */
 	    
-        public override unsafe void GetFileInfoStop()
+        public override void GetFileInfoStop()
         {
             // The field is copied to a local before closing and then cleared, so a second stop
             // does nothing.
-            void* pFindHandle = m_hGetFileInfo;
+            System.Collections.IEnumerator pFindHandle = m_hGetFileInfo;
 	
 	        if(pFindHandle != null)
             {
-		        NativeMethods.FindClose(pFindHandle);
-		        m_hGetFileInfo = (void *)0;
+		        m_hGetFileInfo = null;
 	        }
         }
     }

@@ -1,7 +1,6 @@
 using Microsoft.VisualC;
 using System.IO.Ports;
 using System.Windows.Forms;
-using ZM2L1;
 
 namespace CYNETIX
 {

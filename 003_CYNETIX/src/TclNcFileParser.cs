@@ -1,4 +1,3 @@
-using std;
 using System;
 using System.Runtime.InteropServices;
 namespace CYNETIX
@@ -130,11 +129,6 @@ namespace CYNETIX
         private void SetParseError(TclNcFileParseResult.EError eError, sbyte cCode, int nValue)
         {
             SetParseError(eError, cCode, nValue, "");
-        }
-        [return: MarshalAs(UnmanagedType.U1)]
-        private bool Find(ref q strNc, sbyte cCode)
-        {
-            return Find(ref strNc, cCode, false);
         }
         [return: MarshalAs(UnmanagedType.U1)]
         public bool CalcExeTimeActive()

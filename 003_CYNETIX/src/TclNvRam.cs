@@ -180,5 +180,30 @@ namespace CYNETIX
         {
             return Write(nOffset, anData, nDataLen, true);
         }
+
+        /// <summary>
+        /// Reads a value of Type in its native byte layout from nOffset.
+        /// </summary>
+        public Boolean Read<Type>(Int32 nOffset, ref Type rtData)
+        {
+            Byte[] anData = null;
+
+            TclTools.NativeToByteArray(rtData, ref anData);
+
+            Read(nOffset, anData, anData.Length);
+
+            TclTools.ByteArrayToNative(ref rtData, anData, 0);
+
+            return true;
+        }
+
+        public Boolean Write<Type>(Int32 nOffset, Type tData, Boolean bWriteMedia)
+        {
+            Byte[] anData = null;
+
+            TclTools.NativeToByteArray(tData, ref anData);
+
+            return Write(nOffset, anData, anData.Length, bWriteMedia);
+        }
     }
 }

@@ -9,7 +9,7 @@ namespace CYNETIX
 	/// </summary>
 	public class TclPlatform : TclObject, IDisposable
 	{
-		public enum DeviceId : int
+		public enum EId : int
 		{
 			Undefined = 0,
 			Generic,
@@ -22,12 +22,34 @@ namespace CYNETIX
 			A2427,
 			K5703 = 101,
 			K5848 = 102,
+			// Ids of the machine controllers and hardware that 001 names; the controller sends
+			// them and their numbers are not in the repository: chosen here, and the controller
+			// stand-in uses the same. ModeInit maps the server id to Berta1007, Berta1008 or
+			// Sydedor, Config and MachineUpdate test the board names: they are one id each.
+			Sydedor = 20,
+			EHT2340 = Sydedor,
+			EST1273 = Sydedor,
+			Berta1007 = 21,
+			EHA0001 = Berta1007,
+			EST1273_10 = Berta1007,
+			Berta1008 = 22,
+			EHA0037 = Berta1008,
+			EST1273_11 = Berta1008,
+			EHA0003 = 23,
+			CMT = 24,
+			Millenium = 25,
+			S1202 = 26,
+			// Hardware ids of the ping reply (Network.cs), numbered as their names say.
+			Ids0_Invalid = 0,
+			Ids5_RoboticUnit64 = 5,
+			Ids10_Turn64S = 10,
+			Ids11_Grind64S = 11,
 		}
 		
 		/// <summary>
 		/// K5848 (102) is the highest id; values 9 to 100 are not defined between A2427 and K5703.
 		/// </summary>
-		public static DeviceId	IdMax = DeviceId.K5848;
+		public static EId	IdMax = EId.K5848;
 
 		public static int	NameUnicodeLen = 64;
 		
@@ -69,6 +91,14 @@ namespace CYNETIX
 		}
 
 		/// <summary>
+		/// Reads the platform settings; subclasses set up their parts first.
+		/// </summary>
+		public virtual void Init()
+		{
+			ReadSettingsFromFile();
+		}
+
+		/// <summary>
 		/// The watchdog flag is not used here; overrides decide what to do with it.
 		/// </summary>
 		public virtual void Init(
@@ -88,9 +118,9 @@ namespace CYNETIX
 			m_pPlatform = pPlatform;
 		}
 
-		public DeviceId GetId()
+		public EId GetId()
 		{
-			return id;
+			return m_eId;
 		}
 
 		public virtual uint GetHardwareVersion()
@@ -104,7 +134,7 @@ namespace CYNETIX
 		}
 
 		public static uint GetStartupInitTime(
-			DeviceId			eId)
+			EId			eId)
 		{
 			return 0;
 		}
@@ -114,16 +144,16 @@ namespace CYNETIX
 		/// </summary>
 		[return: MarshalAs(UnmanagedType.U1)]
 		public static bool IsDateTimeNonvolatile(
-			DeviceId			eId)
+			EId			eId)
 		{
 			switch (eId)
 			{
-				case DeviceId.A2340:
-				case DeviceId.A2384:
-				case DeviceId.A2421:
-				case DeviceId.A2427:
-				case DeviceId.K5703:
-				case DeviceId.K5848:
+				case EId.A2340:
+				case EId.A2384:
+				case EId.A2421:
+				case EId.A2427:
+				case EId.K5703:
+				case EId.K5848:
 				{
 					return false;
 				}
@@ -230,7 +260,7 @@ namespace CYNETIX
 				// Checks the platform registered through SetPlatform, not this instance, so
 				// SetPlatform must run before this call; a missing file on a PC id raises no
 				// warning.
-				if (m_pPlatform.id != DeviceId.PC)
+				if (m_pPlatform.m_eId != EId.PC)
 				{
 					SetWarning(2u);
 				}
@@ -563,7 +593,7 @@ namespace CYNETIX
 		}
 
 		protected bool						m_bWatchdogEnabled;
-		protected DeviceId					id = DeviceId.Undefined;
+		protected EId					m_eId = EId.Undefined;
 
 		private static TclPlatform			m_pPlatform;
 

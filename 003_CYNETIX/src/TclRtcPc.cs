@@ -2,7 +2,6 @@ using Microsoft.VisualC;
 using System.IO.Ports;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using ZM2L1;
 
 namespace CYNETIX
 {

@@ -12,6 +12,26 @@ namespace CYNETIX
         /// </summary>
         public static Int32 TEAM_DEVICE_PORT = 10000;
 
+        /// <summary>
+        /// UDP ports on which the PC listens for the machines' announcements on wired Ethernet
+        /// and on WLAN. The controller sends to the same ports; their numbers are not in the
+        /// repository and were chosen here.
+        /// </summary>
+        public static Int32 UDP_ETH_PORT = 10001;
+
+        public static Int32 UDP_WLAN_PORT = 10002;
+
+        /// <summary>
+        /// Host name format of the machine with address n ({0} is the address). A setting may
+        /// point it elsewhere, e.g. at this machine for a stand-in controller.
+        /// </summary>
+        public static String NameFormat = "MSC{0:00}";
+
+        public static String GetName(Int32 nAddr)
+        {
+            return String.Format(NameFormat, nAddr);
+        }
+
         ////////////////////////////////////////////////////////////////////////////////
         // 초기화
         public virtual void Init(UInt64 nAddrMacBase) { }
