@@ -839,17 +839,21 @@ namespace CYNETIX
 		private string m_strNameShort;
 		private string m_strPassword;
 		/// <summary>
-		/// Levels are ordered by numeric value, Production lowest and Software highest. None (-1)
+		/// Levels are ordered by numeric value, Operator lowest and Developer highest. None (-1)
 		/// is below all of them.
 		/// </summary>
 		[Serializable]public enum EUserlevel
 		{
-			Software = 0x4,
-			Administration = 0x2,
-			Setup = 0x1,
-			Production = 0x0,
 			None = -1,
-			Service = 0x3
+			Operator = 0x0,
+			Supervisor = 0x1,
+			Service = 0x2,
+			ServiceSupervisor = 0x3,
+			Developer = 0x4,
+			Production = Operator,
+			Setup = Supervisor,
+			Administration = Service,
+			Software = Developer
 		}
 
 		private EUserlevel m_eUserlevel;

@@ -13,7 +13,8 @@ namespace CYNETIX
             Serial = 1,
             Can = 2,
             Usb = 3,
-            Eth = 4
+            Eth = 4,
+            TcpEthernet = Eth
         }
 
         protected TclComDevice m_pComDevice;
@@ -413,14 +414,17 @@ namespace CYNETIX
           BR_1200 = 1200,
           BR_600 = 600,
           BR_300 = 300,
-          BR_110 = 110
+          BR_110 = 110,
+          Baud38400 = BR_38400,
+          Baud_38k4 = BR_38400
         }
 
         public enum EParity
         {
           No = 0,
           Odd = 1,
-          Even = 2
+          Even = 2,
+          None = No
         }
 
         public enum EDatabits
@@ -428,13 +432,17 @@ namespace CYNETIX
           DB_8 = 8,
           DB_7 = 7,
           DB_6 = 6,
-          DB_5 = 5
+          DB_5 = 5,
+          D8 = DB_8,
+          Bits8 = DB_8
         }
 
         public enum EStopbits
         {
           SB_1 = 1,
-          SB_2 = 2
+          SB_2 = 2,
+          One = SB_1,
+          Bits1 = SB_1
         }
 
         private TclComChannelSerial.EBaudrate m_eBaudrate;

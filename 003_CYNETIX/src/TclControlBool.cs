@@ -228,6 +228,48 @@ namespace CYNETIX
 			set {m_colorTextOff = value; Invalidate();}	                   	                        
                 } // TextColorOff
                
+                // XE "ColorDisabledOn"
+                [Category("Appearance"), Description("Color when the button is active and disabled")]
+                public Color ColorDisabledOn{
+                        get {return m_colorDisabledOn;}
+			set {m_colorDisabledOn = value; Invalidate();}
+                } // ColorDisabledOn
+
+                // XE "ColorDisabledOff"
+                [Category("Appearance"), Description("Color when the button is inactive and disabled")]
+                public Color ColorDisabledOff{
+                        get {return m_colorDisabledOff;}
+			set {m_colorDisabledOff = value; Invalidate();}
+                } // ColorDisabledOff
+
+                // XE "TextColorDisabledOn"
+                [Category("Appearance"), Description("Text color when the button is active and disabled")]
+                public Color TextColorDisabledOn{
+                        get {return m_colorTextDisabledOn;}
+			set {m_colorTextDisabledOn = value; Invalidate();}
+                } // TextColorDisabledOn
+
+                // XE "TextColorDisabledOff"
+                [Category("Appearance"), Description("Text color when the button is inactive and disabled")]
+                public Color TextColorDisabledOff{
+                        get {return m_colorTextDisabledOff;}
+			set {m_colorTextDisabledOff = value; Invalidate();}
+                } // TextColorDisabledOff
+
+                // XE "AutoButtonFalseAtDisable"
+                [Category("Behavior"), DefaultValue(true), Description("Sets a Button's value false when the control is disabled")]
+                public bool AutoButtonFalseAtDisable{
+                        get {return m_bAutoButtonFalseAtDisable;}
+                        set {m_bAutoButtonFalseAtDisable = value;}
+                } // AutoButtonFalseAtDisable
+
+                // XE "AutoUpdateValue"
+                [Category("Behavior"), DefaultValue(true), Description("Keeps the control and its assigned value in step")]
+                public bool AutoUpdateValue{
+                        get {return m_bAutoUpdateValue;}
+                        set {m_bAutoUpdateValue = value;}
+                } // AutoUpdateValue
+
                 // XE "AutoRepeat"
                 [Category("Behavior"), DefaultValue(false), Description("Auto repeat for event ValueTrue")]
                 public bool AutoRepeat{
@@ -308,6 +350,20 @@ namespace CYNETIX
 			m_bMouseOverEffects = bEnable;
                 } // EnableMouseOverEffects
 
+
+                // XE "Enable3DEffects"
+                public static void Enable3DEffects(bool bEnable)
+                {
+			m_b3DEffects = bEnable;
+                } // Enable3DEffects
+
+                // XE "EnableAutoDisableColors"
+                public static void EnableAutoDisableColors(bool bEnable)
+                {
+			// Static like EnableMouseOverEffects: with it, disabled controls are drawn in their
+			// disabled colors.
+			m_bAutoDisableColors = bEnable;
+                } // EnableAutoDisableColors
 
                 // XE "AssignValue"
                 public void AssignValue(TclValue<bool> pValue)
@@ -972,21 +1028,60 @@ namespace CYNETIX
                 {
                         None,
                         Uniform,
-                        UniformEnlarge                    
+                        UniformEnlarge,
+                        // Names 001 uses: new ways to fit the image, then the image as it is and
+                        // fitted keeping its proportions.
+                        Stretch,
+                        Auto,
+                        Original = None,
+                        Fit = Uniform
                 }
 
                 public enum EMode
                 {
                         Button,
                         ToggleButton,
-			Led
+			Led,
+                        // Names 001 uses: the same modes under other names, then modes of their own.
+                        Switch = ToggleButton,
+                        Toggle = ToggleButton,
+                        Latch = ToggleButton,
+                        Indicator = Led,
+                        Display = Led,
+                        ReadOnly,
+                        Property,
+                        SwitchWithUndo,
+                        SwitchRelease,
+                        StartLocal,
+                        Continuous,
+                        Pushed,
+                        Inert,
+                        Off,
+                        ImageGrayscaleWhenOff,
+                        E1
                 }
 
                 public enum EStyle
                 {
                         Square,
 			SquareRounded,
-                        Round                  
+                        Round,
+                        // Names 001 uses: the same shapes under other names, then styles of their
+                        // own.
+                        Button = Square,
+                        ButtonCircle = Round,
+                        Clear,
+                        Caption,
+                        ColorChange,
+                        Color,
+                        TwoColor,
+                        Red,
+                        Position,
+                        Selector,
+                        Toggle,
+                        PushButton3D,
+                        Image,
+                        ImageAndText
                 }
 
 
@@ -1008,6 +1103,10 @@ namespace CYNETIX
 		private bool m_bMouseOver = false;
                
                 private static bool m_bMouseOverEffects = false;
+                private static bool m_b3DEffects = true;
+                private static bool m_bAutoDisableColors = true;
+                private bool m_bAutoButtonFalseAtDisable = true;
+                private bool m_bAutoUpdateValue = true;
  
                 //Image and Text	
                 private Image m_pImage = null;
@@ -1026,6 +1125,10 @@ namespace CYNETIX
                 private Color m_colorOff;
                 private Color m_colorTextOn;
                 private Color m_colorTextOff;
+                private Color m_colorDisabledOn = Color.LightGray;
+                private Color m_colorDisabledOff = Color.LightGray;
+                private Color m_colorTextDisabledOn = Color.Gray;
+                private Color m_colorTextDisabledOff = Color.Gray;
             
                 // Auto repeat
                 private bool m_bAutoRepeat = false;

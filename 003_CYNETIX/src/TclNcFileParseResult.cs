@@ -30,7 +30,12 @@ namespace CYNETIX
             NcUnsupportedM      = 12    ,
             NcMoveOffLimits             ,			
             NcMoveOffLimitsPosTrf       ,			
-            NcKhlNotSupported
+            NcKhlNotSupported           ,
+            // Names NcMessage shows: a file that cannot be opened, a position given together
+            // with a control code, and the output that cannot be created.
+            FailOpen                    ,
+            NcPosWithControl            ,
+            FailCreateDataDir = FileNotCreated
          };
 
          /// <summary>

@@ -33,7 +33,53 @@ namespace CYNETIX
 			AnalogOutput = 14,
 			EncoderInput = 15,
 			EncoderOutput = 16,
-			CounterInput = 17
+			CounterInput = 17,
+			// Categories 001 and 005 name that 003 had not: test results and values calculated
+			// from them, the machine system settings, I/O of no real channel, machine-type
+			// values and five text groups.
+			Result = 18,
+			Calculation = 19,
+			SYSTEM = 20,
+			Virtual = 21,
+			MachineSpecific = 22,
+			General0 = 23,
+			General1 = 24,
+			General2 = 25,
+			General3 = 26,
+			General4 = 27,
+			// The same categories under the names 001 and 005 use. The H2C set registers its
+			// parameters as CONFIG and its machine settings as SYSTEM; DiagReports lists them as
+			// Parameter and ConfigMachine, SetMscParam as HMI and HMIX.
+			CONFIG = Param,
+			PARAMETER = Param,
+			Parameter = Param,
+			HMI = Param,
+			CTC_SETTING = Param,
+			ConfigMachine = SYSTEM,
+			HMIX = SYSTEM,
+			CONTROL = Control,
+			eControl = Control,
+			CTC_COMMAND = Control,
+			STATUS = Status,
+			ErrorStatus = Status,
+			CTC_STATUS_GRP_1 = Status,
+			Input = DigitalInput,
+			Output = DigitalOutput,
+			HW_OUTPUT = DigitalOutput,
+			HW_OUTPUT_ANALOG = AnalogOutput,
+			// Message severities: critical error, error, stop, warning, info.
+			ErrCommand = CriticalError,
+			MessageManual = CriticalError,
+			ErrProcess = Error,
+			High = Error,
+			MessageQuitOk = Error,
+			Medium = Stop,
+			MessageEscape = Stop,
+			MessageAutoInfo = Warning,
+			Information = Info,
+			Informational = Info,
+			StatusInfo = Info,
+			MessageAutoTempo = Info
 		}
 
 		protected ECategory m_eCategory;
