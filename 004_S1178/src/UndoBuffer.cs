@@ -121,7 +121,12 @@ namespace S1178
         }
         public int CountUndone
         {
-            get { return GetFirstUndoneIndex() + 1; } // + 1 due to zero based index
+            get
+            {
+                // Every entry from the first undone one to the end is undone.
+                int nFirstUndone = GetFirstUndoneIndex();
+                return nFirstUndone < 0 ? 0 : GetLastIndex() - nFirstUndone + 1;
+            }
         }
         void OnBufferChanged()
         {
