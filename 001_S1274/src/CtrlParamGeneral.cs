@@ -59,23 +59,23 @@ namespace S1274
          // These five displays are assigned once on load. The tick handler does not touch them
          // again.
          this.m_vSerialNbr.AssignValue(
-            value:
+            v:
                App.Data.H2Ccopy.vsSerialNbr);
 
          this.m_vItemNbr.AssignValue(
-            value:
+            v:
                App.Data.H2Ccopy.vsItemNbr);
 
          this.m_vHourMeter.AssignValue(
-            value:
+            v:
                App.Data.C2H.vnHourMeter);
 
          this.m_vMtncNext.AssignValue(
-            value:
+            v:
                App.Data.H2CX.vnMtncNext);
 
          this.m_vDlPMin.AssignValue(
-            value:
+            v:
                App.Data.H2Ccopy.vnDlPMin);
 
 

@@ -315,7 +315,7 @@ namespace S1274
 				{
 					foreach (TclValueBase data in m_listData)
 					{
-						if (data.Category != i) continue;
+						if ((int)data.Category != i) continue;
 
 						// On this machine type, entries matching these name tags or this location
 						// text are left out of the list.

@@ -129,7 +129,7 @@ namespace S1274
 			{
 				// discard parent directory
 				bool bDir = false;
-                if ((fi.Attributes & FileAttributes.Archive) != 0)
+                if ((fi.Attributes & TclFileInfo.EAttributes.Directory) != 0)
 				{
 					if ( fi.Name=="." || fi.Name=="..")
 					{

@@ -53,7 +53,7 @@ namespace S1274
 				App.FileIo.WriteLine(file, "Betriebsstunden: " + App.Data.C2H.vnHourMeter.ToString());
                 App.FileIo.WriteLine(file, "Nächste Wartung: " + App.Data.C2H.vnMtncNext.ToString());
                 App.FileIo.WriteLine(file, "");
-				App.FileIo.WriteLine(file, "Rohlingshalter : " + App.Str.GetBlankHolderString(App.Data.C2H.vnBlankHolder.Value, false));
+				App.FileIo.WriteLine(file, "Rohlingshalter : " + App.Str.GetBlankHolderNameString(App.Data.C2H.vnBlankHolder.Value, false, false));
                 App.FileIo.WriteLine(file, "Werkzeugsatz   : " + App.Str.GetToolSetString(App.Data.C2H.vnToolSet.Value, false));
 
                 if (m_nTool < 0)

@@ -14,6 +14,9 @@ namespace S1274
 	[System.Serializable]
 	public class ValueMessage : TclValue<bool>
 	{
+		private UInt32 m_nAddress;
+		public UInt32 Address { get { return m_nAddress; } set { m_nAddress = value; } }
+
 		private DateTime			m_dtTimeStamp		=new DateTime();
 		public DateTime				TimeStamp
 		{
@@ -54,7 +57,7 @@ namespace S1274
 		/// Value starts equal to the default. The time stamp and the three numbers start at their
 		/// defaults until set.
 		/// </summary>
-		public ValueMessage(ECategory eCategory,string strName,bool bDefault)
+		public ValueMessage(ECategory eCategory,string strName,bool bDefault=false)
 			: base (eCategory,strName,bDefault)
 		{
 			base.Name				=strName;
