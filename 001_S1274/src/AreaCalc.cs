@@ -111,29 +111,25 @@ namespace CYNETIX
 		}
 
 		/// <summary>
-		/// Marks the cells under the tool along the move, sampled every half cell.
+		/// Marks the cells whose centres lie under the tool along the move, sampled every half cell.
 		/// </summary>
 		private void Mill(HashSet<long> cells, double[] p0, double[] p1)
 		{
 			if (p0[2] >= m_fTop && p1[2] >= m_fTop) return;
-			double fCell = 1.0 / m_nResolution;
 			double fLen = Math.Sqrt((p1[0] - p0[0]) * (p1[0] - p0[0]) + (p1[1] - p0[1]) * (p1[1] - p0[1]) + (p1[2] - p0[2]) * (p1[2] - p0[2]));
-			int nSteps = Math.Max(1, (int)Math.Ceiling(fLen / (fCell / 2)));
-			long nLast = long.MinValue;
-			int nR = (int)Math.Ceiling(m_fToolRadius * m_nResolution);
+			int nSteps = Math.Max(1, (int)Math.Ceiling(fLen * m_nResolution * 2));
+			double fR = m_fToolRadius * m_nResolution;
 			for (int k = 0; k <= nSteps; k++)
 			{
 				double t = (double)k / nSteps;
 				if (p0[2] + (p1[2] - p0[2]) * t >= m_fTop) continue;
-				long ix = (long)Math.Floor((p0[0] + (p1[0] - p0[0]) * t) * m_nResolution);
-				long iy = (long)Math.Floor((p0[1] + (p1[1] - p0[1]) * t) * m_nResolution);
-				long nKey = (ix << 32) ^ (iy & 0xFFFFFFFF);
-				if (nKey == nLast) continue;
-				nLast = nKey;
-				for (long dx = -nR; dx <= nR; dx++)
-					for (long dy = -nR; dy <= nR; dy++)
-						if (dx * dx + dy * dy <= (long)nR * nR)
-							cells.Add(((ix + dx) << 32) ^ ((iy + dy) & 0xFFFFFFFF));
+				// In cells: the cell (ix, iy) has its centre at (ix + 0.5, iy + 0.5).
+				double x = (p0[0] + (p1[0] - p0[0]) * t) * m_nResolution - 0.5;
+				double y = (p0[1] + (p1[1] - p0[1]) * t) * m_nResolution - 0.5;
+				for (long ix = (long)Math.Ceiling(x - fR); ix <= (long)Math.Floor(x + fR); ix++)
+					for (long iy = (long)Math.Ceiling(y - fR); iy <= (long)Math.Floor(y + fR); iy++)
+						if ((ix - x) * (ix - x) + (iy - y) * (iy - y) <= fR * fR)
+							cells.Add((ix << 32) ^ (iy & 0xFFFFFFFF));
 			}
 		}
 	}
