@@ -6,7 +6,7 @@ using CYNETIX;
 using EST1275;
 using Axis = EST1275.Axis;
 
-namespace S1274;
+namespace S1274 {
 
 /// <summary>
 /// One row of the test bench. The owner calls Run repeatedly: once with Start, then with Run on
@@ -1182,4 +1182,5 @@ public class TestDeviceItem : UserControl
 		ResumeLayout(false);
 		PerformLayout();
 	}
+}
 }
