@@ -20,6 +20,8 @@ namespace S1274
 		private TabControl m_tcTest;
 		private TestMinCurrent m_TestMinCurrent;
 		private TestRotative m_TestRotative;
+		private TabPage m_tabTestDevice;
+		private TestDevice m_TestDevice;
 
 		protected override void Dispose(bool disposing)
 		{
@@ -42,6 +44,8 @@ namespace S1274
             this.m_tcTest = new System.Windows.Forms.TabControl();
             this.m_TestMinCurrent = new S1274.TestMinCurrent();
             this.m_TestRotative = new S1274.TestRotative();
+            this.m_tabTestDevice = new System.Windows.Forms.TabPage();
+            this.m_TestDevice = new S1274.TestDevice();
             this.m_tabAxesRound.SuspendLayout();
             this.m_tabMinCurrent.SuspendLayout();
             this.m_tcTest.SuspendLayout();
@@ -72,6 +76,7 @@ namespace S1274
             // 
             this.m_tcTest.Controls.Add(this.m_tabMinCurrent);
             this.m_tcTest.Controls.Add(this.m_tabAxesRound);
+            this.m_tcTest.Controls.Add(this.m_tabTestDevice);
             this.m_tcTest.Dock = System.Windows.Forms.DockStyle.Fill;
             this.m_tcTest.ItemSize = new System.Drawing.Size(200, 30);
             this.m_tcTest.Location = new System.Drawing.Point(0, 5);
@@ -106,6 +111,25 @@ namespace S1274
             this.m_TestRotative.Size = new System.Drawing.Size(981, 473);
             this.m_TestRotative.TabIndex = 0;
             this.m_TestRotative.Tag = "NoTranslate";
+            // 
+            // m_tabTestDevice
+            // 
+            this.m_tabTestDevice.Controls.Add(this.m_TestDevice);
+            this.m_tabTestDevice.Location = new System.Drawing.Point(4, 34);
+            this.m_tabTestDevice.Name = "m_tabTestDevice";
+            this.m_tabTestDevice.Size = new System.Drawing.Size(981, 473);
+            this.m_tabTestDevice.TabIndex = 8;
+            this.m_tabTestDevice.Text = "Steuerungstest";
+            this.m_tabTestDevice.UseVisualStyleBackColor = true;
+            // 
+            // m_TestDevice
+            // 
+            this.m_TestDevice.AutoScroll = true;
+            this.m_TestDevice.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.m_TestDevice.Location = new System.Drawing.Point(0, 0);
+            this.m_TestDevice.Name = "m_TestDevice";
+            this.m_TestDevice.Size = new System.Drawing.Size(981, 473);
+            this.m_TestDevice.TabIndex = 0;
             // 
             // ModeTest
             // 

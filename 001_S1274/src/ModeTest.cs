@@ -33,11 +33,13 @@ namespace S1274
 		public void ApplySettings(TclFileHandle file)
 		{
 			m_TestRotative.ApplySettings(file);
+			m_TestDevice.ApplySettings(file);
 		}
 
 		public void SaveSettings(TclFileHandle file)
 		{
 			m_TestRotative.SaveSettings(file);
+			m_TestDevice.SaveSettings(file);
 		}
 		
 		private void AdjustItems()
@@ -49,12 +51,19 @@ namespace S1274
 				m_tcTest.TabPages.Insert(m_tcTest.TabPages.IndexOf(m_tabMinCurrent) + 1, m_tabAxesRound);
 		}
 
+		public TestDevice TestDevice
+		{
+			get { return m_TestDevice; }
+		}
+
 		public void UpdateControls()
 		{				
 		}
 
 		public void Run()
 		{
+			// TestDevice also follows the connection while init is not ok.
+			m_TestDevice.Run();
 			// Nothing is updated until initialisation reports success.
 			if(false == App.Data.HMI.vbStatInitOk.Value ) return; 
 			// Runs on every cycle, so a user-level change shows or hides the rotary tab without
