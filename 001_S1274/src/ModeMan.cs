@@ -180,6 +180,19 @@ namespace S1274
 		private void ModeMan_Load(object sender, EventArgs e)
 		{
 			m_toolTip.SetToolTip(m_btnAssignTool0, App.Str.ToolTipAssignTool0.Text);
+			TclControlBool[] abtn = new TclControlBool[] { m_btnToggleSpl, m_btnToggleSpz, m_btnToggleSfr, m_btnToggleAbs, m_btnToggleSlf, m_btnToggleKhl };
+			MutableString[] astr = new MutableString[] { App.Str.SplDrv, App.Str.Spz, App.Str.Sfr, App.Str.Abs, App.Str.Slf, App.Str.Khl };
+			for (int i = 0; i < abtn.Length; i++)
+			{
+				m_toolTip.SetToolTip(abtn[i], astr[i].Text);
+				if (abtn[i].Image == null)
+					abtn[i].Text = astr[i].Text;
+			}
+			foreach (TclControlBool btn in m_abtnS1S2)
+			{
+				if (btn.Image == null)
+					btn.Text = "S1/S2";
+			}
 		}
 
 		private void OnSelectTool(object sender, EventArgs e)

@@ -63,6 +63,7 @@ namespace S1274
 		private NcFileList m_FileListMsc;
 		private NcFile m_FileInfoShown;
 		private TclNcFileParseResult m_ParseResult;
+		private bool m_bParseMessage;
 		private TclDeviceServicesClientJob m_DscJob = new TclDeviceServicesClientJob();
 		private TclDeviceServicesClientJob m_DscJobMsc = new TclDeviceServicesClientJob();
 		private TclDeviceServicesClientJob m_DscJobDelete = new TclDeviceServicesClientJob();
@@ -119,7 +120,7 @@ namespace S1274
 		/// </summary>
 		public bool InhibitDataTransfer
 		{
-			get { return m_eStatus == EStatus.Download && m_nRunStep == 9 && m_DscJob.IsBusy(); }
+			get { return m_eStatus == EStatus.Download && m_nRunStep == 10 && m_DscJob.IsBusy(); }
 		}
 		#endregion
 
@@ -662,6 +663,7 @@ namespace S1274
 				App.NcKernel.FileNamePrg = AppDataDir() + FILE_PRG;
 				App.NcKernel.FileNameInf = AppDataDir() + FILE_PARSER_INF;
 				ConfigureKernel();
+				m_bParseMessage = false;
 				m_ParseResult = App.NcKernel.ParserStart(MAX_PARSE_ERRORS);
 				if (App.NcKernel.GetParserErrorCnt() > 0)
 				{
@@ -787,7 +789,8 @@ namespace S1274
 					// A null result ends the run: with errors it was aborted, else it is done.
 					if (App.NcKernel.GetParserErrorCnt() > 0)
 					{
-						m_NcMessage.Add(m_ParseResult);
+						if (!m_bParseMessage)
+							m_NcMessage.Add(m_ParseResult);
 						Fail();
 					}
 					else
@@ -797,7 +800,10 @@ namespace S1274
 					return;
 				}
 				if (r.GetError() != TclNcFileParseResult.EError.None)
+				{
 					m_NcMessage.Add(r);
+					m_bParseMessage = true;
+				}
 				m_eStatus = App.NcKernel.ParserCalcExeTimeActive() ? EStatus.JobCalcExeTime : EStatus.JobAnalyze;
 				m_nProgress = Math.Max(0, Math.Min(100, (int)r.GetProgress()));
 			}
