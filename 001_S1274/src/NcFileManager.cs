@@ -46,7 +46,7 @@ namespace S1274
 		/// <summary>
 		/// The parser reads one line per call; each Run parses for at most this time (ms).
 		/// </summary>
-		private const int PARSE_SLICE = 40;
+		private const int PARSE_SLICE = 20;
 
 		private EStatus m_eStatus = EStatus.Idle;
 		private int m_nProgress;
@@ -227,6 +227,12 @@ namespace S1274
 				m_strRemoteFileName = strFileName;
 				m_bDownloadFromRemoteControl = true;
 				m_nRunStepRemote = 1;
+				return;
+			}
+			if (m_bAbort && m_nRunStep == 0)
+			{
+				m_bAbort = false;
+				EndRemote();
 				return;
 			}
 			switch (m_nRunStepRemote)
@@ -587,8 +593,6 @@ namespace S1274
 			{
 				if (ParserActive())
 					App.NcKernel.ParserAbort();
-				if (m_DscJob.IsBusy())
-					App.Dsc.Abort();
 				if (App.NcFileStart.Visible)
 					App.NcFileStart.Hide();
 				App.Data.H2CX.vbStatPrgDownload.Value = false;
@@ -769,8 +773,8 @@ namespace S1274
 					Hide();
 				break;
 
-			case 100:	// Abort shown for a moment, then the program list is read again
-				if (m_timerRun.Time != 0)
+			case 100:	// Abort shown for a moment, a running transfer ends, then the program list is read again
+				if (m_timerRun.Time != 0 || m_DscJob.IsBusy())
 					break;
 				GetMscFiles(true);
 				End();
