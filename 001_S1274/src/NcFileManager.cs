@@ -591,7 +591,7 @@ namespace S1274
 
 			if (m_bAbort && m_eStatus != EStatus.Abort)
 			{
-				if (ParserActive())
+				if (m_nRunStep == 7)
 					App.NcKernel.ParserAbort();
 				if (App.NcFileStart.Visible)
 					App.NcFileStart.Hide();
