@@ -14,13 +14,14 @@ namespace S1274
 		private volatile bool m_bChanged = false;
 
 		/// <summary>
-		/// A new folder drops the pending change; a folder that does not exist is not watched.
+		/// A new folder drops the pending change; a folder that does not exist is not watched until
+		/// it is set again.
 		/// </summary>
 		public string Path
 		{
 			set
 			{
-				if (value == m_strPath) return;
+				if (value == m_strPath && m_Watcher != null) return;
 				m_strPath = value;
 				m_bChanged = false;
 				if (m_Watcher != null)
