@@ -14,6 +14,12 @@ namespace CYNETIX {
     private int    m_nCount;
     private int    m_nSize;
 
+    public ByteQueue2(int nSize) {
+      m_nSize = nSize;
+      m_Queue = new byte[nSize];
+      m_pQueue = m_Queue;
+    }
+
     public int Count {
       get {
         return m_nCount;

@@ -20,6 +20,20 @@ namespace CYNETIX
 		private int	m_nPtrOut	;
 		private int	m_nCount	;
 		private int	m_nSize		;
+
+		/// <summary>
+		/// Every slot holds its own object, which Enqueue copies into.
+		/// </summary>
+		public CanObjectQueue2(int nSize)
+		{
+			m_nSize = nSize;
+			m_Queue = new TclCanObject[nSize];
+			for (int i = 0; i < nSize; i++)
+			{
+				m_Queue[i] = new TclCanObject();
+			}
+			m_pQueue = m_Queue;
+		}
 		
 		public int Count
 		{
@@ -127,6 +141,13 @@ namespace CYNETIX
 		{
 		}
 
+		public ByteQueue(int nSize)
+		{
+			m_nSize = nSize;
+			m_Queue = new byte[nSize];
+			m_pQueue = m_Queue;
+		}
+
 		private byte[] m_Queue;
 		private byte[] m_pQueue;
 
@@ -216,6 +237,13 @@ namespace CYNETIX
 		// Constructor
 		public ByteRingQueue()
 		{
+		}
+
+		public ByteRingQueue(int nSize)
+		{
+			m_nSize = nSize;
+			m_Queue = new byte[nSize];
+			m_pQueue = m_Queue;
 		}
 
 		private byte[] m_Queue;

@@ -14,6 +14,17 @@ namespace CYNETIX {
     private int m_nCount;
     private int m_nSize;
 
+    public CanObjectQueue(int nSize)
+    {
+      m_nSize = nSize;
+      m_Queue = new TclCanObject[nSize];
+      for (int i = 0; i < nSize; i++)
+      {
+        m_Queue[i] = new TclCanObject();
+      }
+      m_pQueue = m_Queue;
+    }
+
     public int Count
     {
       get

@@ -16,6 +16,13 @@ namespace CYNETIX
         private int m_nCount;
         private int m_nSize;
 
+        public FloatQueue(int nSize)
+        {
+            this.m_nSize = nSize;
+            this.m_Queue = new float[nSize];
+            this.m_pQueue = this.m_Queue;
+        }
+
         public int Count
         {
             get

@@ -19,6 +19,11 @@ namespace CYNETIX
         protected bool m_bDirectRxCompleted;
         private readonly TclTimer m_timerDirectRxTimeout;
 
+        protected TclComDevice()
+        {
+            m_timerDirectRxTimeout = new TclTimer();
+        }
+
         #region Public base methods
         public virtual void Close()
         { 

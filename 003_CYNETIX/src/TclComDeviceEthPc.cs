@@ -2,8 +2,8 @@ using System;
 
 namespace CYNETIX {
   public partial class TclComDeviceEthPc : TclComDevice {
-    private readonly ByteQueue2 m_qRx = new ByteQueue2();
-    private readonly ByteQueue2 m_qTx = new ByteQueue2();
+    private readonly ByteQueue2 m_qRx = new ByteQueue2(BUFSIZE_RX);
+    private readonly ByteQueue2 m_qTx = new ByteQueue2(BUFSIZE_TX);
     private readonly TclTimer m_timerTx = new TclTimer();
     private static int      BUFSIZE_RX;
     private static int      BUFSIZE_TX;
@@ -78,7 +78,7 @@ namespace CYNETIX {
       m_pSocket.Blocking       = true;
       // Both the connect wait and the Poll use m_nConnectTimeout, in milliseconds for WaitOne and
       // microseconds for Poll, so 1000 gives 1 s each.
-      if(m_pSocket.BeginConnect(strIpAddr.Length > 0 ? strIpAddr : TclTcpIp.GetName(nAddr), 10000, null, null).AsyncWaitHandle.WaitOne(m_nConnectTimeout, true)) {
+      if(m_pSocket.BeginConnect(strIpAddr.Length > 0 ? strIpAddr : TclTcpIp.GetName(nAddr), TclTcpIp.TEAM_DEVICE_PORT, null, null).AsyncWaitHandle.WaitOne(m_nConnectTimeout, true)) {
         m_bConnected = m_pSocket.Poll(m_nConnectTimeout * 1000, System.Net.Sockets.SelectMode.SelectWrite);
       } else {
         m_bConnected = false;

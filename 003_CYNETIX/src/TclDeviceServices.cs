@@ -110,6 +110,13 @@ namespace CYNETIX
 
 		#endregion
 
+		public TclDeviceServices()
+		{
+			m_cobRx = new TclCanObject();
+			m_cobTx = new TclCanObject();
+			m_qTx = new CanObjectQueue2(m_nBufSizeTx);
+		}
+
 		public void ReservedHook()
 		{
 		}

@@ -88,6 +88,28 @@ namespace CYNETIX
 
         public delegate void EventJobReady(TclDeviceServicesClientJob pJob);
 
+        public TclDeviceServicesClient()
+        {
+            this.m_timerRun = new TclTimer();
+            this.m_timerIdle = new TclTimer();
+            // Counts up, in ms: Duration is its time / 1000.
+            this.m_timerDuration = new TclTimer(1000u, true);
+            this.m_timerWaitTxCompleted = new TclTimer();
+            this.m_timerGetCanTxObject = new TclTimer();
+            this.m_nResponseWaitFactor = 1u;
+            this.m_qJob = new TclQueue<TclDeviceServicesClientJob>(100);
+            this.m_File = new TclFileHandle();
+            this.m_Monitor = new TclMonitor();
+            this.m_anFileBlock = new byte[SIZE_FILE_BLOCK];
+            // A packed block may come out a little longer than its input.
+            this.m_anFileBlockCompressed = new byte[SIZE_FILE_BLOCK + SIZE_FILE_BLOCK / 8 + 16];
+            this.m_aeServerId = new TclPlatform.EId[MaxAddr + 1];
+            this.m_anServerName = new uint[MaxAddr + 1];
+            this.m_anTmp = new byte[SIZE_TMP];
+            this.m_fiTmp = new TclFileInfo();
+            this.m_dtTmp = new TclDateTime();
+        }
+
         public TclDeviceServicesClientJob CurrentJob
         {
             get

@@ -168,6 +168,17 @@ namespace CYNETIX
 			SIZE_MONITOR_ITEM_VALUE = 8;
 			SIZE_MEMORY = 8;
 		}
+		public TclDeviceServicesClientJob()
+		{
+			FileNameClient = "";
+			FileNameServer = "";
+			DateTime = new TclDateTime();
+			HourMeter = new TclHourMeter();
+			FileList = new TclList<TclFileInfo>();
+			Memory = new byte[SIZE_MEMORY];
+			MonitorItemValue = new byte[SIZE_MONITOR_ITEM_VALUE];
+			Message = new byte[SIZE_MESSAGE];
+		}
 		private void ReleaseJob()
 		{
 		}

@@ -92,6 +92,26 @@ namespace CYNETIX
 
 		protected readonly ByteRingQueue m_qMsgTx;
 
+		public TclDeviceServicesServer()
+		{
+			m_timerServiceBusy = new TclTimer();
+			m_timerResetBroadcastAddress = new TclTimer();
+			m_timerGetCanTxObject = new TclTimer();
+			m_timerFileIoActive = new TclTimer();
+			// An open transfer that stays silent this long (ms) is closed by RunAtTx.
+			m_nFileIoTimeout = 10000u;
+			m_dtTmp = new TclDateTime();
+			m_Monitor = new TclMonitor();
+			m_File = new TclFileHandle();
+			m_FileTest = new TclFileHandle();
+			m_anFileBlock = new byte[SIZE_FILE_BLOCK];
+			m_anFileBlockCompressed = new byte[SIZE_FILE_BLOCK + SIZE_FILE_BLOCK / 8 + 16];
+			m_anFileBuffer = new byte[SIZE_FILE_BUFFER];
+			m_anTmp = new byte[SIZE_TMP];
+			m_qMsgRx = new ByteQueue(TclDeviceServicesClientJob.SIZE_MESSAGE);
+			m_qMsgTx = new ByteRingQueue(TclDeviceServicesClientJob.SIZE_MESSAGE);
+		}
+
 		public byte Address
 		{
 			get

@@ -45,6 +45,260 @@ namespace CYNETIX
         {
 	
         }
+
+        /// <summary>
+        /// Callers build Windows paths ("...\EST1274\" + name); on other systems the
+        /// backslashes become the system's separator.
+        /// </summary>
+        private static string LocalPath(string strPath)
+        {
+	        if (System.IO.Path.DirectorySeparatorChar != '\\' && strPath != null)
+	        {
+		        return strPath.Replace('\\', System.IO.Path.DirectorySeparatorChar);
+	        }
+	        return strPath;
+        }
+
+        /// <summary>
+        /// OpenRead opens an existing file, OpenWrite creates a new or emptied one and
+        /// OpenWriteExisting writes into an existing one from its start. A handle still open is
+        /// closed first.
+        /// </summary>
+        [return: MarshalAsAttribute(UnmanagedType.U1)]
+        public override bool Open(TclFileHandle pHandle, string strFileName, EFileOpenMode eFileOpenMode)
+        {
+	        Close(pHandle);
+	        try
+	        {
+		        string strPath = LocalPath(strFileName);
+		        switch (eFileOpenMode)
+		        {
+			        case EFileOpenMode.OpenRead:
+				        pHandle.SetHandle(new System.IO.FileStream(strPath, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite));
+				        break;
+			        case EFileOpenMode.OpenWriteExisting:
+				        pHandle.SetHandle(new System.IO.FileStream(strPath, System.IO.FileMode.Open, System.IO.FileAccess.ReadWrite, System.IO.FileShare.Read));
+				        break;
+			        default:
+				        pHandle.SetHandle(new System.IO.FileStream(strPath, System.IO.FileMode.Create, System.IO.FileAccess.ReadWrite, System.IO.FileShare.Read));
+				        break;
+		        }
+		        return true;
+	        }
+	        catch (System.Exception ex) when (ex is System.IO.IOException || ex is System.UnauthorizedAccessException || ex is System.ArgumentException || ex is System.NotSupportedException)
+	        {
+		        return false;
+	        }
+        }
+
+        /// <summary>
+        /// Returns the count read, 0 at the end of the file or without an open file.
+        /// </summary>
+        public override uint Read(TclFileHandle pHandle, byte[] anData, uint nDataLenMax)
+        {
+	        if (pHandle.GetHandle() == null)
+	        {
+		        return 0;
+	        }
+	        int nLen = (int)System.Math.Min(nDataLenMax, (uint)anData.Length);
+	        int nRead = 0;
+	        int n;
+	        while (nRead < nLen && (n = pHandle.GetHandle().Read(anData, nRead, nLen - nRead)) > 0)
+	        {
+		        nRead += n;
+	        }
+	        return (uint)nRead;
+        }
+
+        [return: MarshalAsAttribute(UnmanagedType.U1)]
+        public override bool Write(TclFileHandle pHandle, byte[] anData, uint nDataLen)
+        {
+	        if (pHandle.GetHandle() == null)
+	        {
+		        return false;
+	        }
+	        try
+	        {
+		        pHandle.GetHandle().Write(anData, 0, (int)nDataLen);
+		        return true;
+	        }
+	        catch (System.Exception ex) when (ex is System.IO.IOException || ex is System.NotSupportedException)
+	        {
+		        return false;
+	        }
+        }
+
+        [return: MarshalAsAttribute(UnmanagedType.U1)]
+        public override bool Delete(string strFileName)
+        {
+	        string strPath = LocalPath(strFileName);
+	        if (!System.IO.File.Exists(strPath))
+	        {
+		        return false;
+	        }
+	        try
+	        {
+		        System.IO.File.Delete(strPath);
+		        return true;
+	        }
+	        catch (System.Exception ex) when (ex is System.IO.IOException || ex is System.UnauthorizedAccessException)
+	        {
+		        return false;
+	        }
+        }
+
+        [return: MarshalAsAttribute(UnmanagedType.U1)]
+        public override bool Rename(string strFileNameExisting, string strFileNameNew)
+        {
+	        try
+	        {
+		        System.IO.File.Move(LocalPath(strFileNameExisting), LocalPath(strFileNameNew));
+		        return true;
+	        }
+	        catch (System.Exception ex) when (ex is System.IO.IOException || ex is System.UnauthorizedAccessException || ex is System.ArgumentException)
+	        {
+		        return false;
+	        }
+        }
+
+        [return: MarshalAsAttribute(UnmanagedType.U1)]
+        public override bool Copy(string strFileNameExisting, string strFileNameNew)
+        {
+	        try
+	        {
+		        System.IO.File.Copy(LocalPath(strFileNameExisting), LocalPath(strFileNameNew), true);
+		        return true;
+	        }
+	        catch (System.Exception ex) when (ex is System.IO.IOException || ex is System.UnauthorizedAccessException || ex is System.ArgumentException)
+	        {
+		        return false;
+	        }
+        }
+
+        /// <summary>
+        /// Time of the last change, local time.
+        /// </summary>
+        [return: MarshalAsAttribute(UnmanagedType.U1)]
+        public override bool GetDateTime(string strFileName, TclDateTime pDateTime)
+        {
+	        string strPath = LocalPath(strFileName);
+	        if (!System.IO.File.Exists(strPath) && !System.IO.Directory.Exists(strPath))
+	        {
+		        return false;
+	        }
+	        SetDateTime(pDateTime, System.IO.File.GetLastWriteTime(strPath));
+	        return true;
+        }
+
+        [return: MarshalAsAttribute(UnmanagedType.U1)]
+        public override bool SetDateTime(string strFileName, TclDateTime pDateTime)
+        {
+	        try
+	        {
+		        System.IO.File.SetLastWriteTime(LocalPath(strFileName), new System.DateTime(pDateTime.GetYear(), pDateTime.GetMonth(), pDateTime.GetDay(), pDateTime.GetHour(), pDateTime.GetMinute(), pDateTime.GetSecond()));
+		        return true;
+	        }
+	        catch (System.Exception ex) when (ex is System.IO.IOException || ex is System.UnauthorizedAccessException || ex is System.ArgumentException)
+	        {
+		        return false;
+	        }
+        }
+
+        [return: MarshalAsAttribute(UnmanagedType.U1)]
+        public override bool GetAttributes(string strFileName, ref EAttributes eAttributes)
+        {
+	        try
+	        {
+		        eAttributes = (EAttributes)ToTclAttributes(System.IO.File.GetAttributes(LocalPath(strFileName)));
+		        return true;
+	        }
+	        catch (System.Exception ex) when (ex is System.IO.IOException || ex is System.UnauthorizedAccessException || ex is System.ArgumentException)
+	        {
+		        return false;
+	        }
+        }
+
+        /// <summary>
+        /// Only read-only, hidden and archive are kept (a file system may know no others).
+        /// </summary>
+        [return: MarshalAsAttribute(UnmanagedType.U1)]
+        public override bool SetAttributes(string strFileName, EAttributes eAttributes)
+        {
+	        System.IO.FileAttributes eFileAttributes = 0;
+	        if ((eAttributes & EAttributes.ReadOnly) != 0) eFileAttributes |= System.IO.FileAttributes.ReadOnly;
+	        if ((eAttributes & EAttributes.Hidden) != 0) eFileAttributes |= System.IO.FileAttributes.Hidden;
+	        if ((eAttributes & EAttributes.Archive) != 0) eFileAttributes |= System.IO.FileAttributes.Archive;
+	        try
+	        {
+		        System.IO.File.SetAttributes(LocalPath(strFileName), eFileAttributes == 0 ? System.IO.FileAttributes.Normal : eFileAttributes);
+		        return true;
+	        }
+	        catch (System.Exception ex) when (ex is System.IO.IOException || ex is System.UnauthorizedAccessException || ex is System.ArgumentException)
+	        {
+		        return false;
+	        }
+        }
+
+        private static TclFileInfo.EAttributes ToTclAttributes(System.IO.FileAttributes eFileAttributes)
+        {
+	        TclFileInfo.EAttributes eAttributes = 0;
+	        if ((eFileAttributes & System.IO.FileAttributes.Directory) != 0) eAttributes |= TclFileInfo.EAttributes.Directory;
+	        if ((eFileAttributes & System.IO.FileAttributes.System) != 0) eAttributes |= TclFileInfo.EAttributes.System;
+	        if ((eFileAttributes & System.IO.FileAttributes.ReadOnly) != 0) eAttributes |= TclFileInfo.EAttributes.ReadOnly;
+	        if ((eFileAttributes & System.IO.FileAttributes.Hidden) != 0) eAttributes |= TclFileInfo.EAttributes.Hidden;
+	        if ((eFileAttributes & System.IO.FileAttributes.Archive) != 0) eAttributes |= TclFileInfo.EAttributes.Archive;
+	        return eAttributes == 0 ? TclFileInfo.EAttributes.Normal : eAttributes;
+        }
+
+        private static void SetDateTime(TclDateTime pDateTime, System.DateTime dt)
+        {
+	        pDateTime.SetYear((ushort)dt.Year);
+	        pDateTime.SetMonth((ushort)dt.Month);
+	        pDateTime.SetDay((ushort)dt.Day);
+	        pDateTime.SetDayOfWeek((ushort)dt.DayOfWeek);
+	        pDateTime.SetHour((ushort)dt.Hour);
+	        pDateTime.SetMinute((ushort)dt.Minute);
+	        pDateTime.SetSecond((ushort)dt.Second);
+        }
+
+        /// <summary>
+        /// The next entry of the scan that GetFileInfoStart began: its name (without the folder),
+        /// size, date and attributes; false when no entry is left.
+        /// </summary>
+        [return: MarshalAsAttribute(UnmanagedType.U1)]
+        public override bool GetFileInfoNext(TclFileInfo pFileInfo)
+        {
+	        try
+	        {
+		        if (m_bGetFileInfoStart)
+		        {
+			        m_bGetFileInfoStart = false;
+			        string strPattern = LocalPath(m_strGetFileInfoDirectory);
+			        string strDirectory = System.IO.Path.GetDirectoryName(strPattern);
+			        m_hGetFileInfo = System.IO.Directory.EnumerateFileSystemEntries(strDirectory == "" ? "." : strDirectory, System.IO.Path.GetFileName(strPattern)).GetEnumerator();
+		        }
+		        if (m_hGetFileInfo == null || !m_hGetFileInfo.MoveNext())
+		        {
+			        return false;
+		        }
+		        System.IO.FileSystemInfo pInfo = new System.IO.FileInfo((string)m_hGetFileInfo.Current);
+		        pInfo.Refresh();
+		        if ((pInfo.Attributes & System.IO.FileAttributes.Directory) != 0)
+		        {
+			        pInfo = new System.IO.DirectoryInfo(pInfo.FullName);
+		        }
+		        pFileInfo.SetName(pInfo.Name);
+		        pFileInfo.SetSize(pInfo is System.IO.FileInfo ? (uint)((System.IO.FileInfo)pInfo).Length : 0u);
+		        pFileInfo.SetAttributes(ToTclAttributes(pInfo.Attributes));
+		        SetDateTime(pFileInfo.GetDateTime(), pInfo.LastWriteTime);
+		        return true;
+	        }
+	        catch (System.Exception ex) when (ex is System.IO.IOException || ex is System.UnauthorizedAccessException || ex is System.ArgumentException)
+	        {
+		        m_hGetFileInfo = null;
+		        return false;
+	        }
+        }
 	    
         /**
 	     * ファイルを閉じる

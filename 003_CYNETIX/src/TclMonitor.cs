@@ -19,7 +19,8 @@ namespace CYNETIX
             this.m_atimerTrace = new TclTimer[3];
             for (int i = 0; i < 3; i++)
             {
-                this.m_aqTrace[i] = new FloatQueue();
+                // Room for 100 samples a channel: RunGetMonitorTrace sends at most 10 of each per request.
+                this.m_aqTrace[i] = new FloatQueue(100);
                 this.m_atimerTrace[i] = new TclTimer();
             }
         }

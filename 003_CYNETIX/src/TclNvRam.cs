@@ -12,6 +12,12 @@ namespace CYNETIX
         private Byte[] m_anNvRamOld;
 
         protected Boolean m_bNvRamFile;
+
+        protected TclNvRam()
+        {
+            m_anNvRam = new Byte[128];
+            m_anNvRamOld = new Byte[128];
+        }
                
         /// <summary>
         /// Sector B is read second, so it wins when both copies are valid. If neither is valid, the

@@ -68,6 +68,47 @@ namespace CYNETIX
 		private TclValue<ushort>[]			m_avnNameUnicode;
 		private readonly TclList<TclValueBase>	m_listSettings;
 		private string						m_strFileNameSettings;
+		private readonly TclValue<string>	m_vsTcpIpNameFormat;
+
+		/// <summary>
+		/// The settings of the file Settings.System, with their defaults. TcpIpNameFormat is the
+		/// host name format of the machines (TclTcpIp.NameFormat): "127.0.0.1" points every
+		/// machine at this computer.
+		/// </summary>
+		public TclPlatform()
+		{
+			const TclValueBase.ECategory eCfg = TclValueBase.ECategory.Config;
+			m_strAppDataDir = "";
+			m_vnAddress = new TclValue<byte>(eCfg, "Address", 1);
+			m_vsName = new TclValue<string>(eCfg, "Name", "");
+			m_vbAutoStart = new TclValue<bool>(eCfg, "AutoStart", false);
+			m_vnBitrateCan1 = new TclValue<uint>(eCfg, "BitrateCan1", 500000);
+			m_vnBitrateCan2 = new TclValue<uint>(eCfg, "BitrateCan2", 500000);
+			m_vnDisplayContrast = new TclValue<byte>(eCfg, "DisplayContrast", 50);
+			m_vbTcpIpUseDhcp = new TclValue<bool>(eCfg, "TcpIpUseDhcp", true);
+			m_vnTcpIpAddr = new TclValue<uint>(eCfg, "TcpIpAddr", 0);
+			m_vnTcpIpAddrGateway = new TclValue<uint>(eCfg, "TcpIpAddrGateway", 0);
+			m_vnTcpIpSubNetMask = new TclValue<uint>(eCfg, "TcpIpSubNetMask", 0);
+			m_vsTcpIpNameFormat = new TclValue<string>(eCfg, "TcpIpNameFormat", TclTcpIp.NameFormat);
+			m_listSettings = new TclList<TclValueBase>();
+			m_listSettings.Add(m_vnAddress);
+			m_listSettings.Add(m_vsName);
+			m_listSettings.Add(m_vbAutoStart);
+			m_listSettings.Add(m_vnBitrateCan1);
+			m_listSettings.Add(m_vnBitrateCan2);
+			m_listSettings.Add(m_vnDisplayContrast);
+			m_listSettings.Add(m_vbTcpIpUseDhcp);
+			m_listSettings.Add(m_vnTcpIpAddr);
+			m_listSettings.Add(m_vnTcpIpAddrGateway);
+			m_listSettings.Add(m_vnTcpIpSubNetMask);
+			m_listSettings.Add(m_vsTcpIpNameFormat);
+			m_avnNameUnicode = new TclValue<ushort>[NameUnicodeLen];
+			for (int nIdx = 0; nIdx < NameUnicodeLen; ++nIdx)
+			{
+				m_avnNameUnicode[nIdx] = new TclValue<ushort>(eCfg, "NameUnicode" + nIdx, 0);
+				m_listSettings.Add(m_avnNameUnicode[nIdx]);
+			}
+		}
 
 		~TclPlatform()
 		{
@@ -95,7 +136,12 @@ namespace CYNETIX
 		/// </summary>
 		public virtual void Init()
 		{
-			ReadSettingsFromFile();
+			// A missing file is created with the defaults.
+			if (!ReadSettingsFromFile())
+			{
+				WriteSettingsToFile();
+			}
+			TclTcpIp.NameFormat = m_vsTcpIpNameFormat.Value;
 		}
 
 		/// <summary>
@@ -234,11 +280,12 @@ namespace CYNETIX
 		{
 			TclFileInfo pFileInfo = new TclFileInfo();
 
-			if (GetFileIo().Find(pFileInfo, strFileNameFind))
+			// The settings file lies in the application data directory.
+			if (GetFileIo().Find(pFileInfo, strFileNameFind, "", m_strAppDataDir))
 			{
 				// Kept even when the open below fails, so WriteSettingsToFile later writes to the
 				// file that was found.
-				m_strFileNameSettings = pFileInfo.GetName();
+				m_strFileNameSettings = m_strAppDataDir + pFileInfo.GetName();
 
 				using (TclFileHandle pFileHandle = new TclFileHandle())
 				{
@@ -265,6 +312,9 @@ namespace CYNETIX
 					SetWarning(2u);
 				}
 
+				// WriteSettingsToFile creates it there.
+				m_strFileNameSettings = m_strAppDataDir + strFileNameFind;
+
 				return false;
 			}
 		}
@@ -276,8 +326,8 @@ namespace CYNETIX
 		}
 		
 		/// <summary>
-		/// Writes to the name found by the last successful ReadSettingsFromFile; before that the
-		/// name is still null.
+		/// Writes to the name that the last ReadSettingsFromFile found or looked for; before that
+		/// the name is still null.
 		/// </summary>
 		[return: MarshalAs(UnmanagedType.U1)]
 		public bool WriteSettingsToFile()

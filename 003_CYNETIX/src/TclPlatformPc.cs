@@ -126,9 +126,9 @@ namespace CYNETIX
 	    
         public override bool GetTestKey()
         {
-	        // Bit 7 of GetKeyState is the key-down state, so the result is true only while Space
-	        // is held.
-	        return (((NativeMethods.GetKeyState(VK_SPACE) >> 7) & 1) != 0);
+	        // The test key is Space held down; no managed call reads the state of a key outside a
+	        // window's key events, so it is never seen held.
+	        return false;
         }
 	    
         /**
@@ -140,9 +140,9 @@ namespace CYNETIX
 	    
         public override bool GetTestSwitch()
         {
-	        // Bit 0 is the toggle state, so the switch stays on until Scroll Lock is pressed
+	        // The toggle state of Scroll Lock, so the switch stays on until Scroll Lock is pressed
 	        // again.
-	        return ((NativeMethods.GetKeyState(VK_SCROLL) & 1) != 0);
+	        return Control.IsKeyLocked(Keys.Scroll);
         }
 	    
         /**

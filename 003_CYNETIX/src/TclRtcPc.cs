@@ -10,6 +10,23 @@ namespace CYNETIX
     /// </summary>
     public class TclRtcPc : TclRtc
     {
+	    /// <summary>
+	    /// The PC's local time.
+	    /// </summary>
+	    [return: MarshalAsAttribute(UnmanagedType.U1)]
+        public override bool GetDateTime(TclDateTime pDateTime)
+        {
+	        System.DateTime dt = System.DateTime.Now;
+	        pDateTime.SetYear((ushort)dt.Year);
+	        pDateTime.SetMonth((ushort)dt.Month);
+	        pDateTime.SetDay((ushort)dt.Day);
+	        pDateTime.SetDayOfWeek((ushort)dt.DayOfWeek);
+	        pDateTime.SetHour((ushort)dt.Hour);
+	        pDateTime.SetMinute((ushort)dt.Minute);
+	        pDateTime.SetSecond((ushort)dt.Second);
+	        return true;
+        }
+
 	    /**
 	     * 日時を設定する
 	     *

@@ -27,6 +27,34 @@ namespace CYNETIX
 		private int m_nTxTotalCnt;
 		private TclTeamTransferNode[] m_aNode;
 
+		/// <summary>
+		/// Host and controller send and receive in the same group: frames carry the sender's address
+		/// in their id and the receiver's in data byte 0. The group (0x100) is not in the repository:
+		/// chosen here, clear of the device-services groups 0x480/0x500; the controller stand-in
+		/// uses the same.
+		/// </summary>
+		public TclTeamTransfer()
+		{
+			m_listTrfObj = new TclList<TclTeamTransferObject>();
+			// Room for a full resend of several 256-byte objects in 5-byte fragments.
+			m_qTx = new CanObjectQueue(1000);
+			m_cob = new TclCanObject();
+			m_timerGetCanTxObject = new TclTimer();
+			m_timerNewNode = new TclTimer();
+			m_timerCheckTimeout = new TclTimer();
+			m_timerHeartbeat = new TclTimer();
+			m_aNode = new TclTeamTransferNode[m_nMaxAddr + 1];
+			for (int nAddr = 0; nAddr <= m_nMaxAddr; nAddr++)
+			{
+				m_aNode[nAddr] = new TclTeamTransferNode();
+			}
+			m_nTxId = 0x100;
+			m_nRxId = 0x100;
+			m_nHeartbeatTime = 1500;
+			m_bGenerateTimeoutError = true;
+			Reset(false);
+		}
+
 		public ushort TxId
 		{
 			get

@@ -686,6 +686,78 @@ namespace CYNETIX
 	    }
 	    
 	    /// <summary>
+	    /// The value as text in the form FromString reads (the "name=value" lines of TclFileIo):
+	    /// bool as 1 or 0, numbers culture-invariant, float and double without loss.
+	    /// </summary>
+	    public override string ToString()
+	    {
+			Type tValue = GetValue();
+			if (typeof(Type) == typeof(bool))
+			{
+				return (bool)(object)tValue ? "1" : "0";
+			}
+			IFormattable pFormattable = tValue as IFormattable;
+			if (pFormattable == null)
+			{
+				return tValue == null ? "" : tValue.ToString();
+			}
+			string strFormat = (typeof(Type) == typeof(float) || typeof(Type) == typeof(double)) ? "R" : null;
+			return pFormattable.ToString(strFormat, System.Globalization.CultureInfo.InvariantCulture);
+	    }
+
+	    /// <summary>
+	    /// Parses text as ToString writes it (also true/false, integers as 0x hex, enum names) and
+	    /// sets the value; false leaves the value as it was.
+	    /// </summary>
+        [return: MarshalAs(UnmanagedType.U1)]
+	    public override bool FromString(string strValue)
+	    {
+			System.Globalization.CultureInfo pInvariant = System.Globalization.CultureInfo.InvariantCulture;
+			string str = strValue.Trim();
+			object pValue;
+			try
+			{
+				if (typeof(Type) == typeof(string))
+				{
+					pValue = strValue;
+				}
+				else if (typeof(Type) == typeof(bool))
+				{
+					if (str == "1" || str.Equals("true", StringComparison.OrdinalIgnoreCase))
+					{
+						pValue = true;
+					}
+					else if (str == "0" || str.Equals("false", StringComparison.OrdinalIgnoreCase))
+					{
+						pValue = false;
+					}
+					else
+					{
+						return false;
+					}
+				}
+				else if (typeof(Type).IsEnum)
+				{
+					pValue = Enum.Parse(typeof(Type), str, true);
+				}
+				else if (str.StartsWith("0x", StringComparison.OrdinalIgnoreCase))
+				{
+					pValue = Convert.ChangeType(Convert.ToUInt64(str.Substring(2), 16), typeof(Type), pInvariant);
+				}
+				else
+				{
+					pValue = Convert.ChangeType(str, typeof(Type), pInvariant);
+				}
+			}
+			catch (Exception ex) when (ex is FormatException || ex is OverflowException || ex is InvalidCastException || ex is ArgumentException)
+			{
+				return false;
+			}
+			SetValue((Type)pValue);
+			return true;
+	    }
+
+	    /// <summary>
 	    /// anByteArray must hold at least the native size of Type; strings are skipped and the
 	    /// array is left untouched.
 	    /// </summary>
