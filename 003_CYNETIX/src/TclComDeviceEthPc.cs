@@ -15,6 +15,7 @@ namespace CYNETIX {
     private byte[]          m_anDataTx;
     private uint            m_nTxCycle;
     private string          m_strTxExceptionMsgOld;
+    private string          m_strIpAddr = "";
 
     public int ConnectTimeout {
       get {
@@ -49,16 +50,18 @@ namespace CYNETIX {
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     public bool Open(int nAddr, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool bSetError) {
-      return Open(nAddr, bSetError, "");
+      return Open(nAddr, bSetError, m_strIpAddr);
     }
 
     /// <summary>
-    /// strIpAddr, when not empty, is connected to in place of the host name of nAddr.
+    /// strIpAddr, when not empty, is connected to in place of the host name of nAddr. It is kept
+    /// for the reopening that TclComChannelEth.Address and ComDevice do through SetPropertiesEth.
     /// </summary>
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     public bool Open(int nAddr, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool bSetError, string strIpAddr) {
       // Reopening the same address while connected keeps the socket; any other address closes the
       // old link first.
+      m_strIpAddr = strIpAddr;
       if(nAddr == m_nAddr && m_bConnected) {
         return true;
       }
@@ -79,7 +82,9 @@ namespace CYNETIX {
       // Both the connect wait and the Poll use m_nConnectTimeout, in milliseconds for WaitOne and
       // microseconds for Poll, so 1000 gives 1 s each.
       if(m_pSocket.BeginConnect(strIpAddr.Length > 0 ? strIpAddr : TclTcpIp.GetName(nAddr), TclTcpIp.TEAM_DEVICE_PORT, null, null).AsyncWaitHandle.WaitOne(m_nConnectTimeout, true)) {
-        m_bConnected = m_pSocket.Poll(m_nConnectTimeout * 1000, System.Net.Sockets.SelectMode.SelectWrite);
+        // A refused connect also ends the wait (and Mono reports it writable): only a connected
+        // socket counts.
+        m_bConnected = m_pSocket.Poll(m_nConnectTimeout * 1000, System.Net.Sockets.SelectMode.SelectWrite) && m_pSocket.Connected;
       } else {
         m_bConnected = false;
       }
