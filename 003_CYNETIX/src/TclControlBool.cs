@@ -29,9 +29,110 @@ namespace CYNETIX
 			AutoScaleMode = AutoScaleMode.None;
 			Name = "TclControlBool";
 			Size = new Size(54, 54);
+
+			m_timerDelay = new TclTimer();
+			m_timerDblClk = new TclTimer();
+			m_timerOffDelay = new TclTimer();
+			m_timerRepeat = new System.Windows.Forms.Timer();
+			m_timerRepeat.Interval = m_nAutoRepeatInterval;
+			m_timerRepeat.Tick += OnRepeatTimerTick;
+			m_timerRepeat.Enabled = true;
+			// The assigned value is brought in step ten times a second.
+			m_timerValue = new System.Windows.Forms.Timer();
+			m_timerValue.Interval = 100;
+			m_timerValue.Tick += OnValueTimerTick;
+			m_timerValue.Enabled = true;
+			MouseDown += OnMouseDown;
+			MouseUp += OnMouseUp;
+			MouseEnter += OnMouseEnter;
+			MouseLeave += OnMouseLeave;
 			
 			ResumeLayout(false);
                 }                        
+
+                /// <summary>
+                /// What a mode does: Button (on while pressed), ToggleButton (each press switches;
+                /// SwitchWithUndo and Pushed too), SwitchRelease (switches on release), Led (shows
+                /// the assigned value and takes no press: Property, ReadOnly, Inert, Off too), or
+                /// Continuous and ImageGrayscaleWhenOff (show what the program sets; a press is only
+                /// reported). StartLocal and E1 are buttons.
+                /// </summary>
+                private EMode Behaviour
+                {
+                        get
+                        {
+                                switch (m_eMode)
+                                {
+                                case EMode.SwitchWithUndo:
+                                case EMode.Pushed:
+                                        return EMode.ToggleButton;
+                                case EMode.Property:
+                                case EMode.ReadOnly:
+                                case EMode.Inert:
+                                case EMode.Off:
+                                        return EMode.Led;
+                                case EMode.ImageGrayscaleWhenOff:
+                                        return EMode.Continuous;
+                                case EMode.StartLocal:
+                                case EMode.E1:
+                                        return EMode.Button;
+                                default:
+                                        return m_eMode;
+                                }
+                        }
+                }
+
+                /// <summary>
+                /// Round and SquareRounded keep their shape; every other style is drawn square.
+                /// </summary>
+                private EStyle Shape
+                {
+                        get
+                        {
+                                if (m_eStyle == EStyle.Round || m_eStyle == EStyle.SquareRounded)
+                                        return m_eStyle;
+                                return EStyle.Square;
+                        }
+                }
+
+                /// <summary>
+                /// Flat styles are filled with one color; the others get the 3D gradient while
+                /// Enable3DEffects is on.
+                /// </summary>
+                private bool IsFlat
+                {
+                        get
+                        {
+                                if (!m_b3DEffects)
+                                        return true;
+                                switch (m_eStyle)
+                                {
+                                case EStyle.Clear:
+                                case EStyle.Color:
+                                case EStyle.ColorChange:
+                                case EStyle.TwoColor:
+                                case EStyle.Caption:
+                                case EStyle.Position:
+                                case EStyle.Selector:
+                                case EStyle.Image:
+                                case EStyle.ImageAndText:
+                                        return true;
+                                default:
+                                        return false;
+                                }
+                        }
+                }
+
+                /// <summary>
+                /// A button still held when the control is disabled lets go, unless
+                /// AutoButtonFalseAtDisable is off.
+                /// </summary>
+                protected override void OnEnabledChanged(EventArgs e)
+                {
+                        base.OnEnabledChanged(e);
+                        if (!Enabled && m_bAutoButtonFalseAtDisable && Behaviour == EMode.Button)
+                                Value = false;
+                }
 
                 public event System.EventHandler Clicked;
                 protected void raise_Clicked(object sender, EventArgs e)
@@ -383,12 +484,14 @@ namespace CYNETIX
 
 				if (pValue != null)
 				{
-             			switch(m_eMode)
+             			switch(Behaviour)
 					{
 					// In Led and ToggleButton modes the shared value is the source. It is read
 					// into Value, which raises the change events when it differs.
 					case EMode.Led:
 					case EMode.ToggleButton:
+					case EMode.SwitchRelease:
+					case EMode.Continuous:
 						Value = pValue.GetValue();
 						break;
 					
@@ -511,7 +614,7 @@ namespace CYNETIX
 
                         // The rounded and round shapes leave the corners uncovered. The corners
                         // are cleared to BackColor first so nothing from earlier stays there.
-                        if (m_eStyle != EStyle.Square)
+                        if (Shape != EStyle.Square)
                                 pGraphics.FillRectangle(new SolidBrush(this.BackColor), new RectangleF(0, 0, w, h));
 
 
@@ -524,10 +627,14 @@ namespace CYNETIX
                         Color color = new Color();
 
                         if (bValue == true)
-                                color = ColorOn;                       
+                                color = (m_eStyle == EStyle.Red) ? Color.Red : ColorOn;
                         else color = ColorOff;                        
                         
-                        if (Enabled == false)
+                        if (Enabled == false && m_bAutoDisableColors == false)
+                        {
+                                color = bValue ? m_colorDisabledOn : m_colorDisabledOff;
+                        }
+                        else if (Enabled == false)
                         {
                                 // A disabled control is shown in a lighter tone. Transparent is
                                 // skipped, so it stays invisible.
@@ -538,10 +645,10 @@ namespace CYNETIX
                         // Draw button        
                         gp = new GraphicsPath();
 
-                        if (m_eStyle == EStyle.Square) 
+                        if (Shape == EStyle.Square) 
                                 gp.AddRectangle(new RectangleF(0,0, w, h));
                         
-		        if (m_eStyle == EStyle.Round) 
+		        if (Shape == EStyle.Round) 
                                 gp.AddEllipse(new RectangleF(0, 0, w, h));                                        
                                  
                         // Four edges and four quarter arcs are traced clockwise from the top left
@@ -566,6 +673,11 @@ namespace CYNETIX
                         } // if (m_eStyle == 
 
 			Region region = new Region(gp);
+                        if (IsFlat)
+                        {
+                                pGraphics.FillRegion(new SolidBrush(color), region);
+                                return;
+                        }
                         pgb = new PathGradientBrush(gp);
 
                         // Light center, darker rim: the surround color is the center color
@@ -633,13 +745,13 @@ namespace CYNETIX
 	                        // bottom edges stays inside the client area.
 	                        w = Width-1; h=Height-1;
                        
-                        	if (m_eStyle == EStyle.Square)
+                        	if (Shape == EStyle.Square)
                                 	pGraphics.DrawRectangle(pen, 0, 0, w, h);
                       
-                        	if (m_eStyle == EStyle.Round)
+                        	if (Shape == EStyle.Round)
                                 	pGraphics.DrawEllipse(pen, 0, 0, w, h);
 
-                        	if (m_eStyle == EStyle.SquareRounded)
+                        	if (Shape == EStyle.SquareRounded)
                         	{
                                 	rw = w;
                                 	rh = h;  
@@ -726,8 +838,15 @@ namespace CYNETIX
                                 // UniformEnlarge also grows. Example: 100x50 in 54x54 with margin
                                 // 5 gives an area of 44x44 and factors 0.44 and 0.88. The image
                                 // becomes 44x22.
+                                // Stretch fills the free area, whatever the proportions.
+                                case EImageStretch.Stretch:
+                                        fw = fxs;
+                                        fh = fys;
+                                        break;
+
                                 case EImageStretch.Uniform:
                                 case EImageStretch.UniformEnlarge:
+                                case EImageStretch.Auto:
                                 
                                         double fsizex;
                                         double fsizey;
@@ -800,7 +919,8 @@ namespace CYNETIX
                         }
 
                         
-                  if (Enabled == true)
+                  // ImageGrayscaleWhenOff shows the image in gray while off, as a disabled one.
+                  if (Enabled == true && !(m_eMode == EMode.ImageGrayscaleWhenOff && bValue == false))
                         {
   				Rectangle rect = new Rectangle(x, y, nw, nh);
  
@@ -889,6 +1009,11 @@ namespace CYNETIX
                                         pGraphics.DrawString(Text, Font, new SolidBrush(ccc), rect);
                                 }
                         }
+                        else if (m_bAutoDisableColors == false)
+                        {
+                                RectangleF rect = new Rectangle(x, y, w, h);
+                                pGraphics.DrawString(Text, Font, new SolidBrush(bValue ? m_colorTextDisabledOn : m_colorTextDisabledOff), rect);
+                        }
                         else
                         {
                                 // Disabled text is drawn in the system disabled style. The on and
@@ -917,10 +1042,15 @@ namespace CYNETIX
                 //-------- User events ---------
                 private void OnMouseDown(object sender, MouseEventArgs e)
                 {
-			switch (m_eMode)
+			switch (Behaviour)
 			{
 			case EMode.Led:
 				return;
+
+			// SwitchRelease switches on the release; the program sets the others.
+			case EMode.SwitchRelease:
+			case EMode.Continuous:
+				break;
 
 			case EMode.ToggleButton:
 				// While the guard timer is still running, a second press is ignored. This keeps a
@@ -984,11 +1114,23 @@ namespace CYNETIX
       
                 private void OnMouseUp(object sender, MouseEventArgs e)
                 {
-			switch (m_eMode) 
+			switch (Behaviour) 
       			{
 			case EMode.Led:
 			case EMode.ToggleButton:
+			case EMode.Continuous:
 				break;			
+
+			case EMode.SwitchRelease:
+				if (m_timerDblClk.GetTime() == 0)
+				{
+					Value = !Value;
+					m_timerDblClk.SetTime(500);
+					if (m_pValue != null)
+						m_pValue.SetValue(Value);
+				}
+				Invalidate();
+				break;
 			
 			// Releasing ends a Button press. Toggle and Led keep their state.
 			default:
@@ -1007,7 +1149,7 @@ namespace CYNETIX
                 private void OnRepeatTimerTick(object sender, EventArgs e)
                 {
 			// Led mode and a hidden control never take part in auto-repeat.
-			if ((Visible == false) || (m_eMode == EMode.Led))
+			if ((Visible == false) || (Behaviour == EMode.Led))
 				return;
 
 		        if (m_bValue == false)
@@ -1021,7 +1163,8 @@ namespace CYNETIX
 
                 private void OnValueTimerTick(object sender, EventArgs e)
                 {					
-                        UpdateValue();
+                        if (m_bAutoUpdateValue)
+                                UpdateValue();
                 }
 
                 public enum EImageStretch
