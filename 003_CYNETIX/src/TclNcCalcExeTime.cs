@@ -12,6 +12,12 @@ ulong m_nT, m_nTToolChange, m_nTToolCheck, m_nS;
 int m_nTool;
 uint m_nLine, m_nLineCnt;
 double m_dProgress;
+public TclNcCalcExeTime ()
+  {
+  m_MotionA = new TclNcMotionPathA();
+  m_MotionB = new TclNcMotionPathB();
+  m_Job = new TclNcJob();
+  }
 void InitProgress ()
   {
   uint uiLastRepeatLine = 0;

@@ -131,6 +131,11 @@ namespace CYNETIX
             SetParseError(eError, cCode, nValue, "");
         }
         [return: MarshalAs(UnmanagedType.U1)]
+        private bool Find(ref string strNc, sbyte cCode)
+        {
+            return Find(ref strNc, cCode, false);
+        }
+        [return: MarshalAs(UnmanagedType.U1)]
         public bool CalcExeTimeActive()
         {
             return m_bCalcExeTime;

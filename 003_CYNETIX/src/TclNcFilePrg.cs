@@ -5,7 +5,11 @@ namespace CYNETIX
 {
     public class TclNcFilePrg : IDisposable
     {
-        public TclNcFilePrg() { }
+        public TclNcFilePrg()
+        {
+            m_File = new TclFileHandle();
+            m_anJob = new byte[30];
+        }
 
 
         [return: MarshalAs(UnmanagedType.U1)]

@@ -74,6 +74,56 @@ namespace CYNETIX
         public TclValue<bool> ErrBufOverrunMotion;
 
         /// <summary>
+        /// The kernel is the one GetKernel returns. Units: positions in µm (A and B in
+        /// millidegrees), FeedVMax in mm/s, FeedTRamp in ms, TFeed (the interpolation period) and
+        /// TMotionActive in µs, TToolChange and TToolCheck in s; the defaults here hold until the
+        /// program sets the machine's values.
+        /// </summary>
+        public TclNcKernel()
+        {
+            m_pKernel = this;
+            m_listFileNamesSrc = new TclList<string>();
+            m_strFileNamePrg = "";
+            m_strFileNameInf = "";
+            m_listFilesSrc = new TclList<TclNcFileSrc>();
+            m_Parser = new TclNcFileParser();
+            m_FilePrg = new TclNcFilePrg();
+            m_timerRun = new TclTimer();
+            m_StandardPosTransform = new TclNcPosTransform();
+            PosTransform = m_StandardPosTransform;
+            FeedOverrideV = 100;
+            FeedOverrideA = 100;
+            FeedOverrideVLimit = true;
+            FeedPathDevMax = 0;
+            FeedPathKp = 50;
+            FeedTRamp = 200;
+            FeedVMax = 50;
+            FeedStrategy = STRATEGY_B;
+            ParseSections = true;
+            ToolMax = 10;
+            TFeed = 2000;
+            TMotionActive = 100000;
+            TToolChange = 20;
+            TToolCheck = 5;
+            AxIdToolFeed = 2;
+            Axis = new TclNcAxis[AX_MAX + 1];
+            AxName = new sbyte[] { (sbyte)'X', (sbyte)'Y', (sbyte)'Z', (sbyte)'B', (sbyte)'A' };
+            AxId = new int[AX_MAX + 1];
+            PosMscMin = new int[AX_MAX + 1];
+            PosMscMax = new int[AX_MAX + 1];
+            PosMscRef = new int[AX_MAX + 1];
+            PosWksRef = new int[AX_MAX + 1];
+            ErrPosLimit = new TclValue<bool>[AX_MAX + 1];
+            for (int nAx = AX_MIN; nAx <= AX_MAX; nAx++)
+            {
+                Axis[nAx] = new TclNcAxis();
+                AxId[nAx] = nAx;
+                PosMscMin[nAx] = -1000000;
+                PosMscMax[nAx] = 1000000;
+            }
+        }
+
+        /// <summary>
         /// The property and GetFileNamesSrc return the same list. Changes made through either are
         /// seen by the parser.
         /// </summary>

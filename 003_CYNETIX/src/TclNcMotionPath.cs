@@ -176,6 +176,58 @@ namespace CYNETIX
             ;
         }
 
+        /// <summary>
+        /// The machine position a move job leads to from anPosFrom: absolute positions in
+        /// workpiece coordinates get the workpiece reference (and the tool feed axis the tool
+        /// length tolerance), incremental ones are added, axes not programmed stay; the kernel's
+        /// position transform applies when the job asks for it. False for a job without a move.
+        /// </summary>
+        protected static bool GetPosTarget(TclNcJob pJob, int[] anPosFrom, int[] anPosTarget)
+        {
+            if (pJob == null || (pJob.nCommand & TclNcJob.CMD_MOVE) == 0)
+            {
+                return false;
+            }
+            TclNcKernel pKernel = TclNcKernel.GetKernel();
+            for (int nAx = AX_MIN; nAx <= AX_MAX; nAx++)
+            {
+                int nPos = pJob.Pos.anPos[nAx];
+                if (nPos == INVALID_POS)
+                {
+                    anPosTarget[nAx] = anPosFrom[nAx];
+                }
+                else if (!pJob.Pos.bAbs)
+                {
+                    anPosTarget[nAx] = anPosFrom[nAx] + nPos;
+                }
+                else if (pJob.Pos.bWks)
+                {
+                    anPosTarget[nAx] = nPos + pKernel.PosWksRef[nAx] + (nAx == pKernel.AxIdToolFeed ? pKernel.ToolLenTol : 0);
+                }
+                else
+                {
+                    anPosTarget[nAx] = nPos;
+                }
+            }
+            if (pJob.bPosTransform && pKernel.PosTransform != null)
+            {
+                pKernel.PosTransform.Execute(anPosTarget, false);
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Path speed of a move job in µm/s: the maximum for rapid moves, else F (mm/min).
+        /// </summary>
+        protected static int GetVFeed(TclNcJob pJob)
+        {
+            if (pJob.bVMax)
+            {
+                return TclNcKernel.GetKernel().FeedVMax * 1000;
+            }
+            return pJob.nVFeed * 1000 / 60;
+        }
+
         public virtual bool Feed()
         {
             return false;

@@ -50,6 +50,65 @@ namespace CYNETIX
 			base.Dispose(false);
 		}
 
+		public TclNcMotionPathA()
+		{
+			this.m_vectAddJob = new TclNcMotionVectA();
+			this.m_qVect = new MotionVectorAQueue();
+			this.m_apVect = new TclNcMotionVectA[] { new TclNcMotionVectA(), new TclNcMotionVectA() };
+			this.m_abUsed = new bool[2];
+			this.m_abFeed = new bool[2];
+			this.m_anPosJob = new int[5];
+			this.m_anPosTarget = new int[5];
+		}
+
+		/// <summary>
+		/// Makes a segment from the job's move, from the end of the last one, and queues it; the
+		/// last queued segment learns its corner angle to the new one. Jobs without a move (and
+		/// the null job, which asks to finish what is queued) add nothing: every segment of this
+		/// path ends at rest anyway.
+		/// </summary>
+		public override void AddNcJob(TclNcJob pJob)
+		{
+			if (!GetPosTarget(pJob, this.m_anPosJob, this.m_anPosTarget))
+			{
+				return;
+			}
+			TclNcMotionVectA vect = this.m_vectAddJob;
+			vect.Init();
+			for (int nAx = 0; nAx <= 4; nAx++)
+			{
+				vect.m_anPosStart[nAx] = (long)this.m_anPosJob[nAx] * 1000L;
+				vect.m_anPos[nAx] = vect.m_anPosStart[nAx];
+				vect.m_anPosTarget[nAx] = (long)this.m_anPosTarget[nAx] * 1000L;
+			}
+			vect.CalcS();
+			if (vect.m_nS == 0)
+			{
+				return;
+			}
+			vect.m_nVFeed = GetVFeed(pJob);
+			vect.m_nVFeedNoOverride = vect.m_nVFeed;
+			vect.m_nLineNbr = pJob.nLineNbr;
+			vect.m_bPosTransformed = pJob.bPosTransform;
+			vect.m_nPhiPrev = pJob.nPhiPrev;
+			if (this.m_bLastVectValid && this.m_qVect.Last() != null)
+			{
+				this.m_qVect.Last().m_nPhiNext = pJob.nPhiPrev;
+			}
+			if (!this.m_qVect.Enqueue(vect))
+			{
+				if (TclNcKernel.GetKernel().ErrBufOverrunMotion != null)
+				{
+					TclNcKernel.GetKernel().ErrBufOverrunMotion.SetValue(true);
+				}
+				TclLog.AddMessage("Buffer overrun on TclNcMotionPathA::AddNcJob\n");
+				this.Stop();
+				return;
+			}
+			Array.Copy(this.m_anPosTarget, this.m_anPosJob, 5);
+			this.m_bLastVectValid = true;
+		}
+
 		public override void Init()
 		{
 			this.m_nAct = 0;

@@ -102,6 +102,61 @@ namespace CYNETIX
 		
 		private bool m_bPosTransformedVectAborted;
 		
+		public TclNcMotionPathB()
+		{
+		  this.m_vectAddJob = new TclNcMotionVectB();
+		  this.m_vectFeed = new TclNcMotionVectB();
+		  this.m_qVectPrepared = new MotionVectorBQueue();
+		  this.m_qVect = new MotionVectorBQueue();
+		  this.m_anPosJob = new int[5];
+		  this.m_anPosTarget = new int[5];
+		  this.m_anPos = new long[5];
+		  this.m_anV = new int[5];
+		}
+		
+		/// <summary>
+		/// Makes a segment from the job's move, from the end of the last one, and prepares it with
+		/// the look-ahead of PrepareVects; the null job completes the prepared segments, so the path
+		/// comes to rest. Jobs without a move add nothing.
+		/// </summary>
+		public override void AddNcJob(TclNcJob pJob)
+		{
+		  if (pJob == null)
+		  {
+		    this.PrepareVects(true);
+		    this.m_bLastVectValid = false;
+		    return;
+		  }
+		  if (!GetPosTarget(pJob, this.m_anPosJob, this.m_anPosTarget))
+		  {
+		    return;
+		  }
+		  TclNcMotionVectB vect = this.m_vectAddJob;
+		  vect.Init();
+		  for (int nAx = 0; nAx <= 4; nAx++)
+		  {
+		    vect.m_anPosStart[nAx] = (long)this.m_anPosJob[nAx] * 1000L;
+		    vect.m_anPos[nAx] = vect.m_anPosStart[nAx];
+		    vect.m_anPosTarget[nAx] = (long)this.m_anPosTarget[nAx] * 1000L;
+		  }
+		  vect.CalcS();
+		  if (vect.m_nS == 0)
+		  {
+		    return;
+		  }
+		  int nVMax = TclNcKernel.GetKernel().FeedVMax * 1000;
+		  vect.m_nVFeedNoOverride = GetVFeed(pJob);
+		  vect.m_nVFeed = this.OverrideV(vect.m_nVFeedNoOverride, nVMax, true);
+		  vect.m_nLineNbr = pJob.nLineNbr;
+		  vect.m_bPosTransformed = pJob.bPosTransform;
+		  // Without a previous segment the corner is taken as a full stop.
+		  vect.m_nPhiPrev = this.m_bLastVectValid ? pJob.nPhiPrev : (byte)0;
+		  vect.m_nPhiRel = this.m_bLastVectValid ? pJob.nPhiRel : (byte)0;
+		  this.PrepareVects(false);
+		  System.Array.Copy(this.m_anPosTarget, this.m_anPosJob, 5);
+		  this.m_bLastVectValid = true;
+		}
+		
 		public override void Init()
 		{
 		  
