@@ -8,16 +8,11 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using System.ServiceModel;
 
-using NationalInstruments.UI.WindowsForms;
 
-using ESA0010;
-using ESA0042;
-using ESA0022;
+using CYNETIX;
 
 using EST1275;
 
-using CS.Controls;
-using CS.Utilities;
 
 #endregion
 
@@ -134,7 +129,7 @@ namespace S1274
 			{
 				// discard parent directory
 				bool bDir = false;
-                if ((fi.Attributes & FileAttributes.Archive) != 0)
+                if ((fi.Attributes & TclFileInfo.EAttributes.Directory) != 0)
 				{
 					if ( fi.Name=="." || fi.Name=="..")
 					{

@@ -1,10 +1,6 @@
 using System;
 using System.Windows.Forms;
-using NationalInstruments;
-using NationalInstruments.UI;
-using NationalInstruments.UI.WindowsForms;
 using CYNETIX;
-using S1277;
 
 namespace S1274
 {
@@ -33,20 +29,27 @@ namespace S1274
 		public void ApplySettings(TclFileHandle file)
 		{
 			m_TestRotative.ApplySettings(file);
+			m_TestDevice.ApplySettings(file);
 		}
 
 		public void SaveSettings(TclFileHandle file)
 		{
 			m_TestRotative.SaveSettings(file);
+			m_TestDevice.SaveSettings(file);
 		}
 		
 		private void AdjustItems()
 		{
 			// Achsen 'Rund' TAB und Page
-			if (App.Userlevel < Userlevel.Konstrukteur)
+			if (App.UserLevel < TclUser.EUserlevel.Developer)
 				m_tcTest.TabPages.Remove(m_tabAxesRound);
 			else if (m_tcTest.TabPages.IndexOf(m_tabAxesRound) < 0)
 				m_tcTest.TabPages.Insert(m_tcTest.TabPages.IndexOf(m_tabMinCurrent) + 1, m_tabAxesRound);
+		}
+
+		public TestDevice TestDevice
+		{
+			get { return m_TestDevice; }
 		}
 
 		public void UpdateControls()
@@ -55,6 +58,8 @@ namespace S1274
 
 		public void Run()
 		{
+			// TestDevice also follows the connection while init is not ok.
+			m_TestDevice.Run();
 			// Nothing is updated until initialisation reports success.
 			if(false == App.Data.HMI.vbStatInitOk.Value ) return; 
 			// Runs on every cycle, so a user-level change shows or hides the rotary tab without
@@ -67,7 +72,7 @@ namespace S1274
 		private void ModeTest_Load(object sender, EventArgs e)
 		{
 			UpdateControls();
-			BackColor = App.BgColor1;
+			BackColor = Oem.BgColor1;
 		}
 
 		private void m_tcTest_Selecting(object sender, TabControlCancelEventArgs e)
