@@ -35,6 +35,18 @@ namespace S1274
             m_strMessage = strMessage;
 		}
 
+        /// <summary>
+        /// With bDefaultNo the focus starts on No, so Enter does not confirm by accident.
+        /// </summary>
+        public DialogYesNo(string strMessage, bool bDefaultNo) : this(strMessage)
+        {
+            if (bDefaultNo)
+            {
+                m_btnNo.TabIndex = 0;
+                m_btnYes.TabIndex = 1;
+            }
+        }
+
         //========================================================
         // events
         //========================================================
@@ -126,7 +138,7 @@ namespace S1274
                 rect = new System.Drawing.Rectangle(0,
                     0, ClientSize.Width, ClientSize.Height);
                 using (System.Drawing.Drawing2D.LinearGradientBrush brush
-                    = new System.Drawing.Drawing2D.LinearGradientBrush(rect, App.BgColor1, App.BgColor2, System.Drawing.Drawing2D.LinearGradientMode.Vertical))
+                    = new System.Drawing.Drawing2D.LinearGradientBrush(rect, Oem.BgColor1, Oem.BgColor2, System.Drawing.Drawing2D.LinearGradientMode.Vertical))
                 {
                     e.Graphics.FillRectangle(brush, rect);
                 }

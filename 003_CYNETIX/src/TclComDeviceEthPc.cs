@@ -2,8 +2,8 @@ using System;
 
 namespace CYNETIX {
   public partial class TclComDeviceEthPc : TclComDevice {
-    private readonly ByteQueue2 m_qRx = new ByteQueue2();
-    private readonly ByteQueue2 m_qTx = new ByteQueue2();
+    private readonly ByteQueue2 m_qRx = new ByteQueue2(BUFSIZE_RX);
+    private readonly ByteQueue2 m_qTx = new ByteQueue2(BUFSIZE_TX);
     private readonly TclTimer m_timerTx = new TclTimer();
     private static int      BUFSIZE_RX;
     private static int      BUFSIZE_TX;
@@ -15,6 +15,7 @@ namespace CYNETIX {
     private byte[]          m_anDataTx;
     private uint            m_nTxCycle;
     private string          m_strTxExceptionMsgOld;
+    private string          m_strIpAddr = "";
 
     public int ConnectTimeout {
       get {
@@ -38,10 +39,29 @@ namespace CYNETIX {
       m_nConnectTimeout  = 1000;
     }
 
+    /// <summary>
+    /// Pause between two transmitted packets, in milliseconds (WLAN links use 5).
+    /// </summary>
+    public uint TxDelay {
+      set {
+        m_nTxCycle = value;
+      }
+    }
+
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     public bool Open(int nAddr, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool bSetError) {
+      return Open(nAddr, bSetError, m_strIpAddr);
+    }
+
+    /// <summary>
+    /// strIpAddr, when not empty, is connected to in place of the host name of nAddr. It is kept
+    /// for the reopening that TclComChannelEth.Address and ComDevice do through SetPropertiesEth.
+    /// </summary>
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    public bool Open(int nAddr, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool bSetError, string strIpAddr) {
       // Reopening the same address while connected keeps the socket; any other address closes the
       // old link first.
+      m_strIpAddr = strIpAddr;
       if(nAddr == m_nAddr && m_bConnected) {
         return true;
       }
@@ -61,8 +81,10 @@ namespace CYNETIX {
       m_pSocket.Blocking       = true;
       // Both the connect wait and the Poll use m_nConnectTimeout, in milliseconds for WaitOne and
       // microseconds for Poll, so 1000 gives 1 s each.
-      if(m_pSocket.BeginConnect(TclTcpIp.GetName(nAddr), 10000, null, null).AsyncWaitHandle.WaitOne(m_nConnectTimeout, true)) {
-        m_bConnected = m_pSocket.Poll(m_nConnectTimeout * 1000, System.Net.Sockets.SelectMode.SelectWrite);
+      if(m_pSocket.BeginConnect(strIpAddr.Length > 0 ? strIpAddr : TclTcpIp.GetName(nAddr), TclTcpIp.TEAM_DEVICE_PORT, null, null).AsyncWaitHandle.WaitOne(m_nConnectTimeout, true)) {
+        // A refused connect also ends the wait (and Mono reports it writable): only a connected
+        // socket counts.
+        m_bConnected = m_pSocket.Poll(m_nConnectTimeout * 1000, System.Net.Sockets.SelectMode.SelectWrite) && m_pSocket.Connected;
       } else {
         m_bConnected = false;
       }
@@ -170,6 +192,46 @@ namespace CYNETIX {
         while(i < nDataLen);
       }
       return true;
+    }
+
+    /// <summary>
+    /// Closes the link and drops what is still queued in either direction.
+    /// </summary>
+    public override void Close() {
+      base.Close();
+      if(m_pSocket != null) {
+        m_pSocket.Close();
+        m_pSocket = null;
+      }
+      m_bConnected = false;
+      m_qRx.Clear();
+      m_qTx.Clear();
+    }
+
+    /// <summary>
+    /// Sends one packet of at most TX_PACKETSIZE queued bytes once the TxDelay since the last
+    /// packet has passed. A failed send sets error 512 (transmit timeout), and its message is
+    /// logged once until a send succeeds again.
+    /// </summary>
+    private void RunTx() {
+      if(m_qTx.GetCount() == 0 || m_timerTx.GetTime() != 0) {
+        return;
+      }
+      int nLen = Math.Min(m_qTx.GetCount(), TX_PACKETSIZE);
+      for(int i = 0; i < nLen; i++) {
+        m_anDataTx[i] = m_qTx.Dequeue();
+      }
+      try {
+        m_pSocket.Send(m_anDataTx, 0, nLen, System.Net.Sockets.SocketFlags.None);
+        m_strTxExceptionMsgOld = null;
+      } catch(System.Exception ex) {
+        if(ex.Message != m_strTxExceptionMsgOld) {
+          TclLog.AddMessage("TclComDeviceEthPc::RunTx: " + ex.Message + "\n");
+          m_strTxExceptionMsgOld = ex.Message;
+        }
+        SetError(512u);
+      }
+      m_timerTx.SetTime(m_nTxCycle);
     }
 
     private void RunRx() {

@@ -1,4 +1,3 @@
-using std;
 using System;
 using System.Runtime.InteropServices;
 namespace CYNETIX
@@ -132,7 +131,7 @@ namespace CYNETIX
             SetParseError(eError, cCode, nValue, "");
         }
         [return: MarshalAs(UnmanagedType.U1)]
-        private bool Find(ref q strNc, sbyte cCode)
+        private bool Find(ref string strNc, sbyte cCode)
         {
             return Find(ref strNc, cCode, false);
         }

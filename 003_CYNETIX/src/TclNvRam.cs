@@ -12,6 +12,12 @@ namespace CYNETIX
         private Byte[] m_anNvRamOld;
 
         protected Boolean m_bNvRamFile;
+
+        protected TclNvRam()
+        {
+            m_anNvRam = new Byte[128];
+            m_anNvRamOld = new Byte[128];
+        }
                
         /// <summary>
         /// Sector B is read second, so it wins when both copies are valid. If neither is valid, the
@@ -179,6 +185,31 @@ namespace CYNETIX
         public Boolean Write(Int32 nOffset, Byte[] anData, Int32 nDataLen)
         {
             return Write(nOffset, anData, nDataLen, true);
+        }
+
+        /// <summary>
+        /// Reads a value of Type in its native byte layout from nOffset.
+        /// </summary>
+        public Boolean Read<Type>(Int32 nOffset, ref Type rtData)
+        {
+            Byte[] anData = null;
+
+            TclTools.NativeToByteArray(rtData, ref anData);
+
+            Read(nOffset, anData, anData.Length);
+
+            TclTools.ByteArrayToNative(ref rtData, anData, 0);
+
+            return true;
+        }
+
+        public Boolean Write<Type>(Int32 nOffset, Type tData, Boolean bWriteMedia)
+        {
+            Byte[] anData = null;
+
+            TclTools.NativeToByteArray(tData, ref anData);
+
+            return Write(nOffset, anData, anData.Length, bWriteMedia);
         }
     }
 }

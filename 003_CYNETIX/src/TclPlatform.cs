@@ -9,7 +9,7 @@ namespace CYNETIX
 	/// </summary>
 	public class TclPlatform : TclObject, IDisposable
 	{
-		public enum DeviceId : int
+		public enum EId : int
 		{
 			Undefined = 0,
 			Generic,
@@ -22,12 +22,34 @@ namespace CYNETIX
 			A2427,
 			K5703 = 101,
 			K5848 = 102,
+			// Ids of the machine controllers and hardware that 001 names; the controller sends
+			// them and their numbers are not in the repository: chosen here, and the controller
+			// stand-in uses the same. ModeInit maps the server id to Berta1007, Berta1008 or
+			// Sydedor, Config and MachineUpdate test the board names: they are one id each.
+			Sydedor = 20,
+			EHT2340 = Sydedor,
+			EST1273 = Sydedor,
+			Berta1007 = 21,
+			EHA0001 = Berta1007,
+			EST1273_10 = Berta1007,
+			Berta1008 = 22,
+			EHA0037 = Berta1008,
+			EST1273_11 = Berta1008,
+			EHA0003 = 23,
+			CMT = 24,
+			Millenium = 25,
+			S1202 = 26,
+			// Hardware ids of the ping reply (Network.cs), numbered as their names say.
+			Ids0_Invalid = 0,
+			Ids5_RoboticUnit64 = 5,
+			Ids10_Turn64S = 10,
+			Ids11_Grind64S = 11,
 		}
 		
 		/// <summary>
 		/// K5848 (102) is the highest id; values 9 to 100 are not defined between A2427 and K5703.
 		/// </summary>
-		public static DeviceId	IdMax = DeviceId.K5848;
+		public static EId	IdMax = EId.K5848;
 
 		public static int	NameUnicodeLen = 64;
 		
@@ -46,6 +68,47 @@ namespace CYNETIX
 		private TclValue<ushort>[]			m_avnNameUnicode;
 		private readonly TclList<TclValueBase>	m_listSettings;
 		private string						m_strFileNameSettings;
+		private readonly TclValue<string>	m_vsTcpIpNameFormat;
+
+		/// <summary>
+		/// The settings of the file Settings.System, with their defaults. TcpIpNameFormat is the
+		/// host name format of the machines (TclTcpIp.NameFormat): "127.0.0.1" points every
+		/// machine at this computer.
+		/// </summary>
+		public TclPlatform()
+		{
+			const TclValueBase.ECategory eCfg = TclValueBase.ECategory.Config;
+			m_strAppDataDir = "";
+			m_vnAddress = new TclValue<byte>(eCfg, "Address", 1);
+			m_vsName = new TclValue<string>(eCfg, "Name", "");
+			m_vbAutoStart = new TclValue<bool>(eCfg, "AutoStart", false);
+			m_vnBitrateCan1 = new TclValue<uint>(eCfg, "BitrateCan1", 500000);
+			m_vnBitrateCan2 = new TclValue<uint>(eCfg, "BitrateCan2", 500000);
+			m_vnDisplayContrast = new TclValue<byte>(eCfg, "DisplayContrast", 50);
+			m_vbTcpIpUseDhcp = new TclValue<bool>(eCfg, "TcpIpUseDhcp", true);
+			m_vnTcpIpAddr = new TclValue<uint>(eCfg, "TcpIpAddr", 0);
+			m_vnTcpIpAddrGateway = new TclValue<uint>(eCfg, "TcpIpAddrGateway", 0);
+			m_vnTcpIpSubNetMask = new TclValue<uint>(eCfg, "TcpIpSubNetMask", 0);
+			m_vsTcpIpNameFormat = new TclValue<string>(eCfg, "TcpIpNameFormat", TclTcpIp.NameFormat);
+			m_listSettings = new TclList<TclValueBase>();
+			m_listSettings.Add(m_vnAddress);
+			m_listSettings.Add(m_vsName);
+			m_listSettings.Add(m_vbAutoStart);
+			m_listSettings.Add(m_vnBitrateCan1);
+			m_listSettings.Add(m_vnBitrateCan2);
+			m_listSettings.Add(m_vnDisplayContrast);
+			m_listSettings.Add(m_vbTcpIpUseDhcp);
+			m_listSettings.Add(m_vnTcpIpAddr);
+			m_listSettings.Add(m_vnTcpIpAddrGateway);
+			m_listSettings.Add(m_vnTcpIpSubNetMask);
+			m_listSettings.Add(m_vsTcpIpNameFormat);
+			m_avnNameUnicode = new TclValue<ushort>[NameUnicodeLen];
+			for (int nIdx = 0; nIdx < NameUnicodeLen; ++nIdx)
+			{
+				m_avnNameUnicode[nIdx] = new TclValue<ushort>(eCfg, "NameUnicode" + nIdx, 0);
+				m_listSettings.Add(m_avnNameUnicode[nIdx]);
+			}
+		}
 
 		~TclPlatform()
 		{
@@ -69,6 +132,19 @@ namespace CYNETIX
 		}
 
 		/// <summary>
+		/// Reads the platform settings; subclasses set up their parts first.
+		/// </summary>
+		public virtual void Init()
+		{
+			// A missing file is created with the defaults.
+			if (!ReadSettingsFromFile())
+			{
+				WriteSettingsToFile();
+			}
+			TclTcpIp.NameFormat = m_vsTcpIpNameFormat.Value;
+		}
+
+		/// <summary>
 		/// The watchdog flag is not used here; overrides decide what to do with it.
 		/// </summary>
 		public virtual void Init(
@@ -88,9 +164,9 @@ namespace CYNETIX
 			m_pPlatform = pPlatform;
 		}
 
-		public DeviceId GetId()
+		public EId GetId()
 		{
-			return id;
+			return m_eId;
 		}
 
 		public virtual uint GetHardwareVersion()
@@ -104,7 +180,7 @@ namespace CYNETIX
 		}
 
 		public static uint GetStartupInitTime(
-			DeviceId			eId)
+			EId			eId)
 		{
 			return 0;
 		}
@@ -114,16 +190,16 @@ namespace CYNETIX
 		/// </summary>
 		[return: MarshalAs(UnmanagedType.U1)]
 		public static bool IsDateTimeNonvolatile(
-			DeviceId			eId)
+			EId			eId)
 		{
 			switch (eId)
 			{
-				case DeviceId.A2340:
-				case DeviceId.A2384:
-				case DeviceId.A2421:
-				case DeviceId.A2427:
-				case DeviceId.K5703:
-				case DeviceId.K5848:
+				case EId.A2340:
+				case EId.A2384:
+				case EId.A2421:
+				case EId.A2427:
+				case EId.K5703:
+				case EId.K5848:
 				{
 					return false;
 				}
@@ -204,11 +280,12 @@ namespace CYNETIX
 		{
 			TclFileInfo pFileInfo = new TclFileInfo();
 
-			if (GetFileIo().Find(pFileInfo, strFileNameFind))
+			// The settings file lies in the application data directory.
+			if (GetFileIo().Find(pFileInfo, strFileNameFind, "", m_strAppDataDir))
 			{
 				// Kept even when the open below fails, so WriteSettingsToFile later writes to the
 				// file that was found.
-				m_strFileNameSettings = pFileInfo.GetName();
+				m_strFileNameSettings = m_strAppDataDir + pFileInfo.GetName();
 
 				using (TclFileHandle pFileHandle = new TclFileHandle())
 				{
@@ -230,10 +307,13 @@ namespace CYNETIX
 				// Checks the platform registered through SetPlatform, not this instance, so
 				// SetPlatform must run before this call; a missing file on a PC id raises no
 				// warning.
-				if (m_pPlatform.id != DeviceId.PC)
+				if (m_pPlatform.m_eId != EId.PC)
 				{
 					SetWarning(2u);
 				}
+
+				// WriteSettingsToFile creates it there.
+				m_strFileNameSettings = m_strAppDataDir + strFileNameFind;
 
 				return false;
 			}
@@ -246,8 +326,8 @@ namespace CYNETIX
 		}
 		
 		/// <summary>
-		/// Writes to the name found by the last successful ReadSettingsFromFile; before that the
-		/// name is still null.
+		/// Writes to the name that the last ReadSettingsFromFile found or looked for; before that
+		/// the name is still null.
 		/// </summary>
 		[return: MarshalAs(UnmanagedType.U1)]
 		public bool WriteSettingsToFile()
@@ -563,7 +643,7 @@ namespace CYNETIX
 		}
 
 		protected bool						m_bWatchdogEnabled;
-		protected DeviceId					id = DeviceId.Undefined;
+		protected EId					m_eId = EId.Undefined;
 
 		private static TclPlatform			m_pPlatform;
 
