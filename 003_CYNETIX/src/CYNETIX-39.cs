@@ -666,7 +666,7 @@ namespace CYNETIX
 		private int m_nLenBool;
 
 		private int m_nCntBits;
-		private static int TTD_SIZE = 256;
+		private static int TTD_SIZE = 1024;
 
 		public byte[] ByteArray
 		{
@@ -690,7 +690,7 @@ namespace CYNETIX
 		/// </summary>
 		public TclTeamTransferData(int nLenBool)
 		{
-			m_anData = new byte[256];
+			m_anData = new byte[TTD_SIZE];
 			m_nLen = nLenBool;
 			m_nLenBool = nLenBool;
 			m_nCntBits = 0;

@@ -480,10 +480,11 @@ namespace CYNETIX
 				return true;
 			}
 
-			// Frame layout is receiver address, object id, byte offset, then up to five data
-			// bytes. For example, an 8-byte frame with offset 10 fills bytes 10..14.
-			nDataLen = pCob.GetData()[2];
-			dataBytesInCob = pCob.GetDataLen() - 3;
+			// Frame layout is receiver address, object id, 16-bit byte offset (low byte first), then
+			// up to four data bytes, so sets larger than 256 bytes can be addressed. For example, an
+			// 8-byte frame with offset 10 fills bytes 10..13.
+			nDataLen = pCob.GetData()[2] | (pCob.GetData()[3] << 8);
+			dataBytesInCob = pCob.GetDataLen() - 4;
 			// A fragment that would run past the reassembly buffer is silently dropped.
 			if(dataBytesInCob > 0 && nDataLen + dataBytesInCob > pTransferObject.GetDataTmp().GetByteArray().Length)
 			{
@@ -491,7 +492,7 @@ namespace CYNETIX
 			}
 			for(i = 0; i < dataBytesInCob; i++)
 			{
-				pTransferObject.GetDataTmp().GetByteArray()[nDataLen + i] = pCob.GetData()[i + 3];
+				pTransferObject.GetDataTmp().GetByteArray()[nDataLen + i] = pCob.GetData()[i + 4];
 			}
 
 			// A last fragment completes the object only if a complete copy was already received or
@@ -663,16 +664,16 @@ namespace CYNETIX
 
 						nStart = 0;
 						// In delta mode, unchanged bytes are skipped, and each changed byte starts
-						// a 5-byte fragment. For example, with length 20 and only byte 2 changed,
-						// one frame carries bytes 2..6, and the scan below ends the object there.
+						// a 4-byte fragment. For example, with length 20 and only byte 2 changed,
+						// one frame carries bytes 2..5, and the scan below ends the object there.
 						for(nStart = 0; nStart < pTxObject.GetData().GetLen(); )
 						{
 							if(pTxObject.GetTxTotal())
 							{
-								nCommonDataLen = 5;
+								nCommonDataLen = 4;
 							}else if(pTxObject.GetData().GetByteArray()[nStart] != pTxObject.GetDataTmp().GetByteArray()[nStart])
 							{
-								nCommonDataLen = 5;
+								nCommonDataLen = 4;
 							}else
 							{
 								nStart++;
@@ -689,16 +690,17 @@ namespace CYNETIX
 							{
 								m_cob.SetRtr(false);
 								m_cob.SetId((ushort)(pTxObject.GetTxAddr() + m_nTxId));
-								m_cob.SetDataLen((byte)(nCommonDataLen + 3));
+								m_cob.SetDataLen((byte)(nCommonDataLen + 4));
 								m_cob.GetData()[0] = pTxObject.GetRxAddr();
 								m_cob.GetData()[1] = pTxObject.GetId();
 								m_cob.GetData()[2] = (byte)nStart;
+								m_cob.GetData()[3] = (byte)(nStart >> 8);
 								if(nCommonDataLen > 0)
 								{
-									for(nPos = 3; nPos < nCommonDataLen + 3; nPos++)
+									for(nPos = 4; nPos < nCommonDataLen + 4; nPos++)
 									{
-										// Maps frame byte 3 onto data[nStart].
-										m_cob.GetData()[nPos] = pTxObject.GetData().GetByteArray()[((nStart - 3) + nPos)];
+										// Maps frame byte 4 onto data[nStart].
+										m_cob.GetData()[nPos] = pTxObject.GetData().GetByteArray()[((nStart - 4) + nPos)];
 									}
 								}
 								nStart += nCommonDataLen;
