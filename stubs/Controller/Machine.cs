@@ -141,7 +141,7 @@ namespace Controller
 			C2H.vnAgLiveStatus.Value = AgLiveStatus.Locked;
 			// The axes stand somewhere until the reference run.
 			for (int i = Axis.MIN; i <= Axis.MAX; i++)
-				m_anPos[i] = m_anTarget[i] = 5000 * (i + 1);
+				m_anPos[i] = m_anTarget[i] = -5000 * (i + 1);
 			if (platform.GetAutoStart().Value)
 				AppStart();
 		}
