@@ -1,0 +1,48 @@
+#!/bin/sh
+# Runs S1274 (001) with the machine-controller stand-in, both inside a network namespace this script
+# makes, so that 001's discovery broadcasts never reach a real network. Needs root (ip netns, the
+# stand-in's ICMP socket), the dotnet SDK and mono; without a DISPLAY 001 runs under xvfb-run.
+# Usage, from anywhere: sudo stubs/Controller/run.sh [RUN_FOLDER]
+# RUN_FOLDER (default /tmp/S1274.run) keeps 001's settings and data and the stand-in's machine files.
+set -e
+ROOT=$(cd "$(dirname "$0")/../.." && pwd)
+RUN=$(mkdir -p "${1:-/tmp/S1274.run}" && cd "${1:-/tmp/S1274.run}" && pwd)
+NS=s1274
+# Addresses inside the namespace only: 001's side and the machine's.
+HOST=10.127.4.1
+MSC=10.127.4.2
+
+dotnet build "$ROOT/001_S1274/S1274.csproj" -v q -nologo
+dotnet build "$ROOT/stubs/Controller/Controller.csproj" -v q -nologo
+
+ip netns del $NS 2>/dev/null || true
+ip netns add $NS
+CTRL=
+cleanup() {
+	[ -n "$CTRL" ] && kill $CTRL 2>/dev/null
+	ip netns del $NS 2>/dev/null || true
+}
+trap cleanup EXIT
+trap 'exit 130' INT TERM
+# A veth pair with both addresses on one end, its peer idle; the default route lets 255.255.255.255 out.
+ip -n $NS link set lo up
+ip -n $NS link add veth0 type veth peer name veth1
+ip -n $NS addr add $HOST/24 brd + dev veth0
+ip -n $NS addr add $MSC/24 brd + dev veth0
+ip -n $NS link set veth1 up
+ip -n $NS link set veth0 up
+ip -n $NS route add default dev veth0
+# The stand-in answers echo requests itself (the ping protocol rides in their payload).
+ip netns exec $NS sysctl -qw net.ipv4.icmp_echo_ignore_all=1
+
+ip netns exec $NS mono "$ROOT/stubs/Controller/bin/Debug/net48/Controller.exe" --ip $MSC --dir "$RUN/controller" >"$RUN/controller.log" 2>&1 &
+CTRL=$!
+echo "controller stand-in at $MSC (log: $RUN/controller.log)"
+
+# 001's application data lies in the run folder; its machine host names point at the stand-in.
+mkdir -p "$RUN/config/EST1274" "$RUN/data"
+[ -f "$RUN/config/EST1274/Settings.System" ] || echo "TcpIpNameFormat=$MSC" >"$RUN/config/EST1274/Settings.System"
+X=
+[ -n "$DISPLAY" ] || X="xvfb-run -a"
+cd "$ROOT/001_S1274/bin/Debug/net48"
+ip netns exec $NS env XDG_CONFIG_HOME="$RUN/config" XDG_DATA_HOME="$RUN/data" MONO_IOMAP=all $X mono EST1274.exe
