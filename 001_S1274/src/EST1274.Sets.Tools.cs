@@ -528,8 +528,16 @@ namespace S1274
                         // one is pending, so any earlier request is cancelled first.
                         m_Ping.SendAsyncCancel();
                         // The ping timeout is 4500 ms; the 10-byte payload is all zeros.
-                        m_Ping.SendAsync(CYNETIX.TclTcpIp.GetName(m_nAddr), 4500, m_anFrame, m_PingOptions, null);
-                        m_bPingActive = true;
+                        // Mono resolves the name here and throws for one that does not resolve; the
+                        // node then ends on its timer, as after a failed DNS lookup.
+                        try
+                        {
+                            m_Ping.SendAsync(CYNETIX.TclTcpIp.GetName(m_nAddr), 4500, m_anFrame, m_PingOptions, null);
+                            m_bPingActive = true;
+                        }
+                        catch (System.Net.Sockets.SocketException)
+                        {
+                        }
                     }
                     else
                     {

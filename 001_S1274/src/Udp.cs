@@ -41,13 +41,13 @@ namespace S1274
                 {
                     m_UdpRxWlan = new UdpClient(TclTcpIp.UDP_WLAN_PORT);
                     m_UdpRxEth = new UdpClient(TclTcpIp.UDP_ETH_PORT);
+                    m_UdpRxWlan.BeginReceive(UdpRxWlan, null);
+                    m_UdpRxEth.BeginReceive(UdpRxEth, null);
                 }
                 catch (Exception ex)
                 {
                     TclLog.AddMessage(ex.ToString() + "\n");
                 }
-                m_UdpRxWlan.BeginReceive(UdpRxWlan, null);
-                m_UdpRxEth.BeginReceive(UdpRxEth, null);
                 m_bRxActive = true;
             }            
             // This is set even when receiving was already running.
@@ -90,6 +90,8 @@ namespace S1274
             // The command is sent low byte first.
             anData[0] = (byte)(Network.PingCmdGetSettingsSystem & 0xFF);
             anData[1] = (byte)((Network.PingCmdGetSettingsSystem >> 8) & 0xFF);                
+            // Mono sends to a broadcast address only with SO_BROADCAST set.
+            m_udpTx.EnableBroadcast = true;
 
             foreach (System.Net.NetworkInformation.NetworkInterface n in App.Network.NetworkInterfaces)
             {                
@@ -110,7 +112,12 @@ namespace S1274
             // The limited broadcast is added only when no interface is selected.
             if (App.Network.SelectedNetworkInterface == null)
             {
-                m_udpTx.Send(anData, anData.Length, IPAddress.Broadcast.ToString(), TclTcpIp.TEAM_DEVICE_PORT);
+                // Without a route for it (no default route) Mono throws "Network is unreachable".
+                try
+                {
+                    m_udpTx.Send(anData, anData.Length, IPAddress.Broadcast.ToString(), TclTcpIp.TEAM_DEVICE_PORT);
+                }
+                catch (SocketException) { }
             }
         }
 
