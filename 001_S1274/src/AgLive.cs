@@ -1,4 +1,5 @@
 using APICommunication.Client;
+using APICommunication;
 using CYNETIX;
 using EST1275;
 using System;

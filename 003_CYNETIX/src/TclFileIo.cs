@@ -608,6 +608,18 @@ namespace CYNETIX
 
         public virtual Boolean Write(TclFileHandle pHandle, Byte[] anData, UInt32 nDataLen) { return false; }
 
+        /// <summary>
+        /// Writes a value of Type in its native byte layout (TclTools), the form Read&lt;Type&gt;(pHandle, ref) reads.
+        /// </summary>
+        public Boolean Write<Type>(TclFileHandle pHandle, Type tData)
+        {
+            Byte[] anData = null;
+
+            TclTools.NativeToByteArray(tData, ref anData);
+
+            return Write(pHandle, anData, (UInt32)anData.Length);
+        }
+
         public virtual Boolean Write(TclFileHandle pHandle, Byte nData)
         {
             Byte[] anData = new Byte[1];

@@ -313,6 +313,7 @@ namespace EST1275
         public TclValue<short>[] avnEncoderAlignment;
         public TclValue<int>[] avnRefAutoOffset;
         public TclValue<int>[] avnRefDev;
+        public TclValue<int>[] avnRefToU0;
         public TclValue<short>[] avnUks;
         public TclValue<bool> vbAgLiveBdtVoluntary;
         public TclValue<bool> vbAgLiveMachineActivated;
@@ -673,6 +674,8 @@ namespace EST1275
                     // Four UTF-16 characters per value, the first in the lowest bits.
                     avnWlanNetName[i] = DataSet.Add<ulong>(this, "avnWlanNetName[" + i + "]", ECategory.Process, EUserlevel.Operator, "WLAN-Netzname");
                 }
+                // µm (linear axes) or 1/1000 degree (rotative axes), as ModeRef shows it
+                avnRefToU0 = DataSet.AddAxes<int>(this, "avnRefToU0", ECategory.Process, EUserlevel.Operator, "Referenz zu U0");
                 // The controller reports its messages by Id: every message value gets its own, 1, 2, ...
                 // in registration order.
                 ushort nMessageId = 0;

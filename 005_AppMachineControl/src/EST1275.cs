@@ -64,6 +64,8 @@ namespace EST1275
 		public const int Calibration = 5;
 		public const int SolveSplErrStep1 = 6;
 		public const int SolveSplErrStep2 = 7;
+		public const int ParkToolTurnWorkpiece = 8;
+		public const int ParkToolMovePosCleanWorkspace = 9;
 	}
 
 	/// <summary>
@@ -133,7 +135,14 @@ namespace EST1275
 	public static class Pnm
 	{
 		public const int Tmz = 0;
-		public const int MAX = Tmz;
+		public const int TmzUnlock = 1;
+		public const int HcUnlock = 2;
+		public const int HcSlf = 3;
+		public const int Door = 4;
+		public const int Barrier = 5;
+		public const int ArmMgz = 6;
+		public const int ArmExp = 7;
+		public const int MAX = ArmExp;
 	}
 
 	/// <summary>

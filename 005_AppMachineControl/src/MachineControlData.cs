@@ -222,9 +222,47 @@ namespace EST1275
 
 		public TclValue<byte> vnAgLiveStatus;
 
+		public TclValue<int> vnSrvCtrlCmdPar;
+
+		public TclValue<byte> vnBlank;
+
+		public TclValue<bool> vbCtrlToggleDoor;
+
+		public TclValue<bool> vbCtrlToggleBarrier;
+
+		public TclValue<bool> vbCtrlToggleArmMgz;
+
+		public TclValue<bool> vbCtrlToggleArmExp;
+
+		public TclValue<bool> vbCtrlToggleTmz;
+
+		public TclValue<bool> vbCtrlToggleTmzUnlock;
+
+		public TclValue<bool> vbCtrlToggleHcUnlock;
+
+		public TclValue<bool> vbCtrlToggleHcSlf;
+
+		public TclValue<bool> vbCtrlTmzDisengage;
+
+		public TclValue<bool> vbCtrlChangeBlank;
+
+		public TclValue<bool> vbCtrlAssignBlank0;
+
+		public TclValue<bool> vbCtrlStrOpen;
+
+		public TclValue<bool> vbCtrlClnBtm;
+
+		public TclValue<bool> vbCtrlClnTop;
+
+		public TclValue<bool> vbCtrlClnSpl;
+
+		public TclValue<bool> vbCtrlClnModeWet;
+
+		public TclValue<bool> vbCtrlClnModeDry;
+
 		public static byte ID;
 
-		public static int LEN_BOOL = 12;
+		public static int LEN_BOOL = 14;
 
 		/// <summary>
 		/// Builds every entry of the data set and registers each one with the base class through
@@ -1203,6 +1241,25 @@ namespace EST1275
 				this.vbAgLiveMachineActivated = DataSet.Add<bool>(this, "vbAgLiveMachineActivated", TclValueBase.ECategory.CTC_SETTING, TclUser.EUserlevel.Operator, "AG.LIVE: Maschine aktiviert");
 				this.vbAgLiveBdtVoluntary = DataSet.Add<bool>(this, "vbAgLiveBdtVoluntary", TclValueBase.ECategory.CTC_SETTING, TclUser.EUserlevel.Operator, "AG.LIVE: freiwillige Betriebsdaten");
 				this.vnAgLiveStatus = DataSet.Add<byte>(this, "vnAgLiveStatus", TclValueBase.ECategory.CTC_SETTING, TclUser.EUserlevel.Operator, "AG.LIVE: Status");
+				this.vnSrvCtrlCmdPar = DataSet.Add<int>(this, "vnSrvCtrlCmdPar", TclValueBase.ECategory.CTC_COMMAND, TclUser.EUserlevel.Operator, "Servicesteuerung: Parameter");
+				this.vnBlank = DataSet.Add<byte>(this, "vnBlank", TclValueBase.ECategory.CTC_SETTING, TclUser.EUserlevel.Operator, "Rohling");
+				this.vbCtrlToggleDoor = DataSet.Add<bool>(this, "vbCtrlToggleDoor", TclValueBase.ECategory.CTC_COMMAND, TclUser.EUserlevel.Operator, "Tür");
+				this.vbCtrlToggleBarrier = DataSet.Add<bool>(this, "vbCtrlToggleBarrier", TclValueBase.ECategory.CTC_COMMAND, TclUser.EUserlevel.Operator, "Schranke");
+				this.vbCtrlToggleArmMgz = DataSet.Add<bool>(this, "vbCtrlToggleArmMgz", TclValueBase.ECategory.CTC_COMMAND, TclUser.EUserlevel.Operator, "Arm Magazin");
+				this.vbCtrlToggleArmExp = DataSet.Add<bool>(this, "vbCtrlToggleArmExp", TclValueBase.ECategory.CTC_COMMAND, TclUser.EUserlevel.Operator, "Arm ausfahren");
+				this.vbCtrlToggleTmz = DataSet.Add<bool>(this, "vbCtrlToggleTmz", TclValueBase.ECategory.CTC_COMMAND, TclUser.EUserlevel.Operator, "Pneumatik Tmz");
+				this.vbCtrlToggleTmzUnlock = DataSet.Add<bool>(this, "vbCtrlToggleTmzUnlock", TclValueBase.ECategory.CTC_COMMAND, TclUser.EUserlevel.Operator, "Tmz entriegeln");
+				this.vbCtrlToggleHcUnlock = DataSet.Add<bool>(this, "vbCtrlToggleHcUnlock", TclValueBase.ECategory.CTC_COMMAND, TclUser.EUserlevel.Operator, "Rohlinghalter entriegeln");
+				this.vbCtrlToggleHcSlf = DataSet.Add<bool>(this, "vbCtrlToggleHcSlf", TclValueBase.ECategory.CTC_COMMAND, TclUser.EUserlevel.Operator, "Rohlinghalter Sperrluft");
+				this.vbCtrlTmzDisengage = DataSet.Add<bool>(this, "vbCtrlTmzDisengage", TclValueBase.ECategory.CTC_COMMAND, TclUser.EUserlevel.Operator, "Tmz ausrücken");
+				this.vbCtrlChangeBlank = DataSet.Add<bool>(this, "vbCtrlChangeBlank", TclValueBase.ECategory.CTC_COMMAND, TclUser.EUserlevel.Operator, "Rohling wechseln");
+				this.vbCtrlAssignBlank0 = DataSet.Add<bool>(this, "vbCtrlAssignBlank0", TclValueBase.ECategory.CTC_COMMAND, TclUser.EUserlevel.Operator, "Rohling 0 zuweisen");
+				this.vbCtrlStrOpen = DataSet.Add<bool>(this, "vbCtrlStrOpen", TclValueBase.ECategory.CTC_COMMAND, TclUser.EUserlevel.Operator, "Spanner öffnen");
+				this.vbCtrlClnBtm = DataSet.Add<bool>(this, "vbCtrlClnBtm", TclValueBase.ECategory.CTC_COMMAND, TclUser.EUserlevel.Operator, "Reinigen unten");
+				this.vbCtrlClnTop = DataSet.Add<bool>(this, "vbCtrlClnTop", TclValueBase.ECategory.CTC_COMMAND, TclUser.EUserlevel.Operator, "Reinigen oben");
+				this.vbCtrlClnSpl = DataSet.Add<bool>(this, "vbCtrlClnSpl", TclValueBase.ECategory.CTC_COMMAND, TclUser.EUserlevel.Operator, "Reinigen Spindel");
+				this.vbCtrlClnModeWet = DataSet.Add<bool>(this, "vbCtrlClnModeWet", TclValueBase.ECategory.CTC_COMMAND, TclUser.EUserlevel.Operator, "Reinigen nass");
+				this.vbCtrlClnModeDry = DataSet.Add<bool>(this, "vbCtrlClnModeDry", TclValueBase.ECategory.CTC_COMMAND, TclUser.EUserlevel.Operator, "Reinigen trocken");
 				for (int i = nFirst; i < GetCount(); i++)
 				{
 					this[i].Serialize = false;

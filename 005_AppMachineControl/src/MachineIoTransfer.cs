@@ -16,7 +16,7 @@ namespace EST1275
 		//
 		public static byte ID = 6;
 		//
-		public static int LEN_BOOL = 7;
+		public static int LEN_BOOL = 9;
 		//
 		// Description          : VARIABLES
 		//
@@ -488,6 +488,12 @@ namespace EST1275
 				avbDoPnmOn = new CYNETIX.TclValue<bool>[Pnm.MAX + 1];
 				avbDiPnmOn[Pnm.Tmz] = DataSet.Add<bool>(this, "avbDiPnmOn[Tmz]", CYNETIX.TclValueBase.ECategory.Input, CYNETIX.TclUser.EUserlevel.Operator, "Pneumatik Tmz ein");
 				avbDoPnmOn[Pnm.Tmz] = DataSet.Add<bool>(this, "avbDoPnmOn[Tmz]", CYNETIX.TclValueBase.ECategory.Output, CYNETIX.TclUser.EUserlevel.Operator, "Pneumatik Tmz ein");
+				string[] astrPnm = { "Tmz", "TmzUnlock", "HcUnlock", "HcSlf", "Door", "Barrier", "ArmMgz", "ArmExp" };
+				for (int i = Pnm.Tmz + 1; i <= Pnm.MAX; i++)
+				{
+					avbDiPnmOn[i] = DataSet.Add<bool>(this, "avbDiPnmOn[" + astrPnm[i] + "]", CYNETIX.TclValueBase.ECategory.Input, CYNETIX.TclUser.EUserlevel.Operator, "Pneumatik " + astrPnm[i] + " ein");
+					avbDoPnmOn[i] = DataSet.Add<bool>(this, "avbDoPnmOn[" + astrPnm[i] + "]", CYNETIX.TclValueBase.ECategory.Output, CYNETIX.TclUser.EUserlevel.Operator, "Pneumatik " + astrPnm[i] + " ein");
+				}
 				// This must stay the last statement in the try block. Anything added after it
 				// would not be covered by the cleanup in the finally block.
 				bDone = true; //noerror
