@@ -526,16 +526,27 @@ namespace S1274
                     {
                         // A Ping instance accepts only one SendAsync at a time and throws while
                         // one is pending, so any earlier request is cancelled first.
-                        m_Ping.SendAsyncCancel();
+                        // Mono throws when none is pending.
+                        try
+                        {
+                            m_Ping.SendAsyncCancel();
+                        }
+                        catch (InvalidOperationException)
+                        {
+                        }
                         // The ping timeout is 4500 ms; the 10-byte payload is all zeros.
-                        // Mono resolves the name here and throws for one that does not resolve; the
-                        // node then ends on its timer, as after a failed DNS lookup.
+                        // Mono resolves the name here and throws for one that does not resolve, and
+                        // while a cancelled request has not yet completed; the node then ends on its
+                        // timer, as after a failed DNS lookup.
                         try
                         {
                             m_Ping.SendAsync(CYNETIX.TclTcpIp.GetName(m_nAddr), 4500, m_anFrame, m_PingOptions, null);
                             m_bPingActive = true;
                         }
                         catch (System.Net.Sockets.SocketException)
+                        {
+                        }
+                        catch (InvalidOperationException)
                         {
                         }
                     }

@@ -191,9 +191,12 @@ namespace Controller
 				if (!ProcessSetting(cob, tx))
 					Server.ProcessCanRxObject(cob);
 			}
-			else if (AppRunning)
+			else if (AppRunning && Transfer.ProcessCanRxObject(cob))
 			{
-				Transfer.ProcessCanRxObject(cob);
+				// A set that is complete is taken at once, so the next one finds room.
+				Transfer.Rx(H2C);
+				Transfer.Rx(H2CX);
+				Transfer.Rx(H2CT);
 			}
 		}
 
