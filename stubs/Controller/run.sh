@@ -1,7 +1,8 @@
 #!/bin/sh
 # Runs S1274 (001) with the machine-controller stand-in, both inside a network namespace this script
 # makes, so that 001's discovery broadcasts never reach a real network. Needs root (ip netns, the
-# stand-in's ICMP socket), the dotnet SDK and mono; without a DISPLAY 001 runs under xvfb-run.
+# stand-in's ICMP socket), the dotnet SDK and mono. 001 shows on $DISPLAY (keep it through sudo:
+# sudo --preserve-env=DISPLAY,XAUTHORITY ...), else it runs under xvfb-run.
 # Usage, from anywhere: sudo stubs/Controller/run.sh [RUN_FOLDER]
 # RUN_FOLDER (default /tmp/S1274.run) keeps 001's settings and data and the stand-in's machine files.
 set -e
