@@ -71,6 +71,7 @@ namespace S1274
 		private uint m_nCycle;
 		private bool m_bNotifyIconShowOnClick;
 		private static Udp m_Udp = new Udp();
+		private static Network m_Network = new Network();
 		private static ModeInit m_ModeInit = new ModeInit();
 		public ModeInit Init
 		{
@@ -91,7 +92,6 @@ namespace S1274
 			get { return m_Comm; }
 		}
 		
-		private static Network m_Network = new Network();
 		public static Network Network
 		{
 			get { return m_Network; }

@@ -526,10 +526,14 @@ namespace S1274
                     {
                         // A Ping instance accepts only one SendAsync at a time and throws while
                         // one is pending, so any earlier request is cancelled first.
-                        m_Ping.SendAsyncCancel();
+                        try { m_Ping.SendAsyncCancel(); } catch (InvalidOperationException) { } // Mono throws when none is pending
                         // The ping timeout is 4500 ms; the 10-byte payload is all zeros.
-                        m_Ping.SendAsync(CYNETIX.TclTcpIp.GetName(m_nAddr), 4500, m_anFrame, m_PingOptions, null);
-                        m_bPingActive = true;
+                        try // Mono resolves the name at once and throws for an unknown one; the node then ends on the timer
+                        {
+                            m_Ping.SendAsync(CYNETIX.TclTcpIp.GetName(m_nAddr), 4500, m_anFrame, m_PingOptions, null);
+                            m_bPingActive = true;
+                        }
+                        catch (System.Net.Sockets.SocketException) { }
                     }
                     else
                     {

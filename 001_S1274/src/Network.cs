@@ -1774,7 +1774,7 @@ public class Network: Form, IModule
 
     private void m_cbNetworkInterface_SelectedIndexChanged (object sender, EventArgs e)
     {
-        m_nicSelected = (NetworkInterface)m_cbNetworkInterface.SelectedValue;
+        m_nicSelected = m_cbNetworkInterface.SelectedValue as NetworkInterface; // Mono raises this while binding, before ValueMember is set
     }
 
 

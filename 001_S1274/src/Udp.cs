@@ -16,7 +16,7 @@ namespace S1274
 
         UdpClient m_UdpRxWlan = null;
         UdpClient m_UdpRxEth = null;
-        UdpClient m_udpTx = new UdpClient();
+        UdpClient m_udpTx = new UdpClient() { EnableBroadcast = true }; // Linux refuses a broadcast send without SO_BROADCAST
         IPAddress m_ipAddrTx = null;
 
         public TclTimer RxTimer = new TclTimer();

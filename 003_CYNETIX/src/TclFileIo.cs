@@ -141,7 +141,7 @@ namespace CYNETIX
         {
             var strLine = "";
 
-            if (pHandle.GetHandle() == null)
+            if (pHandle == null || pHandle.GetHandle() == null)
             {
                 pValue.SetValueToDefault();
 
