@@ -16,7 +16,7 @@ namespace S1274
 
         UdpClient m_UdpRxWlan = null;
         UdpClient m_UdpRxEth = null;
-        UdpClient m_udpTx = new UdpClient();
+        UdpClient m_udpTx = new UdpClient() { EnableBroadcast = true }; // Linux refuses a broadcast send without SO_BROADCAST
         IPAddress m_ipAddrTx = null;
 
         public TclTimer RxTimer = new TclTimer();
@@ -90,8 +90,6 @@ namespace S1274
             // The command is sent low byte first.
             anData[0] = (byte)(Network.PingCmdGetSettingsSystem & 0xFF);
             anData[1] = (byte)((Network.PingCmdGetSettingsSystem >> 8) & 0xFF);                
-            // Mono sends to a broadcast address only with SO_BROADCAST set.
-            m_udpTx.EnableBroadcast = true;
 
             foreach (System.Net.NetworkInformation.NetworkInterface n in App.Network.NetworkInterfaces)
             {                
