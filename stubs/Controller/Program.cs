@@ -89,11 +89,14 @@ namespace Controller
 		}
 
 		/// <summary>
-		/// The machine's configuration (CfgPar.dat, which S1274 reads at every connection and writes
-		/// back): at the first start the values the sets register, for a 5-axis machine.
+		/// The machine's event log and configuration (EventLog.csv, CfgPar.dat: S1274 reads them at
+		/// every connection and writes them back): at the first start an empty log and the values the
+		/// sets register, for a 5-axis machine.
 		/// </summary>
 		static void WriteCfgPar(Machine msc)
 		{
+			if (!File.Exists("EventLog.csv"))
+				File.WriteAllText("EventLog.csv", "");
 			if (File.Exists("CfgPar.dat"))
 				return;
 			msc.H2C.vnMachineType.Value = MachineType.CM2_5AX;

@@ -8,15 +8,15 @@
 set -e
 ROOT=$(cd "$(dirname "$0")/../.." && pwd)
 RUN=$(mkdir -p "${1:-/tmp/S1274.run}" && cd "${1:-/tmp/S1274.run}" && pwd)
-NS=s1274
+# One namespace per run, so that runs side by side do not meet.
+NS=s1274-$$
 # Addresses inside the namespace only: 001's side and the machine's.
 HOST=10.127.4.1
 MSC=10.127.4.2
 
-dotnet build "$ROOT/001_S1274/S1274.csproj" -v q -nologo
-dotnet build "$ROOT/stubs/Controller/Controller.csproj" -v q -nologo
+dotnet build "$ROOT/001_S1274/S1274.csproj" -v q -nologo -clp:ErrorsOnly
+dotnet build "$ROOT/stubs/Controller/Controller.csproj" -v q -nologo -clp:ErrorsOnly
 
-ip netns del $NS 2>/dev/null || true
 ip netns add $NS
 CTRL=
 cleanup() {

@@ -20,7 +20,8 @@ namespace Tests.Controller
 	[Collection("Platform")]
 	public class ModeInitTests
 	{
-		const string NS = "s1274test";
+		// One namespace per test process, so that test runs side by side do not meet.
+		static readonly string NS = "s1274test" + Process.GetCurrentProcess().Id;
 		const int CLONE_NEWNET = 0x40000000;
 
 		[DllImport("libc", SetLastError = true)]
@@ -66,11 +67,9 @@ namespace Tests.Controller
 		[Fact]
 		public void ModeInit_FindsConnectsAndInitialisesTheMachine()
 		{
-			// A namespace left by an aborted run goes first.
-			Run("netns del " + NS);
 			if (!Run("netns add " + NS))
 				return;
-			string strDir = Path.Combine(Path.GetTempPath(), NS + Process.GetCurrentProcess().Id);
+			string strDir = Path.Combine(Path.GetTempPath(), NS);
 			string strBin = AppDomain.CurrentDomain.BaseDirectory;
 			Process ctrl = null;
 			int fdHost = open("/proc/thread-self/ns/net", 0);
