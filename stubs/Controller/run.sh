@@ -20,7 +20,7 @@ dotnet build "$ROOT/stubs/Controller/Controller.csproj" -v q -nologo -clp:Errors
 ip netns add $NS
 CTRL=
 cleanup() {
-	[ -n "$CTRL" ] && kill $CTRL 2>/dev/null
+	[ -z "$CTRL" ] || kill $CTRL 2>/dev/null || true
 	ip netns del $NS 2>/dev/null || true
 }
 trap cleanup EXIT
