@@ -71,6 +71,7 @@ namespace S1274
 		private uint m_nCycle;
 		private bool m_bNotifyIconShowOnClick;
 		private static Udp m_Udp = new Udp();
+		private static SetComm m_Comm = new SetComm();
 		private static Network m_Network = new Network();
 		private static ModeInit m_ModeInit = new ModeInit();
 		public ModeInit Init
@@ -82,7 +83,6 @@ namespace S1274
 		private static ModeMan m_ModeMan = new ModeMan();
 		private static ModePrg m_ModePrg = new ModePrg();
 
-		private static SetComm m_Comm = new SetComm();
 		public static Udp Udp
 		{
 			get { return m_Udp; }

@@ -37,6 +37,10 @@ namespace Tests.Data
 			AxisTransferObject c2htRx = new AxisTransferObject(AxisTransferObject.ID, Addr.HMI, MSC, AxisTransferObject.LEN_BOOL);
 			MachineIoTransfer cio = new MachineIoTransfer(MachineIoTransfer.ID, Addr.HMI, MSC, MachineIoTransfer.LEN_BOOL);
 			MachineIoTransfer cioRx = new MachineIoTransfer(MachineIoTransfer.ID, Addr.HMI, MSC, MachineIoTransfer.LEN_BOOL);
+			EST1275H2C h2c = new EST1275H2C(EST1275H2C.ID, MSC, Addr.HMI, EST1275H2C.LEN_BOOL);
+			EST1275H2C h2cRx = new EST1275H2C(EST1275H2C.ID, MSC, Addr.HMI, EST1275H2C.LEN_BOOL);
+			BasicTransferObject c2h = new BasicTransferObject(BasicTransferObject.ID, Addr.HMI, MSC, BasicTransferObject.LEN_BOOL);
+			BasicTransferObject c2hRx = new BasicTransferObject(BasicTransferObject.ID, Addr.HMI, MSC, BasicTransferObject.LEN_BOOL);
 
 			// values of the first layout and values appended after it (axes beyond A, 001's members)
 			h2cx.vnMode.Value = Mode.Prg;
@@ -51,12 +55,18 @@ namespace Tests.Data
 			cio.avbDiRef[Axis.C].Value = true;
 			cio.vbDiX22_3.Value = true;
 			cio.avbDoPnmOn[Pnm.Tmz].Value = true;
+			h2c.vnVMax.Value = 77;
+			h2c.avnSKp[Axis.BCZ].Value = 4321;
+			c2h.avnPosMsc[Axis.Y].Value = -123456;
+			c2h.avnRefToU0[Axis.BCZ].Value = 98765;
 
 			Stopwatch sw = Stopwatch.StartNew();
-			while (sw.ElapsedMilliseconds < 10000 && !(h2cxRx.Valid && h2ctRx.Valid && c2htRx.Valid && cioRx.Valid))
+			while (sw.ElapsedMilliseconds < 10000 && !(h2cxRx.Valid && h2ctRx.Valid && c2htRx.Valid && cioRx.Valid && h2cRx.Valid && c2hRx.Valid))
 			{
 				host.Tx(h2cx);
 				host.Tx(h2ct);
+				host.Tx(h2c);
+				ctrl.Tx(c2h);
 				ctrl.Tx(c2ht);
 				ctrl.Tx(cio);
 				for (int i = 0; i < 50; i++)
@@ -68,11 +78,13 @@ namespace Tests.Data
 				ctrl.Rx(h2ctRx);
 				host.Rx(c2htRx);
 				host.Rx(cioRx);
+				ctrl.Rx(h2cRx);
+				host.Rx(c2hRx);
 				Thread.Sleep(5);
 			}
 
-			Assert.True(h2cxRx.Valid && h2ctRx.Valid && c2htRx.Valid && cioRx.Valid);
-			foreach (TclTeamTransferObject[] pair in new[] { new TclTeamTransferObject[] { h2cx, h2cxRx }, new TclTeamTransferObject[] { h2ct, h2ctRx }, new TclTeamTransferObject[] { c2ht, c2htRx }, new TclTeamTransferObject[] { cio, cioRx } })
+			Assert.True(h2cxRx.Valid && h2ctRx.Valid && c2htRx.Valid && cioRx.Valid && h2cRx.Valid && c2hRx.Valid);
+			foreach (TclTeamTransferObject[] pair in new[] { new TclTeamTransferObject[] { h2cx, h2cxRx }, new TclTeamTransferObject[] { h2ct, h2ctRx }, new TclTeamTransferObject[] { c2ht, c2htRx }, new TclTeamTransferObject[] { cio, cioRx }, new TclTeamTransferObject[] { h2c, h2cRx }, new TclTeamTransferObject[] { c2h, c2hRx } })
 			{
 				for (int i = 0; i < pair[0].Count; i++)
 				{
@@ -86,6 +98,8 @@ namespace Tests.Data
 			Assert.Equal(0x12345678, c2htRx.vnSmcData.Value);
 			Assert.True(c2htRx.avbStatMinCurrentActive[Axis.BCX].Value);
 			Assert.True(cioRx.avbDoPnmOn[Pnm.Tmz].Value);
+			Assert.Equal(4321, h2cRx.avnSKp[Axis.BCZ].Value);
+			Assert.Equal(98765, c2hRx.avnRefToU0[Axis.BCZ].Value);
 		}
 	}
 }

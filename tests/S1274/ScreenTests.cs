@@ -1,0 +1,81 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using CYNETIX;
+using EST1275;
+using S1274;
+using Xunit;
+
+namespace Tests.S1274
+{
+	[Collection("App")]
+	public class ScreenTests
+	{
+		[Fact]
+		public void FileManagerSelectsOnlyANcJobMadeForThisMachineType()
+		{
+			string strDir = Path.Combine(Path.GetTempPath(), "S1274Tests" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(strDir);
+			try
+			{
+				App.Data.H2C.vnMachineType.Value = MachineType.CM2_5AX;
+				foreach (string strName in new[] { "same.nc", "other.nc", "job.txt" })
+					File.WriteAllText(Path.Combine(strDir, strName), "G0 X0 Y0 Z20\n");
+				File.WriteAllText(Path.Combine(strDir, "same.xml"), "<fmNcInfo><machine><type>" + MachineType.CM2_5AX + "</type></machine></fmNcInfo>");
+				File.WriteAllText(Path.Combine(strDir, "other.xml"), "<fmNcInfo><machine><type>" + MachineType.CMK_5AX + "</type></machine></fmNcInfo>");
+
+				Assert.True(App.NcFileManager.IsFileSelectable(Path.Combine(strDir, "same.nc"), true));
+				Assert.False(App.NcFileManager.IsFileSelectable(Path.Combine(strDir, "other.nc"), true));
+				Assert.False(App.NcFileManager.IsFileSelectable(Path.Combine(strDir, "job.txt"), true));
+				Assert.False(App.NcFileManager.IsFileSelectable(Path.Combine(strDir, "missing.nc"), true));
+			}
+			finally
+			{
+				Directory.Delete(strDir, true);
+			}
+		}
+
+		static void Mouse(Control ctl, string strEvent)
+		{
+			typeof(Control).GetMethod(strEvent, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ctl, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
+		}
+
+		[Fact]
+		public void ManualModeJogsAnAxisWhileItsButtonIsHeld()
+		{
+			using (ModeMan mode = new ModeMan())
+			{
+				Control btnXPlus = mode.Controls.Find("m_btnAdv2X", true)[0];
+				Mouse(btnXPlus, "OnMouseDown");
+				Assert.True(App.Data.H2CX.avbCtrlAdvP[Axis.X].Value);
+				Assert.False(App.Data.H2CX.avbCtrlAdvN[Axis.X].Value);
+				Assert.False(App.Data.H2CX.avbCtrlAdvP[Axis.Y].Value);
+				Mouse(btnXPlus, "OnMouseUp");
+				// the button hands the release on with its next value update (100 ms timer)
+				for (int i = 0; i < 30 && App.Data.H2CX.avbCtrlAdvP[Axis.X].Value; i++)
+				{
+					Application.DoEvents();
+					Thread.Sleep(20);
+				}
+				Assert.False(App.Data.H2CX.avbCtrlAdvP[Axis.X].Value);
+			}
+		}
+
+		[Fact]
+		public void ServiceCommandIsHeldForTheControllerThenReturnsToIdle()
+		{
+			App.SrvCtrl.DoCmd(Cmd.MovePosToolChange, 3);
+			App.SrvCtrl.Run();
+			Assert.Equal(Cmd.MovePosToolChange, App.Data.H2CX.vnSrvCtrlCmd.Value);
+			Assert.Equal(3, App.Data.H2CX.vnSrvCtrlCmdPar.Value);
+			Assert.True(App.SrvCtrl.IsBusy());
+
+			Thread.Sleep((int)SrvCtrl.CMD_TIME + 100);
+			App.SrvCtrl.Run();
+			Assert.Equal(Cmd.Idle, App.Data.H2CX.vnSrvCtrlCmd.Value);
+			Assert.False(App.SrvCtrl.IsBusy());
+		}
+	}
+}
