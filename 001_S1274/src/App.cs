@@ -546,6 +546,8 @@ namespace S1274
 			Process thisProc = Process.GetCurrentProcess();
 			// Single instance: a second process with the same name brings the first window up
 			// maximized (ShowWindow 3) and exits with 0.
+			try // Mono throws for the name of a process that has ended meanwhile
+			{
 			foreach(Process p in Process.GetProcesses())
 			{
 				if (p.Id != thisProc.Id
@@ -556,6 +558,8 @@ namespace S1274
 					return 0;
 				}
 			}
+			}
+			catch (InvalidOperationException) { }
 			// Any registry error is swallowed, so a failing permission check never blocks startup.
 			try
 			{

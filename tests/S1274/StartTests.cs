@@ -65,6 +65,7 @@ namespace Tests.S1274
 			psi.EnvironmentVariables["HOME"] = strHome;
 			psi.EnvironmentVariables["XDG_CONFIG_HOME"] = Path.Combine(strHome, ".config");
 			psi.EnvironmentVariables["MONO_IOMAP"] = "all";
+			psi.EnvironmentVariables["DENTALDATA"] = strHome;
 			IntPtr pDisplay = XOpenDisplay(IntPtr.Zero);
 			Assert.NotEqual(IntPtr.Zero, pDisplay);
 			using (Process proc = Process.Start(psi))
