@@ -71,6 +71,7 @@ namespace S1274
 		private uint m_nCycle;
 		private bool m_bNotifyIconShowOnClick;
 		private static Udp m_Udp = new Udp();
+		private static SetComm m_Comm = new SetComm();
 		private static Network m_Network = new Network();
 		private static ModeInit m_ModeInit = new ModeInit();
 		public ModeInit Init
@@ -82,7 +83,6 @@ namespace S1274
 		private static ModeMan m_ModeMan = new ModeMan();
 		private static ModePrg m_ModePrg = new ModePrg();
 
-		private static SetComm m_Comm = new SetComm();
 		public static Udp Udp
 		{
 			get { return m_Udp; }
@@ -546,6 +546,8 @@ namespace S1274
 			Process thisProc = Process.GetCurrentProcess();
 			// Single instance: a second process with the same name brings the first window up
 			// maximized (ShowWindow 3) and exits with 0.
+			try // Mono throws for the name of a process that has ended meanwhile
+			{
 			foreach(Process p in Process.GetProcesses())
 			{
 				if (p.Id != thisProc.Id
@@ -556,6 +558,8 @@ namespace S1274
 					return 0;
 				}
 			}
+			}
+			catch (InvalidOperationException) { }
 			// Any registry error is swallowed, so a failing permission check never blocks startup.
 			try
 			{
