@@ -17,7 +17,7 @@ namespace Tests.Controller
 	/// its own classes as App's timer runs them. Discovery broadcasts, so this test's thread works in a
 	/// network namespace of its own, with the stand-in in it; without root or `ip` it returns at once.
 	/// </summary>
-	[Collection("Platform")]
+	[Collection("App")]
 	public class ModeInitTests
 	{
 		// One namespace per test process, so that test runs side by side do not meet.
@@ -84,9 +84,6 @@ namespace Tests.Controller
 				{ UseShellExecute = false, WorkingDirectory = strBin });
 				SetNetNs(open("/var/run/netns/" + NS, 0));
 
-				Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(strDir, "Config"));
-				if (App.theApp == null)
-					App.theApp = new App();
 				// The broadcasts leave from this namespace, whichever thread made App's socket.
 				((UdpClient)GetField(App.Udp, "m_udpTx")).Close();
 				SetField(App.Udp, "m_udpTx", new UdpClient());
@@ -96,6 +93,12 @@ namespace Tests.Controller
 				// A first start (no settings file): machine 1 only, taken when found.
 				App.theApp.Comm.ApplySettings(null);
 				App.Network.ApplySettings(null);
+				// As at a start: no transfer of an earlier test pending, no configuration yet.
+				App.Data.FilesFromMachine(false, false);
+				App.Data.CfgParToMachine(false, false, false);
+				App.Data.EventLogToMachine(false);
+				App.Data.CfgParToMachineRequest = false;
+				App.Data.H2C.vnMachineType.Value = EST1275.MachineType.Undefined;
 
 				for (Stopwatch sw = Stopwatch.StartNew(); !App.Data.HMI.vbStatInitOk.Value && sw.ElapsedMilliseconds < 90000; )
 				{
