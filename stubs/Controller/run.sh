@@ -40,10 +40,10 @@ ip netns exec $NS mono "$ROOT/stubs/Controller/bin/Debug/net48/Controller.exe" -
 CTRL=$!
 echo "controller stand-in at $MSC (log: $RUN/controller.log)"
 
-# 001's application data lies in the run folder; its machine host names point at the stand-in.
-mkdir -p "$RUN/config/EST1274" "$RUN/data"
+# 001's application data and job files lie in the run folder; its machine host names point at the stand-in.
+mkdir -p "$RUN/config/EST1274" "$RUN/data" "$RUN/DentalData"
 [ -f "$RUN/config/EST1274/Settings.System" ] || echo "TcpIpNameFormat=$MSC" >"$RUN/config/EST1274/Settings.System"
-X=
-[ -n "$DISPLAY" ] || X="xvfb-run -a"
 cd "$ROOT/001_S1274/bin/Debug/net48"
-ip netns exec $NS env XDG_CONFIG_HOME="$RUN/config" XDG_DATA_HOME="$RUN/data" MONO_IOMAP=all $X mono EST1274.exe
+set -- env XDG_CONFIG_HOME="$RUN/config" XDG_DATA_HOME="$RUN/data" DENTALDATA="$RUN/DentalData" MONO_IOMAP=all
+[ -n "$DISPLAY" ] || set -- "$@" xvfb-run -a -s "-screen 0 1280x1024x24"
+ip netns exec $NS "$@" mono EST1274.exe
