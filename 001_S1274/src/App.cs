@@ -790,8 +790,13 @@ namespace S1274
 			}
 		}
 
+		private bool m_bLoaded;
 		private void App_Load(object sender, EventArgs e)
 		{
+			// Mono raises Load again when the handle is recreated (ShowInTaskbar in AppHide/AppShow).
+			if (m_bLoaded)
+				return;
+			m_bLoaded = true;
 			try
 			{
 				Oem.Open();

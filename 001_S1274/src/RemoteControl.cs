@@ -34,6 +34,8 @@ namespace S1274
         bool m_bDoJobReset = false;
         CYNETIX.TclTimer m_timerJobReset = new CYNETIX.TclTimer();
         bool m_bAppUserCloseEnabled = true;
+        bool m_bDoAppClose = false;
+        CYNETIX.TclTimer m_timerAppClose = new CYNETIX.TclTimer();
 
         CYNETIX.TclTimer m_timerJobLoadStarted = new CYNETIX.TclTimer();
 
@@ -115,7 +117,7 @@ namespace S1274
                     if (App.FileIo.Open(file, Application.StartupPath + @"\RemoteControl\Config\EST1274.RemoteControl.config", CYNETIX.TclFileIo.EFileOpenMode.Read))
                     {
                         App.FileIo.Read(file, "RC.FileIoFolder", ref m_strRcFolder, @"C:\CmRc");
-                        m_strRcFolder += @"\";
+                        m_strRcFolder += Path.DirectorySeparatorChar;
                         App.FileIo.Close(file);
                     }
                     else
@@ -340,7 +342,10 @@ namespace S1274
 
             if (Tools.StringEquals(Cmd, ".Close"))
             {
-                App.theApp.AppClose();
+                // Closing the host drops the reply of the call in progress (under Mono it ends the
+                // process), so the staged close starts from Run once the reply is out.
+                m_bDoAppClose = true;
+                m_timerAppClose.Time = 500;
                 m_listResult.Add("OK");
                 return true;
             }
@@ -961,7 +966,8 @@ namespace S1274
                 m_listResult.Add("Machine not selected");
                 return true;
             }
-            if (!m_bCfgParValid)
+            // A machine taken over from the connection (UpdateMachine) has its CfgPar read here.
+            if (!m_bCfgParValid && !ReadCfgPar())
             {
                 m_listResult.Add("No Result");
                 return true;
@@ -1085,6 +1091,9 @@ namespace S1274
 
         public List<string> Execute(string Command, List<string> Arguments)
         {
+            // Service calls arrive on a worker thread: run the command on the UI thread.
+            if (App.theApp != null && App.theApp.InvokeRequired)
+                return (List<string>)App.theApp.Invoke(new Func<string, List<string>, List<string>>(Execute), Command, Arguments);
             try
             {
                 m_strCommand = Command;
@@ -1179,6 +1188,11 @@ namespace S1274
             if (m_timerJobReset.Time == 0)
             {
                 m_bDoJobReset = false;
+            }
+            if (m_bDoAppClose && m_timerAppClose.Time == 0)
+            {
+                m_bDoAppClose = false;
+                App.theApp.AppClose();
             }
 
             if (m_timerRun.GetTime() > 0)
