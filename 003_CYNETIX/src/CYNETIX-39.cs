@@ -357,6 +357,16 @@ namespace CYNETIX
 		private ushort m_nMinute;
 		private ushort m_nSecond;
 
+		/// <summary>
+		/// Starts at the earliest date the setters accept, 1980-01-01 00:00:00.
+		/// </summary>
+		public TclDateTime()
+		{
+			m_nYear = 1980;
+			m_nMonth = 1;
+			m_nDay = 1;
+		}
+
 		public ushort Year
 		{
 			get 
