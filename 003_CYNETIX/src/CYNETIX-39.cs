@@ -367,6 +367,20 @@ namespace CYNETIX
 			m_nDay = 1;
 		}
 
+		/// <summary>
+		/// Takes date and time from a System.DateTime, through the setters' range checks.
+		/// </summary>
+		public void Assign(System.DateTime dt)
+		{
+			SetYear((ushort)dt.Year);
+			SetMonth((ushort)dt.Month);
+			SetDay((ushort)dt.Day);
+			SetDayOfWeek((ushort)dt.DayOfWeek);
+			SetHour((ushort)dt.Hour);
+			SetMinute((ushort)dt.Minute);
+			SetSecond((ushort)dt.Second);
+		}
+
 		public ushort Year
 		{
 			get 

@@ -186,7 +186,7 @@ namespace CYNETIX
 	        {
 		        return false;
 	        }
-	        SetDateTime(pDateTime, System.IO.File.GetLastWriteTime(strPath));
+	        pDateTime.Assign(System.IO.File.GetLastWriteTime(strPath));
 	        return true;
         }
 
@@ -250,17 +250,6 @@ namespace CYNETIX
 	        return eAttributes == 0 ? TclFileInfo.EAttributes.Normal : eAttributes;
         }
 
-        private static void SetDateTime(TclDateTime pDateTime, System.DateTime dt)
-        {
-	        pDateTime.SetYear((ushort)dt.Year);
-	        pDateTime.SetMonth((ushort)dt.Month);
-	        pDateTime.SetDay((ushort)dt.Day);
-	        pDateTime.SetDayOfWeek((ushort)dt.DayOfWeek);
-	        pDateTime.SetHour((ushort)dt.Hour);
-	        pDateTime.SetMinute((ushort)dt.Minute);
-	        pDateTime.SetSecond((ushort)dt.Second);
-        }
-
         /// <summary>
         /// The next entry of the scan that GetFileInfoStart began: its name (without the folder),
         /// size, date and attributes; false when no entry is left.
@@ -290,7 +279,7 @@ namespace CYNETIX
 		        pFileInfo.SetName(pInfo.Name);
 		        pFileInfo.SetSize(pInfo is System.IO.FileInfo ? (uint)((System.IO.FileInfo)pInfo).Length : 0u);
 		        pFileInfo.SetAttributes(ToTclAttributes(pInfo.Attributes));
-		        SetDateTime(pFileInfo.GetDateTime(), pInfo.LastWriteTime);
+		        pFileInfo.GetDateTime().Assign(pInfo.LastWriteTime);
 		        return true;
 	        }
 	        catch (System.Exception ex) when (ex is System.IO.IOException || ex is System.UnauthorizedAccessException || ex is System.ArgumentException)

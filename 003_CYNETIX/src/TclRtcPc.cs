@@ -16,14 +16,7 @@ namespace CYNETIX
 	    [return: MarshalAsAttribute(UnmanagedType.U1)]
         public override bool GetDateTime(TclDateTime pDateTime)
         {
-	        System.DateTime dt = System.DateTime.Now;
-	        pDateTime.SetYear((ushort)dt.Year);
-	        pDateTime.SetMonth((ushort)dt.Month);
-	        pDateTime.SetDay((ushort)dt.Day);
-	        pDateTime.SetDayOfWeek((ushort)dt.DayOfWeek);
-	        pDateTime.SetHour((ushort)dt.Hour);
-	        pDateTime.SetMinute((ushort)dt.Minute);
-	        pDateTime.SetSecond((ushort)dt.Second);
+	        pDateTime.Assign(System.DateTime.Now);
 	        return true;
         }
 

@@ -45,14 +45,7 @@ namespace Controller
 
 		public override bool GetDateTime(TclDateTime dt)
 		{
-			DateTime t = DateTime.Now + m_tsOffset;
-			dt.SetYear((ushort)t.Year);
-			dt.SetMonth((ushort)t.Month);
-			dt.SetDay((ushort)t.Day);
-			dt.SetDayOfWeek((ushort)t.DayOfWeek);
-			dt.SetHour((ushort)t.Hour);
-			dt.SetMinute((ushort)t.Minute);
-			dt.SetSecond((ushort)t.Second);
+			dt.Assign(DateTime.Now + m_tsOffset);
 			return true;
 		}
 
