@@ -21,8 +21,9 @@ namespace S1274 {
 			}
 			else {
 				// Init runs only when the form is being shown, so results, images and the tab are
-				// reloaded on every opening.
+				// reloaded on every opening; Start follows the run to Applied.
 				Init();
+				Start();
 				Show();
 			}
 		}

@@ -395,8 +395,8 @@ namespace S1274
 
 		#endregion NC-Dir
 		/// <summary>
-		/// NC folders are resolved only when the settings file opens. Otherwise the main window is
-		/// maximised and every module gets ApplySettings(null) for defaults.
+		/// NC folders are resolved from the settings file, or from the defaults without one; without
+		/// it the main window is also maximised and every module gets ApplySettings(null).
 		/// </summary>
 		public void Open()
 		{
@@ -404,6 +404,7 @@ namespace S1274
 
 			if (App.FileIo.Open(file, ((TclPlatform)App.Platform).GetAppDataDir() + "S1274.Settings", TclFileIo.EFileOpenMode.READ) == false)
 			{
+				NcDirRead(file);
 				App.theApp.WindowState = System.Windows.Forms.FormWindowState.Maximized;
 
 				try

@@ -3,6 +3,7 @@
 // screens need it. Nothing here unlocks AG.LIVE: the machine is never activated and reports the locked
 // status.
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Text;
@@ -99,6 +100,17 @@ namespace Controller
 		/// <summary>Axis speed of jogging and referencing, in µm per ms.</summary>
 		const int SPEED = 10;
 		const string PRG = "Prg.prg", PRG_INF = "Prg.inf";
+		/// <summary>Duration of a tool change and of a service step, in ms.</summary>
+		const int TOOL_CHANGE = 1000, SRV_CTRL = 2000;
+		/// <summary>
+		/// Mounting of the reference sensors: distance from each sensor to the next zero pulse of its
+		/// motor (µm, m° for B and A). A reference run that finds it more than REF_TOL off reports
+		/// the deviation.
+		/// </summary>
+		static readonly int[] REF_TO_U0 = { 1850, 2420, 960, 12300, 27500, 8400, 1500, 1500, 1500 };
+		const int REF_TOL = 50;
+		/// <summary>Axis letters of the console, in the order of EST1275.Axis.</summary>
+		const string AXES = "XYZBAC";
 
 		public readonly BasicTransferObject C2H = new BasicTransferObject(BasicTransferObject.ID, Addr.HMI, ADDR_MSC, BasicTransferObject.LEN_BOOL);
 		public readonly AxisTransferObject C2HT = new AxisTransferObject(AxisTransferObject.ID, Addr.HMI, ADDR_MSC, AxisTransferObject.LEN_BOOL);
@@ -118,9 +130,29 @@ namespace Controller
 		readonly TclTimer m_timerTx = new TclTimer();
 		readonly TclTimer m_timerInit = new TclTimer();
 		readonly TclTimer m_timerSrvCtrl = new TclTimer();
+		readonly TclTimer m_timerCal = new TclTimer();
 		readonly System.Diagnostics.Stopwatch m_swCycle = System.Diagnostics.Stopwatch.StartNew();
 		byte m_nSrvCtrlCmd;
 		byte m_nMode;
+
+		// The program: the jobs of Prg.prg, the one in hand and the index of the next.
+		readonly List<TclNcJob> m_listJob = new List<TclNcJob>();
+		readonly int[] m_anJobTarget = new int[Axis.MAX + 1];
+		TclNcJob m_Job;
+		int m_nJob;
+		int m_nDelay;
+		int m_nSpeed;
+		int m_nSplN;
+		long m_nExeMs;
+		/// <summary>Path milled per tool, in µm, below the next whole metre of C2H.avnToolS.</summary>
+		readonly long[] m_anToolS = new long[Tool.TMax + 1];
+
+		// The reference sensors as the last run found them, and how far each has moved since.
+		readonly int[] m_anRefToU0 = (int[])REF_TO_U0.Clone();
+		readonly int[] m_anRefShift = new int[Axis.MAX + 1];
+		/// <summary>Where the calibration object lies off its nominal place, per axis (µm, m°).</summary>
+		readonly short[] m_anCalDev = new short[Axis.MAX + 1];
+		readonly StringBuilder m_sbConsole = new StringBuilder();
 
 		/// <summary>Address of the host connected over TCP; Any when none is.</summary>
 		public IPAddress User = IPAddress.Any;
@@ -245,6 +277,11 @@ namespace Controller
 			Server.Run();
 			if (!AppRunning)
 				return;
+			RunConsole();
+			// The hour meter counts while the spindle turns.
+			TclHourMeter hm = m_Platform.GetHourMeter();
+			hm.Run(C2H.vnSplN.Value != 0);
+			C2H.vnHourMeter.Value = hm.GetHours();
 			Transfer.Rx(H2C);
 			Transfer.Rx(H2CX);
 			Transfer.Rx(H2CT);
@@ -273,6 +310,15 @@ namespace Controller
 			}
 			if (H2CX.vbCtrlResetRef.Rising())
 				C2H.vbStatMscRefSet.Value = false;
+			// The host acknowledges errors and warnings.
+			if (H2CX.vbCtrlClearErrWarStpInf.Rising())
+			{
+				foreach (TclValueBase v in C2H)
+				{
+					if (v is TclValue<bool> && (v.Category == TclValueBase.ECategory.CriticalError || v.Category == TclValueBase.ECategory.Error || v.Category == TclValueBase.ECategory.Warning))
+						((TclValue<bool>)v).Value = false;
+				}
+			}
 
 			if (H2CX.vnMode.Value != m_nMode)
 			{
@@ -295,6 +341,28 @@ namespace Controller
 				}
 			}
 
+			// Prg: the start key runs the loaded program, or pauses it while it runs.
+			if (m_nMode == Mode.Prg && H2CX.vbCtrlToggleRun.Rising())
+			{
+				if (C2H.vbStatRunPrg.Value)
+					PrgHalt(C2H.vbInfPrgStopUser);
+				else if (m_listJob.Count > 0 && !C2H.vbStpPrgEnd.Value && !C2H.vbStatAnyErr.Value)
+				{
+					Log("program runs from line " + (m_nJob + 1));
+					C2H.vbStatRunPrg.Value = C2H.vbInfRunPrg.Value = C2H.vbStatActivePrg.Value = true;
+					C2H.vbStatPrgStopped.Value = C2H.vbInfPrgStopUser.Value = C2H.vbInfPrgStopNc.Value = false;
+					// A job halted on its way goes on to its target.
+					if (m_Job != null)
+						Array.Copy(m_anJobTarget, m_anTarget, m_anTarget.Length);
+				}
+			}
+			if (H2CX.vbCtrlPrgGoTo.Rising() && !C2H.vbStatRunPrg.Value && H2CX.vnPrgLineNbrGoTo.Value > 0 && H2CX.vnPrgLineNbrGoTo.Value <= m_listJob.Count)
+			{
+				m_Job = null;
+				m_nJob = (int)H2CX.vnPrgLineNbrGoTo.Value - 1;
+				C2H.vnPrgLineNbr.Value = H2CX.vnPrgLineNbrGoTo.Value;
+			}
+
 			// Man: the axis keys jog while held, or move by vnAdvPosDelta per press.
 			for (int i = Axis.MIN; i <= Axis.MAX && m_nMode == Mode.Man; i++)
 			{
@@ -310,14 +378,15 @@ namespace Controller
 					m_anTarget[i] = m_anPos[i] + (bP ? SPEED : -SPEED) * Math.Max(nMs, 1);
 				else
 					m_anTarget[i] = m_anPos[i];
-				if (H2C.avnPosMscMax[i].Value > H2C.avnPosMscMin[i].Value)
-					m_anTarget[i] = Math.Min(Math.Max(m_anTarget[i], H2C.avnPosMscMin[i].Value), H2C.avnPosMscMax[i].Value);
+				Limit(i);
 			}
 
 			bool bMoving = false;
+			if (C2H.vbStatRunPrg.Value)
+				PrgRun(nMs);
 			for (int i = Axis.MIN; i <= Axis.MAX; i++)
 			{
-				int nStep = Math.Min(Math.Abs(m_anTarget[i] - m_anPos[i]), SPEED * nMs);
+				int nStep = C2H.vbStatRunPrg.Value ? 0 : Math.Min(Math.Abs(m_anTarget[i] - m_anPos[i]), SPEED * nMs);
 				m_anPos[i] += Math.Sign(m_anTarget[i] - m_anPos[i]) * nStep;
 				bMoving |= m_anPos[i] != m_anTarget[i];
 				C2H.avnPosMsc[i].Value = m_anPos[i];
@@ -325,42 +394,65 @@ namespace Controller
 			}
 			C2H.vbStatRunMan.Value = m_nMode == Mode.Man && bMoving;
 			if (C2H.vbStatRunRef.Value && !bMoving)
-			{
-				Log("reference set");
-				C2H.vbStatRunRef.Value = false;
-				C2H.vbStatMscRefSet.Value = true;
-			}
+				RefEnd();
 
-			// Service control: a command from Idle starts it; it ends when the host lets go.
+			// Service control: a command from Idle starts it; it ends when the host lets go, or
+			// with its run when the host never took it (SolveSplErr, the file manager).
 			if (H2CX.vnSrvCtrlCmd.Value != Cmd.Idle && m_nSrvCtrlCmd == Cmd.Idle)
 			{
 				Log("service control " + H2CX.vnSrvCtrlCmd.Value);
-				C2H.vbStatActiveSrvCtrl.Value = true;
-				C2H.vbStatRunSrvCtrl.Value = true;
-				m_timerSrvCtrl.Time = 2000;
+				if (H2CX.vnSrvCtrlCmd.Value == Cmd.Calibration)
+					CalStart();
+				else
+				{
+					C2H.vbStatActiveSrvCtrl.Value = true;
+					C2H.vbStatRunSrvCtrl.Value = true;
+					m_timerSrvCtrl.Time = SRV_CTRL;
+				}
 			}
 			m_nSrvCtrlCmd = H2CX.vnSrvCtrlCmd.Value;
-			if (m_timerSrvCtrl.Time == 0)
+			if (m_timerSrvCtrl.Time == 0 && C2H.vbStatRunSrvCtrl.Value)
+			{
 				C2H.vbStatRunSrvCtrl.Value = false;
+				C2H.vbStatActiveSrvCtrl.Value = H2CX.vbStatActiveSrvCtrl.Value;
+			}
 			if (H2CX.vbStatActiveSrvCtrl.Falling())
 			{
 				C2H.vbStatActiveSrvCtrl.Value = false;
 				C2H.vbStatRunSrvCtrl.Value = false;
 			}
+			RunCal();
 
-			// The program on the machine: Prg.inf is written last and marks it complete.
+			// The program on the machine: Prg.inf is written last and marks it complete; the reset
+			// pulse loads it and puts it back to its start.
 			if (H2CX.vbCtrlPrgDelete.Rising())
 			{
 				File.Delete(PRG_INF);
-				C2H.vnPrgLineCnt.Value = 0;
-				C2H.vnPrgLineNbr.Value = 0;
+				m_listJob.Clear();
+				PrgReset();
 			}
 			if (H2CX.vbCtrlPrgReset.Rising())
 			{
-				C2H.vnPrgLineNbr.Value = 0;
-				C2H.vnPrgLineCnt.Value = File.Exists(PRG_INF) && File.Exists(PRG) ? (uint)File.ReadAllLines(PRG).Length : 0;
-				Log("program loaded, " + C2H.vnPrgLineCnt.Value + " lines");
+				m_listJob.Clear();
+				if (File.Exists(PRG_INF) && File.Exists(PRG))
+				{
+					byte[] an = File.ReadAllBytes(PRG), anJob = new byte[TclNcJob.SIZE];
+					for (int n = 0; n + anJob.Length <= an.Length; n += anJob.Length)
+					{
+						Array.Copy(an, n, anJob, 0, anJob.Length);
+						TclNcJob job = new TclNcJob();
+						job.FromByteArray(anJob);
+						m_listJob.Add(job);
+					}
+				}
+				PrgReset();
+				Log("program loaded, " + m_listJob.Count + " lines");
 			}
+			C2H.vnPrgLineCnt.Value = (uint)m_listJob.Count;
+			TimeSpan ts = TimeSpan.FromMilliseconds(m_nExeMs);
+			C2H.vnExeTimeRunH.Value = (byte)ts.TotalHours;
+			C2H.vnExeTimeRunM.Value = (byte)ts.Minutes;
+			C2H.vnExeTimeRunS.Value = (byte)ts.Seconds;
 
 			// Switches of the manual mode, and the tool change.
 			Toggle(H2CX.vbCtrlToggleSpl, C2H.vbStatSplOn);
@@ -371,6 +463,33 @@ namespace Controller
 			Toggle(H2CX.vbCtrlToggleKhl, CIO.vbDoKhl);
 			if (H2CX.vbCtrlChangeTool.Rising())
 				C2H.vnTool.Value = H2CX.vnTool.Value;
+			// The spindle turns at the program's speed (the manual one outside Prg), times the override.
+			C2H.vnSplN.Value = C2H.vbStatSplOn.Value ? (uint)((m_nMode == Mode.Prg ? m_nSplN : (int)H2CX.vnSplN.Value) * H2CX.vnOverrideN.Value / 100) : 0;
+			// The host sets a tool's usage (255: every tool).
+			if (H2CX.vbCtrlToolSSet.Rising())
+			{
+				for (int i = Tool.TMin; i <= Tool.TMax; i++)
+				{
+					if (H2CX.vnToolS.Value == i || H2CX.vnToolS.Value == 255)
+					{
+						C2H.avnToolS[i].Value = H2CX.vnToolSValue.Value;
+						m_anToolS[i] = 0;
+					}
+				}
+			}
+
+			bool bErr = false, bStp = false, bWar = false;
+			foreach (TclValueBase v in C2H)
+			{
+				if (!(v is TclValue<bool>) || !((TclValue<bool>)v).Value)
+					continue;
+				bErr |= v.Category == TclValueBase.ECategory.CriticalError || v.Category == TclValueBase.ECategory.Error;
+				bStp |= v.Category == TclValueBase.ECategory.Stop;
+				bWar |= v.Category == TclValueBase.ECategory.Warning;
+			}
+			C2H.vbStatAnyErr.Value = bErr;
+			C2H.vbStatAnyErrStp.Value = bErr || bStp;
+			C2H.vbStatAnyErrStpWar.Value = bErr || bStp || bWar;
 
 			foreach (TclValueBase v in H2CX)
 				v.UpdateOld();
@@ -379,7 +498,329 @@ namespace Controller
 		void Stop()
 		{
 			C2H.vbStatRunRef.Value = false;
+			if (C2H.vbStatRunPrg.Value)
+				PrgHalt(C2H.vbInfPrgStopUser);
 			Array.Copy(m_anPos, m_anTarget, m_anPos.Length);
+		}
+
+		void Limit(int i)
+		{
+			if (H2C.avnPosMscMax[i].Value > H2C.avnPosMscMin[i].Value)
+				m_anTarget[i] = Math.Min(Math.Max(m_anTarget[i], H2C.avnPosMscMin[i].Value), H2C.avnPosMscMax[i].Value);
+		}
+
+		/// <summary>
+		/// End of a reference run: each axis has passed its sensor and stopped at the zero pulse.
+		/// A sensor found more than REF_TOL off the last run's distance is a deviation: the run
+		/// fails for that axis and reports the offset.
+		/// </summary>
+		void RefEnd()
+		{
+			bool bOk = true;
+			for (int i = Axis.MIN; i <= Axis.MAX; i++)
+			{
+				int n = REF_TO_U0[i] + m_anRefShift[i], nDev = n - m_anRefToU0[i];
+				m_anRefToU0[i] = C2H.avnRefToU0[i].Value = n;
+				if (Math.Abs(nDev) > REF_TOL)
+				{
+					Log("reference sensor " + AXES[Math.Min(i, AXES.Length - 1)] + " off by " + nDev);
+					C2H.avnRefAutoOffset[i].Value = nDev;
+					C2H.avbErrRefDevSensor[i].Value = C2H.avbErrRef[i].Value = true;
+					bOk = false;
+				}
+			}
+			Log(bOk ? "reference set" : "reference failed");
+			C2H.vbStatRunRef.Value = false;
+			C2H.vbStatMscRefSet.Value = bOk;
+		}
+
+		/// <summary>
+		/// The program from its first line, nothing run yet.
+		/// </summary>
+		void PrgReset()
+		{
+			m_Job = null;
+			m_nJob = 0;
+			m_nDelay = 0;
+			m_nExeMs = 0;
+			C2H.vnPrgLineNbr.Value = 0;
+			C2H.vnPrgDelayTime.Value = 0;
+			C2H.vbStatRunPrg.Value = C2H.vbInfRunPrg.Value = C2H.vbStatActivePrg.Value = C2H.vbStatPrgStopped.Value = false;
+			C2H.vbStpPrgEnd.Value = C2H.vbInfPrgStopUser.Value = C2H.vbInfPrgStopNc.Value = C2H.vbStatRunToolChange.Value = false;
+		}
+
+		/// <summary>
+		/// The program stops where it is (the start key goes on); vInf, if any, tells why.
+		/// </summary>
+		void PrgHalt(TclValue<bool> vInf)
+		{
+			Log("program halted at line " + C2H.vnPrgLineNbr.Value);
+			C2H.vbStatRunPrg.Value = C2H.vbInfRunPrg.Value = false;
+			C2H.vbStatPrgStopped.Value = true;
+			if (vInf != null)
+				vInf.Value = true;
+			C2H.vnV.Value = 0;
+			Array.Copy(m_anPos, m_anTarget, m_anPos.Length);
+		}
+
+		/// <summary>
+		/// One cycle of the running program: the job in hand goes on (a move, a dwell, a tool
+		/// change), or the next job of Prg.prg begins.
+		/// </summary>
+		void PrgRun(int nMs)
+		{
+			m_nExeMs += nMs;
+			if (m_Job == null)
+			{
+				if (m_nJob >= m_listJob.Count)
+				{
+					PrgEnd();
+					return;
+				}
+				m_Job = m_listJob[m_nJob++];
+				C2H.vnPrgLineNbr.Value = (uint)m_nJob;
+				PrgBegin(m_Job);
+			}
+			bool bDone;
+			if (m_nDelay > 0)
+			{
+				m_nDelay -= nMs;
+				bDone = m_nDelay <= 0;
+				C2H.vnPrgDelayTime.Value = (uint)Math.Max(m_nDelay, 0);
+			}
+			else
+				bDone = PrgMove(nMs);
+			if (!bDone)
+				return;
+			C2H.vnPrgDelayTime.Value = 0;
+			C2H.vbStatRunToolChange.Value = false;
+			if ((m_Job.nCommand & TclNcJob.CMD_PRG_END) != 0)
+				PrgEnd();
+			else if ((m_Job.nCommand & TclNcJob.CMD_STOP) != 0)
+				PrgHalt(C2H.vbInfPrgStopNc);
+			m_Job = null;
+		}
+
+		void PrgBegin(TclNcJob job)
+		{
+			uint n = job.nCommand;
+			if ((n & TclNcJob.CMD_MOVE) != 0)
+			{
+				for (int i = TclNcJob.AX_MIN; i <= TclNcJob.AX_MAX; i++)
+				{
+					int nPos = job.Pos.anPos[i];
+					if (nPos == TclNcJob.INVALID_POS)
+						continue;
+					m_anTarget[i] = job.Pos.bAbs ? nPos + (job.Pos.bWks ? H2C.avnPosWksRef[i].Value : 0) : m_anTarget[i] + nPos;
+					Limit(i);
+				}
+				// Rapid at vnVMax (mm/s = µm/ms), the feed (mm/min) up to it; both times the override.
+				int nFeed = job.bVMax ? H2C.vnVMax.Value * 60 : Math.Min((int)job.nVFeed, H2C.vnVMax.Value * 60);
+				C2H.vnVFeed.Value = (ushort)nFeed;
+				m_nSpeed = Math.Max(nFeed * H2CX.vnOverrideV.Value / 6000, 1);
+			}
+			Array.Copy(m_anTarget, m_anJobTarget, m_anTarget.Length);
+			if ((n & TclNcJob.CMD_TOOL_CHG) != 0)
+			{
+				C2H.vnTool.Value = (byte)job.nTool;
+				C2H.vbStatRunToolChange.Value = true;
+				m_nDelay = TOOL_CHANGE;
+			}
+			if ((n & TclNcJob.CMD_DELAY) != 0)
+				m_nDelay = (int)job.nDelayTime;
+			if ((n & TclNcJob.CMD_SPL_N) != 0)
+				m_nSplN = job.nSplN;
+			Switch(n, TclNcJob.CMD_SPL_ON, TclNcJob.CMD_SPL_OFF, C2H.vbStatSplOn);
+			Switch(n, TclNcJob.CMD_SPZ_ON, TclNcJob.CMD_SPZ_OFF, CIO.vbDoSpz);
+			Switch(n, TclNcJob.CMD_ABS_ON, TclNcJob.CMD_ABS_OFF, CIO.vbDoAbs);
+			Switch(n, TclNcJob.CMD_KHL_ON, TclNcJob.CMD_KHL_OFF, CIO.vbDoKhl);
+			Switch(n, TclNcJob.CMD_SLF_ON, TclNcJob.CMD_SLF_OFF, CIO.vbDoSlf);
+		}
+
+		static void Switch(uint nCommand, uint nOn, uint nOff, TclValue<bool> v)
+		{
+			if ((nCommand & nOn) != 0)
+				v.Value = true;
+			if ((nCommand & nOff) != 0)
+				v.Value = false;
+		}
+
+		/// <summary>
+		/// The axes go on along a straight line to the job's target; the milled path counts for
+		/// the tool. True when there.
+		/// </summary>
+		bool PrgMove(int nMs)
+		{
+			double dLen = 0, dStep = (double)m_nSpeed * nMs;
+			for (int i = Axis.MIN; i <= Axis.MAX; i++)
+				dLen += Math.Pow(m_anTarget[i] - m_anPos[i], 2);
+			dLen = Math.Sqrt(dLen);
+			int nTool = C2H.vnTool.Value;
+			if (C2H.vnSplN.Value != 0 && !m_Job.bVMax && nTool >= Tool.TMin && nTool <= Tool.TMax)
+			{
+				m_anToolS[nTool] += (long)Math.Min(dLen, dStep);
+				C2H.avnToolS[nTool].Value += (ushort)(m_anToolS[nTool] / 1000000);
+				m_anToolS[nTool] %= 1000000;
+			}
+			C2H.vnV.Value = (ushort)(dLen > 0 ? m_nSpeed * 60 : 0);
+			if (dLen <= dStep)
+			{
+				Array.Copy(m_anTarget, m_anPos, m_anPos.Length);
+				return true;
+			}
+			for (int i = Axis.MIN; i <= Axis.MAX; i++)
+				m_anPos[i] += (int)Math.Round((m_anTarget[i] - m_anPos[i]) * dStep / dLen);
+			return false;
+		}
+
+		void PrgEnd()
+		{
+			Log("program end");
+			C2H.vbStatRunPrg.Value = C2H.vbInfRunPrg.Value = C2H.vbStatSplOn.Value = false;
+			C2H.vbStpPrgEnd.Value = true;
+			C2H.vnV.Value = 0;
+			TclDateTime dt = new TclDateTime();
+			m_Platform.GetRtc().GetDateTime(dt);
+			C2H.vnExeTimeEndYear.Value = (ushort)dt.GetYear();
+			C2H.vnExeTimeEndMonth.Value = (byte)dt.GetMonth();
+			C2H.vnExeTimeEndDay.Value = (byte)dt.GetDay();
+			C2H.vnExeTimeEndH.Value = (byte)dt.GetHour();
+			C2H.vnExeTimeEndM.Value = (byte)dt.GetMinute();
+		}
+
+		/// <summary>
+		/// The calibration wizard: the host's Next leads through the states, Cancel ends it,
+		/// Repeat measures again. The run measures where the calibration object lies (the
+		/// selected axes), Applied takes the offsets into the workpiece reference.
+		/// </summary>
+		void CalStart()
+		{
+			if (C2H.vbStatActiveCal.Value)
+				return;
+			Log("calibration");
+			C2H.vbStatActiveCal.Value = true;
+			C2H.vnCalState.Value = CalState.Info;
+		}
+
+		void RunCal()
+		{
+			int nState = C2H.vnCalState.Value;
+			if (!C2H.vbStatActiveCal.Value)
+				return;
+			if (H2CX.vbCtrlWizardCancel.Rising() || (H2CX.vbCtrlWizardNext.Rising() && nState == CalState.Applied))
+			{
+				Log("calibration ends");
+				C2H.vbStatActiveCal.Value = false;
+				nState = CalState.Idle;
+			}
+			else if (H2CX.vbCtrlWizardRepeat.Rising() && (nState == CalState.Done || nState == CalState.Applied))
+				nState = CalState.WaitForStart;
+			else if (nState == CalState.Run || nState == CalState.Busy)
+			{
+				if (m_timerCal.Time == 0)
+				{
+					m_timerCal.Time = 1000;
+					nState++;
+				}
+				for (int i = Axis.MIN; i <= Axis.MAX && nState == CalState.RemoveBlank; i++)
+					C2H.avnCalOffset[i].Value = (H2CX.vnCtrlCalSelAxis.Value & 1 << i) != 0 ? m_anCalDev[i] : (short)0;
+			}
+			else if (H2CX.vbCtrlWizardNext.Rising())
+			{
+				m_timerCal.Time = 2000;
+				if (nState == CalState.Done)
+				{
+					for (int i = Axis.MIN; i <= Axis.MAX; i++)
+					{
+						H2C.avnPosWksRef[i].Value += C2H.avnCalOffset[i].Value;
+						m_anCalDev[i] -= C2H.avnCalOffset[i].Value;
+					}
+					SaveCfgPar();
+				}
+				nState++;
+			}
+			if (C2H.vnCalState.Value != nState)
+				Log("calibration state " + nState);
+			C2H.vnCalState.Value = (byte)nState;
+		}
+
+		/// <summary>
+		/// The machine's configuration file, which the host reads at every connection.
+		/// </summary>
+		public void SaveCfgPar()
+		{
+			TclFileIo io = TclPlatform.GetPlatform().GetFileIo();
+			TclFileHandle file = new TclFileHandle();
+			if (io.Open(file, "CfgPar.dat", TclFileIo.EFileOpenMode.OpenWrite))
+			{
+				io.Write(file, H2C, "");
+				io.Close(file);
+			}
+		}
+
+		/// <summary>
+		/// The machine console (Diagnose → Maschine): lines arrive in the device services' message
+		/// buffer, each gets its answer there.
+		/// </summary>
+		void RunConsole()
+		{
+			byte n = 0;
+			while (Server.RxMessage(ref n))
+			{
+				if (n != '\n')
+				{
+					m_sbConsole.Append((char)n);
+					continue;
+				}
+				string str = m_sbConsole.ToString().Trim().ToUpperInvariant();
+				m_sbConsole.Clear();
+				if (str.Length == 0)
+					continue;
+				Log("console: " + str);
+				foreach (char c in Command(str.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries)) + "\r\n")
+					Server.TxMessage((byte)c);
+			}
+		}
+
+		string Command(string[] astr)
+		{
+			int nAxis = astr.Length > 1 && astr[1].Length == 1 ? AXES.IndexOf(astr[1][0]) : -1;
+			short nValue = 0;
+			switch (astr[0])
+			{
+				case "?":
+					return "? - this list\r\n" +
+						   "SPLOVL - spindle overload\r\n" +
+						   "REFDEV AXIS UM - the axis' reference sensor moves by UM (µm, m° for B, A); the next reference run finds it\r\n" +
+						   "CAL [AXIS UM]... - calibration; the calibration object lies UM off on each AXIS given\r\n" +
+						   "HOURS - hour meter (counts while the spindle turns)";
+				case "SPLOVL":
+					C2H.vbErrSplOverload.Value = true;
+					C2H.vbStatSplOn.Value = false;
+					if (C2H.vbStatRunPrg.Value)
+						PrgHalt(null);
+					return "spindle overload";
+				case "REFDEV":
+					if (astr.Length != 3 || nAxis < 0 || !short.TryParse(astr[2], out nValue))
+						return "error: REFDEV AXIS UM (AXIS one of " + AXES + ")";
+					m_anRefShift[nAxis] += nValue;
+					return "reference sensor " + astr[1] + " moved by " + nValue;
+				case "CAL":
+					if (C2H.vbStatActiveCal.Value)
+						return "error: calibration runs";
+					for (int i = 1; i < astr.Length; i += 2)
+					{
+						nAxis = astr[i].Length == 1 ? AXES.IndexOf(astr[i][0]) : -1;
+						if (nAxis < 0 || i + 1 >= astr.Length || !short.TryParse(astr[i + 1], out m_anCalDev[nAxis]))
+							return "error: CAL [AXIS UM]... (AXIS one of " + AXES + ")";
+					}
+					CalStart();
+					return "calibration started";
+				case "HOURS":
+					return "hour meter " + m_Platform.GetHourMeter();
+				default:
+					return "error: unknown command " + astr[0] + " (? lists the commands)";
+			}
 		}
 
 		static void Toggle(TclValue<bool> vCtrl, TclValue<bool> vOut)

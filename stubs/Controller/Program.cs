@@ -101,13 +101,9 @@ namespace Controller
 				return;
 			msc.H2C.vnMachineType.Value = MachineType.CM2_5AX;
 			msc.H2C.vbUseAxisA.Value = true;
-			TclFileIo io = TclPlatform.GetPlatform().GetFileIo();
-			TclFileHandle file = new TclFileHandle();
-			if (io.Open(file, "CfgPar.dat", TclFileIo.EFileOpenMode.OpenWrite))
-			{
-				io.Write(file, msc.H2C, "");
-				io.Close(file);
-			}
+			// 001 names report files after the serial number, so it holds no "/".
+			msc.H2C.vsSerialNbr.Value = "1274-0001";
+			msc.SaveCfgPar();
 		}
 
 		/// <summary>
