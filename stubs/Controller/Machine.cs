@@ -99,7 +99,7 @@ namespace Controller
 		public const byte ADDR_MSC = 1;
 		/// <summary>Axis speed of jogging and referencing, in µm per ms.</summary>
 		const int SPEED = 10;
-		const string PRG = "Prg.prg", PRG_INF = "Prg.inf";
+		const string PRG = "Prg.prg", PRG_INF = "Prg.inf", CFGPAR = "CfgPar.dat";
 		/// <summary>Duration of a tool change and of a service step, in ms.</summary>
 		const int TOOL_CHANGE = 1000, SRV_CTRL = 2000;
 		/// <summary>
@@ -181,6 +181,7 @@ namespace Controller
 			Log("application started");
 			Server.AppRunning = true;
 			C2H.vbStatInitDone.Value = false;
+			PrgLoad();
 			Transfer.Reset(true);
 		}
 
@@ -432,22 +433,7 @@ namespace Controller
 				PrgReset();
 			}
 			if (H2CX.vbCtrlPrgReset.Rising())
-			{
-				m_listJob.Clear();
-				if (File.Exists(PRG_INF) && File.Exists(PRG))
-				{
-					byte[] an = File.ReadAllBytes(PRG), anJob = new byte[TclNcJob.SIZE];
-					for (int n = 0; n + anJob.Length <= an.Length; n += anJob.Length)
-					{
-						Array.Copy(an, n, anJob, 0, anJob.Length);
-						TclNcJob job = new TclNcJob();
-						job.FromByteArray(anJob);
-						m_listJob.Add(job);
-					}
-				}
-				PrgReset();
-				Log("program loaded, " + m_listJob.Count + " lines");
-			}
+				PrgLoad();
 			C2H.vnPrgLineCnt.Value = (uint)m_listJob.Count;
 			TimeSpan ts = TimeSpan.FromMilliseconds(m_nExeMs);
 			C2H.vnExeTimeRunH.Value = (byte)ts.TotalHours;
@@ -463,8 +449,9 @@ namespace Controller
 			Toggle(H2CX.vbCtrlToggleKhl, CIO.vbDoKhl);
 			if (H2CX.vbCtrlChangeTool.Rising())
 				C2H.vnTool.Value = H2CX.vnTool.Value;
-			// The spindle turns at the program's speed (the manual one outside Prg), times the override.
-			C2H.vnSplN.Value = C2H.vbStatSplOn.Value ? (uint)((m_nMode == Mode.Prg ? m_nSplN : (int)H2CX.vnSplN.Value) * H2CX.vnOverrideN.Value / 100) : 0;
+			// The spindle turns at the program's speed while it runs (the manual one outside Prg),
+			// times the override.
+			C2H.vnSplN.Value = C2H.vbStatSplOn.Value && (m_nMode != Mode.Prg || C2H.vbStatRunPrg.Value) ? (uint)((m_nMode == Mode.Prg ? m_nSplN : (int)H2CX.vnSplN.Value) * H2CX.vnOverrideN.Value / 100) : 0;
 			// The host sets a tool's usage (255: every tool).
 			if (H2CX.vbCtrlToolSSet.Rising())
 			{
@@ -535,6 +522,27 @@ namespace Controller
 		}
 
 		/// <summary>
+		/// The program on the card, from its first line.
+		/// </summary>
+		void PrgLoad()
+		{
+			m_listJob.Clear();
+			if (File.Exists(PRG_INF) && File.Exists(PRG))
+			{
+				byte[] an = File.ReadAllBytes(PRG), anJob = new byte[TclNcJob.SIZE];
+				for (int n = 0; n + anJob.Length <= an.Length; n += anJob.Length)
+				{
+					Array.Copy(an, n, anJob, 0, anJob.Length);
+					TclNcJob job = new TclNcJob();
+					job.FromByteArray(anJob);
+					m_listJob.Add(job);
+				}
+			}
+			PrgReset();
+			Log("program loaded, " + m_listJob.Count + " lines");
+		}
+
+		/// <summary>
 		/// The program from its first line, nothing run yet.
 		/// </summary>
 		void PrgReset()
@@ -546,7 +554,7 @@ namespace Controller
 			C2H.vnPrgLineNbr.Value = 0;
 			C2H.vnPrgDelayTime.Value = 0;
 			C2H.vbStatRunPrg.Value = C2H.vbInfRunPrg.Value = C2H.vbStatActivePrg.Value = C2H.vbStatPrgStopped.Value = false;
-			C2H.vbStpPrgEnd.Value = C2H.vbInfPrgStopUser.Value = C2H.vbInfPrgStopNc.Value = C2H.vbStatRunToolChange.Value = false;
+			C2H.vbStpPrgEnd.Value = C2H.vbInfPrgStopUser.Value = C2H.vbInfPrgStopNc.Value = C2H.vbStatRunToolChange.Value = C2H.vbStatSplOn.Value = false;
 		}
 
 		/// <summary>
@@ -729,14 +737,7 @@ namespace Controller
 			{
 				m_timerCal.Time = 2000;
 				if (nState == CalState.Done)
-				{
-					for (int i = Axis.MIN; i <= Axis.MAX; i++)
-					{
-						H2C.avnPosWksRef[i].Value += C2H.avnCalOffset[i].Value;
-						m_anCalDev[i] -= C2H.avnCalOffset[i].Value;
-					}
-					SaveCfgPar();
-				}
+					CalApply();
 				nState++;
 			}
 			if (C2H.vnCalState.Value != nState)
@@ -745,15 +746,40 @@ namespace Controller
 		}
 
 		/// <summary>
+		/// The offsets go into the workpiece reference, of the running configuration and of its
+		/// file (which the host reads back; it holds what the cyclic sets do not carry).
+		/// </summary>
+		void CalApply()
+		{
+			EST1275H2C cfg = new EST1275H2C(EST1275H2C.ID, ADDR_MSC, Addr.HMI, EST1275H2C.LEN_BOOL);
+			TclFileIo io = TclPlatform.GetPlatform().GetFileIo();
+			TclFileHandle file = new TclFileHandle();
+			bool bFile = io.Open(file, CFGPAR, TclFileIo.EFileOpenMode.OpenRead);
+			if (bFile)
+			{
+				io.Read(file, cfg, "");
+				io.Close(file);
+			}
+			for (int i = Axis.MIN; i <= Axis.MAX; i++)
+			{
+				H2C.avnPosWksRef[i].Value += C2H.avnCalOffset[i].Value;
+				cfg.avnPosWksRef[i].Value += C2H.avnCalOffset[i].Value;
+				m_anCalDev[i] -= C2H.avnCalOffset[i].Value;
+			}
+			if (bFile)
+				SaveCfgPar(cfg);
+		}
+
+		/// <summary>
 		/// The machine's configuration file, which the host reads at every connection.
 		/// </summary>
-		public void SaveCfgPar()
+		public static void SaveCfgPar(TclTeamTransferObject cfg)
 		{
 			TclFileIo io = TclPlatform.GetPlatform().GetFileIo();
 			TclFileHandle file = new TclFileHandle();
-			if (io.Open(file, "CfgPar.dat", TclFileIo.EFileOpenMode.OpenWrite))
+			if (io.Open(file, CFGPAR, TclFileIo.EFileOpenMode.OpenWrite))
 			{
-				io.Write(file, H2C, "");
+				io.Write(file, cfg, "");
 				io.Close(file);
 			}
 		}

@@ -103,7 +103,7 @@ namespace Controller
 			msc.H2C.vbUseAxisA.Value = true;
 			// 001 names report files after the serial number, so it holds no "/".
 			msc.H2C.vsSerialNbr.Value = "1274-0001";
-			msc.SaveCfgPar();
+			Machine.SaveCfgPar(msc.H2C);
 		}
 
 		/// <summary>
