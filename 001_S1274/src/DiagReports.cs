@@ -35,12 +35,16 @@ namespace S1274
     private Attachment m_Attachment2 = null;
     private bool m_bShowReport = false;
     private Settings.ELanguage m_eLanguageSave = Settings.ELanguage.EN;
+    // The mail server, settings of the file Settings.System (read with the platform's settings)
+    private TclValue<string> m_vsSmtpHost = new TclValue<string>(TclValueBase.ECategory.Config, "SmtpHost", "email-smtp.eu-west-1.amazonaws.com");
+    private TclValue<int> m_vnSmtpPort = new TclValue<int>(TclValueBase.ECategory.Config, "SmtpPort", 25);
 
     // Methods
     //--------------------------------------------------------------------------
     public DiagReports()
     {
-      // Do nothing
+      App.Platform.AddSetting(m_vsSmtpHost);
+      App.Platform.AddSetting(m_vnSmtpPort);
     }
 
     //--------------------------------------------------------------------------
@@ -341,8 +345,8 @@ namespace S1274
       {
         // Sends the report and the configuration backup in one mail; a failure is only logged.
         SmtpClient client = new SmtpClient();
-        client.Host = "email-smtp.eu-west-1.amazonaws.com";
-        client.Port = 25;
+        client.Host = m_vsSmtpHost.Value;
+        client.Port = m_vnSmtpPort.Value;
         client.Credentials = new NetworkCredential("<SMTP_USER>", "<SMTP_PASSWORD>");
         client.EnableSsl = true;
         // The timeout is in milliseconds, 10 seconds.
@@ -414,6 +418,64 @@ namespace S1274
     //--------------------------------------------------------------------------
     public void ReportTx(bool bStart, EReportType eReportType, int[] anRefDev)
     {
+      // As RunReport, a start restarts at step 1 even while a report is in progress. The
+      // deviations are copied, since the caller clears its array after the call.
+      if (bStart)
+      {
+        m_eReportType = eReportType;
+        Array.Clear(m_anRefDev, 0, m_anRefDev.Length);
+        if (anRefDev != null)
+        {
+          Array.Copy(anRefDev, m_anRefDev, Math.Min(anRefDev.Length, m_anRefDev.Length));
+        }
+        m_nReportTxStep = 1;
+      }
+      // One step runs per call and Run() advances the rest.
+      switch (m_nReportTxStep)
+      {
+        case 1:
+          // Waits for a report still being written and for the mail of an earlier start, which
+          // may still hold its file.
+          if (m_nReportRunStep == 0 && (m_threadMail == null || !m_threadMail.IsAlive))
+          {
+            m_strReportFile = App.Platform.GetAppDataDir() + GetReportFileName();
+            m_strReportMessage = "test";
+            if (m_eReportType == EReportType.ErrSpl)
+            {
+              m_strReportMessage = "spindle error";
+            }
+            if (m_eReportType == EReportType.RefDev)
+            {
+              m_strReportMessage = "reference sensor deviation";
+              for (int n = EST1275.Axis.MIN; n <= EST1275.Axis.MAX; n++)
+              {
+                if (m_anRefDev[n] != 0)
+                {
+                  m_strReportMessage += "\n" + App.Str.GetAxisString(n) + ": " + m_anRefDev[n];
+                }
+              }
+            }
+            // A mailed report is not opened.
+            m_bShowReport = false;
+            RunReport(true);
+            m_nReportTxStep++;
+          }
+          break;
+        case 2:
+          // RunReport is back at step 0 also when the file could not be made; TxMail then logs
+          // the failed send.
+          if (m_nReportRunStep == 0)
+          {
+            // Sent on its own thread, so the UI does not wait for the server (up to the 10 s
+            // timeout).
+            m_threadMail = new Thread(new ThreadStart(TxMail));
+            m_threadMail.Start();
+            m_nReportTxStep = 0;
+          }
+          break;
+        default:
+          break;
+      }
     }
 
     //--------------------------------------------------------------------------

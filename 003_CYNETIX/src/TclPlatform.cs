@@ -319,6 +319,16 @@ namespace CYNETIX
 			}
 		}
 
+		/// <summary>
+		/// Adds a setting of the program to the file Settings.System; added before Init, Init reads
+		/// it (e.g. the mail server of 001's reports).
+		/// </summary>
+		public void AddSetting(
+			TclValueBase		pValue)
+		{
+			m_listSettings.Add(pValue);
+		}
+
 		[return: MarshalAs(UnmanagedType.U1)]
 		public bool ReadSettingsFromFile()
 		{
