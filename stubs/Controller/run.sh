@@ -43,6 +43,16 @@ echo "controller stand-in at $MSC (log: $RUN/controller.log)"
 # 001's application data and job files lie in the run folder; its machine host names point at the stand-in.
 mkdir -p "$RUN/config/EST1274" "$RUN/data" "$RUN/DentalData"
 [ -f "$RUN/config/EST1274/Settings.System" ] || echo "TcpIpNameFormat=$MSC" >"$RUN/config/EST1274/Settings.System"
+# Mail stand-in (stubs/Mail) at $HOST:25: 001's reports go there (SmtpHost/SmtpPort), its certificate in Mono's
+# trust store of 001's user (in the run folder); the mails in RUN_FOLDER/mail.
+dotnet build "$ROOT/stubs/Mail/Mail.csproj" -v q -nologo -clp:ErrorsOnly
+grep -q '^SmtpHost=' "$RUN/config/EST1274/Settings.System" || printf '\r\nSmtpHost=%s\r\nSmtpPort=25\r\n' $HOST >>"$RUN/config/EST1274/Settings.System"
+ip netns exec $NS mono "$ROOT/stubs/Mail/bin/Debug/net48/Mail.exe" --ip $HOST --dir "$RUN/mail" >"$RUN/mail.log" 2>&1 &
+MAIL=$!
+trap 'kill $MAIL 2>/dev/null; cleanup' EXIT
+for i in $(seq 50); do [ -s "$RUN/mail/MailServer.crt" ] && break; sleep 0.2; done
+XDG_CONFIG_HOME="$RUN/config" cert-sync --user "$RUN/mail/MailServer.crt" >/dev/null
+echo "mail stand-in at $HOST:25 (pid $MAIL, log: $RUN/mail.log)"
 cd "$ROOT/001_S1274/bin/Debug/net48"
 set -- env XDG_CONFIG_HOME="$RUN/config" XDG_DATA_HOME="$RUN/data" DENTALDATA="$RUN/DentalData" MONO_IOMAP=all
 [ -n "$DISPLAY" ] || set -- "$@" xvfb-run -a -s "-screen 0 1280x1024x24"

@@ -138,7 +138,9 @@ namespace Mail
 							sb.Append(strLine.StartsWith(".") ? strLine.Substring(1) : strLine).Append("\r\n");
 						}
 						string strFile = Path.Combine(m_strDir, DateTime.Now.ToString("yyyyMMdd-HHmmss") + "-" + Interlocked.Increment(ref m_nMails) + ".eml");
-						File.WriteAllText(strFile, sb.ToString(), m_Encoding);
+						// Whole when it appears.
+						File.WriteAllText(strFile + ".part", sb.ToString(), m_Encoding);
+						File.Move(strFile + ".part", strFile);
 						Console.WriteLine("mail from " + strFrom + " to " + strTo + "(" + sb.Length + " bytes): " + strFile);
 						Reply(stream, "250 ok");
 					}
