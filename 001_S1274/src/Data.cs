@@ -602,7 +602,7 @@ namespace S1274
 			return astrDir.Length > 0 ? astrDir[0].TrimEnd(Path.DirectorySeparatorChar) : null;
 		}
 
-		private static string ValidName(string strName)
+		public static string ValidName(string strName)
 		{
 			foreach (char c in Path.GetInvalidFileNameChars())
 				strName = strName.Replace(c, '_');

@@ -438,7 +438,8 @@ namespace S1274
           // may still hold its file.
           if (m_nReportRunStep == 0 && (m_threadMail == null || !m_threadMail.IsAlive))
           {
-            m_strReportFile = App.Platform.GetAppDataDir() + GetReportFileName();
+            // The serial number may hold characters a file name can't (the default "123/ABC").
+            m_strReportFile = App.Platform.GetAppDataDir() + Data.ValidName(GetReportFileName());
             m_strReportMessage = "test";
             if (m_eReportType == EReportType.ErrSpl)
             {

@@ -42,7 +42,7 @@ namespace Tests.S1274
 				File.WriteAllText(strSettings, "SmtpHost=127.0.0.1\r\nSmtpPort=" + nPort + "\r\n");
 				Assert.True(App.Platform.ReadSettingsFromFile());
 				File.WriteAllText(App.Data.GetBackupDir() + "CfgPar.dat", "CfgPar");
-				App.Data.H2C.vsSerialNbr.Value = "SN4711";
+				App.Data.H2C.vsSerialNbr.Value = "SN47/11";
 
 				// An Ethernet channel without a machine: the report's requests (configuration, file list)
 				// end unanswered.
@@ -58,8 +58,8 @@ namespace Tests.S1274
 				}
 				Assert.Single(astrMails);
 				string strMail = File.ReadAllText(astrMails[0]);
-				Assert.Contains("Subject: Message from DentalApps Machine Serial Number SN4711", strMail);
-				Assert.Matches("filename=\"?Machine Report SN4711 \\(.*\\)\\.csv", strMail);
+				Assert.Contains("Subject: Message from DentalApps Machine Serial Number SN47/11", strMail);
+				Assert.Matches("filename=\"?Machine Report SN47_11 \\(.*\\)\\.csv", strMail);
 				Assert.Matches("filename=\"?CfgPar\\.dat", strMail);
 
 				// Without the server the send fails and says so in the log.
