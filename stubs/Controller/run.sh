@@ -49,7 +49,7 @@ dotnet build "$ROOT/stubs/Mail/Mail.csproj" -v q -nologo -clp:ErrorsOnly
 grep -q '^SmtpHost=' "$RUN/config/EST1274/Settings.System" || printf '\r\nSmtpHost=%s\r\nSmtpPort=25\r\n' $HOST >>"$RUN/config/EST1274/Settings.System"
 ip netns exec $NS mono "$ROOT/stubs/Mail/bin/Debug/net48/Mail.exe" --ip $HOST --dir "$RUN/mail" >"$RUN/mail.log" 2>&1 &
 MAIL=$!
-trap 'kill $MAIL 2>/dev/null; cleanup' EXIT
+trap 'kill $MAIL 2>/dev/null || true; cleanup' EXIT
 for i in $(seq 50); do [ -s "$RUN/mail/MailServer.crt" ] && break; sleep 0.2; done
 XDG_CONFIG_HOME="$RUN/config" cert-sync --user "$RUN/mail/MailServer.crt" >/dev/null
 echo "mail stand-in at $HOST:25 (pid $MAIL, log: $RUN/mail.log)"
