@@ -10,9 +10,10 @@ using System.ComponentModel;
 namespace CYNETIX
 {
     /// <summary>
-    /// One directory entry: its name, size, last modification time and attributes.
+    /// One directory entry: its name, size, last modification time and attributes. Entries sort by
+    /// name.
     /// </summary>
-    public class TclFileInfo : TclObject
+    public class TclFileInfo : TclObject, IComparable
     {
         /// <summary>
         /// Attributes of a directory entry
@@ -105,6 +106,11 @@ namespace CYNETIX
             m_nSize = pOther.m_nSize;
             m_eAttributes = pOther.m_eAttributes;
             m_DateTime.CopyFrom(pOther.m_DateTime);
+        }
+
+        public int CompareTo(object obj)
+        {
+            return m_strName.CompareTo(((TclFileInfo)obj).m_strName);
         }
 
         public string GetName()
