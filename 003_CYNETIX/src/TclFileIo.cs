@@ -30,9 +30,11 @@ namespace CYNETIX
             Create = OpenWrite,
             CREATE = OpenWrite,
             CreateText = OpenWrite,
-            CreateTextWritePlus = OpenWrite,
             CreateOrTruncate = OpenWrite,
-            New = OpenWrite
+            New = OpenWrite,
+            // Writing into an existing file and keeping its content (the caller seeks to the end
+            // to append).
+            CreateTextWritePlus = OpenWriteExisting
         };
 
         public enum EFileSetPositionMode
