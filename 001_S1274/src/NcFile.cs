@@ -301,7 +301,7 @@ namespace S1274
         public void AssignData(string strPath, string strName)
         {
             m_strPath = strPath;
-            m_strFileName = strPath + @"\" + strName;
+            m_strFileName = strPath + Path.DirectorySeparatorChar + strName;
             // The extension comparison is case-insensitive. A .xnc file is encrypted and carries
             // its own info, so it serves as its own XML.
             if (Path.GetExtension(m_strFileName).ToLower(new CultureInfo("en-US", false)) == ".xnc")
@@ -316,11 +316,11 @@ namespace S1274
                 m_strFileNameXml = m_strFileName;
 
                 // Delete XML - Prüfung im Editor oder Preview soll immer die aktuellen Berechtigungen berücksichtigen.
-                File.Delete(strPath + @"\" + Path.GetFileNameWithoutExtension(m_strFileName) + ".xml");
+                File.Delete(strPath + Path.DirectorySeparatorChar + Path.GetFileNameWithoutExtension(m_strFileName) + ".xml");
             }
             else
             {
-                m_strFileNameXml = strPath + @"\" + Path.GetFileNameWithoutExtension(m_strFileName) + ".xml";
+                m_strFileNameXml = strPath + Path.DirectorySeparatorChar + Path.GetFileNameWithoutExtension(m_strFileName) + ".xml";
                 if (!File.Exists(m_strFileNameXml))
                 {
                     m_strFileNameXml = "";
