@@ -126,8 +126,9 @@ namespace S1274
 		{
 			m_vElfI.AssignValue(App.Data.H2CT.vnElfI);
 			App.Data.H2CT.vnElfS.Min = 1000;
-			// The run-in travel ranges from 1000 up to the magnitude of the X axis limit.
-			App.Data.H2CT.vnElfS.Max = Math.Abs(App.Data.H2C.avnPosMscMax[Axis.X].Value);
+			// The run-in travel ranges from 1000 up to the magnitude of the X axis minimum, the limit
+			// that bounds its travel (the linear travel runs from the negative minimum up to 0).
+			App.Data.H2CT.vnElfS.Max = Math.Abs(App.Data.H2C.avnPosMscMin[Axis.X].Value);
 			m_vElfS.AssignValue(App.Data.H2CT.vnElfS);
 			m_vElfT.AssignValue(App.Data.H2CT.vnElfT);
 			m_vUksI.AssignValue(App.Data.H2CT.vnUksI);
