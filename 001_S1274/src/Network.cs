@@ -1518,6 +1518,7 @@ public class Network: Form, IModule
                     if (m_Machine.Settings.NameUnicode == "") m_Machine.Settings.NameUnicode = "M" + m_nAddr.ToString();
 
                     App.theApp.Comm.Machines[m_nAddr].MscName = m_Machine.Settings.NameUnicode;
+                    m_Machine.Settings.ReadFromFileDone = true;
 
                     // A machine is counted and flagged as new only after its settings arrive. The
                     // found event is raised on the next pass through step 0.

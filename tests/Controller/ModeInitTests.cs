@@ -64,8 +64,11 @@ namespace Tests.Controller
 			return obj.GetType().GetField(strName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(obj);
 		}
 
-		[Fact]
-		public void ModeInit_FindsConnectsAndInitialisesTheMachine()
+		/// <summary>
+		/// Runs body beside the stand-in, in the namespace, after 001 is set up as at a first start;
+		/// body gets the stand-in's folder. Without root or `ip` it returns at once.
+		/// </summary>
+		internal static void WithController(Action<string> body)
 		{
 			if (!Run("netns add " + NS))
 				return;
@@ -99,25 +102,7 @@ namespace Tests.Controller
 				App.Data.EventLogToMachine(false);
 				App.Data.CfgParToMachineRequest = false;
 				App.Data.H2C.vnMachineType.Value = EST1275.MachineType.Undefined;
-
-				for (Stopwatch sw = Stopwatch.StartNew(); !App.Data.HMI.vbStatInitOk.Value && sw.ElapsedMilliseconds < 90000; )
-				{
-					App.Data.Run();
-					App.RxTx.Run();
-					App.Network.Run();
-					App.ModeInit.Run();
-					Application.DoEvents();
-					Thread.Sleep(2);
-				}
-
-				Assert.True(App.Data.HMI.vbStatInitOk.Value, "init step " + GetField(App.ModeInit, "m_nStepRun"));
-				Assert.Equal(1, App.Network.GetMachineCnt());
-				Assert.Equal(1, App.RxTx.AddrMsc);
-				Assert.Equal(TclPlatform.EId.Berta1007, App.PlatformMachine);
-				// The machine's configuration came over, and the machine finished its init.
-				Assert.Equal(EST1275.MachineType.CM2_5AX, App.Data.H2C.vnMachineType.Value);
-				Assert.True(App.Data.C2H.vbStatInitDone.Value);
-				Assert.False(App.Data.C2H.vbAgLiveMachineActivated.Value);
+				body(Path.Combine(strDir, "Controller"));
 			}
 			finally
 			{
@@ -134,6 +119,40 @@ namespace Tests.Controller
 				Run("netns del " + NS);
 				try { Directory.Delete(strDir, true); } catch (IOException) { }
 			}
+		}
+
+		/// <summary>
+		/// Runs 001's parts as App's timer does, until done holds or nTimeout ms have passed.
+		/// </summary>
+		internal static void RunUntil(Func<bool> done, int nTimeout)
+		{
+			for (Stopwatch sw = Stopwatch.StartNew(); !done() && sw.ElapsedMilliseconds < nTimeout; )
+			{
+				App.Data.Run();
+				App.RxTx.Run();
+				App.Network.Run();
+				App.ModeInit.Run();
+				Application.DoEvents();
+				Thread.Sleep(2);
+			}
+		}
+
+		[Fact]
+		public void ModeInit_FindsConnectsAndInitialisesTheMachine()
+		{
+			WithController(strDirController =>
+			{
+				RunUntil(() => App.Data.HMI.vbStatInitOk.Value, 90000);
+
+				Assert.True(App.Data.HMI.vbStatInitOk.Value, "init step " + GetField(App.ModeInit, "m_nStepRun"));
+				Assert.Equal(1, App.Network.GetMachineCnt());
+				Assert.Equal(1, App.RxTx.AddrMsc);
+				Assert.Equal(TclPlatform.EId.Berta1007, App.PlatformMachine);
+				// The machine's configuration came over, and the machine finished its init.
+				Assert.Equal(EST1275.MachineType.CM2_5AX, App.Data.H2C.vnMachineType.Value);
+				Assert.True(App.Data.C2H.vbStatInitDone.Value);
+				Assert.False(App.Data.C2H.vbAgLiveMachineActivated.Value);
+			});
 		}
 	}
 }
