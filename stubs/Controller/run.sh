@@ -44,6 +44,6 @@ echo "controller stand-in at $MSC (log: $RUN/controller.log)"
 mkdir -p "$RUN/config/EST1274" "$RUN/data" "$RUN/DentalData"
 [ -f "$RUN/config/EST1274/Settings.System" ] || echo "TcpIpNameFormat=$MSC" >"$RUN/config/EST1274/Settings.System"
 cd "$ROOT/001_S1274/bin/Debug/net48"
-set -- env XDG_CONFIG_HOME="$RUN/config" XDG_DATA_HOME="$RUN/data" DENTALDATA="$RUN/DentalData" MONO_IOMAP=all
+set -- env XDG_CONFIG_HOME="$RUN/config" XDG_DATA_HOME="$RUN/data" DENTALDATA="$RUN/DentalData" MONO_IOMAP=all MONO_MWF_SCALING=disable
 [ -n "$DISPLAY" ] || set -- "$@" xvfb-run -a -s "-screen 0 1280x1024x24"
 ip netns exec $NS "$@" mono EST1274.exe
