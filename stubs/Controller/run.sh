@@ -54,6 +54,6 @@ for i in $(seq 50); do [ -s "$RUN/mail/MailServer.crt" ] && break; sleep 0.2; do
 XDG_CONFIG_HOME="$RUN/config" cert-sync --user "$RUN/mail/MailServer.crt" >/dev/null
 echo "mail stand-in at $HOST:25 (pid $MAIL, log: $RUN/mail.log)"
 cd "$ROOT/001_S1274/bin/Debug/net48"
-set -- env XDG_CONFIG_HOME="$RUN/config" XDG_DATA_HOME="$RUN/data" DENTALDATA="$RUN/DentalData" MONO_IOMAP=all
+set -- env XDG_CONFIG_HOME="$RUN/config" XDG_DATA_HOME="$RUN/data" DENTALDATA="$RUN/DentalData" MONO_IOMAP=all MONO_MWF_SCALING=disable
 [ -n "$DISPLAY" ] || set -- "$@" xvfb-run -a -s "-screen 0 1280x1024x24"
 ip netns exec $NS "$@" mono EST1274.exe
