@@ -434,9 +434,8 @@ namespace S1274
       switch (m_nReportTxStep)
       {
         case 1:
-          // Waits for a report still being written and for the mail of an earlier start, which
-          // may still hold its file.
-          if (m_nReportRunStep == 0 && (m_threadMail == null || !m_threadMail.IsAlive))
+          // Waits for the mail of an earlier start, which may still hold its file.
+          if (m_threadMail == null || !m_threadMail.IsAlive)
           {
             // The serial number may hold characters a file name can't (the default "123/ABC").
             m_strReportFile = App.Platform.GetAppDataDir() + Data.ValidName(GetReportFileName());

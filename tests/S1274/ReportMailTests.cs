@@ -45,7 +45,8 @@ namespace Tests.S1274
 				App.Data.H2C.vsSerialNbr.Value = "SN47/11";
 
 				// An Ethernet channel without a machine: the report's requests (configuration, file list)
-				// end unanswered.
+				// end unanswered. No request of an earlier test is pending.
+				App.Dsc.Abort();
 				App.RxTx.Connect(false, false, "127.0.0.1");
 				App.theApp.DiagReports.ReportTx(true, DiagReports.EReportType.Test, null);
 				string[] astrMails = new string[0];
