@@ -312,6 +312,10 @@ namespace CYNETIX
 							{
 								if(m_listTrfObj[nPos].GetTxAddr() == nTxAddr && !m_listTrfObj[nPos].GetIsTxObject())
 								{
+									// Only a full send makes it valid again, and a node that was only
+									// stalled does not know it was missed: the next heartbeat asks for
+									// one as after a Reset.
+									m_bStartup |= m_listTrfObj[nPos].GetValid();
 									m_listTrfObj[nPos].SetValid(false);
 								}
 							}
@@ -396,8 +400,8 @@ namespace CYNETIX
 			{
 				m_timerHeartbeat.SetTime(m_nHeartbeatTime);
 				// A data-less heartbeat goes out for every address this station transmits for.
-				// Only the first one after Reset carries 0x20, telling receivers to invalidate
-				// their copies.
+				// Only the first one after Reset or a timeout carries 0x20, telling receivers to
+				// invalidate their copies and send theirs whole.
 				for(nTxAddr = 1; nTxAddr <= 31; nTxAddr++)
 				{
 					if(m_aNode[nTxAddr].m_bTx)

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Threading;
 using CYNETIX;
@@ -86,6 +87,33 @@ namespace Tests.Cynetix
 			Assert.Equal(-123456, h2cRx.vnCount.Value);
 			Assert.True(host.IsOnline(2));
 			Assert.True(ctrl.IsOnline(1));
+		}
+
+		[Fact]
+		public void AHostThatStalledPastTheTimeout_IsTakenAgain()
+		{
+			TclTeamTransfer host = new TclTeamTransfer { HeartbeatTime = 100 };
+			TclTeamTransfer ctrl = new TclTeamTransfer { HeartbeatTime = 100 };
+			DataSet h2c = new DataSet(1, 2, 1), h2cRx = new DataSet(1, 2, 1);
+			DataSet c2h = new DataSet(2, 1, 2), c2hRx = new DataSet(2, 1, 2);
+			Assert.True(RunUntil(host, ctrl, h2c, h2cRx, c2h, c2hRx, () => true));
+
+			// The host does nothing for longer than the controller waits; the controller's frames wait
+			// on the link until the host reads again.
+			List<TclCanObject> listLink = new List<TclCanObject>();
+			for (Stopwatch sw = Stopwatch.StartNew(); sw.ElapsedMilliseconds < 800; Thread.Sleep(5))
+			{
+				ctrl.Tx(c2h);
+				ctrl.Rx(h2cRx);
+				for (TclCanObject cob = new TclCanObject(); ctrl.GetCanTxObject(cob); cob = new TclCanObject())
+					listLink.Add(cob);
+			}
+			Assert.False(h2cRx.GetValid());
+			listLink.ForEach(cob => host.ProcessCanRxObject(cob));
+
+			h2c.vnCount.Value = 7;
+			Assert.True(RunUntil(host, ctrl, h2c, h2cRx, c2h, c2hRx, () => h2cRx.vnCount.Value == 7));
+			Assert.True(c2hRx.GetValid());
 		}
 	}
 }
