@@ -200,7 +200,12 @@ namespace S1274
 			}
 			catch
 			{
-
+				// Without WMI (Mono): the serial devices that exist under the names of COM1 to COM10.
+				for (int i = 1; i <= 10; i++)
+				{
+					string strPort = TclComDeviceSerialPc.GetPortName((TclComDeviceSerialPc.EPort)i);
+					if (System.IO.File.Exists(strPort)) m_listComPort.Add(new SelectionItem(strPort + " (COM" + i + ")", i));
+				}
 			}
 
 			// ComPorts in ComboBoxen einlesen.

@@ -1,11 +1,15 @@
 using System;
 using System.IO.Ports;
+using System.Runtime.InteropServices;
 
 namespace CYNETIX
 {
 	/// <summary>
 	/// RS232 port of the PC (supply unit, test bench) over System.IO.Ports.SerialPort. Reading
-	/// never waits: only bytes already received are returned.
+	/// never waits: only bytes already received are returned. Elsewhere than on Windows the port
+	/// goes through Mono's serial helpers that SerialPort uses, without its setting of DTR and RTS,
+	/// which Linux refuses on a line without modem lines (a pseudo terminal); m_Port then only
+	/// holds the settings.
 	/// </summary>
 	public class TclComDeviceSerialPc : TclComDevice
 	{
@@ -25,13 +29,40 @@ namespace CYNETIX
 		}
 
 		private readonly SerialPort m_Port = new SerialPort();
+		private int m_fd = -1;
+
+		[DllImport("MonoPosixHelper")]
+		static extern int open_serial(string strDevice);
+		[DllImport("MonoPosixHelper")]
+		static extern int close_serial(int fd);
+		[DllImport("MonoPosixHelper")]
+		static extern bool set_attributes(int fd, int nBaudrate, Parity parity, int nDatabits, StopBits stopbits, Handshake handshake);
+		[DllImport("MonoPosixHelper")]
+		static extern int get_bytes_in_buffer(int fd, int nInput);
+		[DllImport("MonoPosixHelper")]
+		static extern int read_serial(int fd, byte[] anData, int nOffset, int nCount);
+		[DllImport("MonoPosixHelper")]
+		static extern int write_serial(int fd, byte[] anData, int nOffset, int nCount, int nTimeout);
+
+		static bool IsUnix
+		{
+			get { return Environment.OSVersion.Platform == PlatformID.Unix || Environment.OSVersion.Platform == PlatformID.MacOSX; }
+		}
+
+		/// <summary>
+		/// Applies m_Port's settings to the open descriptor; false on failure.
+		/// </summary>
+		private bool SetAttributes()
+		{
+			return m_fd < 0 || set_attributes(m_fd, m_Port.BaudRate, m_Port.Parity, m_Port.DataBits, m_Port.StopBits, Handshake.None);
+		}
 
 		/// <summary>
 		/// ComN is "COMN" on Windows and the N-th serial device /dev/ttyS(N-1) elsewhere.
 		/// </summary>
 		public static string GetPortName(EPort ePort)
 		{
-			if (Environment.OSVersion.Platform == PlatformID.Unix || Environment.OSVersion.Platform == PlatformID.MacOSX)
+			if (IsUnix)
 			{
 				return "/dev/ttyS" + ((int)ePort - 1);
 			}
@@ -47,7 +78,18 @@ namespace CYNETIX
 			try
 			{
 				m_Port.PortName = GetPortName(ePort);
-				m_Port.Open();
+				if (IsUnix)
+				{
+					m_fd = open_serial(m_Port.PortName);
+					if (m_fd < 0 || !SetAttributes())
+					{
+						throw new System.IO.IOException(m_Port.PortName);
+					}
+				}
+				else
+				{
+					m_Port.Open();
+				}
 				m_bConnected = true;
 			}
 			catch (Exception)
@@ -68,6 +110,11 @@ namespace CYNETIX
 			{
 				m_Port.Close();
 			}
+			if (m_fd >= 0)
+			{
+				close_serial(m_fd);
+				m_fd = -1;
+			}
 			m_bConnected = false;
 		}
 
@@ -87,6 +134,10 @@ namespace CYNETIX
 				m_Port.Parity = nParity == 1 ? Parity.Odd : nParity == 2 ? Parity.Even : Parity.None;
 				m_Port.DataBits = nDatabits;
 				m_Port.StopBits = nStopbits == 2 ? StopBits.Two : StopBits.One;
+				if (!SetAttributes())
+				{
+					throw new System.IO.IOException(m_Port.PortName);
+				}
 				return true;
 			}
 			catch (Exception)
@@ -104,6 +155,16 @@ namespace CYNETIX
 			}
 			try
 			{
+				if (m_fd >= 0)
+				{
+					int nAvailable = Math.Min(get_bytes_in_buffer(m_fd, 1), nDataLenMax);
+					int nRead = nAvailable > 0 ? read_serial(m_fd, anData, 0, nAvailable) : nAvailable;
+					if (nRead < 0)
+					{
+						throw new System.IO.IOException(m_Port.PortName);
+					}
+					return nRead;
+				}
 				int nLen = Math.Min(m_Port.BytesToRead, nDataLenMax);
 				return nLen > 0 ? m_Port.Read(anData, 0, nLen) : 0;
 			}
@@ -133,7 +194,14 @@ namespace CYNETIX
 			}
 			try
 			{
-				m_Port.Write(anData, 0, nDataLen);
+				if (m_fd < 0)
+				{
+					m_Port.Write(anData, 0, nDataLen);
+				}
+				else if (write_serial(m_fd, anData, 0, nDataLen, -1) != 0)
+				{
+					throw new System.IO.IOException(m_Port.PortName);
+				}
 				return true;
 			}
 			catch (Exception)
