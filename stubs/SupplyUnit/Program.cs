@@ -3,7 +3,8 @@
 // rebuilt: this plain program answers 006's S1277 frames on a serial line, each framed as 003's
 // TclComChannelSerial frames a CAN object. Every S1277C2S under id S1277Id.SC gets an S1277S2C back:
 // - inputs: coolant level Ok (sensor 2 only); return flow ok while the pump runs; suction limit while
-//   the suction output is on; no leak (the external leak input is TTL: set while dry);
+//   the suction output is on; no leak (the external leak input is TTL: set while dry; the internal
+//   leak sensor reads 0);
 // - the pump: nMotorV (volts) across a 10 ohm motor; a current above the limit nMotorI (mA) trips the
 //   motor controller (status StatErrMc) until a rising edge of CtrlClearErrWar clears it.
 // Changes of the outputs, the pump and the status are written to stdout.
@@ -90,7 +91,6 @@ namespace SupplyUnit
 					s2c.nDi |= S1277S2C.DiRefluxOk;
 				if ((nDo & S1277C2S.DoAbs) != 0)
 					s2c.nDi |= S1277S2C.DiAbsLimit;
-				s2c.nAiLeakInt = 0;
 
 				string strNow = "suction " + ((nDo & S1277C2S.DoAbs) != 0 ? "on" : "off") + ", reserve " + ((nDo & S1277C2S.DoRes) != 0 ? "on" : "off")
 					+ ", pump " + nMotorV + " V " + (bPump ? nCurrent : 0) + " mA (limit " + nMotorI + " mA), motor controller " + ((s2c.nStatus & S1277S2C.StatErrMc) != 0 ? "tripped" : "ok");
