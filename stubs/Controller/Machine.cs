@@ -93,7 +93,7 @@ namespace Controller
 	/// The machine application: device services (003's server), the cyclic sets (team transfer,
 	/// node ADDR_MSC, the sets built as S1274.Data builds them) and the machine's reactions.
 	/// </summary>
-	sealed class Machine
+	sealed partial class Machine
 	{
 		/// <summary>Team-transfer node of the controller, as in S1274.Data.</summary>
 		public const byte ADDR_MSC = 1;
@@ -423,6 +423,7 @@ namespace Controller
 				C2H.vbStatRunSrvCtrl.Value = false;
 			}
 			RunCal();
+			RunTest(nMs);
 
 			// The program on the machine: Prg.inf is written last and marks it complete; the reset
 			// pulse loads it and puts it back to its start.

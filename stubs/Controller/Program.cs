@@ -62,6 +62,7 @@ namespace Controller
 			Platform platform = new Platform(PLATFORM, new Firmware(Find("EST1272-*" + BOARD + "*")));
 			platform.Init(strDir + Path.DirectorySeparatorChar);
 			Machine msc = new Machine(platform, Find("EST1273-*" + BOARD + ".app"));
+			msc.SetBoard(ipAddr, ushort.Parse(BOARD.Substring(3)));
 			WriteCfgPar(msc);
 			Machine.Log("machine " + platform.GetAddress().Value + " at " + ipAddr + ", files in " + strSd);
 

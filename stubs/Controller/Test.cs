@@ -1,0 +1,290 @@
+// Part of the machine-controller stand-in (see Program.cs): what the machine does with the host's test
+// set (H2CT) and the setup commands: the minimum-current, run-in and reversal-error tests of mode Test,
+// the outputs the host controls in Diagnose → I/O, the stepper controllers' registers and the setup
+// commands of mode Man; and the board id and MAC address the controller reports.
+using System;
+using System.Collections.Generic;
+using System.Net;
+using CYNETIX;
+using EST1275;
+
+namespace Controller
+{
+	sealed partial class Machine
+	{
+		/// <summary>
+		/// The least current (mA) at which each motor still follows; the minimum-current test starts
+		/// at 250 mA and lowers the current by 5 mA per MIN_CURRENT_STEP ms until it gets there.
+		/// </summary>
+		static readonly byte[] MIN_CURRENT = { 135, 140, 165, 110, 120, 120, 120, 120, 120 };
+		const int MIN_CURRENT_STEP = 200;
+		/// <summary>Duration of one step of the reversal-error test, in ms.</summary>
+		const int UKS_STEP = 100;
+
+		readonly TclTimer m_timerTest = new TclTimer();
+		readonly TclTimer m_timerElf = new TclTimer();
+		int m_nElfMs;
+		int m_nUksPos;
+		int m_nUksDir;
+		readonly Dictionary<long, int> m_dictSmc = new Dictionary<long, int>();
+		readonly int[] m_anScTarget = new int[Axis.MAX + 1];
+		bool m_bScRun;
+
+		/// <summary>
+		/// Board id (EHA number) and MAC address of the interface the controller answers on (a locally
+		/// administered one from its IPv4 address where the interface has none, as lo).
+		/// </summary>
+		public void SetBoard(IPAddress ipAddr, ushort nHwId)
+		{
+			C2H.vnHwId.Value = nHwId;
+			C2H.vnHwVer.Value = 1;
+			byte[] an = ipAddr.GetAddressBytes();
+			ulong nMac = 0x020000000000UL | (ulong)an[0] << 24 | (ulong)an[1] << 16 | (ulong)an[2] << 8 | an[3];
+			try
+			{
+				foreach (System.Net.NetworkInformation.NetworkInterface nic in System.Net.NetworkInformation.NetworkInterface.GetAllNetworkInterfaces())
+				{
+					byte[] anMac = nic.GetPhysicalAddress().GetAddressBytes();
+					foreach (System.Net.NetworkInformation.UnicastIPAddressInformation ip in nic.GetIPProperties().UnicastAddresses)
+					{
+						if (ip.Address.Equals(ipAddr) && anMac.Length == 6 && Array.Exists(anMac, n => n != 0))
+						{
+							nMac = 0;
+							foreach (byte n in anMac)
+								nMac = nMac << 8 | n;
+						}
+					}
+				}
+			}
+			catch (Exception)
+			{
+			}
+			C2H.vnMacAddress.Value = nMac;
+		}
+
+		/// <summary>
+		/// One cycle of the tests, the host's outputs, the stepper controllers and the setup commands.
+		/// </summary>
+		void RunTest(int nMs)
+		{
+			RunMinCurrent();
+			RunElf(nMs);
+			RunUks();
+			C2H.vbStatRunTest.Value = C2HT.vbStatElfActive.Value || C2HT.vbStatUksActive.Value || Array.Exists(C2HT.avbStatMinCurrentActive, v => v.Value);
+			RunOutputs();
+			RunSmc();
+			RunSc(nMs);
+			foreach (TclValueBase v in H2CT)
+				v.UpdateOld();
+		}
+
+		/// <summary>
+		/// Minimum current: a toggle starts or stops an axis; a running axis begins at full current
+		/// and lowers it step by step until its motor just follows, where the test ends.
+		/// </summary>
+		void RunMinCurrent()
+		{
+			bool bStep = m_timerTest.Time == 0;
+			for (int i = Axis.MIN; i <= Axis.MAX; i++)
+			{
+				TclValue<bool> vActive = C2HT.avbStatMinCurrentActive[i];
+				TclValue<byte> vCurrent = C2HT.avnCurrentTest[i];
+				if (H2CT.avbMinCurrentToggleRun[i].Rising())
+				{
+					vActive.Value = !vActive.Value;
+					if (vActive.Value)
+						vCurrent.Value = 250;
+					Log("minimum current " + AXES[Math.Min(i, AXES.Length - 1)] + (vActive.Value ? " starts" : " stopped at " + vCurrent.Value + " mA"));
+				}
+				else if (vActive.Value && bStep)
+				{
+					if (vCurrent.Value > MIN_CURRENT[i])
+						vCurrent.Value = (byte)Math.Max(vCurrent.Value - 5, MIN_CURRENT[i]);
+					else
+					{
+						vActive.Value = false;
+						Log("minimum current " + AXES[Math.Min(i, AXES.Length - 1)] + " " + vCurrent.Value + " mA");
+					}
+				}
+			}
+			if (bStep)
+				m_timerTest.Time = MIN_CURRENT_STEP;
+		}
+
+		/// <summary>
+		/// Run-in: the axes used turn back and forth over vnElfS for vnElfT minutes; C2HT.vnElfT
+		/// counts the seconds left. A toggle starts or stops it.
+		/// </summary>
+		void RunElf(int nMs)
+		{
+			if (H2CT.vbElfToggleRun.Rising())
+			{
+				C2HT.vbStatElfActive.Value = !C2HT.vbStatElfActive.Value;
+				m_nElfMs = H2CT.vnElfT.Value * 60000;
+				Log(C2HT.vbStatElfActive.Value ? "run-in for " + H2CT.vnElfT.Value + " min" : "run-in stopped");
+				if (!C2HT.vbStatElfActive.Value)
+					Array.Copy(m_anPos, m_anTarget, m_anPos.Length);
+			}
+			if (!C2HT.vbStatElfActive.Value)
+				return;
+			m_nElfMs -= nMs;
+			C2HT.vnElfT.Value = (ushort)Math.Max((m_nElfMs + 999) / 1000, 0);
+			for (int i = Axis.MIN; i <= Axis.MAX; i++)
+			{
+				if (H2CT.avbTestAxisUsed[i].Value && m_anPos[i] == m_anTarget[i])
+					m_anTarget[i] += m_anTarget[i] % 2 == 0 ? H2CT.vnElfS.Value | 1 : -(H2CT.vnElfS.Value | 1);
+			}
+			if (m_nElfMs <= 0)
+			{
+				Log("run-in done");
+				C2HT.vbStatElfActive.Value = false;
+				Array.Copy(m_anPos, m_anTarget, m_anPos.Length);
+			}
+		}
+
+		/// <summary>
+		/// Reversal error: the axes used step through a turn by vnUksS; at each position (reported
+		/// as degree + 1) the play found on reversing goes to avnUks (m°). A toggle starts or stops it.
+		/// </summary>
+		void RunUks()
+		{
+			if (H2CT.vbUksToggleRun.Rising())
+			{
+				C2HT.vbStatUksActive.Value = !C2HT.vbStatUksActive.Value;
+				Log(C2HT.vbStatUksActive.Value ? "reversal error test" : "reversal error test stopped");
+				m_nUksPos = 0;
+				m_nUksDir = 0;
+				for (int i = Axis.MIN; i <= Axis.MAX; i++)
+					C2HT.avnUksPos[i].Value = 0;
+				m_timerTest.Time = UKS_STEP;
+			}
+			if (!C2HT.vbStatUksActive.Value || m_timerTest.Time != 0)
+				return;
+			for (int i = Axis.MIN; i <= Axis.MAX; i++)
+			{
+				if (!H2CT.avbTestAxisUsed[i].Value)
+					continue;
+				C2HT.avnUksPos[i].Value = (ushort)(m_nUksPos / 1000 + 1);
+				// The play varies with the gear's tooth in mesh.
+				C2HT.avnUks[i].Value = (ushort)(40 + 5 * i + (int)(15 * Math.Sin(m_nUksPos * Math.PI / 45000)));
+			}
+			m_nUksDir++;
+			m_nUksPos += Math.Max(H2CT.vnUksS.Value, 1000);
+			if (m_nUksPos >= 360000)
+			{
+				Log("reversal error test done, " + m_nUksDir + " positions");
+				C2HT.vbStatUksActive.Value = false;
+			}
+		}
+
+		/// <summary>
+		/// While the host controls the outputs, they take its values; the coolant pressure follows the
+		/// coolant and the door is closed while it is locked; the collet is the output itself.
+		/// </summary>
+		void RunOutputs()
+		{
+			if (H2CT.vbCtrlHmiControlsOutputs.Value)
+			{
+				CIO.vbDoStr.Value = H2CT.vbDoStr.Value;
+				CIO.vbDoSpz.Value = H2CT.vbDoSpz.Value;
+				CIO.vbDoSlf.Value = H2CT.vbDoSlf.Value;
+				CIO.vbDoKhl.Value = H2CT.vbDoKhl.Value;
+				CIO.vbDoAbs.Value = H2CT.vbDoAbs.Value;
+				CIO.vbDoH1.Value = H2CT.vbDoH1.Value;
+				CIO.vbDoH2.Value = H2CT.vbDoH2.Value;
+				CIO.vbDoSfr.Value = H2CT.vbDoSfr.Value;
+				CIO.vbDoRes1.Value = H2CT.vbDoRes1.Value;
+			}
+			CIO.vbDiKhlOk.Value = CIO.vbDoKhl.Value;
+			CIO.vbDiStr.Value = CIO.vbDoStr.Value;
+		}
+
+		/// <summary>
+		/// The stepper controllers' registers, per axis, index and subindex: a command from Idle writes
+		/// vnSmcData (of vnSmcSize bytes) or reads it back into C2HT.vnSmcData; the others switch the
+		/// motor (register 0: enabled, register 1: closed loop).
+		/// </summary>
+		void RunSmc()
+		{
+			if (H2CT.vnSmcCmd.Value == SmcCmd.Idle || !H2CT.vnSmcCmd.Changing())
+				return;
+			long nKey = (long)H2CT.vnSmcAxis.Value << 24 | (long)H2CT.vnSmcIdx.Value << 8 | H2CT.vnSmcSubIdx.Value;
+			int nData;
+			switch (H2CT.vnSmcCmd.Value)
+			{
+				case SmcCmd.Wr:
+					nData = H2CT.vnSmcSize.Value == 1 ? (byte)H2CT.vnSmcData.Value : H2CT.vnSmcSize.Value == 2 ? (short)H2CT.vnSmcData.Value : H2CT.vnSmcData.Value;
+					m_dictSmc[nKey] = nData;
+					Log("stepper " + H2CT.vnSmcAxis.Value + " write " + H2CT.vnSmcIdx.Value + "." + H2CT.vnSmcSubIdx.Value + " = " + nData);
+					break;
+				case SmcCmd.Rd:
+					m_dictSmc.TryGetValue(nKey, out nData);
+					C2HT.vnSmcData.Value = nData;
+					Log("stepper " + H2CT.vnSmcAxis.Value + " read " + H2CT.vnSmcIdx.Value + "." + H2CT.vnSmcSubIdx.Value + " = " + nData);
+					break;
+				default:
+					int nCmd = H2CT.vnSmcCmd.Value;
+					m_dictSmc[(long)H2CT.vnSmcAxis.Value << 24 | (nCmd <= SmcCmd.Disable ? 0 : 1)] = nCmd == SmcCmd.Enable || nCmd == SmcCmd.ClosedLoop ? 1 : 0;
+					break;
+			}
+		}
+
+		/// <summary>
+		/// A setup command (mode Man): the pulse vbCtrlScDataExecute moves the axes whose bits
+		/// vnScDataControl holds to the given positions (machine or, with ORIGIN_WKS, workpiece
+		/// coordinates) or by them (MOVE_RELATIVE), at vnScDataV; with Z_SAVE Z goes up first and to
+		/// its target last.
+		/// </summary>
+		void RunSc(int nMs)
+		{
+			int[] anData = { H2CX.vnScDataX.Value, H2CX.vnScDataY.Value, H2CX.vnScDataZ.Value, H2CX.vnScDataB.Value, H2CX.vnScDataA.Value };
+			uint[] anBit = { ScData.X, ScData.Y, ScData.Z, ScData.B, ScData.A };
+			uint nControl = H2CX.vnScDataControl.Value;
+			if (m_nMode == Mode.Man && H2CX.vbCtrlScDataExecute.Rising() && !m_bScRun)
+			{
+				Array.Copy(m_anPos, m_anScTarget, m_anPos.Length);
+				for (int i = 0; i < anData.Length; i++)
+				{
+					if ((nControl & anBit[i]) == 0)
+						continue;
+					m_anScTarget[i] = (nControl & ScData.MOVE_RELATIVE) != 0 ? m_anPos[i] + anData[i] : anData[i] + ((nControl & ScData.ORIGIN_WKS) != 0 ? H2C.avnPosWksRef[i].Value : 0);
+					if (H2C.avnPosMscMax[i].Value > H2C.avnPosMscMin[i].Value)
+						m_anScTarget[i] = Math.Min(Math.Max(m_anScTarget[i], H2C.avnPosMscMin[i].Value), H2C.avnPosMscMax[i].Value);
+				}
+				m_bScRun = true;
+				Log("setup command " + nControl.ToString("X") + " to " + string.Join(" ", m_anScTarget));
+			}
+			if (!m_bScRun)
+				return;
+			if (m_nMode != Mode.Man)
+			{
+				m_bScRun = false;
+				return;
+			}
+			// Z first up to its top and to its target last, with Z_SAVE.
+			bool bZSave = (nControl & ScData.Z_SAVE) != 0 && H2C.avnPosMscMax[Axis.Z].Value > H2C.avnPosMscMin[Axis.Z].Value;
+			bool bOthers = false;
+			for (int i = 0; i < anData.Length; i++)
+				bOthers |= i != Axis.Z && m_anPos[i] != m_anScTarget[i];
+			int nStep = Math.Max((int)H2CX.vnScDataV.Value, 1) * Math.Max(nMs, 1);
+			for (int i = 0; i < anData.Length; i++)
+			{
+				int nTarget = m_anScTarget[i];
+				if (bZSave && bOthers)
+				{
+					if (i == Axis.Z)
+						nTarget = H2C.avnPosMscMax[Axis.Z].Value;
+					else if (m_anPos[Axis.Z] != H2C.avnPosMscMax[Axis.Z].Value)
+						continue;
+				}
+				m_anPos[i] += Math.Sign(nTarget - m_anPos[i]) * Math.Min(Math.Abs(nTarget - m_anPos[i]), nStep);
+				m_anTarget[i] = m_anPos[i];
+				C2H.avnPosMsc[i].Value = m_anPos[i];
+			}
+			m_bScRun = false;
+			for (int i = 0; i < anData.Length; i++)
+				m_bScRun |= m_anPos[i] != m_anScTarget[i];
+			C2H.vbStatRunMan.Value = m_bScRun;
+		}
+	}
+}
