@@ -178,8 +178,9 @@ namespace Controller
 		}
 
 		/// <summary>
-		/// While the host controls the outputs, they take its values; the coolant pressure follows the
-		/// coolant and the door is closed while it is locked; the collet is the output itself.
+		/// While the host controls the outputs, they take its values. Inputs that follow an output: the
+		/// tool sensor at the collet's piston sees the collet open, the coolant pressure builds while
+		/// the coolant runs, and the door reads closed while it is locked.
 		/// </summary>
 		void RunOutputs()
 		{
@@ -195,6 +196,9 @@ namespace Controller
 				CIO.vbDoSfr.Value = H2CT.vbDoSfr.Value;
 				CIO.vbDoRes1.Value = H2CT.vbDoRes1.Value;
 			}
+			if (H2CT.vbCtrlHmiControlsOutputs.Changing())
+				Log(H2CT.vbCtrlHmiControlsOutputs.Value ? "outputs controlled by the host" : "outputs controlled by the machine");
+			CIO.vbDiWze.Value = CIO.vbDoSpz.Value;
 			CIO.vbDiKhlOk.Value = CIO.vbDoKhl.Value;
 			CIO.vbDiStr.Value = CIO.vbDoStr.Value;
 		}
