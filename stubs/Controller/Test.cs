@@ -19,13 +19,13 @@ namespace Controller
 		static readonly byte[] MIN_CURRENT = { 135, 140, 165, 110, 120, 120, 120, 120, 120 };
 		const int MIN_CURRENT_STEP = 200;
 		/// <summary>Duration of one step of the reversal-error test, in ms.</summary>
-		const int UKS_STEP = 100;
+		const int UKS_STEP = 500;
 
 		readonly TclTimer m_timerTest = new TclTimer();
-		readonly TclTimer m_timerElf = new TclTimer();
+		readonly TclTimer m_timerUks = new TclTimer();
 		int m_nElfMs;
 		int m_nUksPos;
-		int m_nUksDir;
+		int m_nUksCnt;
 		readonly Dictionary<long, int> m_dictSmc = new Dictionary<long, int>();
 		readonly int[] m_anScTarget = new int[Axis.MAX + 1];
 		bool m_bScRun;
@@ -153,13 +153,24 @@ namespace Controller
 				C2HT.vbStatUksActive.Value = !C2HT.vbStatUksActive.Value;
 				Log(C2HT.vbStatUksActive.Value ? "reversal error test" : "reversal error test stopped");
 				m_nUksPos = 0;
-				m_nUksDir = 0;
+				m_nUksCnt = 0;
+				m_timerUks.Time = UKS_STEP;
 				for (int i = Axis.MIN; i <= Axis.MAX; i++)
 					C2HT.avnUksPos[i].Value = 0;
-				m_timerTest.Time = UKS_STEP;
 			}
-			if (!C2HT.vbStatUksActive.Value || m_timerTest.Time != 0)
+			// The clamp (the reserve output) holds the axes while the test does not run.
+			if (H2CT.vbUksToggleLock.Rising() && !C2HT.vbStatUksActive.Value)
+				CIO.vbDoRes1.Value = !CIO.vbDoRes1.Value;
+			if (!C2HT.vbStatUksActive.Value || m_timerUks.Time != 0)
 				return;
+			m_timerUks.Time = UKS_STEP;
+			// The test ends a step after the last position, so the host takes that one while it runs.
+			if (m_nUksPos >= 360000)
+			{
+				Log("reversal error test done, " + m_nUksCnt + " positions");
+				C2HT.vbStatUksActive.Value = false;
+				return;
+			}
 			for (int i = Axis.MIN; i <= Axis.MAX; i++)
 			{
 				if (!H2CT.avbTestAxisUsed[i].Value)
@@ -168,13 +179,8 @@ namespace Controller
 				// The play varies with the gear's tooth in mesh.
 				C2HT.avnUks[i].Value = (ushort)(40 + 5 * i + (int)(15 * Math.Sin(m_nUksPos * Math.PI / 45000)));
 			}
-			m_nUksDir++;
+			m_nUksCnt++;
 			m_nUksPos += Math.Max(H2CT.vnUksS.Value, 1000);
-			if (m_nUksPos >= 360000)
-			{
-				Log("reversal error test done, " + m_nUksDir + " positions");
-				C2HT.vbStatUksActive.Value = false;
-			}
 		}
 
 		/// <summary>
