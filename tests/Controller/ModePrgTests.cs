@@ -1,6 +1,3 @@
-using System;
-using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using EST1275;
 using S1274;
@@ -25,15 +22,8 @@ namespace Tests.Controller
 				msc.Reference();
 				// Rapid and feed up to 0.1 m/s (vnVMax, mm/s, at its maximum): the 1.08 m milled take 11 s.
 				App.Data.H2C.vnVMax.Value = 100;
-				string strDir = Path.Combine(Path.GetTempPath(), "S1274Job" + Guid.NewGuid().ToString("N"));
-				Directory.CreateDirectory(strDir);
-				File.WriteAllText(Path.Combine(strDir, "Job.nc"), string.Join("\r\n", new[] { "(Test)", "G90 G54 T1", "S20000 M03", "G01 X-40 F6000", "G91" }
-					.Concat(Enumerable.Repeat("X90\r\nX-90", 6)).Concat(new[] { "G90", "M00", "X10", "M30", "" })));
-				NcFile job = new NcFile();
-				job.AssignData(strDir, "Job.nc");
-				StandIn.Call(App.NcFileManager, "StartDownload", new List<NcFile> { job });
-				Assert.True(StandIn.RunUntil(() => !App.NcFileManager.PrgDownloadActive() && App.Data.C2H.vnPrgLineCnt.Value == 21));
-				Directory.Delete(strDir, true);
+				StandIn.Load(new[] { "(Test)", "G90 G54 T1", "S20000 M03", "G01 X-40 F6000", "G91" }
+					.Concat(Enumerable.Repeat(new[] { "X90", "X-90" }, 6).SelectMany(a => a)).Concat(new[] { "G90", "M00", "X10", "M30" }).ToArray());
 
 				App.theApp.ToggleRun();
 				Assert.True(StandIn.RunUntil(() => App.Data.C2H.vnPrgLineNbr.Value >= 6));

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Net.Sockets;
@@ -22,7 +23,7 @@ namespace Tests.Controller
 		// One namespace per test process, so that test runs side by side do not meet.
 		static readonly string NS = "s1274test" + Process.GetCurrentProcess().Id;
 		const int CLONE_NEWNET = 0x40000000;
-		const BindingFlags ANY = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+		const BindingFlags ANY = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
 
 		[DllImport("libc", SetLastError = true)]
 		static extern int setns(int fd, int nstype);
@@ -152,6 +153,37 @@ namespace Tests.Controller
 			Init();
 			App.theApp.ToggleRun();
 			Assert.True(RunUntil(() => App.Data.C2H.vbStatMscRefSet.Value && App.Data.H2CX.vnMode.Value == EST1275.Mode.Prg));
+		}
+
+		/// <summary>
+		/// The job of these NC lines goes to the machine as the file manager transfers it.
+		/// </summary>
+		public static void Load(params string[] astrLine)
+		{
+			string strDir = Path.Combine(Path.GetTempPath(), "S1274Job" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(strDir);
+			File.WriteAllText(Path.Combine(strDir, "Job.nc"), string.Join("\r\n", astrLine) + "\r\n");
+			NcFile job = new NcFile();
+			job.AssignData(strDir, "Job.nc");
+			Call(App.NcFileManager, "StartDownload", new List<NcFile> { job });
+			Assert.True(RunUntil(() => !App.NcFileManager.PrgDownloadActive() && App.Data.C2H.vnPrgLineCnt.Value == astrLine.Length));
+			Directory.Delete(strDir, true);
+		}
+
+		/// <summary>
+		/// A line typed into the machine console (Diagnose → Maschine); its answer, once it holds
+		/// strExpect.
+		/// </summary>
+		public static string Console(string strLine, string strExpect)
+		{
+			DiagMachine diag = (DiagMachine)Get(App.theApp, "m_DiagMachine");
+			if (!diag.Visible)
+				diag.ShowHide(App.theApp);
+			TextBox txt = (TextBox)Get(diag.RxTxMachine, "m_txtMsgFromDevice");
+			int n = txt.Text.Length;
+			Call(diag.RxTxMachine, "TxMessage", strLine);
+			Assert.True(RunUntil(() => txt.Text.Substring(n).Contains(strExpect)), txt.Text.Substring(n));
+			return txt.Text.Substring(n);
 		}
 
 		public void Dispose()

@@ -1,0 +1,44 @@
+using System;
+using EST1275;
+using S1274;
+using Xunit;
+
+namespace Tests.Controller
+{
+	/// <summary>
+	/// A calibration of the machine opens 001's Calibration dialog, whose answers lead through the
+	/// machine's states until the offsets are applied and 001 holds them.
+	/// </summary>
+	[Collection("App")]
+	public class CalibrationTests
+	{
+		static void Next(int nState)
+		{
+			Assert.True(StandIn.RunUntil(() => App.Data.C2H.vnCalState.Value == nState && !App.Data.H2CX.vbCtrlWizardNext.Value), "state " + nState);
+			StandIn.Call(App.Calibration, "OnClickNext", null, EventArgs.Empty);
+		}
+
+		[Fact]
+		public void Calibration_GoesThroughTheMachinesStatesToTheAppliedOffsets()
+		{
+			using (StandIn msc = new StandIn())
+			{
+				if (!msc.Available)
+					return;
+				msc.Init();
+				int nWksRefX = App.Data.H2C.avnPosWksRef[Axis.X].Value, nWksRefY = App.Data.H2C.avnPosWksRef[Axis.Y].Value;
+				StandIn.Console("CAL X 30 Y -20", "started");
+				Assert.True(StandIn.RunUntil(() => App.Calibration.Visible));
+				foreach (int nState in new[] { CalState.Info, CalState.RequestTool1, CalState.RequestBlank, CalState.RequestToolCal, CalState.WaitForStart, CalState.RemoveBlank, CalState.Done })
+					Next(nState);
+				Assert.Equal(new short[] { 30, -20, 0 }, new[] { App.Data.C2H.avnCalOffset[Axis.X].Value, App.Data.C2H.avnCalOffset[Axis.Y].Value, App.Data.C2H.avnCalOffset[Axis.Z].Value });
+				// Applied: 001 reads the machine's configuration with the new workpiece reference.
+				Assert.True(StandIn.RunUntil(() => App.Data.H2C.avnPosWksRef[Axis.X].Value == nWksRefX + 30));
+				Assert.Equal(nWksRefY - 20, App.Data.H2C.avnPosWksRef[Axis.Y].Value);
+				Next(CalState.Applied);
+				Assert.True(StandIn.RunUntil(() => !App.Calibration.Visible));
+				Assert.Equal(CalState.Idle, App.Data.C2H.vnCalState.Value);
+			}
+		}
+	}
+}
