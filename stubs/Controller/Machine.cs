@@ -1,6 +1,6 @@
 // Part of the machine-controller stand-in (see Program.cs): the controller's platform, its cyclic data
-// sets and what the machine does with the host's commands, as far as S1274's initialisation and mode
-// screens need it. Nothing here unlocks AG.LIVE: the machine is never activated and reports the locked
+// sets and what the machine does with the host's commands, as far as S1274's initialisation, mode
+// screens and dialogs need it, and its console (the commands the README lists). Nothing here unlocks AG.LIVE: the machine is never activated and reports the locked
 // status.
 using System;
 using System.Collections.Generic;

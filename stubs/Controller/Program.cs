@@ -7,7 +7,8 @@
 //   socket, and the kernel's own echo switched off, net.ipv4.icmp_echo_ignore_all=1, in its network
 //   namespace; else the kernel's plain echo says "no ping protocol");
 // - TCP port TEAM_DEVICE_PORT: CAN frames with 003's device services (TclDeviceServicesServer: file list
-//   and transfer, settings, clock, application start) and the cyclic sets of 005 (TclTeamTransfer).
+//   and transfer, settings, clock, application start, the console's message buffer) and the cyclic
+//   sets of 005 (TclTeamTransfer).
 // Usage: Controller.exe [--ip ADDRESS] [--dir FOLDER]
 //   ADDRESS: the address it answers at (default 127.0.0.1); FOLDER: its storage (default
 //   ./Controller.Data): Settings.System there, and the machine's files in FOLDER/SD, filled at the first
