@@ -360,6 +360,7 @@ namespace Controller
 			if (H2CX.vbCtrlPrgGoTo.Rising() && !C2H.vbStatRunPrg.Value && H2CX.vnPrgLineNbrGoTo.Value > 0 && H2CX.vnPrgLineNbrGoTo.Value <= m_listJob.Count)
 			{
 				m_Job = null;
+				m_nDelay = 0;
 				m_nJob = (int)H2CX.vnPrgLineNbrGoTo.Value - 1;
 				C2H.vnPrgLineNbr.Value = H2CX.vnPrgLineNbrGoTo.Value;
 			}
