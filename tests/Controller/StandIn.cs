@@ -34,6 +34,8 @@ namespace Tests.Controller
 
 		public readonly bool Available;
 		readonly string m_strDir = Path.Combine(Path.GetTempPath(), NS);
+		/// <summary>The stand-in's folder (its Settings.System; the machine's files in SD).</summary>
+		public readonly string Dir;
 		readonly int m_fdHost = -1;
 		readonly Process m_Ctrl;
 
@@ -43,6 +45,7 @@ namespace Tests.Controller
 				return;
 			Available = true;
 			string strBin = AppDomain.CurrentDomain.BaseDirectory;
+			Dir = Path.Combine(m_strDir, "Controller");
 			m_fdHost = open("/proc/thread-self/ns/net", 0);
 			try
 			{
@@ -51,7 +54,7 @@ namespace Tests.Controller
 											   "link set veth1 up", "link set veth0 up", "route add default dev veth0" })
 					Assert.True(Ip("-n " + NS + " " + str), str);
 				Assert.True(Ip("netns exec " + NS + " sysctl -qw net.ipv4.icmp_echo_ignore_all=1"));
-				m_Ctrl = Process.Start(new ProcessStartInfo("ip", "netns exec " + NS + " mono Controller.exe --ip 127.0.0.1 --dir " + Path.Combine(m_strDir, "Controller"))
+				m_Ctrl = Process.Start(new ProcessStartInfo("ip", "netns exec " + NS + " mono Controller.exe --ip 127.0.0.1 --dir " + Dir)
 				{ UseShellExecute = false, WorkingDirectory = strBin });
 				SetNetNs(open("/var/run/netns/" + NS, 0));
 			}
