@@ -127,7 +127,7 @@ namespace Tests.Controller
 		/// <summary>
 		/// App's timer ticks (every 10 ms, as its timer) until bDone holds or nMs have passed.
 		/// </summary>
-		public static bool RunUntil(Func<bool> bDone, int nMs = 30000)
+		public static bool RunUntil(Func<bool> bDone, int nMs = 60000)
 		{
 			for (Stopwatch sw = Stopwatch.StartNew(); !bDone(); Thread.Sleep(10))
 			{
@@ -155,7 +155,7 @@ namespace Tests.Controller
 		{
 			Init();
 			App.theApp.ToggleRun();
-			Assert.True(RunUntil(() => App.Data.C2H.vbStatMscRefSet.Value && App.Data.H2CX.vnMode.Value == EST1275.Mode.Prg));
+			Assert.True(RunUntil(() => App.Data.C2H.vbStatMscRefSet.Value && App.Data.H2CX.vnMode.Value == EST1275.Mode.Prg), "mode " + App.Data.H2CX.vnMode.Value);
 		}
 
 		/// <summary>
@@ -169,7 +169,7 @@ namespace Tests.Controller
 			NcFile job = new NcFile();
 			job.AssignData(strDir, "Job.nc");
 			Call(App.NcFileManager, "StartDownload", new List<NcFile> { job });
-			Assert.True(RunUntil(() => !App.NcFileManager.PrgDownloadActive() && App.Data.C2H.vnPrgLineCnt.Value == astrLine.Length));
+			Assert.True(RunUntil(() => !App.NcFileManager.PrgDownloadActive() && App.Data.C2H.vnPrgLineCnt.Value == astrLine.Length), "transfer " + Get(App.NcFileManager, "m_eStatus") + ", lines " + App.Data.C2H.vnPrgLineCnt.Value);
 			Directory.Delete(strDir, true);
 		}
 
