@@ -21,21 +21,23 @@ namespace Tests.Controller
 		[Fact]
 		public void MachineTabShowsNameAndAddressFromThePingAndWritesANewName()
 		{
-			ModeInitTests.WithController(strDirController =>
+			using (StandIn msc = new StandIn())
 			{
-				ModeInitTests.RunUntil(() => App.Data.HMI.vbStatInitOk.Value, 90000);
+				if (!msc.Available)
+					return;
+				msc.Init();
 				TextBox txtName = Field<TextBox>(App.Network, "m_txtName");
 				App.Network.Show();
 				try
 				{
-					ModeInitTests.RunUntil(() => txtName.Text != "", 5000);
+					StandIn.RunUntil(() => txtName.Text != "", 5000);
 					Assert.Equal("M1", txtName.Text);
 					Assert.Equal("127.0.0.1", Field<TextBox>(Field<Control>(App.Network, "m_MachineEthWlanSettings"), "m_txtIpAddr").Text);
 
 					txtName.Text = "Fraese7";
 					App.Network.RunSettings(true);
-					string strFile = Path.Combine(strDirController, "Settings.System");
-					ModeInitTests.RunUntil(() => File.ReadAllText(strFile).Contains("NameUnicode6=55\r\n"), 20000);
+					string strFile = Path.Combine(msc.Dir, "Settings.System");
+					StandIn.RunUntil(() => File.ReadAllText(strFile).Contains("NameUnicode6=55\r\n"), 20000);
 					string strSettings = File.ReadAllText(strFile);
 					for (int n = 0; n < 8; n++)
 						Assert.Contains("NameUnicode" + n + "=" + (n < 7 ? "Fraese7"[n] : 0) + "\r\n", strSettings);
@@ -44,7 +46,7 @@ namespace Tests.Controller
 				{
 					App.Network.Hide();
 				}
-			});
+			}
 		}
 
 		[Fact]
