@@ -1,6 +1,6 @@
 // Part of the machine-controller stand-in (see Program.cs): the controller's platform, its cyclic data
-// sets and what the machine does with the host's commands, as far as S1274's initialisation and mode
-// screens need it. Nothing here unlocks AG.LIVE: the machine is never activated and reports the locked
+// sets and what the machine does with the host's commands, as far as S1274's initialisation, mode
+// screens and dialogs need it, and its console (the commands the README lists). Nothing here unlocks AG.LIVE: the machine is never activated and reports the locked
 // status.
 using System;
 using System.Collections.Generic;
@@ -360,6 +360,7 @@ namespace Controller
 			if (H2CX.vbCtrlPrgGoTo.Rising() && !C2H.vbStatRunPrg.Value && H2CX.vnPrgLineNbrGoTo.Value > 0 && H2CX.vnPrgLineNbrGoTo.Value <= m_listJob.Count)
 			{
 				m_Job = null;
+				m_nDelay = 0;
 				m_nJob = (int)H2CX.vnPrgLineNbrGoTo.Value - 1;
 				C2H.vnPrgLineNbr.Value = H2CX.vnPrgLineNbrGoTo.Value;
 			}

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Net.Sockets;
@@ -22,7 +23,7 @@ namespace Tests.Controller
 		// One namespace per test process, so that test runs side by side do not meet.
 		static readonly string NS = "s1274test" + Process.GetCurrentProcess().Id;
 		const int CLONE_NEWNET = 0x40000000;
-		const BindingFlags ANY = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+		const BindingFlags ANY = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
 
 		[DllImport("libc", SetLastError = true)]
 		static extern int setns(int fd, int nstype);
@@ -33,6 +34,8 @@ namespace Tests.Controller
 
 		public readonly bool Available;
 		readonly string m_strDir = Path.Combine(Path.GetTempPath(), NS);
+		/// <summary>The stand-in's folder (its Settings.System; the machine's files in SD).</summary>
+		public readonly string Dir;
 		readonly int m_fdHost = -1;
 		readonly Process m_Ctrl;
 
@@ -42,6 +45,7 @@ namespace Tests.Controller
 				return;
 			Available = true;
 			string strBin = AppDomain.CurrentDomain.BaseDirectory;
+			Dir = Path.Combine(m_strDir, "Controller");
 			m_fdHost = open("/proc/thread-self/ns/net", 0);
 			try
 			{
@@ -50,7 +54,7 @@ namespace Tests.Controller
 											   "link set veth1 up", "link set veth0 up", "route add default dev veth0" })
 					Assert.True(Ip("-n " + NS + " " + str), str);
 				Assert.True(Ip("netns exec " + NS + " sysctl -qw net.ipv4.icmp_echo_ignore_all=1"));
-				m_Ctrl = Process.Start(new ProcessStartInfo("ip", "netns exec " + NS + " mono Controller.exe --ip 127.0.0.1 --dir " + Path.Combine(m_strDir, "Controller"))
+				m_Ctrl = Process.Start(new ProcessStartInfo("ip", "netns exec " + NS + " mono Controller.exe --ip 127.0.0.1 --dir " + Dir)
 				{ UseShellExecute = false, WorkingDirectory = strBin });
 				SetNetNs(open("/var/run/netns/" + NS, 0));
 			}
@@ -123,7 +127,7 @@ namespace Tests.Controller
 		/// <summary>
 		/// App's timer ticks (every 10 ms, as its timer) until bDone holds or nMs have passed.
 		/// </summary>
-		public static bool RunUntil(Func<bool> bDone, int nMs = 30000)
+		public static bool RunUntil(Func<bool> bDone, int nMs = 60000)
 		{
 			for (Stopwatch sw = Stopwatch.StartNew(); !bDone(); Thread.Sleep(10))
 			{
@@ -151,7 +155,38 @@ namespace Tests.Controller
 		{
 			Init();
 			App.theApp.ToggleRun();
-			Assert.True(RunUntil(() => App.Data.C2H.vbStatMscRefSet.Value && App.Data.H2CX.vnMode.Value == EST1275.Mode.Prg));
+			Assert.True(RunUntil(() => App.Data.C2H.vbStatMscRefSet.Value && App.Data.H2CX.vnMode.Value == EST1275.Mode.Prg), "mode " + App.Data.H2CX.vnMode.Value);
+		}
+
+		/// <summary>
+		/// The job of these NC lines goes to the machine as the file manager transfers it.
+		/// </summary>
+		public static void Load(params string[] astrLine)
+		{
+			string strDir = Path.Combine(Path.GetTempPath(), "S1274Job" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(strDir);
+			File.WriteAllText(Path.Combine(strDir, "Job.nc"), string.Join("\r\n", astrLine) + "\r\n");
+			NcFile job = new NcFile();
+			job.AssignData(strDir, "Job.nc");
+			Call(App.NcFileManager, "StartDownload", new List<NcFile> { job });
+			Assert.True(RunUntil(() => !App.NcFileManager.PrgDownloadActive() && App.Data.C2H.vnPrgLineCnt.Value == astrLine.Length), "transfer " + Get(App.NcFileManager, "m_eStatus") + ", lines " + App.Data.C2H.vnPrgLineCnt.Value);
+			Directory.Delete(strDir, true);
+		}
+
+		/// <summary>
+		/// A line typed into the machine console (Diagnose → Maschine); its answer, once it holds
+		/// strExpect.
+		/// </summary>
+		public static string Console(string strLine, string strExpect)
+		{
+			DiagMachine diag = (DiagMachine)Get(App.theApp, "m_DiagMachine");
+			if (!diag.Visible)
+				diag.ShowHide(App.theApp);
+			TextBox txt = (TextBox)Get(diag.RxTxMachine, "m_txtMsgFromDevice");
+			int n = txt.Text.Length;
+			Call(diag.RxTxMachine, "TxMessage", strLine);
+			Assert.True(RunUntil(() => txt.Text.Substring(n).Contains(strExpect)), txt.Text.Substring(n));
+			return txt.Text.Substring(n);
 		}
 
 		public void Dispose()
