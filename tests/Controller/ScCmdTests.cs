@@ -33,9 +33,13 @@ namespace Tests.Controller
 				if (!msc.Available)
 					return;
 				msc.Reference();
-				// Mode Man is for users from level 1 on (at level 0 001 turns back to Prg): as after a login.
+				// Mode Man is for users from level 1 on (at level 0 001 turns back to Prg): a login with the
+				// test user AdminMode holds (test1: Supervisor), its level taken by App as after the dialog.
+				((System.Windows.Forms.TextBox)StandIn.Get(App.AdminMode, "m_txtName")).Text = "test@vendor.example";
+				((System.Windows.Forms.TextBox)StandIn.Get(App.AdminMode, "m_txtPassword")).Text = "test1";
+				Assert.True(App.AdminMode.UpdateCredentials());
 				FieldInfo fi = typeof(App).GetField("m_eUserLevel", BindingFlags.NonPublic | BindingFlags.Static);
-				fi.SetValue(null, TclUser.EUserlevel.Supervisor);
+				fi.SetValue(null, App.AdminMode.UserLevel);
 				try
 				{
 					App.Data.H2CX.vnMode.Value = Mode.Man;
@@ -48,6 +52,7 @@ namespace Tests.Controller
 				}
 				finally
 				{
+					StandIn.Set(App.AdminMode, "m_eUserLevel", TclUser.EUserlevel.Operator);
 					fi.SetValue(null, TclUser.EUserlevel.Operator);
 				}
 			}
