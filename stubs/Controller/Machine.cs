@@ -99,7 +99,7 @@ namespace Controller
 		public const byte ADDR_MSC = 1;
 		/// <summary>Axis speed of jogging and referencing, in µm per ms.</summary>
 		const int SPEED = 10;
-		const string PRG = "Prg.prg", PRG_INF = "Prg.inf", CFGPAR = "CfgPar.dat";
+		const string PRG = "Prg.prg", PRG_INF = "Prg.inf", INCLUDE_INF = "Include.inf", CFGPAR = "CfgPar.dat";
 		/// <summary>Duration of a tool change and of a service step, in ms.</summary>
 		const int TOOL_CHANGE = 1000, SRV_CTRL = 2000;
 		/// <summary>
@@ -499,9 +499,9 @@ namespace Controller
 		}
 
 		/// <summary>
-		/// End of a reference run: each axis has passed its sensor and stopped at the zero pulse.
-		/// A sensor found more than REF_TOL off the last run's distance is a deviation: the run
-		/// fails for that axis and reports the offset.
+		/// End of a reference run: each axis has passed its sensor and stopped at the zero pulse,
+		/// and reports the difference to the last run's distance. A sensor found more than
+		/// REF_TOL off is a deviation: the run fails for that axis and reports the offset.
 		/// </summary>
 		void RefEnd()
 		{
@@ -510,6 +510,7 @@ namespace Controller
 			{
 				int n = REF_TO_U0[i] + m_anRefShift[i], nDev = n - m_anRefToU0[i];
 				m_anRefToU0[i] = C2H.avnRefToU0[i].Value = n;
+				C2H.avnRefDev[i].Value = nDev;
 				if (Math.Abs(nDev) > REF_TOL)
 				{
 					Log("reference sensor " + AXES[Math.Min(i, AXES.Length - 1)] + " off by " + nDev);
@@ -524,13 +525,23 @@ namespace Controller
 		}
 
 		/// <summary>
-		/// The program on the card, from its first line.
+		/// The program on the card, from its first line; the job's tool set (Include.inf) is the
+		/// machine's.
 		/// </summary>
 		void PrgLoad()
 		{
 			m_listJob.Clear();
 			if (File.Exists(PRG_INF) && File.Exists(PRG))
 			{
+				TclFileIo io = TclPlatform.GetPlatform().GetFileIo();
+				TclFileHandle file = new TclFileHandle();
+				if (io.Open(file, INCLUDE_INF, TclFileIo.EFileOpenMode.OpenRead))
+				{
+					byte nToolSet = 0;
+					io.ReadUnicode(file, "ToolSetId", ref nToolSet);
+					io.Close(file);
+					C2H.vnToolSet.Value = nToolSet;
+				}
 				byte[] an = File.ReadAllBytes(PRG), anJob = new byte[TclNcJob.SIZE];
 				for (int n = 0; n + anJob.Length <= an.Length; n += anJob.Length)
 				{

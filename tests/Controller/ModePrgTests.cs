@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Windows.Forms;
 using EST1275;
 using S1274;
 using Xunit;
@@ -43,6 +44,24 @@ namespace Tests.Controller
 				Assert.True(App.Data.C2H.vbStpPrgEnd.Value);
 				Assert.Equal(21u, App.Data.C2H.vnPrgLineNbr.Value);
 				Assert.Equal(App.Data.H2C.avnPosWksRef[Axis.X].Value + 10000, App.Data.C2H.avnPosMsc[Axis.X].Value);
+			}
+		}
+
+		[Fact]
+		public void JobWithStartInfo_TheMachineTakesItsToolSetWhichTheStatusPanelShows()
+		{
+			using (StandIn msc = new StandIn())
+			{
+				if (!msc.Available)
+					return;
+				msc.Reference();
+				// A job that names its tool: the start dialog shows the tool set, OK takes it.
+				StandIn.Load("<fmNcInfo><tools><tool><id>1</id><diameter>2.5</diameter></tool></tools></fmNcInfo>", new[] { "G90 G54 T1", "M30" });
+				byte nToolSet = App.NcFileStart.GetToolSet();
+				Assert.NotEqual(0, nToolSet);
+				Assert.Equal(nToolSet, App.Data.C2H.vnToolSet.Value);
+				StandIn.Call(App.theApp.StatusLeft, "UpdateIndicators");
+				Assert.Equal(App.Str.GetToolSetString(nToolSet, true), ((Label)StandIn.Get(App.theApp.StatusLeft, "m_lblToolSet")).Text);
 			}
 		}
 	}

@@ -163,13 +163,29 @@ namespace Tests.Controller
 		/// </summary>
 		public static void Load(params string[] astrLine)
 		{
+			Load(null, astrLine);
+		}
+
+		/// <summary>
+		/// As Load, the job with its start info (Job.xml, if not null), which the start dialog
+		/// shows and OK takes.
+		/// </summary>
+		public static void Load(string strXml, string[] astrLine)
+		{
 			string strDir = Path.Combine(Path.GetTempPath(), "S1274Job" + Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(strDir);
 			File.WriteAllText(Path.Combine(strDir, "Job.nc"), string.Join("\r\n", astrLine) + "\r\n");
+			if (strXml != null)
+				File.WriteAllText(Path.Combine(strDir, "Job.xml"), strXml);
 			NcFile job = new NcFile();
 			job.AssignData(strDir, "Job.nc");
 			Call(App.NcFileManager, "StartDownload", new List<NcFile> { job });
-			Assert.True(RunUntil(() => !App.NcFileManager.PrgDownloadActive() && App.Data.C2H.vnPrgLineCnt.Value == astrLine.Length), "transfer " + Get(App.NcFileManager, "m_eStatus") + ", lines " + App.Data.C2H.vnPrgLineCnt.Value);
+			Assert.True(RunUntil(() =>
+			{
+				if (App.NcFileStart.Visible && !App.NcFileStart.Ok())
+					Call(App.NcFileStart, "m_btnOk_Click", null, EventArgs.Empty);
+				return !App.NcFileManager.PrgDownloadActive() && App.Data.C2H.vnPrgLineCnt.Value == astrLine.Length;
+			}), "transfer " + Get(App.NcFileManager, "m_eStatus") + ", lines " + App.Data.C2H.vnPrgLineCnt.Value);
 			Directory.Delete(strDir, true);
 		}
 
