@@ -656,6 +656,9 @@ namespace EST1275
                 // slots above keep their places.
                 int nFirst = GetCount();
                 DataSet.AddAxesLike(this, avbTestAxisUsed, Axis.C);
+                // No panel of 001 switches these off: they start unused.
+                for (int i = Axis.C; i <= Axis.MAX; i++)
+                    avbTestAxisUsed[i].Value = avbTestAxisUsed[i].Default = false;
                 DataSet.AddAxesLike(this, avbMinCurrentToggleRun, Axis.C);
                 avbDvtTestAxis = DataSet.AddAxes<Boolean>(this, "avbDvtTestAxis", TclValueBase.ECategory.CONTROL, TclUser.EUserlevel.Service, "Prüfgerät: Achse testen");
                 vbDvtRun = DataSet.Add<Boolean>(this, "vbDvtRun", TclValueBase.ECategory.CONTROL, TclUser.EUserlevel.Service, "Prüfgerät: Test läuft");

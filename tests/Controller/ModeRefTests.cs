@@ -29,6 +29,7 @@ namespace Tests.Controller
 				{
 					Assert.NotEqual(0, App.Data.C2H.avnRefToU0[i].Value);
 					Assert.Equal(i == Axis.Y, App.Data.C2H.avbErrRef[i].Value);
+					Assert.Equal(i == Axis.Y ? 150 : 0, App.Data.C2H.avnRefDev[i].Value);
 				}
 				Assert.Equal(nMscRef + 150, App.Data.H2C.avnPosMscRef[Axis.Y].Value);
 				Assert.False(App.Data.C2H.vbStatMscRefSet.Value);
@@ -42,6 +43,7 @@ namespace Tests.Controller
 				Assert.True(StandIn.RunUntil(() => App.Data.C2H.vbStatMscRefSet.Value));
 				Assert.False(App.Data.C2H.avbErrRef[Axis.Y].Value);
 				Assert.Equal(nRefToU0, App.Data.C2H.avnRefToU0[Axis.Y].Value);
+				Assert.Equal(0, App.Data.C2H.avnRefDev[Axis.Y].Value);
 			}
 		}
 	}

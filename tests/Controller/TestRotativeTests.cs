@@ -31,6 +31,10 @@ namespace Tests.Controller
 				if (!msc.Available)
 					return;
 				msc.Reference();
+				// Without a Trinamic axis no test can start.
+				TestRotative test = (TestRotative)StandIn.Get(App.ModeTest, "m_TestRotative");
+				test.Run();
+				Assert.False(((GroupBox)StandIn.Get(test, "m_gbMinCurrent")).Enabled);
 				App.Data.H2C.avbSmcTMCM1030TM[Axis.B].Value = App.Data.H2CT.avbTestAxisUsed[Axis.B].Value = true;
 				App.Data.H2CT.vnElfT.Value = 1;
 				Pulse(App.Data.H2CT.vbElfToggleRun);
