@@ -821,7 +821,8 @@ namespace Controller
 						   "SPLOVL - spindle overload\r\n" +
 						   "REFDEV AXIS UM - the axis' reference sensor moves by UM (µm, m° for B, A); the next reference run finds it\r\n" +
 						   "CAL [AXIS UM]... - calibration; the calibration object lies UM off on each AXIS given\r\n" +
-						   "HOURS - hour meter (counts while the spindle turns)";
+						   "HOURS - hour meter (counts while the spindle turns)\r\n" +
+						   "DIL N - flips switch N (1-3) of the board's DIL switch S40";
 				case "SPLOVL":
 					C2H.vbErrSplOverload.Value = true;
 					C2H.vbStatSplOn.Value = false;
@@ -846,6 +847,8 @@ namespace Controller
 					return "calibration started";
 				case "HOURS":
 					return "hour meter " + m_Platform.GetHourMeter();
+				case "DIL":
+					return Dil(astr);
 				default:
 					return "error: unknown command " + astr[0] + " (? lists the commands)";
 			}

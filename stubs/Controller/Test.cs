@@ -1,7 +1,8 @@
 // Part of the machine-controller stand-in (see Program.cs): what the machine does with the host's test
 // set (H2CT) and the setup commands: the minimum-current, run-in and reversal-error tests of mode Test,
 // the outputs the host controls in Diagnose → I/O, the stepper controllers' registers and the setup
-// commands of mode Man; and the board id and MAC address the controller reports.
+// commands of mode Man; the board in its test fixture EHA0007 (mode Test → Steuerungstest); and the
+// board id and MAC address the controller reports.
 using System;
 using System.Collections.Generic;
 using System.Net;
@@ -29,6 +30,8 @@ namespace Controller
 		readonly Dictionary<long, int> m_dictSmc = new Dictionary<long, int>();
 		readonly int[] m_anScTarget = new int[Axis.MAX + 1];
 		bool m_bScRun;
+		/// <summary>The board's DIL switch S40 (switches 1-3), flipped at the console.</summary>
+		readonly bool[] m_abDil = new bool[3];
 
 		/// <summary>
 		/// Board id (EHA number) and MAC address of the interface the controller answers on (a locally
@@ -72,6 +75,7 @@ namespace Controller
 			RunUks();
 			C2H.vbStatRunTest.Value = C2HT.vbStatElfActive.Value || C2HT.vbStatUksActive.Value || Array.Exists(C2HT.avbStatMinCurrentActive, v => v.Value);
 			RunOutputs();
+			RunFixture();
 			RunSmc();
 			RunSc(nMs);
 			foreach (TclValueBase v in H2CT)
@@ -207,6 +211,104 @@ namespace Controller
 			CIO.vbDiWze.Value = CIO.vbDoSpz.Value;
 			CIO.vbDiKhlOk.Value = CIO.vbDoKhl.Value;
 			CIO.vbDiStr.Value = CIO.vbDoStr.Value;
+		}
+
+		/// <summary>
+		/// Fixture EHA0007, into which the board is wired while the configuration names it: the fixture's
+		/// outputs drive the board's inputs (the reference and tool sensor inputs read the line
+		/// inverted), the board's outputs the fixture's inputs (the compressor and reserve supplies are
+		/// on unless their output cuts them), and the fixture reads the +24 V of the board's sensor and
+		/// key connectors. The board's serial ports are looped back and its pump output is loaded by the
+		/// fixture, its axis motors and encoders are the fixture's; the spindle runs while it is tested.
+		/// </summary>
+		void RunFixture()
+		{
+			bool bOn = H2C.vnMachineType.Value == MachineType.EHA0007;
+			if (bOn != C2HT.vbStatDvtTestEquipementConnected.Value)
+			{
+				Log(bOn ? "fixture EHA0007 connected" : "fixture EHA0007 removed");
+				foreach (TclValueBase v in C2HT)
+				{
+					if (v.Name.StartsWith("vbDvtDi"))
+						((TclValue<bool>)v).Value = false;
+				}
+			}
+			C2HT.vbStatDvtTestEquipementConnected.Value = bOn;
+			C2HT.vbDvtS20_1.Value = m_abDil[0];
+			C2HT.vbDvtS20_2.Value = m_abDil[1];
+			C2HT.vbDvtS20_3.Value = m_abDil[2];
+			if (H2CT.vbDvtTestSpl.Changing())
+				C2H.vbStatSplOn.Value = H2CT.vbDvtTestSpl.Value;
+			if (H2CT.vbDvtTestSerial.Rising() || H2CT.vbDvtTestDcMotor.Rising())
+				Log((H2CT.vbDvtTestSerial.Value ? "serial ports" : "pump output") + " tested" + (bOn ? "" : ", no fixture"));
+			foreach (TclValue<bool> v in new[] { C2HT.vbStatDvtFailedSerialX7, C2HT.vbStatDvtFailedSerialX8, C2HT.vbStatDvtFailedSerialX9, C2HT.vbStatDvtFailedSerialX10A,
+												 C2HT.vbStatDvtFailedSerialX10B, C2HT.vbStatDvtFailedSerialX40, C2HT.vbStatDvtFailedSerialX42 })
+				v.Value = H2CT.vbDvtTestSerial.Value && !bOn;
+			C2HT.vbStatDvtFailedDcMotor.Value = H2CT.vbDvtTestDcMotor.Value && !bOn;
+			// A motor that turns without its encoder: the encoder difference grows.
+			for (int i = Axis.MIN; i <= Axis.MAX; i++)
+			{
+				if (H2CT.avbDvtTestAxis[i].Rising())
+				{
+					Log("axis " + AXES[Math.Min(i, AXES.Length - 1)] + " turns the fixture's motor");
+					C2H.avbErrPosDiff[i].Value |= !bOn;
+				}
+			}
+			if (!bOn)
+				return;
+			CIO.vbDiS1.Value = H2CT.vbDvtDo1_5.Value;
+			CIO.vbDiS2.Value = H2CT.vbDvtDo1_6.Value;
+			CIO.avbDiRef[Axis.X].Value = !H2CT.vbDvtDo1_7.Value;
+			CIO.avbDiRef[Axis.Y].Value = !H2CT.vbDvtDo1_8.Value;
+			CIO.avbDiRef[Axis.Z].Value = !H2CT.vbDvtDo2_1.Value;
+			CIO.avbDiRef[Axis.A].Value = !H2CT.vbDvtDo2_2.Value;
+			CIO.avbDiRef[Axis.B].Value = !H2CT.vbDvtDo2_3.Value;
+			CIO.vbDiStr.Value = H2CT.vbDvtDo2_4.Value;
+			CIO.vbDiDlOk.Value = H2CT.vbDvtDo2_5.Value;
+			CIO.vbDiKhlOk.Value = H2CT.vbDvtDo2_6.Value;
+			CIO.vbDiNbs.Value = H2CT.vbDvtDo2_7.Value;
+			CIO.vbDiX21_4.Value = H2CT.vbDvtDo2_8.Value;
+			CIO.vbDiCoolantLevel1.Value = H2CT.vbDvtDo3_1.Value;
+			CIO.vbDiCoolantLevel2.Value = H2CT.vbDvtDo3_2.Value;
+			CIO.vbDiWze.Value = !H2CT.vbDvtDo3_3.Value;
+			CIO.vbDiX22_1.Value = H2CT.vbDvtDo3_4.Value;
+			CIO.vbDiX22_2.Value = H2CT.vbDvtDo3_5.Value;
+			CIO.vbDiX22_3.Value = H2CT.vbDvtDo3_6.Value;
+			CIO.vbDiAbsLimit.Value = H2CT.vbDvtDo3_7.Value;
+			CIO.vbDiLeak1.Value = CIO.vbDiLeak2.Value = H2CT.vbDvtDo4_4.Value;
+			CIO.vbDiCt.Value = H2CT.vbDvtDo4_5.Value;
+
+			C2HT.vbDvtDi1_4.Value = H2CT.vbDvtDoH3R.Value;
+			C2HT.vbDvtDi1_5.Value = H2CT.vbDvtDoH3G.Value;
+			C2HT.vbDvtDi1_6.Value = H2CT.vbDvtDoH3B.Value;
+			C2HT.vbDvtDi1_7.Value = H2CT.vbDvtDoH1.Value;
+			C2HT.vbDvtDi1_8.Value = H2CT.vbDvtDoH2.Value;
+			C2HT.vbDvtDi4_3.Value = H2CT.vbDvtDoSpz.Value;
+			C2HT.vbDvtDi4_4.Value = H2CT.vbDvtDoSlf.Value;
+			C2HT.vbDvtDi4_5.Value = H2CT.vbDvtDoSfr.Value;
+			C2HT.vbDvtDi4_6.Value = H2CT.vbDvtDoRes1.Value;
+			C2HT.vbDvtDi4_7.Value = H2CT.vbDvtDoRes2.Value;
+			C2HT.vbDvtDi5_1.Value = !H2CT.vbDvtDoPwrDlk.Value;
+			C2HT.vbDvtDi5_3.Value = !H2CT.vbDvtDoPwrRes.Value;
+			C2HT.vbDvtDi5_4.Value = H2CT.vbDvtDoFan.Value;
+			C2HT.vbDvtDi5_5.Value = H2CT.vbDvtDoAbs.Value;
+			// +24 V at X7.3, X1R-X5R.1, X12.4/.7, X21.1-.13, X22.1-.10, X24.4/.7 and X41.5.
+			foreach (TclValue<bool> v in new[] { C2HT.vbDvtDi1_1, C2HT.vbDvtDi2_1, C2HT.vbDvtDi2_2, C2HT.vbDvtDi2_3, C2HT.vbDvtDi2_4, C2HT.vbDvtDi2_5, C2HT.vbDvtDi2_6,
+												 C2HT.vbDvtDi2_7, C2HT.vbDvtDi2_8, C2HT.vbDvtDi3_1, C2HT.vbDvtDi3_2, C2HT.vbDvtDi3_3, C2HT.vbDvtDi3_4, C2HT.vbDvtDi3_5,
+												 C2HT.vbDvtDi3_6, C2HT.vbDvtDi3_7, C2HT.vbDvtDi3_8, C2HT.vbDvtDi4_1, C2HT.vbDvtDi4_2, C2HT.vbDvtDi4_8, C2HT.vbDvtDi5_2, C2HT.vbDvtDi5_6 })
+				v.Value = true;
+		}
+
+		/// <summary>
+		/// Console: DIL N flips switch N (1-3) of the board's DIL switch S40.
+		/// </summary>
+		string Dil(string[] astr)
+		{
+			int n;
+			if (astr.Length != 2 || !int.TryParse(astr[1], out n) || n < 1 || n > m_abDil.Length)
+				return "error: DIL N (N 1 to " + m_abDil.Length + ")";
+			m_abDil[n - 1] = !m_abDil[n - 1];
+			return "DIL switch " + n + (m_abDil[n - 1] ? " on" : " off");
 		}
 
 		/// <summary>
