@@ -239,8 +239,10 @@ namespace Controller
 			C2HT.vbDvtS20_3.Value = m_abDil[2];
 			if (H2CT.vbDvtTestSpl.Changing())
 				C2H.vbStatSplOn.Value = H2CT.vbDvtTestSpl.Value;
-			if (H2CT.vbDvtTestSerial.Rising() || H2CT.vbDvtTestDcMotor.Rising())
-				Log((H2CT.vbDvtTestSerial.Value ? "serial ports" : "pump output") + " tested" + (bOn ? "" : ", no fixture"));
+			if (H2CT.vbDvtTestSerial.Rising())
+				Log("serial ports tested" + (bOn ? "" : ", no fixture"));
+			if (H2CT.vbDvtTestDcMotor.Rising())
+				Log("pump output tested" + (bOn ? "" : ", no fixture"));
 			foreach (TclValue<bool> v in new[] { C2HT.vbStatDvtFailedSerialX7, C2HT.vbStatDvtFailedSerialX8, C2HT.vbStatDvtFailedSerialX9, C2HT.vbStatDvtFailedSerialX10A,
 												 C2HT.vbStatDvtFailedSerialX10B, C2HT.vbStatDvtFailedSerialX40, C2HT.vbStatDvtFailedSerialX42 })
 				v.Value = H2CT.vbDvtTestSerial.Value && !bOn;

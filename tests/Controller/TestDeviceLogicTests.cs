@@ -38,6 +38,7 @@ namespace Tests.Controller
 				Assert.True(App.AdminMode.UpdateCredentials());
 				FieldInfo fi = typeof(App).GetField("m_eUserLevel", BindingFlags.NonPublic | BindingFlags.Static);
 				fi.SetValue(null, App.AdminMode.UserLevel);
+				byte nType = App.Data.H2C.vnMachineType.Value;
 				string strDir = Path.Combine(msc.Dir, "Print");
 				Directory.CreateDirectory(strDir);
 				try
@@ -94,6 +95,9 @@ namespace Tests.Controller
 				}
 				finally
 				{
+					// The machine's type for the tests after this one, as the configuration had it.
+					App.Data.H2C.vnMachineType.Value = App.Data.H2Ccopy.vnMachineType.Value = nType;
+					App.Config.Update();
 					StandIn.Set(App.AdminMode, "m_eUserLevel", TclUser.EUserlevel.Operator);
 					fi.SetValue(null, TclUser.EUserlevel.Operator);
 				}
