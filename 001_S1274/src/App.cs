@@ -311,9 +311,17 @@ namespace S1274
 			// The restore state is saved only on the first hide, so repeated calls cannot
 			// overwrite it with Minimized. The notify-icon settings are applied on every call.
 			m_WindowStateBeforeHide = WindowState;
-			FormBorderStyle = FormBorderStyle.None;
+			// Under X11 (Mono) the minimised window is unmapped, which hides it. There a new border
+			// keeps the layout of the old client size, ShowInTaskbar recreates the window (which
+			// hangs in Load while the form is first shown), and each Opacity step of the fade-in
+			// clears the window manager's minimised state, so the fade ends here.
+			if (Environment.OSVersion.Platform != PlatformID.Unix)
+				FormBorderStyle = FormBorderStyle.None;
+			else
+				Opacity = 1.0;
 			WindowState = FormWindowState.Minimized;
-			ShowInTaskbar = false;
+			if (Environment.OSVersion.Platform != PlatformID.Unix)
+				ShowInTaskbar = false;
 
 			IsHidden = true;
 		}
@@ -322,9 +330,11 @@ namespace S1274
 		{
 			if (!IsHidden)
 				return;
-			FormBorderStyle = FormBorderStyle.Sizable;
+			if (Environment.OSVersion.Platform != PlatformID.Unix)
+				FormBorderStyle = FormBorderStyle.Sizable;
 			WindowState = m_WindowStateBeforeHide;
-			ShowInTaskbar = true;
+			if (Environment.OSVersion.Platform != PlatformID.Unix)
+				ShowInTaskbar = true;
 
 			IsHidden = false;
 			m_NotifyIcon.Visible = false;
@@ -793,7 +803,7 @@ namespace S1274
 		private bool m_bLoaded;
 		private void App_Load(object sender, EventArgs e)
 		{
-			// Mono raises Load again when the handle is recreated (ShowInTaskbar in AppHide/AppShow).
+			// Mono raises Load again when the handle is recreated.
 			if (m_bLoaded)
 				return;
 			m_bLoaded = true;

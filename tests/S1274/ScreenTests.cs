@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Reflection;
 using System.Threading;
@@ -60,6 +61,25 @@ namespace Tests.S1274
 					Thread.Sleep(20);
 				}
 				Assert.False(App.Data.H2CX.avbCtrlAdvP[Axis.X].Value);
+			}
+		}
+
+		[Fact]
+		public void HiddenMainWindowComesBackWhereItStoodWithoutBeingRebuilt()
+		{
+			IntPtr h = App.theApp.Handle;
+			Rectangle rc = App.theApp.Bounds;
+			try
+			{
+				App.theApp.AppHide(false, false);
+				App.theApp.AppShow();
+				Assert.Equal(rc, App.theApp.Bounds);
+				Assert.Equal(h, App.theApp.Handle);
+			}
+			finally
+			{
+				// without a handle, as the other tests know it (remote-control calls are not marshalled to it)
+				typeof(Control).GetMethod("DestroyHandle", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(App.theApp, null);
 			}
 		}
 
