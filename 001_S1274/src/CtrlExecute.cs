@@ -521,7 +521,8 @@ namespace S1274
 			// 
 			// m_toolTip
 			// 
-			this.m_toolTip.AutoPopDelay = 0;
+			if (Environment.OSVersion.Platform != PlatformID.Unix) // Mono takes it as its timer's interval, which refuses 0
+				this.m_toolTip.AutoPopDelay = 0;
 			this.m_toolTip.InitialDelay = 1000;
 			this.m_toolTip.ReshowDelay = 0;
 			// 

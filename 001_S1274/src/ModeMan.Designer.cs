@@ -1773,7 +1773,8 @@ namespace S1274
             // 
             // m_toolTip
             // 
-            this.m_toolTip.AutoPopDelay = 0;
+            if (System.Environment.OSVersion.Platform != System.PlatformID.Unix) // Mono takes it as its timer's interval, which refuses 0
+                this.m_toolTip.AutoPopDelay = 0;
             this.m_toolTip.InitialDelay = 1000;
             this.m_toolTip.IsBalloon = true;
             this.m_toolTip.ReshowDelay = 3;

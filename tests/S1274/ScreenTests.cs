@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Reflection;
@@ -61,6 +62,24 @@ namespace Tests.S1274
 					Thread.Sleep(20);
 				}
 				Assert.False(App.Data.H2CX.avbCtrlAdvP[Axis.X].Value);
+			}
+		}
+
+		[Fact]
+		public void SpindleButtonShowsItsTipWhenThePointerRestsOnIt()
+		{
+			using (Form form = new Form())
+			using (ModeMan mode = new ModeMan())
+			{
+				form.Controls.Add(mode);
+				form.Show();
+				bool bShown = false;
+				((ToolTip)typeof(ModeMan).GetField("m_toolTip", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(mode)).Popup += delegate { bShown = true; };
+				typeof(Control).GetMethod("OnMouseEnter", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(mode.Controls.Find("m_btnToggleSpl", true)[0], new object[] { EventArgs.Empty });
+				// the tip shows after its initial delay (1 s)
+				for (Stopwatch sw = Stopwatch.StartNew(); sw.ElapsedMilliseconds < 1500; Thread.Sleep(20))
+					Application.DoEvents();
+				Assert.True(bShown);
 			}
 		}
 
