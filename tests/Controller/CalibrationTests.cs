@@ -12,10 +12,21 @@ namespace Tests.Controller
 	[Collection("App")]
 	public class CalibrationTests
 	{
+		/// <summary>
+		/// Next in state nState, clicked again, as a user would, while the machine stays there: a
+		/// click that follows the last one closely (while files move) can reach the machine without
+		/// the release between them.
+		/// </summary>
 		static void Next(int nState)
 		{
-			Assert.True(StandIn.RunUntil(() => App.Data.C2H.vnCalState.Value == nState && !App.Data.H2CX.vbCtrlWizardNext.Value), "state " + nState);
-			StandIn.Call(App.Calibration, "OnClickNext", null, EventArgs.Empty);
+			for (int i = 0; i < 3; i++)
+			{
+				Assert.True(StandIn.RunUntil(() => App.Data.C2H.vnCalState.Value == nState && !App.Data.H2CX.vbCtrlWizardNext.Value), "state " + nState);
+				StandIn.Call(App.Calibration, "OnClickNext", null, EventArgs.Empty);
+				if (StandIn.RunUntil(() => App.Data.C2H.vnCalState.Value != nState, 10000))
+					return;
+			}
+			Assert.True(false, "Next in state " + nState);
 		}
 
 		[Fact]
