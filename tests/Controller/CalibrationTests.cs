@@ -26,7 +26,7 @@ namespace Tests.Controller
 				if (StandIn.RunUntil(() => App.Data.C2H.vnCalState.Value != nState, 10000))
 					return;
 			}
-			Assert.True(false, "Next in state " + nState);
+			Assert.Fail("Next in state " + nState);
 		}
 
 		[Fact]
