@@ -286,7 +286,8 @@ namespace S1274
 			// "S1274.LastException.txt", so the trailing separator is required.
 			strDestPath = strDestPath + @"\";
 			Platform.Init(strDestPath);
-			try { File.WriteAllText(Environment.GetFolderPath(Environment.SpecialFolder.MyPictures) + "\\Background.png", ""); }
+			string strBackgroundPath = Environment.GetFolderPath(Environment.SpecialFolder.MyPictures) + "\\Background.png";
+			try { if (!File.Exists(strBackgroundPath)) File.WriteAllText(strBackgroundPath, ""); }
 			catch { }
 			InitializeComponent();
 			m_btnAgLive.Visible = false;
@@ -814,7 +815,8 @@ namespace S1274
 				catch { }
 
 				Text = Oem.AppTitle + " - " + SwIdVerAsString;
-				m_NotifyIcon.Icon = new Icon(System.Windows.Forms.Application.StartupPath + "\\OEM\\EST1274.OEM.Icon.ico");
+				try { m_NotifyIcon.Icon = new Icon(System.Windows.Forms.Application.StartupPath + "\\OEM\\EST1274.OEM.Icon.ico"); }
+				catch { }
 				m_NotifyIcon.Text = Oem.AppTitle;
 
 				Data.Open();
