@@ -92,11 +92,13 @@ namespace S1274
 
 				string[] info = s.Split(';');
 
-				// Only type "1" lines are used; each needs at least eight fields and a numeric id
-				// in the second, or the exception leaves the method.
-				if (info[0] == "1")
+				// Only type "1" lines with at least eight fields and a numeric id in the second
+				// are used; other lines are skipped.
+				if (info[0] == "1" && info.Length >= 8)
 				{
-					int cmd = int.Parse(info[1]);
+					int cmd;
+					if (!int.TryParse(info[1], out cmd))
+						continue;
 					TclValueBase val = null;
 					foreach (TclValueBase v in App.Data.H2C)
 					{
