@@ -158,11 +158,12 @@ namespace S1274
 			int[] nX0 = new int[Settings.CntLanguage];
 			int[] nX1 = new int[Settings.CntLanguage];
 
-			// Column x-ranges come from cumulative widths. With the designer widths, DE spans
+			// Column x-ranges come from cumulative widths, from the first row's left edge, which
+			// moves with the horizontal scroll. Unscrolled, with the designer widths, DE spans
 			// 0–419, EN 419–602 and ES 602–629. The bounds are exclusive, so a click exactly on a
 			// border selects no language.
-			nX0[(int)Settings.ELanguage.DE] = 0;
-			nX1[(int)Settings.ELanguage.DE] = m_lvData.Columns[0].Width;
+			nX0[(int)Settings.ELanguage.DE] = m_lvData.Items.Count > 0 ? m_lvData.Items[0].Bounds.Left : 0;
+			nX1[(int)Settings.ELanguage.DE] = nX0[(int)Settings.ELanguage.DE] + m_lvData.Columns[0].Width;
 
 			for (int i = 1; i < Settings.CntLanguage; i++)
 			{
