@@ -200,7 +200,7 @@ namespace S1274
 			this.m_clbCategory.Size = new System.Drawing.Size(120, 412);
 			this.m_clbCategory.TabIndex = 4;
 			this.m_clbCategory.Tag = "NoTranslate";
-			this.m_clbCategory.SelectedValueChanged += new System.EventHandler(this.CategoryChanged);
+			this.m_clbCategory.ItemCheck += new System.Windows.Forms.ItemCheckEventHandler(this.CategoryChanged);
 			// 
 			// DataTransferObject
 			// 
@@ -411,6 +411,7 @@ namespace S1274
 			if (m_bReadOnly) return;
 
 			// MultiSelect is off, so at most one row is selected.
+			if (m_lvData.SelectedItems.Count == 0) return;
 			TclValueBase tv = (TclValueBase)m_lvData.SelectedItems[0].Tag;
 
 			if ((int)App.UserLevel < (int)tv.MinUserlevel) return;
@@ -438,24 +439,30 @@ namespace S1274
 		private void CategoryChanged(object sender, System.EventArgs e)
 		{
 			if (m_listData == null) return;
-			BuildList();
+			if (!IsHandleCreated) return;
+			// ItemCheck is raised before the new check state is stored, so build afterwards.
+			BeginInvoke(new MethodInvoker(BuildList));
 		}
 		private void m_btnSelectAll_Click(object sender, System.EventArgs e)
 		{
+			// SetItemChecked raises ItemCheck; it is not handled here, so the list is rebuilt
+			// once below instead of once per item.
+			this.m_clbCategory.ItemCheck -= new System.Windows.Forms.ItemCheckEventHandler(this.CategoryChanged);
 			for (int i = 0; i < m_clbCategory.Items.Count; i++)
 			{
-				// SetItemChecked does not raise SelectedValueChanged, so the list is rebuilt
-				// explicitly below.
 				m_clbCategory.SetItemChecked(i, true);
 			}
+			this.m_clbCategory.ItemCheck += new System.Windows.Forms.ItemCheckEventHandler(this.CategoryChanged);
 			BuildList();
 		}
 		private void m_btnSelectNone_Click(object sender, System.EventArgs e)
 		{
+			this.m_clbCategory.ItemCheck -= new System.Windows.Forms.ItemCheckEventHandler(this.CategoryChanged);
 			for (int i = 0; i < m_clbCategory.Items.Count; i++)
 			{
 				m_clbCategory.SetItemChecked(i, false);
 			}
+			this.m_clbCategory.ItemCheck += new System.Windows.Forms.ItemCheckEventHandler(this.CategoryChanged);
 			BuildList();
 		}
 		#endregion
