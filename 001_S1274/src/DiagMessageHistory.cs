@@ -69,11 +69,14 @@ namespace S1274
 			v2.TimeStamp = DateTime.Now;
 			m_listMsg.Add(v2);
 			AddListItem(v2);
-			// The history keeps at most 1000 entries; the oldest is dropped from list and view.
+			// The history keeps at most 1000 entries; the oldest is dropped from the list, and
+			// from the view if it is shown there.
 			if (m_listMsg.Count > 1000)
 			{
+				ValueMessage vOld = m_listMsg[0];
 				m_listMsg.RemoveAt(0);
-				m_lvMsg.Items.RemoveAt(0);
+				if ((m_lvMsg.Items.Count > 0) && Object.ReferenceEquals(m_lvMsg.Items[0].Tag, vOld))
+					m_lvMsg.Items.RemoveAt(0);
 			}
 			AdjustItems();
 		}
@@ -190,6 +193,7 @@ namespace S1274
 				strLocation += ")";
 			}
 			ListViewItem item = new ListViewItem(new string[] { strCat, strId, strAddr, strLocation, v.Text, v.TimeStampDateString, v.TimeStampTimeString }, nImage);
+			item.Tag = v;
 			m_lvMsg.Items.Add(item);
 			item.EnsureVisible();
 		}
