@@ -82,11 +82,15 @@ namespace S1274
 		public void ProcessExecute(string strCommand, List<string> listArgument, List<string> listResult)
 		{
 			// einfügen
-			if (m_lvExecute.Items.Count > 100)
+			while (m_lvExecute.Items.Count > 100)
 			{
-				// Once the list holds more than 100 rows, the oldest row is removed before new
-				// ones are added.
+				// Once the list holds more than 100 rows, the oldest command with all its rows is
+				// removed before new ones are added.
 				m_lvExecute.Items.RemoveAt(0);
+				while (m_lvExecute.Items.Count > 0 && m_lvExecute.Items[0].Text.Length == 0)
+				{
+					m_lvExecute.Items.RemoveAt(0);
+				}
 			}
 
 			// Rows = max(1, arguments, results), and the command appears only in the first row.
