@@ -173,6 +173,7 @@ namespace S1274
 				List<ManagementObject> moList = new List<ManagementObject>();
 				foreach (ManagementObject mo in mos.Get())
 				{
+					if (mo["Caption"] == null) continue;
 					TclLog.AddMessage(mo["Caption"].ToString() + "\n");
 					if (mo["Caption"].ToString().ToUpper().Contains("(COM")) moList.Add(mo);
 				}
