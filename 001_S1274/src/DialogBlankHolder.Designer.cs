@@ -104,7 +104,7 @@ namespace S1274
       AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
       AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
       BackColor = System.Drawing.SystemColors.ControlDark;
-      CancelButton = m_btnOk;
+      CancelButton = m_btnCancel;
       ClientSize = new System.Drawing.Size(580, 671);
       ControlBox = false;
       Controls.Add(m_pnlBlankHolderList);
