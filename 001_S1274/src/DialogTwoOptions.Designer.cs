@@ -121,7 +121,7 @@ namespace S1274
       // 
       AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
       AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-      CancelButton = m_btnOk;
+      CancelButton = m_btnCancel;
       ClientSize = new System.Drawing.Size(468, 195);
       ControlBox = false;
       Controls.Add(m_rbOption2);
