@@ -514,6 +514,7 @@ namespace S1274
 				m_aTool[i].Diameter = 0.0;
 				m_aTool[i].Name = "";
 				m_aTool[i].Abrasion = 100;
+				m_aTool[i].ItemNbr = "";
 				m_aTool[i].Location = Tools.GetToolLocation(i);
 			}
 
