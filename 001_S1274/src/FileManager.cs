@@ -295,12 +295,13 @@ namespace S1274
 					dlg.Text = App.Str.SetupCalibration.Text;
 					dlgRes = dlg.ShowDialog();
 				}
-				// Yes saves, and an empty name makes FileSave ask for a path. No goes on without
-				// saving. Any other result stops the caller.
+				// Yes saves, and an empty name makes FileSave ask for a path; a save that is
+				// cancelled or fails leaves the name empty and stops the caller. No goes on
+				// without saving. Any other result stops the caller.
 				if (dlgRes == DialogResult.Yes)
 				{
 					FileSave(FileName);
-					return true;
+					return FileName.Length != 0;
 				}
 				else if (dlgRes == DialogResult.No) {
 					return true;
