@@ -138,7 +138,7 @@ namespace S1274
 					itmX = new ListViewItem(new string[] { App.Data.H2C.vsItemNbr.Text, App.Data.H2C.vsItemNbr.Value});
 					m_lvInfo.Items.Add(itmX);
 
-					itmX = new ListViewItem(new string[] { App.Data.C2H.vnHwId.Location, Tools.HardwareId});
+					itmX = new ListViewItem(new string[] { App.Data.C2H.vnHwId.Text, Tools.HardwareId});
 					m_lvInfo.Items.Add(itmX);
 
 					itmX = new ListViewItem(new string[] { App.Data.C2H.vnMacAddress.Text, Tools.MachineMacAddr });
