@@ -91,7 +91,8 @@ namespace S1274
                 ListViewItem item = new ListViewItem(new string[] { net.Name, net.Encryption.ToString(), net.SignalStrength.ToString() + "%" });
                 // The OK handler reads the selected network back from Tag.
                 item.Tag = net;
-                m_lvNets.Items.Add(item);
+                if (App.Data.C2H.vnWlanNetId.Value != 0)
+                    m_lvNets.Items.Add(item);
             }
         }
 
@@ -104,8 +105,8 @@ namespace S1274
             //Wenn noch keine Liste von verfügbaren Netzwerken die Anzeigt abgerufen wurde, starte automatisch die Suche über die Gegenseite
             if (!m_bNetsKnown)
             {
-                // On the first activation a scan starts by itself. Once any list entry has
-                // arrived, later activations leave the list as it is.
+                // On the first activation a scan starts by itself. Once any update has arrived,
+                // later activations leave the list as it is.
                 m_timerScan.Time = 10000;
             }
         }
@@ -113,8 +114,8 @@ namespace S1274
         //Knopf drücken um SSID suchen an Gegenseite zu senden
         private void m_btnScan_Click(object sender, EventArgs e)
         {
-            // Each rising edge appends one entry, so the old list is cleared to keep entries from
-            // different scans apart.
+            // Each rising edge with a network appends one entry, so the old list is cleared to keep
+            // entries from different scans apart.
             m_lvNets.Items.Clear();
             m_timerScan.Time = 10000;
         }
