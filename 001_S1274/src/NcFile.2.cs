@@ -146,7 +146,7 @@ namespace S1274
 				m_Image = null;
 			}
 			finally {
-				if (m_image != null)
+				if (m_image != null && m_Image == null)
 					m_image.Dispose ();
 			}
 
