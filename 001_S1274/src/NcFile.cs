@@ -275,17 +275,16 @@ namespace S1274
                     fileStream.Dispose();
                 }
 
-                using (MemoryStream memStream = new MemoryStream(bBytes))
+                // The image reads from its stream as long as it lives, so the stream stays open.
+                MemoryStream memStream = new MemoryStream(bBytes);
+                try
                 {
-                    try
-                    {
-                        img = Image.FromStream(memStream, true, true);
-                    }
-                    catch
-                    {
-                        TclLog.AddMessage("Illegal Image-File: " + m_strFileNameImg + "\n");
-                        bExist = false;
-                    }
+                    img = Image.FromStream(memStream, true, true);
+                }
+                catch
+                {
+                    TclLog.AddMessage("Illegal Image-File: " + m_strFileNameImg + "\n");
+                    bExist = false;
                 }
 
                 return bExist;
@@ -903,6 +902,7 @@ namespace S1274
                 MachineTypeOk &&
                 ProcessMethodOk &&
                 BlankNameOk &&
+                BlankTypeOk &&
                 BlankHolderIdOk &&
                 BlankHolderSlotOk &&
                 (BlankProductCodeOk || App.AgLive.BdtVoluntary) &&
