@@ -353,6 +353,7 @@ namespace S1274
                     m_Machine.Type = int.Parse(nodeIter.Current.InnerXml);
                 }
 
+                m_bOptimizeV = true;
                 int  nProcessMethod = 0;
                 nodeIter = nav.Select("/fmNcInfo/process/method");
                 if (nodeIter.MoveNext())
