@@ -132,6 +132,13 @@ namespace S1274
 
             // Every rescan drops the current selection, so a file change or deletion clears what
             // the user had selected.
+            foreach (NcFile xOld in m_listFiles)
+            {
+                xOld.PreSelectChanged -= new NcFile.dgt_PreSelectChanged(OnFilePreSelectedChanged);
+                xOld.SelectChanged    -= new NcFile.dgt_SelectChanged   (OnFileSelectedChanged);
+                xOld.Deleted          -= new NcFile.dgt_Deleted         (OnFileDeleted);
+                xOld.Dispose();
+            }
             m_listFiles.Clear();
             m_listFilesUnsorted.Clear();
             m_listFilesSelected.Clear();
@@ -172,7 +179,7 @@ namespace S1274
                     NcFile   fileMin= null;
                     foreach(NcFile file in m_listFilesUnsorted)
                     {
-                        if (file.DateTime < dtMin)
+                        if (fileMin == null || file.DateTime < dtMin)
                         {
                             dtMin   = file.DateTime;
                             fileMin = file;
