@@ -183,6 +183,7 @@ namespace S1274
             m_FileWatcher.Path  = m_strSource;
             m_pnlList.Controls.Clear();
             m_lblMessage.Visible = false;
+            foreach (NcFile oldFile in m_listFiles) oldFile.Dispose();
             // A reload drops all selections; the selected list restarts empty.
             m_listFiles.Clear();
             m_listFilesUnsorted.Clear();
