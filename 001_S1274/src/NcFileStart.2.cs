@@ -414,6 +414,12 @@ namespace S1274
 				App.Data.H2CX.vbCtrlMoveToPosPlacement.Value = (m_timerMoveToPosPlacement.Time > 0);
 				App.Data.H2CX.vbCtrlParkToolNoTake.Value = (m_timerParkTool.Time > 0);
 			}
+			else
+			{
+				App.Data.H2CX.vbCtrlParkToolMoveToPosBlankHolderChangeNoTake.Value = false;
+				App.Data.H2CX.vbCtrlMoveToPosPlacement.Value = false;
+				App.Data.H2CX.vbCtrlParkToolNoTake.Value = false;
+			}
 		}
 
 		#endregion
