@@ -534,7 +534,12 @@ namespace S1274
 				{
 					m_lvBlank.Columns.RemoveAt(0);
 				}
-				App.FileIo.WriteUnicode(fileIncludeInf, "BlankCnt",				infoMaster.SubBlanks.Count);
+				int		nSubBlankCnt	= 0;
+				foreach (NcFile fileNcFile in m_listFiles)
+				{
+					nSubBlankCnt	+= fileNcFile.Info.SubBlanks.Count;
+				}
+				App.FileIo.WriteUnicode(fileIncludeInf, "BlankCnt",				nSubBlankCnt);
 				foreach (NcFile fileNcFile in m_listFiles)
 				{
 				    List<NcFileInfoSubBlank> infoSubBlanks = fileNcFile.Info.SubBlanks;
