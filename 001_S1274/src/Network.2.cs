@@ -974,7 +974,7 @@ namespace S1274
                         // afterwards.
                         bool bPingAsync = m_bPingAsync;
                         m_bPingAsync = false;
-                        TxPing(m_MachineConnected.Addr, PingCmdSetSettingsSystem, MakeSettingsData(m_MachineConnected));
+                        TxPing(m_listMachine.IndexOf(m_MachineConnected), PingCmdSetSettingsSystem, MakeSettingsData(m_MachineConnected));
                         m_bPingAsync = bPingAsync;
                     }
                     else
