@@ -1056,7 +1056,7 @@ public class Network: Form, IModule
                 }
                 // Hiding the window abandons the sequence, so the next show reloads the controls
                 // from the machine.
-                if (!Visible)
+                else if (!Visible)
                 {
                     m_nStepRunSettings = 0;
                 }
