@@ -99,7 +99,7 @@ namespace S1274
          if (bUsb)
          {
             m_cdEth.Close();
-            m_cc = m_ccUsb;
+            m_cc = null;
 
             if (!m_cdUsb.Open(App.RxTx.AddrMsc, false)) return(false);
             m_cdUsb.ClearError();
@@ -107,11 +107,12 @@ namespace S1274
 
             m_ccUsb.ComDevice = m_cdUsb;
             m_ccUsb.Address   = App.RxTx.AddrMsc;
+            m_cc = m_ccUsb;
         }            
          else
          {
             m_cdUsb.Close();
-            m_cc = m_ccEth;
+            m_cc = null;
 
             if (!m_cdEth.Open(App.RxTx.AddrMsc, false)) return(false);
             m_cdEth.ClearError();
@@ -119,6 +120,7 @@ namespace S1274
 
             m_ccEth.ComDevice = m_cdEth;
             m_ccEth.Address   = App.RxTx.AddrMsc;
+            m_cc = m_ccEth;
          }
          
          return(true);
