@@ -247,9 +247,9 @@ namespace S1274
     public void RunMscSettingsGet()
     {
       // While init is not done, a program download runs or the window is hidden, the read restarts
-      // from step 0 on every call and the fields are cleared. Settings are therefore read again
-      // each time the window becomes visible.
-      if (!App.Data.HMI.vbStatInitOk.Value || App.theApp.PrgDownloadActive() || !Visible)
+      // from step 0 on every call and the fields are cleared, once no write sequence is running.
+      // Settings are therefore read again each time the window becomes visible.
+      if ((!App.Data.HMI.vbStatInitOk.Value || App.theApp.PrgDownloadActive() || !Visible) && (m_nStepRunSet == 0))
       {
         m_bSettingsGetDone = false;
         m_nStepRunGet = 0;
@@ -423,13 +423,16 @@ namespace S1274
           }
           m_DscJob.Command = TclDeviceServicesClientJob.ECommand.SERVCLIENT_CMD_SETTING_SET;
           m_DscJob.SettingId = TclDeviceServicesClientJob.ESettingId.SERVICECLIENT_SETTING_ETH_TCPIP_ADDR;
-          IPAddress ipTcpIpAddr = IPAddress.Parse(m_txtTcpIpAddr.Text);
-          byte[] arTcpIpAddr = ipTcpIpAddr.GetAddressBytes();
-          // Reversed the same way as in the read steps, so the bytes are put together in the order
-          // the read path takes them apart.
-          Array.Reverse(arTcpIpAddr);
-          TclTools.ByteArrayToNative(ref m_DscJob.SettingData, arTcpIpAddr, 0);
-          App.Dsc.Execute(m_DscJob);
+          IPAddress ipTcpIpAddr;
+          if (IPAddress.TryParse(m_txtTcpIpAddr.Text, out ipTcpIpAddr))
+          {
+            byte[] arTcpIpAddr = ipTcpIpAddr.GetAddressBytes();
+            // Reversed the same way as in the read steps, so the bytes are put together in the
+            // order the read path takes them apart.
+            Array.Reverse(arTcpIpAddr);
+            TclTools.ByteArrayToNative(ref m_DscJob.SettingData, arTcpIpAddr, 0);
+            App.Dsc.Execute(m_DscJob);
+          }
           m_nStepRunSet++;
           break;
         case 5:
@@ -439,11 +442,14 @@ namespace S1274
           }
           m_DscJob.Command = TclDeviceServicesClientJob.ECommand.SERVCLIENT_CMD_SETTING_SET;
           m_DscJob.SettingId = TclDeviceServicesClientJob.ESettingId.SERVICECLIENT_SETTING_ETH_TCPIP_SUBNET_MASK;
-          IPAddress ipTcpIpSubNetMask = IPAddress.Parse(m_txtTcpIpSubNetMask.Text);
-          byte[] arTcpIpSubNetMask = ipTcpIpSubNetMask.GetAddressBytes();
-          Array.Reverse(arTcpIpSubNetMask);
-          TclTools.ByteArrayToNative(ref m_DscJob.SettingData, arTcpIpSubNetMask, 0);
-          App.Dsc.Execute(m_DscJob);
+          IPAddress ipTcpIpSubNetMask;
+          if (IPAddress.TryParse(m_txtTcpIpSubNetMask.Text, out ipTcpIpSubNetMask))
+          {
+            byte[] arTcpIpSubNetMask = ipTcpIpSubNetMask.GetAddressBytes();
+            Array.Reverse(arTcpIpSubNetMask);
+            TclTools.ByteArrayToNative(ref m_DscJob.SettingData, arTcpIpSubNetMask, 0);
+            App.Dsc.Execute(m_DscJob);
+          }
           m_nStepRunSet++;
           break;
         case 6:
@@ -453,11 +459,14 @@ namespace S1274
           }
           m_DscJob.Command = TclDeviceServicesClientJob.ECommand.SERVCLIENT_CMD_SETTING_SET;
           m_DscJob.SettingId = TclDeviceServicesClientJob.ESettingId.SERVICECLIENT_SETTING_ETH_TCPIP_ADDR_GATEWAY;
-          IPAddress ipTcpIpGateway = IPAddress.Parse(m_txtTcpIpAddrGateway.Text);
-          byte[] arTcpIpGateway = ipTcpIpGateway.GetAddressBytes();
-          Array.Reverse(arTcpIpGateway);
-          TclTools.ByteArrayToNative(ref m_DscJob.SettingData, arTcpIpGateway, 0);
-          App.Dsc.Execute(m_DscJob);
+          IPAddress ipTcpIpGateway;
+          if (IPAddress.TryParse(m_txtTcpIpAddrGateway.Text, out ipTcpIpGateway))
+          {
+            byte[] arTcpIpGateway = ipTcpIpGateway.GetAddressBytes();
+            Array.Reverse(arTcpIpGateway);
+            TclTools.ByteArrayToNative(ref m_DscJob.SettingData, arTcpIpGateway, 0);
+            App.Dsc.Execute(m_DscJob);
+          }
           m_nStepRunSet++;
           break;
         case 7:
