@@ -185,9 +185,9 @@ namespace S1274
         public void RunMscSettingsGet()
         {
             // Losing init, a running download or hiding the form restarts from step 0 and clears
-            // the fields, so every showing reads the machine afresh. Step 0 still runs in this
-            // same call.
-            if ((!App.Data.HMI.vbStatInitOk.Value) || App.theApp.PrgDownloadActive() || !Visible)
+            // the fields, once no write sequence runs, so every showing reads the machine afresh.
+            // Step 0 still runs in this same call.
+            if (((!App.Data.HMI.vbStatInitOk.Value) || App.theApp.PrgDownloadActive() || !Visible) && m_nStepRunSet == 0)
             {
                 m_bSettingsGetDone = false;
                 m_nStepRunGet = 0;
@@ -207,10 +207,13 @@ namespace S1274
                     }
                     break;
                 case 1:
-                    m_DscJob.Command = TclDeviceServicesClientJob.ECommand.Get;
-                    m_DscJob.SettingId = TclDeviceServicesClientJob.ESettingId.GenSettMachineNbr;
-                    App.Dsc.Execute(m_DscJob);
-                    m_nStepRunGet++;
+                    if (m_nStepRunSet == 0 && !m_DscJob.IsBusy())
+                    {
+                        m_DscJob.Command = TclDeviceServicesClientJob.ECommand.Get;
+                        m_DscJob.SettingId = TclDeviceServicesClientJob.ESettingId.GenSettMachineNbr;
+                        App.Dsc.Execute(m_DscJob);
+                        m_nStepRunGet++;
+                    }
                     break;
                 case 2:
                     if (!m_DscJob.IsBusy())
@@ -359,13 +362,16 @@ namespace S1274
                     {
                         m_DscJob.Command = TclDeviceServicesClientJob.ECommand.Set;
                         m_DscJob.SettingId = TclDeviceServicesClientJob.ESettingId.EthAddrIpv4;
-                        IPAddress ip = IPAddress.Parse(m_txtTcpIpAddr.Text);
-                        // GetAddressBytes returns the first octet first; the bytes are reversed as
-                        // in the read path, where the first octet is the top byte of SettingData.
-                        byte[] b = ip.GetAddressBytes();
-                        System.Array.Reverse(b);
-                        m_DscJob.SettingData = (int)TclTools.ByteArrayToNative<int>(b, 0);
-                        App.Dsc.Execute(m_DscJob);
+                        IPAddress ip;
+                        if (IPAddress.TryParse(m_txtTcpIpAddr.Text, out ip))
+                        {
+                            // GetAddressBytes returns the first octet first; the bytes are reversed as
+                            // in the read path, where the first octet is the top byte of SettingData.
+                            byte[] b = ip.GetAddressBytes();
+                            System.Array.Reverse(b);
+                            m_DscJob.SettingData = (int)TclTools.ByteArrayToNative<int>(b, 0);
+                            App.Dsc.Execute(m_DscJob);
+                        }
                         m_nStepRunSet++;
                     }
                     break;
@@ -374,11 +380,14 @@ namespace S1274
                     {
                         m_DscJob.Command = TclDeviceServicesClientJob.ECommand.Set;
                         m_DscJob.SettingId = TclDeviceServicesClientJob.ESettingId.EthAddrSubNetMask;
-                        IPAddress ip = IPAddress.Parse(m_txtTcpIpSubNetMask.Text);
-                        byte[] b = ip.GetAddressBytes();
-                        System.Array.Reverse(b);
-                        m_DscJob.SettingData = (int)TclTools.ByteArrayToNative<int>(b, 0);
-                        App.Dsc.Execute(m_DscJob);
+                        IPAddress ip;
+                        if (IPAddress.TryParse(m_txtTcpIpSubNetMask.Text, out ip))
+                        {
+                            byte[] b = ip.GetAddressBytes();
+                            System.Array.Reverse(b);
+                            m_DscJob.SettingData = (int)TclTools.ByteArrayToNative<int>(b, 0);
+                            App.Dsc.Execute(m_DscJob);
+                        }
                         m_nStepRunSet++;
                     }
                     break;
@@ -387,11 +396,14 @@ namespace S1274
                     {
                         m_DscJob.Command = TclDeviceServicesClientJob.ECommand.Set;
                         m_DscJob.SettingId = TclDeviceServicesClientJob.ESettingId.EthAddrGateway;
-                        IPAddress ip = IPAddress.Parse(m_txtTcpIpAddrGateway.Text);
-                        byte[] b = ip.GetAddressBytes();
-                        System.Array.Reverse(b);
-                        m_DscJob.SettingData = (int)TclTools.ByteArrayToNative<int>(b, 0);
-                        App.Dsc.Execute(m_DscJob);
+                        IPAddress ip;
+                        if (IPAddress.TryParse(m_txtTcpIpAddrGateway.Text, out ip))
+                        {
+                            byte[] b = ip.GetAddressBytes();
+                            System.Array.Reverse(b);
+                            m_DscJob.SettingData = (int)TclTools.ByteArrayToNative<int>(b, 0);
+                            App.Dsc.Execute(m_DscJob);
+                        }
                         m_nStepRunSet++;
                     }
                     break;
@@ -601,7 +613,7 @@ namespace S1274
 
         private void m_btnMscApply_Click(object sender, EventArgs e)
         {
-            // Text is checked here because the write steps parse it with IPAddress.Parse.
+            // Text is checked here because the write steps skip an address that does not parse.
             if (!MscSettingsSetValidate())
                 return;
 
