@@ -243,11 +243,12 @@ namespace S1274
 
 		#region configuration/parameter files
 		/// <summary>
-		/// Writes the applied configuration/parameters (H2C) to a file of the user's.
+		/// Writes the applied configuration/parameters (H2C) to a file of the user's; false when
+		/// the file could not be written.
 		/// </summary>
-		public void CfgParUserBackupSave(string strPath)
+		public bool CfgParUserBackupSave(string strPath)
 		{
-			WriteCfgPar(H2C, strPath);
+			return WriteCfgPar(H2C, strPath);
 		}
 
 		/// <summary>

@@ -767,11 +767,13 @@ namespace S1274
                 if (this.m_dlgFileSave.ShowDialog() == DialogResult.OK)
                 {
                     this.m_strDirUserBackup = Path.GetDirectoryName(this.m_dlgFileSave.FileName);
-                    App.Data.CfgParUserBackupSave(this.m_dlgFileSave.FileName);
+                    if (!App.Data.CfgParUserBackupSave(this.m_dlgFileSave.FileName))
+                        MessageBox.Show(App.Str.MsgErrFileCreate.Text);
                 }
             }
             catch
             {
+                MessageBox.Show(App.Str.MsgErrFileCreate.Text);
             }
         }
 
