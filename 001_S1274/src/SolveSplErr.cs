@@ -66,6 +66,8 @@ namespace S1274
             this.ControlBox = true;
             this.m_btnCancel.Visible = true;
             this.m_btnNext.Visible = true;
+            this.m_btnNext.Enabled = true;
+            if (this.m_nRunStep == 3) App.Data.H2CX.vbCtrlPrgReset.Value = false;
             this.m_cbSendMail.Visible = false;
             this.m_cbSendMail.Checked = true;
             this.m_bNextClicked = false;
