@@ -252,6 +252,7 @@ namespace S1274
       m_List.Add(NcUnsupportedT = new MutableString("Unzulässige Werkzeugnummer"));
       m_List.Add(NcUnsupportedG = new MutableString("Nicht unterstützte G-Funktion"));
       m_List.Add(NcUnsupportedM = new MutableString("Nicht unterstützte M-Funktion"));
+      m_List.Add(NcWksNotAbs = new MutableString("Werkstück-Koordinaten nicht absolut angegeben"));
       m_List.Add(NcMoveOffLimits = new MutableString("Ungültiger Fahrbefehl (Endlage würde überschritten werden)"));
       m_List.Add(NcMoveOffLimitsPosTrf = new MutableString("Endlagenüberschreitung aufgrund Schräglagen-Kompensation"));
       // Refers to the NC code M08. Keep this in step with the code the parser rejects.
