@@ -886,9 +886,10 @@ public class TestDeviceItem : UserControl
 			{
 				m_eResult = EResult.Fail;
 			}
-			else if (m_timerRun.Time == 0)
+			else if (m_timerRun.Time == 0 && m_eResult != EResult.Fail)
 			{
-				// The step stays at 3 after Pass, so a later failure flag still sets Fail.
+				// The step stays at 3 after Pass, so a later failure flag still sets Fail; a Fail
+				// stays, and the serial test the other ports share stays on until the run ends.
 				m_eResult = EResult.Pass;
 			}
 			break;
