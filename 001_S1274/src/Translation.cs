@@ -117,7 +117,7 @@ namespace S1274
 		/// <summary>
 		/// Builds the index in HmiText.tmp and the texts in Text.tmp, then appends the texts to the
 		/// index file. Only C2H values in the General categories and all HM values are written.
-		/// Each must match a table entry on column 0.
+		/// Each must match a table entry on column 0 or on its text in the selected language.
 		/// </summary>
 		public void CreateHmiTextFile()
 		{
@@ -142,7 +142,7 @@ namespace S1274
 				{
 					foreach(MultiLanguageString mls in m_alTranslation)
 					{
-						if(v.Text==mls[0])
+						if(v.Text==mls[0]||v.Text==SelectedLanguageText(mls))
 						{
 							for(int iLanguage=0;iLanguage<Settings.CntLanguage;iLanguage++)
 							{
@@ -178,7 +178,7 @@ namespace S1274
 			{
 				foreach(MultiLanguageString mls in m_alTranslation)
 				{
-					if(v.Text==mls[0])
+					if(v.Text==mls[0]||v.Text==SelectedLanguageText(mls))
 					{
 						for(int iLanguage=0;iLanguage<Settings.CntLanguage;iLanguage++)
 						{
@@ -229,6 +229,24 @@ namespace S1274
 			io.Copy(Application.StartupPath+"\\Machine\\HmiText.tmp",Application.StartupPath+"\\Machine\\HmiText["+lMinutes.ToString("X")+"].dat");
 			io.Delete(Application.StartupPath+"\\Machine\\HmiText.tmp");
 			io.Delete(Application.StartupPath+"\\Machine\\Text.tmp");
+		}
+
+		/// <summary>
+		/// The text of the entry in the selected language, with the same fallback as
+		/// FindTranslation, without marking the entry Used.
+		/// </summary>
+		private string SelectedLanguageText(MultiLanguageString mls)
+		{
+			int			l	=(int)App.Settings.Language;
+			if(l==0)
+			{ return mls[0]; }
+			if(mls[l]=="")
+			{
+				if(mls[1]!="")
+				{ return mls[1]; }
+				return mls[0];
+			}
+			return mls[l];
 		}
 		
 		#endregion
