@@ -157,8 +157,7 @@ namespace CYNETIX
 
 		/// <summary>
 		/// Disabling captures the current time into m_nTimeDisabled. Enabling again goes through
-		/// SetTime, which resets the tick baseline, so the disabled period is not counted. A
-		/// captured value of zero skips that reset.
+		/// SetTime, which resets the tick baseline, so the disabled period is not counted.
 		/// </summary>
 		public void SetEnabled(
 			[System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]bool bEnabled)
@@ -168,10 +167,7 @@ namespace CYNETIX
 				if (!m_bEnabled)
 				{
 					uint nTime = m_nTimeDisabled;
-					if (nTime != 0)
-					{
-						SetTime(nTime);
-					}
+					SetTime(nTime);
 				}
 				m_bEnabled = true;
 			}
@@ -217,7 +213,7 @@ namespace CYNETIX
 			}
 			double seconds = m_pStopwatch.ElapsedTicks;
 			seconds /= System.Diagnostics.Stopwatch.Frequency;
-			uint microseconds = (uint)(seconds*1000000);
+			uint microseconds = unchecked((uint)(ulong)(seconds*1000000));
 
 			return microseconds;
 		}
