@@ -700,8 +700,10 @@ namespace CYNETIX
                     }
                     else
                     { SetWarning(8u); }
+                    m_nFramePtr = 0;
+                    m_nFrameLen = 255;
 
-                    m_bFrameStart = true;                
+                    m_bFrameStart = m_bFrameReady;                
                 }
                 if (m_bFrameReady == true)
                 { break; }
@@ -759,8 +761,10 @@ namespace CYNETIX
                     }
                     else
                     { SetWarning(8u); }
+                    m_nFramePtr = 0;
+                    m_nFrameLen = 255;
 
-                    m_bFrameStart = true;
+                    m_bFrameStart = m_bFrameReady;
                 }
                 if (m_bFrameReady == true)
                 { break; }
