@@ -311,8 +311,10 @@ namespace CYNETIX {
                     // reset; later inits skip it.
                     if (this.m_bFirstInit) {
                         this.m_bFirstInit = false;
-                        if ((int)this.m_nDrvErr != 0)
+                        if ((int)this.m_nDrvErr != 0) {
                             this.Reset(true);
+                            break;
+                        }
                     }
                     ++this.m_nStepInit;
                     break;
