@@ -477,9 +477,8 @@ namespace CYNETIX {
                 }
                 break;
             case 1:
-                // Only set up when counter channel 1 is used (max channel > 0), so a node that
-                // assigns only CI 0 skips this block.
-                if (m_nMaxChannelCi > 0) {
+                // Only set up when a counter channel is used (max channel >= 0).
+                if (m_nMaxChannelCi >= 0) {
                     // The same object is written with the 0x80000000 bit set first, then again
                     // without it after the mapping is done.
                     WrSdo((ushort)0x1803, (byte)1, m_nAddress | 0x80000480u, 0);
@@ -539,10 +538,10 @@ namespace CYNETIX {
                     }
                     // Writes one delta per analog input channel the scan found, including
                     // unassigned ones, which get 1000. This index runs over the discovered count,
-                    // not MAX_AI, so it assumes the count is no greater than 8.
+                    // not MAX_AI, so channels beyond MAX_AI also get 1000.
                     for (int i = 0; i < m_nCountAi; i++) {
                         uint nDelta;
-                        if (m_aAi[i] != null) {
+                        if (i < MAX_AI && m_aAi[i] != null) {
                             IoProperties props = m_aAiProperties[i];
                             nDelta = (uint)ToFormatBeckhoff(props.nTxDelta, props.eMode);
                         } else {
