@@ -56,6 +56,8 @@ namespace CYNETIX
 
         private bool m_bFileWriteFastUsed;
 
+        private bool m_bFileWriteFastAcked;
+
         private byte[] m_anFileBlock;
 
         private byte[] m_anFileBlockCompressed;
@@ -1206,6 +1208,7 @@ namespace CYNETIX
                                 this.SetError(32u);
                             }
                             this.m_nFileBlockLenWriteFast = (uint)nLenCompressed;
+                            this.m_bFileWriteFastAcked = false;
                             if (this.m_bFileWriteFastSupported && this.m_bFileWriteFastUsed)
                             {
                                 // The caller is asked to hold back other transmit requests while
@@ -1288,14 +1291,16 @@ namespace CYNETIX
                     }
                     return;
                 case 10:
-                    if (this.CheckRxCmd(30))
+                    if (this.m_bFileWriteFastAcked || this.CheckRxCmd(30))
                     {
+                        this.m_bFileWriteFastAcked = true;
                         // The raw payload waits, without leaving this step, until the device's
                         // transmit buffer has drained.
                         if (!this.m_pJob.ComChannel.GetComDevice().IsTxBufferEmpty())
                         {
                             return;
                         }
+                        this.m_bFileWriteFastAcked = false;
                         if (!this.m_pJob.ComChannel.Tx(this.m_anFileBlockCompressed, (int)this.m_nFileBlockLenWriteFast))
                         {
                             this.SetError(32u);
