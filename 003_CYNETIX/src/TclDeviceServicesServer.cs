@@ -705,13 +705,13 @@ namespace CYNETIX
 			{
 				string text = "";
 				byte[] data = tclCanObject.GetData();
-				text += data[2];
+				text += (char)data[2];
 				byte[] data2 = m_cobRx.GetData();
-				text += data2[3];
+				text += (char)data2[3];
 				byte[] data3 = m_cobRx.GetData();
-				text += data3[4];
+				text += (char)data3[4];
 				byte[] data4 = m_cobRx.GetData();
-				text += data4[5];
+				text += (char)data4[5];
 				TclPlatform.GetPlatform().GetName().Value = text;
 			}
 		}
