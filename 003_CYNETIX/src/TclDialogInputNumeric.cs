@@ -1227,12 +1227,11 @@ namespace CYNETIX
 			{
 				if (m_bHexInput)
 				{
-					strF = "{0:X}";
-					// Hex display goes through uint, so values above uint.MaxValue or below zero
-					// do not show as they are stored.
-					m_lblValue.Text = string.Format(strF, (uint)m_dValue);
-					m_lblMin.Text   = string.Format(strF, (uint)m_dMin);
-					m_lblMax.Text   = string.Format(strF, (uint)m_dMax);
+					// Hex display uses the full 64-bit magnitude, with a leading sign for values
+					// below zero.
+					m_lblValue.Text = FormatHex(m_dValue);
+					m_lblMin.Text   = FormatHex(m_dMin);
+					m_lblMax.Text   = FormatHex(m_dMax);
 				}
 				else
 				{
@@ -1304,16 +1303,33 @@ namespace CYNETIX
 			m_btnEn.Enabled = m_dValue >= m_dMin && m_dValue <= m_dMax;
 		}
 
+		private static string FormatHex(
+			double dValue)
+		{
+			if (dValue < 0)
+			{
+				return "-" + string.Format("{0:X}", (ulong)(-dValue));
+			}
+			return string.Format("{0:X}", (ulong)dValue);
+		}
+
 		public void DoKey(
 			string strKey)
 		{
 			// Enter
 			if (strKey == "EN")
 			{
-				// The displayed text is parsed once more here. If it cannot be parsed, the dialog
-				// closes with Cancel and the caller's value is not written.
-				if (ParseValue())
+				// The displayed text is parsed once more here, except hex text still shown
+				// unedited from the stored value. If it cannot be parsed, the dialog
+				// closes with Cancel and the caller's value is not written. A value outside
+				// the limits keeps the dialog open, as the disabled Enter button does.
+				if ((m_bHexInput && m_bOverwrite) || ParseValue())
 				{
+					if (m_dValue < m_dMin || m_dValue > m_dMax)
+					{
+						UpdateControls(false);
+						return;
+					}
 					DialogResult = DialogResult.OK;
 				}
 				else
@@ -1397,6 +1413,8 @@ namespace CYNETIX
 						m_dValue = m_dMax;
 					}
 				}
+				m_bPointSet = false;
+				m_nDecimalPlacesUsed = 0;
 				UpdateControls(true);
 				// Set after the redraw, so the next digit starts a fresh entry instead of being
 				// appended to the stepped value.
@@ -1423,6 +1441,8 @@ namespace CYNETIX
 						m_dValue = m_dMin;
 					}
 				}
+				m_bPointSet = false;
+				m_nDecimalPlacesUsed = 0;
 				UpdateControls(true);
 				m_bOverwrite = true;
 			}
