@@ -88,11 +88,13 @@ void ReadJobs ()
               m_nT += TclNcKernel.GetKernel().TMotionActive;
               m_bWaitMotionInactive = true;
               m_pMotion.AddNcJob(null);
+              m_bLastJobVMax = m_Job.bVMax;
+              break;
               }
             m_bLastJobVMax = m_Job.bVMax;
             }
           }
-        else m_bAllJobsRead = true;
+        else {m_bAllJobsRead = true; break;}
         } while (m_pMotion.IsJobBufferFree());
     }
   }
