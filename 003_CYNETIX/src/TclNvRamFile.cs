@@ -97,9 +97,8 @@ namespace CYNETIX
 			        // file reads as all zeros and returns false.
 			        for(nOffset2 = 0; nOffset2 < nDataLen; nOffset2++)
                     {
-				        // The caller's buffer is indexed at the media offset, so it must be at
-				        // least nOffset + nDataLen bytes long.
-				        anData[nOffset2 + nOffset] = 0;
+				        // The caller's buffer is filled from index 0, as on the read path.
+				        anData[nOffset2] = 0;
 			        }
 			
 			        return false;
@@ -196,7 +195,7 @@ namespace CYNETIX
 			        do
 			        {
 				        // Destination uses the sector offset but the source starts at 0 here,
-				        // unlike ReadMedia. For example, offset 10 with length 4 copies
+				        // as in ReadMedia. For example, offset 10 with length 4 copies
 				        // anData[0..3] into sector bytes 10 to 13.
 				        anBuff[nIndex + nOffset] = anData[nIndex];
 				        nIndex++;
