@@ -97,9 +97,9 @@ namespace CYNETIX
 			        // returns false.
 			        for(nOffset2 = 0; nOffset2 < nDataLen; nOffset2++)
                     {
-				        // The buffer is indexed at the media offset, so it needs at least nOffset
-				        // + nDataLen bytes.
-				        anData[nOffset2 + nOffset] = 0;
+				        // The buffer is indexed from 0, as in the read path, so it needs at least
+				        // nDataLen bytes.
+				        anData[nOffset2] = 0;
 			        }
 			
 			        return false;
