@@ -59,7 +59,7 @@ namespace CYNETIX
             get => m_nDataLen;
             // The limit keeps the header, data and checksum within the 256-byte buffer. Only the
             // upper bound is checked here.
-            set { if (value > (MAX_LEN - m_nBaseLen)) { TclException.ThrowArgumentOutOfRange("TclTeamFrame::SetDataLen"); } m_nDataLen = value; m_bChkSumValid = false; }
+            set { if (value > (MAX_LEN - 1 - m_nBaseLen)) { TclException.ThrowArgumentOutOfRange("TclTeamFrame::SetDataLen"); } m_nDataLen = value; m_bChkSumValid = false; }
         }
         public byte ChkSum { get { Update(); return m_anFrame[DataLen + m_nBaseLen - 1]; } }
         public byte[] Frame { get { Update(); return m_anFrame; } set => SetFrame(value); }
@@ -125,7 +125,7 @@ namespace CYNETIX
         public void SetIndex(byte nIndex) {if (m_bUseIndex) { m_anFrame[4] = nIndex; m_bChkSumValid = false; } else {TclException.ThrowInvalidOperation("TclTeamFrame::SetIndex");}}
         public int GetFrameLen() { return DataLen + m_nBaseLen; }
         public int GetDataLen() { return m_nDataLen; }
-        public void SetDataLen(int nDataLen) { if (nDataLen > MAX_LEN - m_nBaseLen) { TclException.ThrowArgumentOutOfRange("TclTeamFrame::SetDataLen"); } m_nDataLen = nDataLen; m_bChkSumValid = false; }
+        public void SetDataLen(int nDataLen) { if (nDataLen > MAX_LEN - 1 - m_nBaseLen) { TclException.ThrowArgumentOutOfRange("TclTeamFrame::SetDataLen"); } m_nDataLen = nDataLen; m_bChkSumValid = false; }
         public byte GetChkSum() { Update(); return m_anFrame[DataLen + m_nBaseLen - 1]; }
 
         public byte GetFrame(int nIndex) {
@@ -152,7 +152,7 @@ namespace CYNETIX
 
         public void SetData(int nIndex, byte nValue) {
             int i;
-            if (nIndex >= (MAX_LEN - m_nBaseLen)) { TclException.ThrowArgumentOutOfRange("TclTeamFrame::SetData"); }
+            if (nIndex >= (MAX_LEN - 1 - m_nBaseLen)) { TclException.ThrowArgumentOutOfRange("TclTeamFrame::SetData"); }
             i = nIndex + 1;
             // Writing beyond the current end grows DataLen, and the bytes skipped over keep their
             // old values.
@@ -166,7 +166,7 @@ namespace CYNETIX
         }
         public void SetData(byte[] anData, int nDataLen) {
             int i;
-            if (nDataLen > (MAX_LEN - m_nBaseLen)) { TclException.ThrowArgumentOutOfRange("TclTeamFrame::SetData"); }
+            if (nDataLen > (MAX_LEN - 1 - m_nBaseLen)) { TclException.ThrowArgumentOutOfRange("TclTeamFrame::SetData"); }
             m_nDataLen = nDataLen;
             int nBase;
             if (!m_bUseIndex) { nBase = 4; } else { nBase = 5; }
