@@ -454,7 +454,7 @@ namespace CYNETIX
 	    {
 			// Clamping applies only when Min < Max and Type is neither bool nor string; Min >= Max
 			// (including both left at default) means no limits.
-			if ( !IsGreaterEqual(m_tValueMin, m_tValueMax) && typeof(Type) != typeof(bool) && typeof(Type) != typeof(string))
+			if ( IsGreater(m_tValueMax, m_tValueMin) && typeof(Type) != typeof(bool) && typeof(Type) != typeof(string))
 			{
                 if ((IsGreaterEqual(tValue, m_tValueMin)) && (IsGreaterEqual(m_tValueMax, tValue)))
 				{
@@ -583,9 +583,9 @@ namespace CYNETIX
 	    {
 			if (typeof(Type) == typeof(bool))
 			{
-				// Reads the field without refreshing it from the buffer, so this reflects the last
-				// value fetched or set here.
-				bool bValue = (bool)(object)m_tValue;
+				// Refreshes from the buffer first, so a write made through the buffer by another
+				// party shows up here.
+				bool bValue = (bool)(object)GetValue();
 				if (bValue)
 				{
 					return m_nBitPos;
@@ -663,13 +663,13 @@ namespace CYNETIX
 	    public override void CopyFrom(TclValueBase pOther)
 	    {
 			base.CopyFrom(pOther);
-			// The value is set before Min and Max are copied, so it is clamped to this object's
-			// current limits, not the source's.
+			// The value is set after Min and Max are copied, so it is clamped to the source's
+			// limits.
+		    m_tValueMin = ((TclValue<Type>)pOther).m_tValueMin;
+		    m_tValueMax = ((TclValue<Type>)pOther).m_tValueMax;
 			SetValue(((TclValue<Type>)pOther).m_tValue);
 			m_tValueOld = ((TclValue<Type>)pOther).m_tValueOld;
 			m_tValueDefault = ((TclValue<Type>)pOther).m_tValueDefault;
-		    m_tValueMin = ((TclValue<Type>)pOther).m_tValueMin;
-		    m_tValueMax = ((TclValue<Type>)pOther).m_tValueMax;
 			m_tValueIncDec = ((TclValue<Type>)pOther).m_tValueIncDec;
 			m_nDecimalPlaces = ((TclValue<Type>)pOther).m_nDecimalPlaces;
 			m_bHex = ((TclValue<Type>)pOther).m_bHex;
