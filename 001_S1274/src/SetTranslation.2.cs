@@ -289,7 +289,8 @@ namespace S1274
 
         /// <summary>
         /// Works out which of the seven language columns the click fell in, for the next
-        /// double-click. The bounds add up the column widths: with widths 500, 156 and 40, column 0
+        /// double-click. The bounds add up the column widths from the first row's left edge, which
+        /// moves with the horizontal scroll: unscrolled, with widths 500, 156 and 40, column 0
         /// spans 0–500, column 1 spans 500–656 and column 2 spans 656–696. The comparisons are
         /// strict, so a click exactly on a boundary marks no column.
         /// </summary>
@@ -297,8 +298,8 @@ namespace S1274
         {
             int[] array = new int[7];
             int[] array2 = new int[7];
-            array[0] = 0;
-            array2[0] = this.m_lvData.Columns[0].Width;
+            array[0] = this.m_lvData.Items.Count > 0 ? this.m_lvData.Items[0].Bounds.Left : 0;
+            array2[0] = array[0] + this.m_lvData.Columns[0].Width;
             for (int i = 1; i < 7; i++)
             {
                 array[i] = array2[i - 1];
