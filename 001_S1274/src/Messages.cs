@@ -65,11 +65,13 @@ namespace S1274
 
 			AddListItem(vNew);
 
-			// Keeps at most 1000 entries by dropping the oldest one.
+			// Keeps at most 1000 entries by dropping the oldest one, from the view too if it is
+			// shown there.
 			if (m_listMsg.Count > 1000)
 			{
+				ValueMessage vOld = m_listMsg[0];
 				m_listMsg.RemoveAt(0);
-				if (m_lvMsg.Items.Count > 0) m_lvMsg.Items.RemoveAt(0);
+				if (m_lvMsg.Items.Count > 0 && m_lvMsg.Items[0].Tag == vOld) m_lvMsg.Items.RemoveAt(0);
 			}
 		}
 
@@ -150,6 +152,7 @@ namespace S1274
 				v.TimeStampDateString,
 				v.TimeStampTimeString  },
 				nImage);
+			lvi.Tag = v;
 
 			m_lvMsg.Items.Add(lvi);
 			lvi.EnsureVisible();
