@@ -80,10 +80,14 @@ namespace S1274
 			}
 
 			// ListView voll?
-			if (m_lvExecute.Items.Count > 100)
+			while (m_lvExecute.Items.Count > 100)
 			{
-				// Only the oldest single row is dropped per call, before the new rows are added.
+				// The oldest command is dropped with all its rows, before the new rows are added.
 				m_lvExecute.Items.RemoveAt(0);
+				while (m_lvExecute.Items.Count > 0 && m_lvExecute.Items[0].Text.Length == 0)
+				{
+					m_lvExecute.Items.RemoveAt(0);
+				}
 			}
 
 			// Maximale Anzahl Argumente und Resultate.
