@@ -2,7 +2,9 @@ using System;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using CYNETIX;
@@ -36,6 +38,69 @@ namespace Tests.S1274
 			finally
 			{
 				Directory.Delete(strDir, true);
+			}
+		}
+
+		[Fact]
+		public void SavePromptAnsweredYesThenSaveDialogCancelledKeepsTheUnsavedFile()
+		{
+			FieldInfo fi = typeof(App).GetField("m_eUserLevel", BindingFlags.NonPublic | BindingFlags.Static);
+			fi.SetValue(null, TclUser.EUserlevel.Supervisor);
+			using (Form owner = new Form())
+			using (FileManager fm = new FileManager(owner, new MutableString("Einstellung/Kalibrierung"), null, "*.sc|*.sc", true))
+			using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer())
+			{
+				try
+				{
+					// Datei -> Neu, then a command: the settings differ from the file, which has no name yet.
+					fm.OnFileNew += delegate { };
+					fm.OnFileSave += delegate (TclFileHandle file) { App.FileIo.Write(file, "Cmd[0].Name", "X"); };
+					fm.OnClickFileNew(null, EventArgs.Empty);
+
+					// "Ja" in the save prompt, then "Abbrechen" in the save dialog.
+					timer.Interval = 200;
+					timer.Tick += delegate
+					{
+						foreach (Form f in new System.Collections.Generic.List<Form>(Application.OpenForms.Cast<Form>()))
+						{
+							if (f is DialogYesNoCancel)
+								((Button)f.Controls.Find("m_btnYes", true)[0]).PerformClick();
+							else if (f.Modal)
+								f.Close();
+						}
+					};
+					timer.Start();
+					Assert.False(fm.CheckFileChanged());
+				}
+				finally
+				{
+					fi.SetValue(null, TclUser.EUserlevel.Operator);
+				}
+			}
+		}
+
+		[Fact]
+		public void ChangesListSkipsATruncatedLineOfTheEventLog()
+		{
+			string strFile = App.Platform.GetAppDataDir() + "EventLog.csv";
+			File.WriteAllText(strFile, "1\r\n1;" + App.Data.H2C[0].Id + ";1;2;1;2026-01-01;12:00:00;Calibration\r\n", Encoding.UTF8);
+			Changes changes = App.theApp.DiagEvents.Changes;
+			bool bInitOk = App.Data.HMI.vbStatInitOk.Value, bCommOk = App.Data.HMI.vbStatCommOk.Value;
+			try
+			{
+				App.Data.HMI.vbStatInitOk.Value = false;
+				changes.Run();
+				// The machine connects: the list loads once.
+				App.Data.HMI.vbStatInitOk.Value = true;
+				App.Data.HMI.vbStatCommOk.Value = true;
+				changes.Run();
+				Assert.Single(changes.ChangeList);
+			}
+			finally
+			{
+				App.Data.HMI.vbStatInitOk.Value = bInitOk;
+				App.Data.HMI.vbStatCommOk.Value = bCommOk;
+				File.Delete(strFile);
 			}
 		}
 

@@ -58,6 +58,9 @@ namespace Tests.S1274
 			Directory.CreateDirectory(strData);
 			// Machines over USB only: the Ethernet search broadcasts, which a run does only inside its own network namespace.
 			File.WriteAllText(Path.Combine(strData, "S1274.Settings"), "Network.UsbOnly=1\r\n");
+			// A picture of the user's, Background.png in the Pictures folder: the start leaves it as it is.
+			Directory.CreateDirectory(Path.Combine(strHome, "Pictures"));
+			File.WriteAllText(Path.Combine(strHome, "Pictures", "Background.png"), "picture");
 
 			ProcessStartInfo psi = new ProcessStartInfo("mono", "\"" + Path.Combine(strExeDir, "EST1274.exe") + "\"");
 			psi.UseShellExecute = false;
@@ -95,6 +98,7 @@ namespace Tests.S1274
 					Assert.False(File.Exists(Path.Combine(strData, "S1274.LastException.txt")));
 					// the close sequence (steps run by the main window's timer) saved the settings
 					Assert.Contains("Network.AddrMin=", File.ReadAllText(Path.Combine(strData, "S1274.Settings")));
+					Assert.Equal("picture", File.ReadAllText(Path.Combine(strHome, "Pictures", "Background.png")));
 				}
 				finally
 				{
