@@ -232,9 +232,11 @@ namespace CYNETIX
                     //----------------------------------------------------------------------------------------------
                     if (m_bFrameReady == false)
                         SetWarning(32);
-                    // The next call starts a new frame whether or not conversion worked, so a bad
+                    // The next frame starts at once whether or not conversion worked, so a bad
                     // frame is dropped and never reparsed.
-                    m_bFrameStart = true;
+                    m_nFramePtr = 0;
+                    m_nFrameLen = 255;          // maximum frame length
+                    m_bFrameStart = m_bFrameReady;
                 }
 
                 if (m_bFrameReady)
@@ -316,7 +318,9 @@ namespace CYNETIX
                     }
                     else
                         SetWarning(8);
-                    m_bFrameStart = true;                       // start next frame with next iteration
+                    m_nFramePtr = 0;                            // start next frame with next iteration
+                    m_nFrameLen = 255;                          // maximum frame length
+                    m_bFrameStart = m_bFrameReady;
                 }
 
                 if (m_bFrameReady)
@@ -580,7 +584,9 @@ namespace CYNETIX
                         SetWarning(32);
                     // The frame is restarted even after a failed conversion, so one corrupt frame
                     // does not shift the following ones.
-                    m_bFrameStart = true;
+                    m_nFramePtr = 0;
+                    m_nFrameLen = 255;          // maximum frame length
+                    m_bFrameStart = m_bFrameReady;
                 }
 
                 if (m_bFrameReady)
@@ -656,7 +662,9 @@ namespace CYNETIX
                     }
                     else
                         SetWarning(8);
-                    m_bFrameStart = true;                       // start next frame with next iteration
+                    m_nFramePtr = 0;                            // start next frame with next iteration
+                    m_nFrameLen = 255;                          // maximum frame length
+                    m_bFrameStart = m_bFrameReady;
                 }
 
                 if (m_bFrameReady)
