@@ -36,5 +36,29 @@ namespace Tests.Controller
 				Assert.Equal(0u, App.Data.C2H.vnPrgLineNbr.Value);
 			}
 		}
+
+		[Fact]
+		public void CancelWhileTheProgramResetIsHeld_ReleasesIt()
+		{
+			SolveSplErr dlg = App.SolveSplErr;
+			dlg.ShowHide(App.theApp);
+			try
+			{
+				dlg.Run();
+				StandIn.Call(dlg, "m_btnNext_Click", null, EventArgs.Empty);
+				dlg.Run();
+				// Errors cleared, the program reset set for its 500 ms pulse.
+				dlg.Run();
+				Assert.True(App.Data.H2CX.vbCtrlPrgReset.Value);
+				StandIn.Call(dlg, "m_btnCancel_Click", null, EventArgs.Empty);
+				dlg.Run();
+				Assert.False(App.Data.H2CX.vbCtrlPrgReset.Value);
+			}
+			finally
+			{
+				dlg.Hide();
+				App.Data.H2CX.vbCtrlPrgReset.Value = false;
+			}
+		}
 	}
 }

@@ -103,5 +103,31 @@ namespace Tests.Controller
 				}
 			}
 		}
+
+		[Fact]
+		public void ASerialPortFailingOnlyForAMoment_StaysFailed()
+		{
+			TestDeviceItem item = new TestDeviceItem("X7", TestDeviceItem.EType.SerialX7, "Kommunikation", null, null, true);
+			TclTimer timer = (TclTimer)StandIn.Get(item, "m_timerRun");
+			try
+			{
+				item.Run(TestDeviceItem.ERun.Start);
+				item.Run(TestDeviceItem.ERun.Run);
+				timer.Time = 0;
+				item.Run(TestDeviceItem.ERun.Run);
+				App.Data.C2HT.vbStatDvtFailedSerialX7.Value = true;
+				item.Run(TestDeviceItem.ERun.Run);
+				App.Data.C2HT.vbStatDvtFailedSerialX7.Value = false;
+				timer.Time = 0;
+				item.Run(TestDeviceItem.ERun.Run);
+				Assert.Equal(TestDeviceItem.EResult.Fail, item.Result);
+			}
+			finally
+			{
+				App.Data.C2HT.vbStatDvtFailedSerialX7.Value = false;
+				item.Run(TestDeviceItem.ERun.Abort);
+				item.Dispose();
+			}
+		}
 	}
 }
