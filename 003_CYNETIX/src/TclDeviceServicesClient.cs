@@ -1701,10 +1701,9 @@ namespace CYNETIX
         /// </summary>
         private void RunFileDelete()
         {
-            int num = this.m_nRunStep;
-            if (num != 1)
+            if (this.m_nRunStep != 1)
             {
-                if (num != 2)
+                if (this.m_nRunStep != 2)
                 {
                     return;
                 }
@@ -1863,10 +1862,9 @@ namespace CYNETIX
             uint hy;
             try
             {
-                int num = this.m_nRunStep;
-                if (num != 1)
+                if (this.m_nRunStep != 1)
                 {
-                    if (num == 2)
+                    if (this.m_nRunStep == 2)
                     {
                         if (this.CheckRxCmd(16))
                         {
@@ -2155,10 +2153,9 @@ namespace CYNETIX
         /// </summary>
         private void RunGetFwId()
         {
-            int num = this.m_nRunStep;
-            if (num != 1)
+            if (this.m_nRunStep != 1)
             {
-                if (num != 2)
+                if (this.m_nRunStep != 2)
                 {
                     return;
                 }
@@ -2297,12 +2294,11 @@ namespace CYNETIX
         private void RunGetMonitorItemWatch()
         {
             uint hy;
-            int num = this.m_nRunStep;
-            if (num != 1)
+            if (this.m_nRunStep != 1)
             {
-                if (num != 2)
+                if (this.m_nRunStep != 2)
                 {
-                    if (num != 3)
+                    if (this.m_nRunStep != 3)
                     {
                         return;
                     }
@@ -2427,12 +2423,11 @@ namespace CYNETIX
         private void RunGetMonitorTrace()
         {
             uint hy;
-            int num = this.m_nRunStep;
-            if (num != 1)
+            if (this.m_nRunStep != 1)
             {
-                if (num != 2)
+                if (this.m_nRunStep != 2)
                 {
-                    if (num != 3)
+                    if (this.m_nRunStep != 3)
                     {
                         return;
                     }
