@@ -192,12 +192,12 @@ namespace CYNETIX
         }
 
         [global::System.Runtime.CompilerServices.SpecialName]
-        protected void raise_JobReady(TclDeviceServicesClientJob value0)
+        protected void raise_JobReady(TclDeviceServicesClientJob job)
         {
             TclDeviceServicesClient.EventJobReady jobReady = this.m_evJobReady;
             if (jobReady != null)
             {
-                jobReady(value0);
+                jobReady(job);
             }
         }
 
@@ -591,7 +591,7 @@ namespace CYNETIX
         /// </summary>
         private void RunApplicationStart()
         {
-            uint hy;
+            uint nError;
             TclDeviceServicesClientJob job;
             switch (this.m_nRunStep - 1)
             {
@@ -687,8 +687,8 @@ namespace CYNETIX
                         job = this.m_pJob;
                         // Error bit 1 marks a timeout. Bits are OR-ed, so earlier error bits on
                         // the job are kept.
-                        hy = (uint)(int)job.Error | 1u;
-                        job.Error = (TclDeviceServicesClientJob.EError)(int)hy;
+                        nError = (uint)(int)job.Error | 1u;
+                        job.Error = (TclDeviceServicesClientJob.EError)(int)nError;
                         this.Abort();
                         return;
                     }
@@ -705,7 +705,7 @@ namespace CYNETIX
         /// </summary>
         private void RunApplicationStop()
         {
-            uint hy;
+            uint nError;
             TclDeviceServicesClientJob job;
             switch (this.m_nRunStep - 1)
             {
@@ -775,8 +775,8 @@ namespace CYNETIX
                             return;
                         }
                         job = this.m_pJob;
-                        hy = (uint)(int)job.Error | 1u;
-                        job.Error = (TclDeviceServicesClientJob.EError)(int)hy;
+                        nError = (uint)(int)job.Error | 1u;
+                        job.Error = (TclDeviceServicesClientJob.EError)(int)nError;
                         this.Abort();
                         return;
                     }
@@ -803,7 +803,7 @@ namespace CYNETIX
         /// </summary>
         private void RunReset()
         {
-            uint hy;
+            uint nError;
             TclDeviceServicesClientJob job;
             switch (this.m_nRunStep - 1)
             {
@@ -876,8 +876,8 @@ namespace CYNETIX
                             return;
                         }
                         job = this.m_pJob;
-                        hy = (uint)(int)job.Error | 1u;
-                        job.Error = (TclDeviceServicesClientJob.EError)(int)hy;
+                        nError = (uint)(int)job.Error | 1u;
+                        job.Error = (TclDeviceServicesClientJob.EError)(int)nError;
                         this.Abort();
                         return;
                     }
@@ -912,7 +912,7 @@ namespace CYNETIX
         /// </summary>
         private void RunCheckConnection(uint nTimeout, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool bSetTimeoutError)
         {
-            uint hy;
+            uint nError;
             TclDeviceServicesClientJob job;
             TclCanObject cobRx;
             switch (this.m_nRunStep)
@@ -988,8 +988,8 @@ namespace CYNETIX
                         if (bSetTimeoutError)
                         {
                             job = this.m_pJob;
-                            hy = (uint)(int)job.Error | 1u;
-                            job.Error = (TclDeviceServicesClientJob.EError)(int)hy;
+                            nError = (uint)(int)job.Error | 1u;
+                            job.Error = (TclDeviceServicesClientJob.EError)(int)nError;
                             this.Abort();
                             return;
                         }
@@ -1031,7 +1031,7 @@ namespace CYNETIX
         /// </summary>
         private void RunFileDownload()
         {
-            uint hy;
+            uint nError;
             TclDeviceServicesClientJob job;
             TclCanObject cobRx;
             switch (this.m_nRunStep - 1)
@@ -1314,8 +1314,8 @@ namespace CYNETIX
                         this.m_pFileIo.Close(this.m_File);
                         this.m_timerDuration.SetEnabled(false);
                         job = this.m_pJob;
-                        hy = (uint)(int)job.Error | 1u;
-                        job.Error = (TclDeviceServicesClientJob.EError)(int)hy;
+                        nError = (uint)(int)job.Error | 1u;
+                        job.Error = (TclDeviceServicesClientJob.EError)(int)nError;
                         this.Abort();
                     }
                     return;
@@ -1347,8 +1347,8 @@ namespace CYNETIX
                         this.m_pFileIo.Close(this.m_File);
                         this.m_timerDuration.SetEnabled(false);
                         job = this.m_pJob;
-                        hy = (uint)(int)job.Error | 1u;
-                        job.Error = (TclDeviceServicesClientJob.EError)(int)hy;
+                        nError = (uint)(int)job.Error | 1u;
+                        job.Error = (TclDeviceServicesClientJob.EError)(int)nError;
                         this.Abort();
                     }
                     return;
@@ -1410,7 +1410,7 @@ namespace CYNETIX
         /// </summary>
         private void RunFileUpload()
         {
-            uint hy;
+            uint nError;
             TclDeviceServicesClientJob job;
             TclCanObject cobRx;
             switch (this.m_nRunStep - 1)
@@ -1536,7 +1536,7 @@ namespace CYNETIX
                         {
                             this.m_nFileBlockLenCompressed = 0;
                         }
-                        int num = 1;
+                        int nIndex = 1;
                         if (1 < cobRx.GetDataLen())
                         {
                             do
@@ -1544,12 +1544,12 @@ namespace CYNETIX
                                 int nFileBlockLenCompressed = this.m_nFileBlockLenCompressed;
                                 if (nFileBlockLenCompressed < CYNETIX.TclDeviceServicesClient.SIZE_FILE_BLOCK)
                                 {
-                                    this.m_anFileBlockCompressed[nFileBlockLenCompressed] = this.m_cobRx.Data[num];
+                                    this.m_anFileBlockCompressed[nFileBlockLenCompressed] = this.m_cobRx.Data[nIndex];
                                     this.m_nFileBlockLenCompressed = this.m_nFileBlockLenCompressed + 1;
                                 }
-                                num++;
+                                nIndex++;
                             }
-                            while (num < this.m_cobRx.GetDataLen());
+                            while (nIndex < this.m_cobRx.GetDataLen());
                         }
                         cobRx = this.m_cobRx;
                         // A single-byte frame with the last flag means the node has no more data,
@@ -1615,8 +1615,8 @@ namespace CYNETIX
                     this.m_pFileIo.Delete(this.m_pJob.FileNameClient);
                     this.m_timerDuration.SetEnabled(false);
                     job = this.m_pJob;
-                    hy = (uint)(int)job.Error | 1u;
-                    job.Error = (TclDeviceServicesClientJob.EError)(int)hy;
+                    nError = (uint)(int)job.Error | 1u;
+                    job.Error = (TclDeviceServicesClientJob.EError)(int)nError;
                     this.Abort();
                     return;
                 default:
@@ -1632,7 +1632,7 @@ namespace CYNETIX
         /// </summary>
         private void RunFileVerify()
         {
-            uint hy;
+            uint nError;
             TclDeviceServicesClientJob job;
             switch (this.m_nRunStep)
             {
@@ -1676,8 +1676,8 @@ namespace CYNETIX
                         if (nCrcServer != nCrcClient)
                         {
                             job = this.m_pJob;
-                            hy = (uint)(int)job.Error | 2u;
-                            job.Error = (TclDeviceServicesClientJob.EError)(int)hy;
+                            nError = (uint)(int)job.Error | 2u;
+                            job.Error = (TclDeviceServicesClientJob.EError)(int)nError;
                             this.Abort();
                         }
                         this.JobStop();
@@ -1685,8 +1685,8 @@ namespace CYNETIX
                     if (this.m_timerRun.GetTime() == 0u)
                     {
                         job = this.m_pJob;
-                        hy = (uint)(int)job.Error | 1u;
-                        job.Error = (TclDeviceServicesClientJob.EError)(int)hy;
+                        nError = (uint)(int)job.Error | 1u;
+                        job.Error = (TclDeviceServicesClientJob.EError)(int)nError;
                         this.Abort();
                     }
                     return;
@@ -1728,7 +1728,7 @@ namespace CYNETIX
         /// </summary>
         private void RunGetFileList()
         {
-            uint hy;
+            uint nError;
             TclDeviceServicesClientJob job;
             TclCanObject cobRx;
             switch (this.m_nRunStep - 1)
@@ -1774,15 +1774,15 @@ namespace CYNETIX
                         // appended, so one name may span several frames.
                         if (cobRx.GetData()[1] == 1)
                         {
-                            int num = 0;
+                            int nIndex = 0;
                             if (0 < cobRx.GetDataLen() - 2)
                             {
                                 do
                                 {
-                                    this.m_strTmp += (char)this.m_cobRx.GetData()[num + 2];
-                                    num++;
+                                    this.m_strTmp += (char)this.m_cobRx.GetData()[nIndex + 2];
+                                    nIndex++;
                                 }
-                                while (num < this.m_cobRx.GetDataLen() - 2);
+                                while (nIndex < this.m_cobRx.GetDataLen() - 2);
                             }
                             this.m_pfiTmp.SetName(this.m_strTmp);
                         }
@@ -1835,8 +1835,8 @@ namespace CYNETIX
                         }
                         this.m_pfiTmp = null;
                         job = this.m_pJob;
-                        hy = (uint)(int)job.Error | 1u;
-                        job.Error = (TclDeviceServicesClientJob.EError)(int)hy;
+                        nError = (uint)(int)job.Error | 1u;
+                        job.Error = (TclDeviceServicesClientJob.EError)(int)nError;
                         this.Abort();
                     }
                     return;
@@ -1859,7 +1859,7 @@ namespace CYNETIX
         /// </summary>
         private void RunGetMessage()
         {
-            uint hy;
+            uint nError;
             try
             {
                 if (this.m_nRunStep != 1)
@@ -1872,8 +1872,8 @@ namespace CYNETIX
                             {
                                 this.m_pJob.MessageLen = 0;
                             }
-                            int num2 = 1;
-                            while (num2 < this.m_cobRx.GetDataLen())
+                            int nIndex = 1;
+                            while (nIndex < this.m_cobRx.GetDataLen())
                             {
                                 TclDeviceServicesClientJob job = this.m_pJob;
                                 int messageLen = job.MessageLen;
@@ -1882,9 +1882,9 @@ namespace CYNETIX
                                     TclException.ThrowIndexOutOfRange("TclDeviceServicesClient::RunGetMessage");
                                     break;
                                 }
-                                job.Message[messageLen] = this.m_cobRx.GetData()[num2];
+                                job.Message[messageLen] = this.m_cobRx.GetData()[nIndex];
                                 this.m_pJob.MessageLen++;
-                                num2++;
+                                nIndex++;
                             }
                             if ((byte)((int)this.m_cobRx.GetData()[0] & 64) != 0)
                             {
@@ -1894,9 +1894,9 @@ namespace CYNETIX
                         if (this.m_timerRun.Time == 0u)
                         {
                             TclDeviceServicesClientJob job = this.m_pJob;
-                            hy = (uint)(int)job.Error;
-                            hy |= 1u;
-                            job.Error = (TclDeviceServicesClientJob.EError)(int)hy;
+                            nError = (uint)(int)job.Error;
+                            nError |= 1u;
+                            job.Error = (TclDeviceServicesClientJob.EError)(int)nError;
                             this.m_pJob.MessageLen = 0;
                             this.JobStop();
                         }
@@ -1926,41 +1926,41 @@ namespace CYNETIX
         {
             this.m_cobTx.SetId(this.m_pJob.Address | 1280u);
             this.m_cobTx.GetData()[0] = 145;
-            int num = this.m_pJob.MessageLen;
-            int num2 = 0;
-            byte b;
-            byte b2;
+            int nLenLeft = this.m_pJob.MessageLen;
+            int nPos = 0;
+            byte nLen;
+            byte i;
             do
             {
-                if (num >= 7)
+                if (nLenLeft >= 7)
                 {
-                    b = 7;
+                    nLen = 7;
                 }
                 else
                 {
-                    b = (byte)num;
+                    nLen = (byte)nLenLeft;
                 }
-                this.m_cobTx.SetDataLen((int)(b + 1));
-                b2 = 0;
-                if ((uint)b > 0u)
+                this.m_cobTx.SetDataLen((int)(nLen + 1));
+                i = 0;
+                if ((uint)nLen > 0u)
                 {
                     do
                     {
-                        this.m_cobTx.GetData()[(int)(b2 + 1)] = this.m_pJob.Message[num2];
-                        num2++;
-                        b2 = (byte)((int)b2 + 1);
+                        this.m_cobTx.GetData()[(int)(i + 1)] = this.m_pJob.Message[nPos];
+                        nPos++;
+                        i = (byte)((int)i + 1);
                     }
-                    while ((uint)b2 < (uint)b);
+                    while ((uint)i < (uint)nLen);
                 }
-                num -= (int)b;
-                if (num == 0)
+                nLenLeft -= (int)nLen;
+                if (nLenLeft == 0)
                 {
                     this.m_cobTx.GetData()[0] = (byte)((int)this.m_cobTx.GetData()[0] | 64);
                 }
                 this.m_qTx.Enqueue(this.m_cobTx);
                 this.m_cobTx.GetData()[0] = (byte)((int)this.m_cobTx.GetData()[0] & 127);
             }
-            while (num != 0);
+            while (nLenLeft != 0);
             this.JobStop();
         }
 
@@ -1978,7 +1978,7 @@ namespace CYNETIX
 
         private void RunGetDateTime()
         {
-            uint hy;
+            uint nError;
             TclDeviceServicesClientJob job;
             TclCanObject cobRx;
             switch (this.m_nRunStep)
@@ -2020,8 +2020,8 @@ namespace CYNETIX
                     if (this.m_timerRun.GetTime() == 0u)
                     {
                         job = this.m_pJob;
-                        hy = (uint)(int)job.Error | 1u;
-                        job.Error = (TclDeviceServicesClientJob.EError)(int)hy;
+                        nError = (uint)(int)job.Error | 1u;
+                        job.Error = (TclDeviceServicesClientJob.EError)(int)nError;
                         this.Abort();
                     }
                     return;
@@ -2058,7 +2058,7 @@ namespace CYNETIX
 
         private void RunGetHourMeter()
         {
-            uint hy;
+            uint nError;
             TclDeviceServicesClientJob job;
             switch (this.m_nRunStep)
             {
@@ -2084,8 +2084,8 @@ namespace CYNETIX
                     if (this.m_timerRun.GetTime() == 0u)
                     {
                         job = this.m_pJob;
-                        hy = (uint)(int)job.Error | 1u;
-                        job.Error = (TclDeviceServicesClientJob.EError)(int)hy;
+                        nError = (uint)(int)job.Error | 1u;
+                        job.Error = (TclDeviceServicesClientJob.EError)(int)nError;
                         this.Abort();
                     }
                     return;
@@ -2112,7 +2112,7 @@ namespace CYNETIX
 
         private void RunGetTemperature()
         {
-            uint hy;
+            uint nError;
             TclDeviceServicesClientJob job;
             switch (this.m_nRunStep)
             {
@@ -2136,8 +2136,8 @@ namespace CYNETIX
                     if (this.m_timerRun.GetTime() == 0u)
                     {
                         job = this.m_pJob;
-                        hy = (uint)(int)job.Error | 1u;
-                        job.Error = (TclDeviceServicesClientJob.EError)(int)hy;
+                        nError = (uint)(int)job.Error | 1u;
+                        job.Error = (TclDeviceServicesClientJob.EError)(int)nError;
                         this.Abort();
                     }
                     return;
@@ -2187,7 +2187,7 @@ namespace CYNETIX
 
         private void RunGetSetting()
         {
-            uint hy;
+            uint nError;
             TclDeviceServicesClientJob job;
             switch (this.m_nRunStep)
             {
@@ -2213,8 +2213,8 @@ namespace CYNETIX
                     if (this.m_timerRun.GetTime() == 0u)
                     {
                         job = this.m_pJob;
-                        hy = (uint)(int)job.Error | 1u;
-                        job.Error = (TclDeviceServicesClientJob.EError)(int)hy;
+                        nError = (uint)(int)job.Error | 1u;
+                        job.Error = (TclDeviceServicesClientJob.EError)(int)nError;
                         this.Abort();
                     }
                     return;
@@ -2233,56 +2233,56 @@ namespace CYNETIX
             this.m_cobTx.SetId(this.m_pJob.Address | 1280u);
             this.m_cobTx.SetDataLen(7);
             this.m_cobTx.GetData()[0] = 151;
-            int num = 0;
-            int num2 = 0;
+            int nCount = 0;
+            int nPos = 0;
             if (0 < this.m_Monitor.GetCount())
             {
                 do
                 {
-                    if (this.m_Monitor[num2].GetWatch())
+                    if (this.m_Monitor[nPos].GetWatch())
                     {
-                        TclMonitorItem monitorItem = this.m_Monitor[num2];
-                        this.m_anTmp[num] = monitorItem.GetId();
-                        num++;
+                        TclMonitorItem monitorItem = this.m_Monitor[nPos];
+                        this.m_anTmp[nCount] = monitorItem.GetId();
+                        nCount++;
                     }
-                    num2++;
+                    nPos++;
                 }
-                while (num2 < this.m_Monitor.GetCount());
+                while (nPos < this.m_Monitor.GetCount());
             }
-            num2 = 0;
-            byte b;
+            nPos = 0;
+            byte i;
             do
             {
-                byte length;
-                if (num >= 7)
+                byte nLen;
+                if (nCount >= 7)
                 {
-                    length = 7;
+                    nLen = 7;
                 }
                 else
                 {
-                    length = (byte)num;
+                    nLen = (byte)nCount;
                 }
-                this.m_cobTx.SetDataLen((int)(length + 1));
-                b = 0;
-                if ((uint)length > 0u)
+                this.m_cobTx.SetDataLen((int)(nLen + 1));
+                i = 0;
+                if ((uint)nLen > 0u)
                 {
                     do
                     {
-                        this.m_cobTx.GetData()[(int)(b + 1)] = this.m_anTmp[num2];
-                        num2++;
-                        b += 1;
+                        this.m_cobTx.GetData()[(int)(i + 1)] = this.m_anTmp[nPos];
+                        nPos++;
+                        i += 1;
                     }
-                    while ((uint)b < (uint)length);
+                    while ((uint)i < (uint)nLen);
                 }
-                num -= (int)length;
-                if (num == 0)
+                nCount -= (int)nLen;
+                if (nCount == 0)
                 {
                     this.m_cobTx.GetData()[0] = (byte)((int)this.m_cobTx.GetData()[0] | 64);
                 }
                 this.m_qTx.Enqueue(this.m_cobTx);
                 this.m_cobTx.GetData()[0] = (byte)((int)this.m_cobTx.GetData()[0] & 127);
             }
-            while (num != 0);
+            while (nCount != 0);
             this.JobStop();
         }
 
@@ -2293,7 +2293,7 @@ namespace CYNETIX
         /// </summary>
         private void RunGetMonitorItemWatch()
         {
-            uint hy;
+            uint nError;
             if (this.m_nRunStep != 1)
             {
                 if (this.m_nRunStep != 2)
@@ -2305,11 +2305,11 @@ namespace CYNETIX
                     if (this.m_nTmpLen != 0)
                     {
                         CYNETIX.TclTools.ByteArrayToNative<uint>(ref this.m_pJob.MonitorTimeStamp, this.m_anTmp, 0);
-                        int num2 = 4;
+                        int nPos = 4;
                         while (true)
                         {
-                            byte nMonitorItemId = this.m_anTmp[num2];
-                            num2++;
+                            byte nMonitorItemId = this.m_anTmp[nPos];
+                            nPos++;
                             // An id outside the monitor list throws, since the following value
                             // sizes can no longer be found.
                             if ((int)nMonitorItemId >= this.m_Monitor.GetCount())
@@ -2320,16 +2320,16 @@ namespace CYNETIX
                             int size = this.m_Monitor[(int)nMonitorItemId].GetSize();
                             if (0 < size)
                             {
-                                int num3 = 0;
+                                int i = 0;
                                 do
                                 {
-                                    this.m_Monitor[(int)nMonitorItemId].GetValueData()[num3] = this.m_anTmp[num2];
-                                    num2++;
-                                    num3++;
+                                    this.m_Monitor[(int)nMonitorItemId].GetValueData()[i] = this.m_anTmp[nPos];
+                                    nPos++;
+                                    i++;
                                 }
-                                while (num3 < size);
+                                while (i < size);
                             }
-                            if (num2 >= (int)this.m_nTmpLen)
+                            if (nPos >= (int)this.m_nTmpLen)
                             {
                                 break;
                             }
@@ -2348,7 +2348,7 @@ namespace CYNETIX
                         {
                             this.m_nTmpLen = 0;
                         }
-                        int num4 = 1;
+                        int nIndex = 1;
                         if (1 < cobRx.GetDataLen())
                         {
                             do
@@ -2356,12 +2356,12 @@ namespace CYNETIX
                                 ushort tmpLen = this.m_nTmpLen;
                                 if (tmpLen < (ushort)CYNETIX.TclDeviceServicesClient.SIZE_TMP)
                                 {
-                                    this.m_anTmp[(int)tmpLen] = this.m_cobRx.GetData()[num4];
+                                    this.m_anTmp[(int)tmpLen] = this.m_cobRx.GetData()[nIndex];
                                     this.m_nTmpLen = (ushort)((uint)this.m_nTmpLen + 1u);
                                 }
-                                num4++;
+                                nIndex++;
                             }
-                            while (num4 < this.m_cobRx.GetDataLen());
+                            while (nIndex < this.m_cobRx.GetDataLen());
                         }
                         if ((byte)((int)this.m_cobRx.GetData()[0] & 64) != 0)
                         {
@@ -2371,8 +2371,8 @@ namespace CYNETIX
                     if (this.m_timerRun.GetTime() == 0u)
                     {
                         TclDeviceServicesClientJob job = this.m_pJob;
-                        hy = (uint)(int)job.Error | 1u;
-                        job.Error = (TclDeviceServicesClientJob.EError)(int)hy;
+                        nError = (uint)(int)job.Error | 1u;
+                        job.Error = (TclDeviceServicesClientJob.EError)(int)nError;
                         this.Abort();
                     }
                     return;
@@ -2422,7 +2422,7 @@ namespace CYNETIX
         /// </summary>
         private void RunGetMonitorTrace()
         {
-            uint hy;
+            uint nError;
             if (this.m_nRunStep != 1)
             {
                 if (this.m_nRunStep != 2)
@@ -2431,19 +2431,19 @@ namespace CYNETIX
                     {
                         return;
                     }
-                    int num2 = 0;
+                    int nPos = 0;
                     if (this.m_nTmpLen != 0)
                     {
                         float fValue = 0f;
                         do
                         {
-                            byte nMonitorItemId = this.m_anTmp[num2];
-                            num2++;
-                            CYNETIX.TclTools.ByteArrayToNative<float>(ref fValue, this.m_anTmp, num2);
-                            num2 += 4;
+                            byte nMonitorItemId = this.m_anTmp[nPos];
+                            nPos++;
+                            CYNETIX.TclTools.ByteArrayToNative<float>(ref fValue, this.m_anTmp, nPos);
+                            nPos += 4;
                             this.m_Monitor.GetTrace(nMonitorItemId).Enqueue(fValue);
                         }
-                        while (num2 < (int)this.m_nTmpLen);
+                        while (nPos < (int)this.m_nTmpLen);
                     }
                     this.JobStop();
                     return;
@@ -2458,7 +2458,7 @@ namespace CYNETIX
                         {
                             this.m_nTmpLen = 0;
                         }
-                        int num4 = 1;
+                        int nIndex = 1;
                         if (1 < cobRx.GetDataLen())
                         {
                             do
@@ -2466,12 +2466,12 @@ namespace CYNETIX
                                 ushort tmpLen = this.m_nTmpLen;
                                 if (tmpLen < (ushort)CYNETIX.TclDeviceServicesClient.SIZE_TMP)
                                 {
-                                    this.m_anTmp[(int)tmpLen] = this.m_cobRx.GetData()[num4];
+                                    this.m_anTmp[(int)tmpLen] = this.m_cobRx.GetData()[nIndex];
                                     this.m_nTmpLen = (ushort)((uint)this.m_nTmpLen + 1u);
                                 }
-                                num4++;
+                                nIndex++;
                             }
-                            while (num4 < this.m_cobRx.GetDataLen());
+                            while (nIndex < this.m_cobRx.GetDataLen());
                         }
                         if ((byte)((int)this.m_cobRx.GetData()[0] & 64) != 0)
                         {
@@ -2481,8 +2481,8 @@ namespace CYNETIX
                     if (this.m_timerRun.GetTime() == 0u)
                     {
                         TclDeviceServicesClientJob job = this.m_pJob;
-                        hy = (uint)(int)job.Error | 1u;
-                        job.Error = (TclDeviceServicesClientJob.EError)(int)hy;
+                        nError = (uint)(int)job.Error | 1u;
+                        job.Error = (TclDeviceServicesClientJob.EError)(int)nError;
                         this.Abort();
                     }
                     return;
@@ -2690,7 +2690,7 @@ namespace CYNETIX
         /// </summary>
         private void RunGetMemory()
         {
-            uint hy;
+            uint nError;
             TclDeviceServicesClientJob job;
             switch (this.m_nRunStep)
             {
@@ -2730,8 +2730,8 @@ namespace CYNETIX
                     if (this.m_timerRun.GetTime() == 0u)
                     {
                         job = this.m_pJob;
-                        hy = (uint)(int)job.Error | 1u;
-                        job.Error = (TclDeviceServicesClientJob.EError)(int)hy;
+                        nError = (uint)(int)job.Error | 1u;
+                        job.Error = (TclDeviceServicesClientJob.EError)(int)nError;
                         this.Abort();
                     }
                     return;
@@ -2785,7 +2785,7 @@ namespace CYNETIX
         /// </summary>
         private void RunGetMonitorItemList()
         {
-            uint hy;
+            uint nError;
             TclDeviceServicesClientJob job;
             TclCanObject cobRx = this.m_cobRx;
             switch (this.m_nRunStep)
@@ -2858,8 +2858,8 @@ namespace CYNETIX
             if (this.m_timerRun.GetTime() == 0u)
             {
                 job = this.m_pJob;
-                hy = (uint)(int)job.Error | 1u;
-                job.Error = (TclDeviceServicesClientJob.EError)(int)hy;
+                nError = (uint)(int)job.Error | 1u;
+                job.Error = (TclDeviceServicesClientJob.EError)(int)nError;
                 this.Abort();
             }
         }
