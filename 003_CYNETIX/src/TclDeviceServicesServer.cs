@@ -347,41 +347,41 @@ namespace CYNETIX
 
 		private void RunGetMessage()
 		{
-			uint num = (uint)m_qMsgTx.GetCount();
-			if (num > 210u)
+			uint nLenLeft = (uint)m_qMsgTx.GetCount();
+			if (nLenLeft > 210u)
 			{
-				num = 210u;
+				nLenLeft = 210u;
 			}
-			else if (num >= 100000u)
+			else if (nLenLeft >= 100000u)
 			{
-				num = 50000u;
+				nLenLeft = 50000u;
 			}
 			m_cobTx.SetId(m_nAddr | (uint)1152);
 			m_cobTx.GetData()[0] = 144;
 			do
 			{
-				byte b;
-				if (num >= 7u)
+				byte nLen;
+				if (nLenLeft >= 7u)
 				{
-					b = 7;
+					nLen = 7;
 				}
 				else
 				{
-					b = (byte)num;
+					nLen = (byte)nLenLeft;
 				}
-				m_cobTx.SetDataLen((byte)(b + 1));
-				byte b2 = 0;
-				if (0u < (uint)b)
+				m_cobTx.SetDataLen((byte)(nLen + 1));
+				byte i = 0;
+				if (0u < (uint)nLen)
 				{
 					do
 					{
-						m_cobTx.GetData()[b2 + 1] = m_qMsgTx.Dequeue();
-						b2 += 1;
+						m_cobTx.GetData()[i + 1] = m_qMsgTx.Dequeue();
+						i += 1;
 					}
-					while ((uint)b2 < (uint)b);
+					while ((uint)i < (uint)nLen);
 				}
-				num -= (uint)b;
-				if (num == 0u)
+				nLenLeft -= (uint)nLen;
+				if (nLenLeft == 0u)
 				{
 					TclCanObject tclCanObject = m_cobTx;
 					tclCanObject.GetData()[0] |= 64;
@@ -390,22 +390,22 @@ namespace CYNETIX
 				TclCanObject tclCanObject2 = m_cobTx;
 				tclCanObject2.GetData()[0] &= 127;
 			}
-			while (num != 0u);
+			while (nLenLeft != 0u);
 		}
 
 		private void RunSetMessage()
 		{
 			TclCanObject tclCanObject = m_cobRx;
-			int num = 1;
+			int nIndex = 1;
 			if (1 < tclCanObject.GetDataLen())
 			{
 				do
 				{
-					m_qMsgRx.Enqueue(tclCanObject.GetData()[num]);
-					num += 1;
+					m_qMsgRx.Enqueue(tclCanObject.GetData()[nIndex]);
+					nIndex += 1;
 					tclCanObject = m_cobRx;
 				}
-				while (num < tclCanObject.GetDataLen());
+				while (nIndex < tclCanObject.GetDataLen());
 			}
 		}
 
@@ -559,22 +559,22 @@ namespace CYNETIX
 			{
 				m_cobTx.GetData()[0] = 14;
 			}
-			ushort num = TclPlatform.GetPlatform().GetFirmware().GetId();
-			ushort num2 = TclPlatform.GetPlatform().GetFirmware().GetVer();
+			ushort nFwId = TclPlatform.GetPlatform().GetFirmware().GetId();
+			ushort nFwVer = TclPlatform.GetPlatform().GetFirmware().GetVer();
 			if (nS1274 == 6)
 			{
-				num = 1272;
-				num2 = 2;
+				nFwId = 1272;
+				nFwVer = 2;
 			}
 			else if (nS1274 == 7)
 			{
-				num = 1272;
-				num2 = 3;
+				nFwId = 1272;
+				nFwVer = 3;
 			}
-			m_cobTx.GetData()[1] = (byte)num;
-			m_cobTx.GetData()[2] = (byte)((uint)num >> 8);
-			m_cobTx.GetData()[3] = (byte)num2;
-			m_cobTx.GetData()[4] = (byte)((uint)num2 >> 8);
+			m_cobTx.GetData()[1] = (byte)nFwId;
+			m_cobTx.GetData()[2] = (byte)((uint)nFwId >> 8);
+			m_cobTx.GetData()[3] = (byte)nFwVer;
+			m_cobTx.GetData()[4] = (byte)((uint)nFwVer >> 8);
 			m_qTx.Enqueue(m_cobTx);
 		}
 
@@ -638,7 +638,7 @@ namespace CYNETIX
 			TclCanObject tclCanObject = m_cobRx;
 			if (tclCanObject.GetData()[1] != 6)
 			{
-				byte b = tclCanObject.GetData()[6];
+				byte nCharIndex = tclCanObject.GetData()[6];
 				int value = ((tclCanObject.GetData()[5] << 8 | tclCanObject.GetData()[4]) << (byte)8 | tclCanObject.GetData()[3]) << (byte)8 | tclCanObject.GetData()[2];
 				switch (tclCanObject.GetData()[1])
 				{
@@ -671,16 +671,16 @@ namespace CYNETIX
 					break;
 				case 7:
 				{
-					byte b2;
+					byte nUseDhcp;
 					if (value == 0)
 					{
-						b2 = 0;
+						nUseDhcp = 0;
 					}
 					else
 					{
-						b2 = 1;
+						nUseDhcp = 1;
 					}
-					byte b3 = b2;
+					byte b3 = nUseDhcp;
 					TclPlatform.GetPlatform().GetTcpIpUseDhcp().Value = (b3 != 0);
 					break;
 				}
@@ -694,9 +694,9 @@ namespace CYNETIX
 					TclPlatform.GetPlatform().GetTcpIpSubNetMask().Value = (uint)value;
 					break;
 				case 11:
-					if (b < 64)
+					if (nCharIndex < 64)
 					{
-						TclPlatform.GetPlatform().GetNameUnicode(b).Value = (ushort)value;
+						TclPlatform.GetPlatform().GetNameUnicode(nCharIndex).Value = (ushort)value;
 					}
 					break;
 				}
@@ -719,16 +719,16 @@ namespace CYNETIX
 		private void RunGetMemory()
 		{
 			m_nMemoryAddr = 0u;
-			uint num = m_cobRx.GetData()[1];
-			m_nMemoryAddr = num;
-			uint num2 = (uint)m_cobRx.GetData()[2] << 8 | num;
-			m_nMemoryAddr = num2;
-			uint num3 = (uint)m_cobRx.GetData()[3] << 16 | num2;
-			m_nMemoryAddr = num3;
-			m_nMemoryAddr = (uint)m_cobRx.GetData()[4] << 24 | num3;
-			int num4 = m_cobRx.GetData()[5];
-			m_nMemoryLen = num4;
-			if (num4 >= 3000)
+			uint nAddr8 = m_cobRx.GetData()[1];
+			m_nMemoryAddr = nAddr8;
+			uint nAddr16 = (uint)m_cobRx.GetData()[2] << 8 | nAddr8;
+			m_nMemoryAddr = nAddr16;
+			uint nAddr24 = (uint)m_cobRx.GetData()[3] << 16 | nAddr16;
+			m_nMemoryAddr = nAddr24;
+			m_nMemoryAddr = (uint)m_cobRx.GetData()[4] << 24 | nAddr24;
+			int nLen = m_cobRx.GetData()[5];
+			m_nMemoryLen = nLen;
+			if (nLen >= 3000)
 			{
 				m_nMemoryLen = 3000;
 				SetError(16u);
@@ -740,16 +740,16 @@ namespace CYNETIX
 			{
 				m_cobTx.GetData()[0] = 83;
 				m_cobTx.SetDataLen((byte)(m_nMemoryLen + 1));
-				int num6 = 0;
+				int i = 0;
 				if (0 < m_nMemoryLen)
 				{
 					do
 					{
-						int num5 = num6 + 1;
-						m_cobTx.GetData()[num5] = m_anTmp[num6];
-						num6 = num5;
+						int nNext = i + 1;
+						m_cobTx.GetData()[nNext] = m_anTmp[i];
+						i = nNext;
 					}
-					while (num6 < m_nMemoryLen);
+					while (i < m_nMemoryLen);
 				}
 				m_qTx.Enqueue(m_cobTx);
 			}
@@ -757,26 +757,26 @@ namespace CYNETIX
 			{
 				m_cobTx.GetData()[0] = 19;
 				m_cobTx.SetDataLen(5);
-				int num7 = 0;
+				int i = 0;
 				do
 				{
-					int num5 = num7 + 1;
-					m_cobTx.GetData()[num5] = m_anTmp[num7];
-					num7 = num5;
+					int nNext = i + 1;
+					m_cobTx.GetData()[nNext] = m_anTmp[i];
+					i = nNext;
 				}
-				while (num7 < 4);
+				while (i < 4);
 				m_qTx.Enqueue(m_cobTx);
 				m_cobTx.GetData()[0] = 83;
 				m_cobTx.SetDataLen(5);
-				int num8 = 1;
-				uint num9 = 4u;
+				int nIndex = 1;
+				uint nLeft = 4u;
 				do
 				{
-					m_cobTx.GetData()[num8] = m_anTmp[num8 + 3];
-					num8 += 1;
-					num9 -= 1u;
+					m_cobTx.GetData()[nIndex] = m_anTmp[nIndex + 3];
+					nIndex += 1;
+					nLeft -= 1u;
 				}
-				while (num9 > 0u);
+				while (nLeft > 0u);
 				m_qTx.Enqueue(m_cobTx);
 			}
 		}
@@ -789,32 +789,32 @@ namespace CYNETIX
 				m_nMemoryLen = tclCanObject.GetData()[1];
 				m_nMemoryAddr = 0u;
 				tclCanObject = m_cobRx;
-				uint num = tclCanObject.GetData()[1];
-				m_nMemoryAddr = num;
-				uint num2 = (uint)tclCanObject.GetData()[2] << 8 | num;
-				m_nMemoryAddr = num2;
-				uint num3 = (uint)tclCanObject.GetData()[3] << 16 | num2;
-				m_nMemoryAddr = num3;
-				m_nMemoryAddr = (uint)tclCanObject.GetData()[4] << 24 | num3;
+				uint nAddr8 = tclCanObject.GetData()[1];
+				m_nMemoryAddr = nAddr8;
+				uint nAddr16 = (uint)tclCanObject.GetData()[2] << 8 | nAddr8;
+				m_nMemoryAddr = nAddr16;
+				uint nAddr24 = (uint)tclCanObject.GetData()[3] << 16 | nAddr16;
+				m_nMemoryAddr = nAddr24;
+				m_nMemoryAddr = (uint)tclCanObject.GetData()[4] << 24 | nAddr24;
 				m_nMemoryLen = 0;
 				return;
 			}
-			int num5 = 1;
+			int nIndex = 1;
 			if (1 < tclCanObject.GetDataLen())
 			{
 				do
 				{
-					m_anTmp[m_nMemoryLen] = m_cobRx.GetData()[num5];
-					int num4 = m_nMemoryLen;
-					if (num4 >= 8)
+					m_anTmp[m_nMemoryLen] = m_cobRx.GetData()[nIndex];
+					int nLen = m_nMemoryLen;
+					if (nLen >= 8)
 					{
 						TclException.ThrowIndexOutOfRange("TclDeviceServicesClient::RunSetMemory");
 						break;
 					}
-					m_nMemoryLen = num4 + 1;
-					num5 += 1;
+					m_nMemoryLen = nLen + 1;
+					nIndex += 1;
 				}
-				while (num5 < m_cobRx.GetDataLen());
+				while (nIndex < m_cobRx.GetDataLen());
 			}
 			if ((m_cobRx.GetData()[0] & 64) != 0)
 			{
@@ -827,9 +827,9 @@ namespace CYNETIX
 			m_cobTx.SetId(m_nAddr | (uint)1152);
 			m_cobTx.SetDataLen(3);
 			m_cobTx.GetData()[0] = 21;
-			ushort num = (ushort)m_Monitor.GetCount();
-			m_cobTx.GetData()[1] = (byte)num;
-			m_cobTx.GetData()[2] = (byte)((uint)num >> 8);
+			ushort nCount = (ushort)m_Monitor.GetCount();
+			m_cobTx.GetData()[1] = (byte)nCount;
+			m_cobTx.GetData()[2] = (byte)((uint)nCount >> 8);
 			m_qTx.Enqueue(m_cobTx);
 		}
 
@@ -853,23 +853,23 @@ namespace CYNETIX
 					while (i < m_Monitor.GetCount());
 				}
 			}
-			int num = 1;
+			int nIndex = 1;
 			tclCanObject = m_cobRx;
 			if (1 < tclCanObject.GetDataLen())
 			{
 				do
 				{
-					int num2 = tclCanObject.GetData()[num];
-					if (num2 >= m_Monitor.GetCount())
+					int nItem = tclCanObject.GetData()[nIndex];
+					if (nItem >= m_Monitor.GetCount())
 					{
 						TclException.ThrowIndexOutOfRange("TclDeviceServicesServer::SetMonitorItemWatch");
 						break;
 					}
-					m_Monitor[num2].SetWatch(true);
-					num += 1;
+					m_Monitor[nItem].SetWatch(true);
+					nIndex += 1;
 					tclCanObject = m_cobRx;
 				}
-				while (num < tclCanObject.GetDataLen());
+				while (nIndex < tclCanObject.GetDataLen());
 			}
 		}
 
@@ -883,67 +883,67 @@ namespace CYNETIX
 
 		private void RunGetMonitorTrace()
 		{
-			int num = 0;
-			ushort num9 = 0;
+			int nTmpLen = 0;
+			ushort nItem = 0;
 			do
 			{
-				int count = m_Monitor.GetTrace(num9).GetCount();
+				int count = m_Monitor.GetTrace(nItem).GetCount();
 				if (count != 0)
 				{
-					int num2 = 0;
-					while (num2 < count)
+					int nSample = 0;
+					while (nSample < count)
 					{
-						m_anTmp[num] = (byte)num9;
-						num += 1;
-						float value = m_Monitor.GetTrace(num9).Dequeue();
+						m_anTmp[nTmpLen] = (byte)nItem;
+						nTmpLen += 1;
+						float value = m_Monitor.GetTrace(nItem).Dequeue();
 						byte[] anValue = null;
 						TclTools.NativeToByteArray<float>(value, ref anValue);
-						int num3 = 0;
+						int i = 0;
 						do
 						{
-							m_anTmp[num3 + num] = anValue[num3];
-							num3 += 1;
+							m_anTmp[i + nTmpLen] = anValue[i];
+							i += 1;
 						}
-						while (num3 < 4);
-						num += 4;
-						num2 += 1;
-						if (num2 >= 10)
+						while (i < 4);
+						nTmpLen += 4;
+						nSample += 1;
+						if (nSample >= 10)
 						{
 							break;
 						}
 					}
 				}
-				num9 = (ushort)(num9 + 1);
+				nItem = (ushort)(nItem + 1);
 			}
-			while (num9 < 3);
+			while (nItem < 3);
 			m_cobTx.SetId(m_nAddr | (uint)1152);
 			m_cobTx.GetData()[0] = 154;
-			int num4 = 0;
+			int nPos = 0;
 			do
 			{
-				byte b;
-				if (num >= 7)
+				byte nLen;
+				if (nTmpLen >= 7)
 				{
-					b = 7;
+					nLen = 7;
 				}
 				else
 				{
-					b = (byte)num;
+					nLen = (byte)nTmpLen;
 				}
-				m_cobTx.SetDataLen((byte)(b + 1));
-				byte b2 = 0;
-				if (0u < (uint)b)
+				m_cobTx.SetDataLen((byte)(nLen + 1));
+				byte i = 0;
+				if (0u < (uint)nLen)
 				{
 					do
 					{
-						m_cobTx.GetData()[b2 + 1] = m_anTmp[num4];
-						num4 += 1;
-						b2 += 1;
+						m_cobTx.GetData()[i + 1] = m_anTmp[nPos];
+						nPos += 1;
+						i += 1;
 					}
-					while ((uint)b2 < (uint)b);
+					while ((uint)i < (uint)nLen);
 				}
-				num -= (int)b;
-				if (num == 0)
+				nTmpLen -= (int)nLen;
+				if (nTmpLen == 0)
 				{
 					TclCanObject tclCanObject = m_cobTx;
 					tclCanObject.GetData()[0] |= 64;
@@ -952,7 +952,7 @@ namespace CYNETIX
 				TclCanObject tclCanObject2 = m_cobTx;
 				tclCanObject2.GetData()[0] &= 127;
 			}
-			while (num != 0);
+			while (nTmpLen != 0);
 		}
 
 		private void RunSetTxTime()
