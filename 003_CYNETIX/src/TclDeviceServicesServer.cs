@@ -383,12 +383,10 @@ namespace CYNETIX
 				nLenLeft -= (uint)nLen;
 				if (nLenLeft == 0u)
 				{
-					TclCanObject tclCanObject = m_cobTx;
-					tclCanObject.GetData()[0] |= 64;
+					m_cobTx.GetData()[0] |= 64;
 				}
 				m_qTx.Enqueue(m_cobTx);
-				TclCanObject tclCanObject2 = m_cobTx;
-				tclCanObject2.GetData()[0] &= 127;
+				m_cobTx.GetData()[0] &= 127;
 			}
 			while (nLenLeft != 0u);
 		}
@@ -680,8 +678,7 @@ namespace CYNETIX
 					{
 						nUseDhcp = 1;
 					}
-					byte b3 = nUseDhcp;
-					TclPlatform.GetPlatform().GetTcpIpUseDhcp().Value = (b3 != 0);
+					TclPlatform.GetPlatform().GetTcpIpUseDhcp().Value = (nUseDhcp != 0);
 					break;
 				}
 				case 8:
@@ -945,12 +942,10 @@ namespace CYNETIX
 				nTmpLen -= (int)nLen;
 				if (nTmpLen == 0)
 				{
-					TclCanObject tclCanObject = m_cobTx;
-					tclCanObject.GetData()[0] |= 64;
+					m_cobTx.GetData()[0] |= 64;
 				}
 				m_qTx.Enqueue(m_cobTx);
-				TclCanObject tclCanObject2 = m_cobTx;
-				tclCanObject2.GetData()[0] &= 127;
+				m_cobTx.GetData()[0] &= 127;
 			}
 			while (nTmpLen != 0);
 		}
