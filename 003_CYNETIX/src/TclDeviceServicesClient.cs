@@ -398,7 +398,7 @@ namespace CYNETIX
                     if (command == TclDeviceServicesClientJob.ECommand.FileDownload || command == TclDeviceServicesClientJob.ECommand.FileUpload || command == TclDeviceServicesClientJob.ECommand.FileVerify)
                     {
                         this.m_cobTx.SetId(job.Address | 1280u);
-                        this.m_cobTx.GetData()[0] = 51;
+                        this.m_cobTx.GetData()[0] = CmdFileClose;
                         this.m_cobTx.SetDataLen(1);
                         this.m_qTx.Enqueue(this.m_cobTx);
                         // Clearing the pacing timer lets the abort frames leave on the very next
@@ -411,7 +411,7 @@ namespace CYNETIX
                     if (job.Command == TclDeviceServicesClientJob.ECommand.FileDownload)
                     {
                         this.m_cobTx.SetId(job.Address | 1280u);
-                        this.m_cobTx.GetData()[0] = 54;
+                        this.m_cobTx.GetData()[0] = CmdFileDelete;
                         this.m_cobTx.SetDataLen(1);
                         this.m_qTx.Enqueue(this.m_cobTx);
                         this.m_timerGetCanTxObject.SetTime(0u);
@@ -598,7 +598,7 @@ namespace CYNETIX
                 case 0:
                     this.m_cobTx.SetId(this.m_pJob.Address | 1280u);
                     this.m_cobTx.SetDataLen(1);
-                    this.m_cobTx.GetData()[0] = 3;
+                    this.m_cobTx.GetData()[0] = CmdApplicationStart;
                     this.m_qTx.Enqueue(this.m_cobTx);
                     this.m_timerRun.SetTime(500u);
                     // A broadcast start waits 5000 instead of 500 and then stops without any reply
@@ -641,7 +641,7 @@ namespace CYNETIX
                         this.DeviceConnect();
                         this.m_cobTx.SetId(this.m_pJob.Address | 1280u);
                         this.m_cobTx.SetDataLen(1);
-                        this.m_cobTx.GetData()[0] = 0;
+                        this.m_cobTx.GetData()[0] = CmdCheckConnection;
                         this.m_qTx.Enqueue(this.m_cobTx);
                         this.m_timerRun.SetTime(1000u);
                         this.m_nRunStep++;
@@ -652,7 +652,7 @@ namespace CYNETIX
                     // The connection reply carries the platform id in byte 1. Values above
                     // TclPlatform.IdMax, or a missing byte, give Undefined. Nodes whose platform
                     // does not keep time through power loss get the PC clock right away.
-                    if (this.CheckRxCmd(0))
+                    if (this.CheckRxCmd(CmdCheckConnection))
                     {
                         TclCanObject cobRx = this.m_cobRx;
                         if (cobRx.GetDataLen() >= 2 && (uint)cobRx.GetData()[1] <= (uint)TclPlatform.IdMax)
@@ -712,7 +712,7 @@ namespace CYNETIX
                 case 0:
                     this.m_cobTx.SetId(this.m_pJob.Address | 1280u);
                     this.m_cobTx.SetDataLen(1);
-                    this.m_cobTx.GetData()[0] = 2;
+                    this.m_cobTx.GetData()[0] = CmdApplicationStop;
                     this.m_qTx.Enqueue(this.m_cobTx);
                     this.m_timerRun.SetTime(500u);
                     this.m_nRunStep++;
@@ -738,7 +738,7 @@ namespace CYNETIX
                         this.DeviceConnect();
                         this.m_cobTx.SetId(this.m_pJob.Address | 1280u);
                         this.m_cobTx.SetDataLen(1);
-                        this.m_cobTx.GetData()[0] = 0;
+                        this.m_cobTx.GetData()[0] = CmdCheckConnection;
                         this.m_qTx.Enqueue(this.m_cobTx);
                         this.m_timerRun.SetTime(1000u);
                         this.m_nRunStep++;
@@ -746,7 +746,7 @@ namespace CYNETIX
                     }
                     return;
                 case 3:
-                    if (this.CheckRxCmd(0))
+                    if (this.CheckRxCmd(CmdCheckConnection))
                     {
                         TclCanObject cobRx = this.m_cobRx;
                         if (cobRx.GetDataLen() >= 2 && (uint)cobRx.GetData()[1] <= (uint)TclPlatform.IdMax)
@@ -786,7 +786,7 @@ namespace CYNETIX
                     {
                         this.m_cobTx.SetId(this.m_pJob.Address | 1280u);
                         this.m_cobTx.SetDataLen(1);
-                        this.m_cobTx.GetData()[0] = 2;
+                        this.m_cobTx.GetData()[0] = CmdApplicationStop;
                         this.m_qTx.Enqueue(this.m_cobTx);
                         this.JobStop();
                         return;
@@ -810,7 +810,7 @@ namespace CYNETIX
                 case 0:
                     this.m_cobTx.SetId(this.m_pJob.Address | 1280u);
                     this.m_cobTx.SetDataLen(1);
-                    this.m_cobTx.GetData()[0] = 1;
+                    this.m_cobTx.GetData()[0] = CmdReset;
                     this.m_qTx.Enqueue(this.m_cobTx);
                     this.m_timerRun.SetTime(500u);
                     if (this.m_pJob.Broadcast)
@@ -841,7 +841,7 @@ namespace CYNETIX
                         this.DeviceConnect();
                         this.m_cobTx.SetId(this.m_pJob.Address | 1280u);
                         this.m_cobTx.SetDataLen(1);
-                        this.m_cobTx.GetData()[0] = 0;
+                        this.m_cobTx.GetData()[0] = CmdCheckConnection;
                         this.m_qTx.Enqueue(this.m_cobTx);
                         this.m_timerRun.SetTime(1000u);
                         this.m_nRunStep++;
@@ -849,7 +849,7 @@ namespace CYNETIX
                     }
                     return;
                 case 3:
-                    if (this.CheckRxCmd(0))
+                    if (this.CheckRxCmd(CmdCheckConnection))
                     {
                         TclCanObject cobRx = this.m_cobRx;
                         if (cobRx.GetDataLen() >= 2 && (uint)cobRx.GetData()[1] <= (uint)TclPlatform.IdMax)
@@ -897,7 +897,7 @@ namespace CYNETIX
             {
                 this.m_cobTx.SetId(this.m_pJob.Address | 1280u);
                 this.m_cobTx.SetDataLen(1);
-                this.m_cobTx.GetData()[0] = 4;
+                this.m_cobTx.GetData()[0] = CmdEnterBootloader;
                 this.m_qTx.Enqueue(this.m_cobTx);
                 this.JobStop();
             }
@@ -921,14 +921,14 @@ namespace CYNETIX
                     this.DeviceConnect();
                     this.m_cobTx.SetId(this.m_pJob.Address | 1280u);
                     this.m_cobTx.SetDataLen(1);
-                    this.m_cobTx.GetData()[0] = 0;
+                    this.m_cobTx.GetData()[0] = CmdCheckConnection;
                     this.m_qTx.Enqueue(this.m_cobTx);
                     this.m_pJob.Connected = false;
                     this.m_timerRun.SetTime(nTimeout);
                     this.m_nRunStep++;
                     return;
                 case 2:
-                    if (this.CheckRxCmd(0))
+                    if (this.CheckRxCmd(CmdCheckConnection))
                     {
                         this.m_pJob.Connected = true;
                         cobRx = this.m_cobRx;
@@ -1016,7 +1016,7 @@ namespace CYNETIX
         {
             this.m_cobTx.SetId(this.m_pJob.Address | 1280u);
             this.m_cobTx.SetDataLen(2);
-            this.m_cobTx.GetData()[0] = 18;
+            this.m_cobTx.GetData()[0] = CmdSetBroadcastAddress;
             this.m_cobTx.GetData()[1] = this.m_pJob.BroadcastAddress;
             this.m_qTx.Enqueue(this.m_cobTx);
             this.JobStop();
@@ -1039,13 +1039,13 @@ namespace CYNETIX
                 case 0:
                     this.m_cobTx.SetId(this.m_pJob.Address | 1280u);
                     this.m_cobTx.SetDataLen(1);
-                    this.m_cobTx.GetData()[0] = 29;
+                    this.m_cobTx.GetData()[0] = CmdGetFileWriteInfo;
                     this.m_qTx.Enqueue(this.m_cobTx);
                     this.m_timerRun.SetTime(500u);
                     this.m_nRunStep++;
                     return;
                 case 1:
-                    if (this.CheckRxCmd(29))
+                    if (this.CheckRxCmd(CmdGetFileWriteInfo))
                     {
                         cobRx = this.m_cobRx;
                         // Flag 128 marks the first reply frame. It carries the fast-write support
@@ -1153,7 +1153,7 @@ namespace CYNETIX
                     return;
                 case 3:
                     this.m_cobTx.SetId(this.m_pJob.Address | 1280u);
-                    this.m_cobTx.GetData()[0] = 50;
+                    this.m_cobTx.GetData()[0] = CmdFileOpenWrite;
                     this.m_cobTx.SetDataLen(1);
                     this.m_qTx.Enqueue(this.m_cobTx);
                     this.m_nRunStep++;
@@ -1179,7 +1179,7 @@ namespace CYNETIX
                         // to close. A failed enqueue sets error bit 32 but does not stop the job.
                         if (nRead == 0u)
                         {
-                            this.m_cobTx.GetData()[0] = 59;
+                            this.m_cobTx.GetData()[0] = CmdFileWriteToMedia;
                             this.m_cobTx.SetDataLen(1);
                             if (!this.m_qTx.Enqueue(this.m_cobTx))
                             {
@@ -1198,7 +1198,7 @@ namespace CYNETIX
                             // piece through the channel in the next step, once the node has
                             // answered 30.
                             this.m_cobTx.SetDataLen(5);
-                            this.m_cobTx.GetData()[0] = 30;
+                            this.m_cobTx.GetData()[0] = CmdSetFileWriteFastSize;
                             this.m_cobTx.GetData()[1] = (byte)nLenCompressed;
                             this.m_cobTx.GetData()[2] = (byte)(nLenCompressed >> 8);
                             this.m_cobTx.GetData()[3] = (byte)(nLenCompressed >> 16);
@@ -1320,7 +1320,7 @@ namespace CYNETIX
                     }
                     return;
                 case 11:
-                    if (this.CheckRxCmd(53))
+                    if (this.CheckRxCmd(CmdFileWrite))
                     {
                         uint nBufferCnt = this.m_nFileBufferCnt;
                         uint nWriteBufSize = this.m_nFileWriteBufSize;
@@ -1330,7 +1330,7 @@ namespace CYNETIX
                         // first block, so every block is flushed.
                         if (nBufferCnt >= nWriteBufSize || this.m_nFileBlockLenMax + nBufferCnt > nWriteBufSize)
                         {
-                            this.m_cobTx.Data[0] = 59;
+                            this.m_cobTx.Data[0] = CmdFileWriteToMedia;
                             this.m_cobTx.DataLen = 1;
                             if (!this.m_qTx.Enqueue(this.m_cobTx))
                             {
@@ -1353,7 +1353,7 @@ namespace CYNETIX
                     }
                     return;
                 case 19:
-                    this.m_cobTx.Data[0] = 51;
+                    this.m_cobTx.Data[0] = CmdFileClose;
                     this.m_cobTx.DataLen = 1;
                     this.m_qTx.Enqueue(this.m_cobTx);
                     this.m_pFileIo.Close(this.m_File);
@@ -1389,7 +1389,7 @@ namespace CYNETIX
                     // The attributes are cut to one byte for command 57.
                     TclFileIo.EAttributes attributes = 0;
                     this.m_pFileIo.GetAttributes(this.m_pJob.FileNameClient, ref attributes);
-                    this.m_cobTx.GetData()[0] = 57;
+                    this.m_cobTx.GetData()[0] = CmdFileSetAttributes;
                     this.m_cobTx.SetDataLen(2);
                     this.m_cobTx.GetData()[1] = (byte)attributes;
                     this.m_qTx.Enqueue(this.m_cobTx);
@@ -1425,7 +1425,7 @@ namespace CYNETIX
                     return;
                 case 1:
                     this.m_cobTx.SetId(this.m_pJob.Address | 1280u);
-                    this.m_cobTx.GetData()[0] = 49;
+                    this.m_cobTx.GetData()[0] = CmdFileOpenRead;
                     this.m_cobTx.SetDataLen(1);
                     this.m_qTx.Enqueue(this.m_cobTx);
                     this.m_nRunStep++;
@@ -1436,14 +1436,14 @@ namespace CYNETIX
                     return;
                 case 3:
                     this.m_cobTx.SetId(this.m_pJob.Address | 1280u);
-                    this.m_cobTx.GetData()[0] = 55;
+                    this.m_cobTx.GetData()[0] = CmdFileGetFileInfo;
                     this.m_cobTx.SetDataLen(1);
                     this.m_qTx.Enqueue(this.m_cobTx);
                     this.m_timerRun.SetTime(3000u);
                     this.m_nRunStep++;
                     return;
                 case 4:
-                    if (this.CheckRxCmd(55))
+                    if (this.CheckRxCmd(CmdFileGetFileInfo))
                     {
                         cobRx = this.m_cobRx;
                         // Each info frame carries its kind in byte 1: 2 is the size in bytes 2 to
@@ -1516,7 +1516,7 @@ namespace CYNETIX
                         nBlockSize = 500u;
                     }
                     this.m_cobTx.SetId(job.Address | 1280u);
-                    this.m_cobTx.GetData()[0] = 52;
+                    this.m_cobTx.GetData()[0] = CmdFileRead;
                     this.m_cobTx.SetDataLen(5);
                     this.m_cobTx.GetData()[1] = (byte)nBlockSize;
                     this.m_cobTx.GetData()[2] = (byte)(nBlockSize >> 8);
@@ -1527,7 +1527,7 @@ namespace CYNETIX
                     this.m_nRunStep++;
                     return;
                 case 10:
-                    if (this.CheckRxCmd(52))
+                    if (this.CheckRxCmd(CmdFileRead))
                     {
                         cobRx = this.m_cobRx;
                         // Flag 128 starts a new compressed block. Bytes 1 onward of every frame
@@ -1598,7 +1598,7 @@ namespace CYNETIX
                     // of earlier requests.
                     if (this.m_qTx.Count == 0)
                     {
-                        this.m_cobTx.GetData()[0] = 51;
+                        this.m_cobTx.GetData()[0] = CmdFileClose;
                         this.m_cobTx.SetDataLen(1);
                         this.m_qTx.Enqueue(this.m_cobTx);
                         this.m_pFileIo.Close(this.m_File);
@@ -1644,13 +1644,13 @@ namespace CYNETIX
                 case 2:
                     this.m_cobTx.SetId(this.m_pJob.Address | 1280u);
                     this.m_cobTx.SetDataLen(1);
-                    this.m_cobTx.GetData()[0] = 58;
+                    this.m_cobTx.GetData()[0] = CmdFileGetCheckSum;
                     this.m_qTx.Enqueue(this.m_cobTx);
                     this.m_timerRun.SetTime(30000u);
                     this.m_nRunStep++;
                     return;
                 case 3:
-                    if (this.CheckRxCmd(58))
+                    if (this.CheckRxCmd(CmdFileGetCheckSum))
                     {
                         TclCanObject cobRx = this.m_cobRx;
                         uint nCrcServer = (((uint)cobRx.GetData()[4] << 8 | cobRx.GetData()[3]) << 8 | cobRx.GetData()[2]) << 8 | cobRx.GetData()[1];
@@ -1708,7 +1708,7 @@ namespace CYNETIX
                     return;
                 }
                 this.m_cobTx.SetId(this.m_pJob.Address | 1280u);
-                this.m_cobTx.GetData()[0] = 54;
+                this.m_cobTx.GetData()[0] = CmdFileDelete;
                 this.m_cobTx.SetDataLen(1);
                 this.m_qTx.Enqueue(this.m_cobTx);
                 this.JobStop();
@@ -1749,7 +1749,7 @@ namespace CYNETIX
                     {
                         this.m_cobTx.SetId(this.m_pJob.Address | 1280u);
                         this.m_cobTx.SetDataLen(1);
-                        this.m_cobTx.GetData()[0] = 32;
+                        this.m_cobTx.GetData()[0] = CmdGetFileInfoStart;
                         this.m_qTx.Enqueue(this.m_cobTx);
                         this.m_pJob.FileList.Clear();
                         this.m_nRunStep++;
@@ -1759,7 +1759,7 @@ namespace CYNETIX
                 case 2:
                     this.m_cobTx.SetId(this.m_pJob.Address | 1280u);
                     this.m_cobTx.SetDataLen(1);
-                    this.m_cobTx.GetData()[0] = 33;
+                    this.m_cobTx.GetData()[0] = CmdGetFileInfoNext;
                     this.m_qTx.Enqueue(this.m_cobTx);
                     this.m_timerRun.SetTime(this.m_nResponseWaitFactor * 1500u);
                     this.m_pfiTmp = new TclFileInfo();
@@ -1767,7 +1767,7 @@ namespace CYNETIX
                     this.m_nRunStep++;
                     return;
                 case 3:
-                    if (this.CheckRxCmd(33))
+                    if (this.CheckRxCmd(CmdGetFileInfoNext))
                     {
                         cobRx = this.m_cobRx;
                         // Kind 1 frames carry name characters in bytes 2 onward. They are
@@ -1843,7 +1843,7 @@ namespace CYNETIX
                 case 4:
                     this.m_cobTx.Id = this.m_pJob.Address | 1280u;
                     this.m_cobTx.DataLen = 1;
-                    this.m_cobTx.Data[0] = 34;
+                    this.m_cobTx.Data[0] = CmdGetFileInfoStop;
                     this.m_qTx.Enqueue(this.m_cobTx);
                     this.JobStop();
                     return;
@@ -1866,7 +1866,7 @@ namespace CYNETIX
                 {
                     if (this.m_nRunStep == 2)
                     {
-                        if (this.CheckRxCmd(16))
+                        if (this.CheckRxCmd(CmdGetMessage))
                         {
                             if ((byte)((int)this.m_cobRx.GetData()[0] & 128) != 0)
                             {
@@ -1906,7 +1906,7 @@ namespace CYNETIX
                 uint nId = this.m_pJob.Address | 1280u;
                 this.m_cobTx.SetId(nId);
                 this.m_cobTx.DataLen = 1;
-                this.m_cobTx.GetData()[0] = 16;
+                this.m_cobTx.GetData()[0] = CmdGetMessage;
                 this.m_qTx.Enqueue(this.m_cobTx);
                 this.m_timerRun.SetTime(1000u);
                 this.m_nRunStep++;
@@ -1971,7 +1971,7 @@ namespace CYNETIX
         {
             this.m_cobTx.SetId(this.m_pJob.Address | 1280u);
             this.m_cobTx.SetDataLen(1);
-            this.m_cobTx.GetData()[0] = 15;
+            this.m_cobTx.GetData()[0] = CmdClrMessage;
             this.m_qTx.Enqueue(this.m_cobTx);
             this.JobStop();
         }
@@ -1986,13 +1986,13 @@ namespace CYNETIX
                 case 1:
                     this.m_cobTx.SetId(this.m_pJob.Address | 1280u);
                     this.m_cobTx.SetDataLen(1);
-                    this.m_cobTx.GetData()[0] = 7;
+                    this.m_cobTx.GetData()[0] = CmdGetDateTime;
                     this.m_qTx.Enqueue(this.m_cobTx);
                     this.m_timerRun.SetTime(1000u);
                     this.m_nRunStep++;
                     return;
                 case 2:
-                    if (this.CheckRxCmd(7))
+                    if (this.CheckRxCmd(CmdGetDateTime))
                     {
                         cobRx = this.m_cobRx;
                         // Command 7 replies come as two frames. Flag 128 carries year, month and
@@ -2065,13 +2065,13 @@ namespace CYNETIX
                 case 1:
                     this.m_cobTx.SetId(this.m_pJob.Address | 1280u);
                     this.m_cobTx.SetDataLen(1);
-                    this.m_cobTx.GetData()[0] = 9;
+                    this.m_cobTx.GetData()[0] = CmdGetHourMeter;
                     this.m_qTx.Enqueue(this.m_cobTx);
                     this.m_timerRun.SetTime(1000u);
                     this.m_nRunStep++;
                     return;
                 case 2:
-                    if (this.CheckRxCmd(9))
+                    if (this.CheckRxCmd(CmdGetHourMeter))
                     {
                         TclCanObject cobRx = this.m_cobRx;
                         // Bytes 1 to 4 hold the hours (low byte first), byte 5 the minutes and
@@ -2099,7 +2099,7 @@ namespace CYNETIX
             this.m_cobTx.SetId(this.m_pJob.Address | 1280u);
             // Uses the same layout as the hour meter reply, sent as command 10.
             this.m_cobTx.SetDataLen(7);
-            this.m_cobTx.GetData()[0] = 10;
+            this.m_cobTx.GetData()[0] = CmdSetHourMeter;
             this.m_cobTx.GetData()[1] = (byte)this.m_pJob.HourMeter.GetHours();
             this.m_cobTx.GetData()[2] = (byte)(this.m_pJob.HourMeter.GetHours() >> 8);
             this.m_cobTx.GetData()[3] = (byte)(this.m_pJob.HourMeter.GetHours() >> 16);
@@ -2119,13 +2119,13 @@ namespace CYNETIX
                 case 1:
                     this.m_cobTx.SetId(this.m_pJob.Address | 1280u);
                     this.m_cobTx.SetDataLen(1);
-                    this.m_cobTx.GetData()[0] = 11;
+                    this.m_cobTx.GetData()[0] = CmdGetTemperature;
                     this.m_qTx.Enqueue(this.m_cobTx);
                     this.m_timerRun.SetTime(1000u);
                     this.m_nRunStep++;
                     return;
                 case 2:
-                    if (this.CheckRxCmd(11))
+                    if (this.CheckRxCmd(CmdGetTemperature))
                     {
                         TclCanObject cobRx = this.m_cobRx;
                         // Bytes 1 and 2 form a signed 16-bit value, low byte first. Example:
@@ -2159,7 +2159,7 @@ namespace CYNETIX
                 {
                     return;
                 }
-                if (this.CheckRxCmd(14))
+                if (this.CheckRxCmd(CmdGetFwId))
                 {
                     TclCanObject cobRx = this.m_cobRx;
                     this.m_pJob.FwId = (ushort)((int)cobRx.GetData()[2] << 8 | (int)cobRx.GetData()[1]);
@@ -2178,7 +2178,7 @@ namespace CYNETIX
             {
                 this.m_cobTx.SetId(this.m_pJob.Address | 1280u);
                 this.m_cobTx.SetDataLen(1);
-                this.m_cobTx.GetData()[0] = 14;
+                this.m_cobTx.GetData()[0] = CmdGetFwId;
                 this.m_qTx.Enqueue(this.m_cobTx);
                 this.m_timerRun.SetTime(this.m_nResponseWaitFactor * 500u);
                 this.m_nRunStep++;
@@ -2194,7 +2194,7 @@ namespace CYNETIX
                 case 1:
                     this.m_cobTx.SetId(this.m_pJob.Address | 1280u);
                     this.m_cobTx.SetDataLen(3);
-                    this.m_cobTx.GetData()[0] = 5;
+                    this.m_cobTx.GetData()[0] = CmdGetSetting;
                     // The setting id is cut to one byte, and the index goes in byte 2.
                     this.m_cobTx.GetData()[1] = (byte)this.m_pJob.SettingId;
                     this.m_cobTx.GetData()[2] = this.m_pJob.SettingIndex;
@@ -2203,7 +2203,7 @@ namespace CYNETIX
                     this.m_nRunStep++;
                     return;
                 case 2:
-                    if (this.CheckRxCmd(5))
+                    if (this.CheckRxCmd(CmdGetSetting))
                     {
                         TclCanObject cobRx = this.m_cobRx;
                         // Bytes 2 to 5 of the reply hold the value, low byte first.
@@ -2340,7 +2340,7 @@ namespace CYNETIX
                 }
                 else
                 {
-                    if (this.CheckRxCmd(24))
+                    if (this.CheckRxCmd(CmdGetMonitorItemWatch))
                     {
                         this.m_timerRun.SetTime(1000u);
                         TclCanObject cobRx = this.m_cobRx;
@@ -2382,7 +2382,7 @@ namespace CYNETIX
             {
                 this.m_cobTx.SetId(this.m_pJob.Address | 1280u);
                 this.m_cobTx.SetDataLen(1);
-                this.m_cobTx.GetData()[0] = 24;
+                this.m_cobTx.GetData()[0] = CmdGetMonitorItemWatch;
                 this.m_qTx.Enqueue(this.m_cobTx);
                 this.m_timerRun.SetTime(1000u);
                 this.m_nRunStep++;
@@ -2450,7 +2450,7 @@ namespace CYNETIX
                 }
                 else
                 {
-                    if (this.CheckRxCmd(26))
+                    if (this.CheckRxCmd(CmdGetMonitorTrace))
                     {
                         this.m_timerRun.SetTime(1000u);
                         TclCanObject cobRx = this.m_cobRx;
@@ -2492,7 +2492,7 @@ namespace CYNETIX
             {
                 this.m_cobTx.SetId(this.m_pJob.Address | 1280u);
                 this.m_cobTx.SetDataLen(1);
-                this.m_cobTx.GetData()[0] = 26;
+                this.m_cobTx.GetData()[0] = CmdGetMonitorTrace;
                 this.m_qTx.Enqueue(this.m_cobTx);
                 this.m_timerRun.SetTime(3000u);
                 this.m_nRunStep++;
@@ -2503,7 +2503,7 @@ namespace CYNETIX
         {
             this.m_cobTx.SetId(this.m_pJob.Address | 1280u);
             this.m_cobTx.SetDataLen(2);
-            this.m_cobTx.GetData()[0] = 31;
+            this.m_cobTx.GetData()[0] = CmdSetTxTime;
             // Command 31 passes the job's TxTime to the node in one byte.
             this.m_cobTx.GetData()[1] = this.m_pJob.TxTime;
             this.m_qTx.Enqueue(this.m_cobTx);
@@ -2672,7 +2672,7 @@ namespace CYNETIX
         {
             this.m_cobTx.SetId(this.m_pJob.Address | 1280u);
             this.m_cobTx.SetDataLen(7);
-            this.m_cobTx.GetData()[0] = 6;
+            this.m_cobTx.GetData()[0] = CmdSetSetting;
             this.m_cobTx.GetData()[1] = (byte)this.m_pJob.SettingId;
             this.m_cobTx.GetData()[2] = (byte)this.m_pJob.SettingData;
             this.m_cobTx.GetData()[3] = (byte)(this.m_pJob.SettingData >> 8);
@@ -2698,7 +2698,7 @@ namespace CYNETIX
                     job = this.m_pJob;
                     this.m_cobTx.SetId(job.Address | 1280u);
                     this.m_cobTx.SetDataLen(6);
-                    this.m_cobTx.GetData()[0] = 19;
+                    this.m_cobTx.GetData()[0] = CmdGetMemory;
                     this.m_cobTx.GetData()[1] = (byte)job.MemoryAddress;
                     this.m_cobTx.GetData()[2] = (byte)(job.MemoryAddress >> 8);
                     this.m_cobTx.GetData()[3] = (byte)(job.MemoryAddress >> 16);
@@ -2710,7 +2710,7 @@ namespace CYNETIX
                     this.m_nRunStep++;
                     return;
                 case 2:
-                    if (this.CheckRxCmd(19))
+                    if (this.CheckRxCmd(CmdGetMemory))
                     {
                         TclCanObject cobRx = this.m_cobRx;
                         for (int i = 1; i < cobRx.GetDataLen(); i++)
@@ -2761,7 +2761,7 @@ namespace CYNETIX
             {
                 int nLen = Math.Min(7, job.MemoryLen - nIndex);
                 this.m_cobTx.SetDataLen(nLen + 1);
-                this.m_cobTx.GetData()[0] = 20;
+                this.m_cobTx.GetData()[0] = CmdSetMemory;
                 for (int i = 0; i < nLen; i++)
                 {
                     this.m_cobTx.GetData()[i + 1] = job.Memory[nIndex++];
@@ -2793,13 +2793,13 @@ namespace CYNETIX
                 case 1:
                     this.m_cobTx.SetId(this.m_pJob.Address | 1280u);
                     this.m_cobTx.SetDataLen(1);
-                    this.m_cobTx.GetData()[0] = 21;
+                    this.m_cobTx.GetData()[0] = CmdGetMonitorItemCount;
                     this.m_qTx.Enqueue(this.m_cobTx);
                     this.m_timerRun.SetTime(this.m_nResponseWaitFactor * 1000u);
                     this.m_nRunStep++;
                     return;
                 case 2:
-                    if (this.CheckRxCmd(21))
+                    if (this.CheckRxCmd(CmdGetMonitorItemCount))
                     {
                         this.m_nMonitorItemCount = (ushort)(cobRx.GetData()[2] << 8 | cobRx.GetData()[1]);
                         this.m_nMonitorItemIndex = 0;
@@ -2811,7 +2811,7 @@ namespace CYNETIX
                 case 3:
                     this.m_cobTx.SetId(this.m_pJob.Address | 1280u);
                     this.m_cobTx.SetDataLen(3);
-                    this.m_cobTx.GetData()[0] = 22;
+                    this.m_cobTx.GetData()[0] = CmdGetMonitorItem;
                     this.m_cobTx.GetData()[1] = (byte)this.m_nMonitorItemIndex;
                     this.m_cobTx.GetData()[2] = (byte)(this.m_nMonitorItemIndex >> 8);
                     this.m_qTx.Enqueue(this.m_cobTx);
@@ -2820,7 +2820,7 @@ namespace CYNETIX
                     this.m_nRunStep++;
                     return;
                 case 4:
-                    if (this.CheckRxCmd(22))
+                    if (this.CheckRxCmd(CmdGetMonitorItem))
                     {
                         byte nKind = cobRx.GetData()[1];
                         if (nKind == MonitorItemName)

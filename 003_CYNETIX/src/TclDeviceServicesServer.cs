@@ -507,7 +507,7 @@ namespace CYNETIX
 		{
 			m_cobTx.SetId(m_nAddr | (uint)1152);
 			m_cobTx.SetDataLen(7);
-			m_cobTx.GetData()[0] = 9;
+			m_cobTx.GetData()[0] = CmdGetHourMeter;
 			TclHourMeter tclHourMeter = TclPlatform.GetPlatform().GetHourMeter();
 			uint hours = tclHourMeter.GetHours();
 			m_cobTx.GetData()[1] = (byte)hours;
@@ -534,7 +534,7 @@ namespace CYNETIX
 		{
 			m_cobTx.SetId(m_nAddr | (uint)1152);
 			m_cobTx.SetDataLen(3);
-			m_cobTx.GetData()[0] = 11;
+			m_cobTx.GetData()[0] = CmdGetTemperature;
 			short temperature = TclPlatform.GetPlatform().GetRtc().GetTemperature();
 			m_cobTx.GetData()[1] = (byte)temperature;
 			m_cobTx.GetData()[2] = (byte)(temperature >> 8);
@@ -547,15 +547,15 @@ namespace CYNETIX
 			m_cobTx.SetDataLen(5);
 			if (nS1274 == 6)
 			{
-				m_cobTx.GetData()[0] = 12;
+				m_cobTx.GetData()[0] = CmdGetFwIdS1274_06;
 			}
 			else if (nS1274 == 7)
 			{
-				m_cobTx.GetData()[0] = 13;
+				m_cobTx.GetData()[0] = CmdGetFwIdS1274_07;
 			}
 			else
 			{
-				m_cobTx.GetData()[0] = 14;
+				m_cobTx.GetData()[0] = CmdGetFwId;
 			}
 			ushort nFwId = TclPlatform.GetPlatform().GetFirmware().GetId();
 			ushort nFwVer = TclPlatform.GetPlatform().GetFirmware().GetVer();
@@ -627,7 +627,7 @@ namespace CYNETIX
 			m_nFileBlockLenCompressed = 0;
 			m_cobTx.SetId(m_nAddr | (uint)1152);
 			m_cobTx.SetDataLen(1);
-			m_cobTx.GetData()[0] = 30;
+			m_cobTx.GetData()[0] = CmdSetFileWriteFastSize;
 			m_qTx.Enqueue(m_cobTx);
 		}
 
@@ -752,7 +752,7 @@ namespace CYNETIX
 			}
 			else
 			{
-				m_cobTx.GetData()[0] = 19;
+				m_cobTx.GetData()[0] = CmdGetMemory;
 				m_cobTx.SetDataLen(5);
 				int i = 0;
 				do
@@ -823,7 +823,7 @@ namespace CYNETIX
 		{
 			m_cobTx.SetId(m_nAddr | (uint)1152);
 			m_cobTx.SetDataLen(3);
-			m_cobTx.GetData()[0] = 21;
+			m_cobTx.GetData()[0] = CmdGetMonitorItemCount;
 			ushort nCount = (ushort)m_Monitor.GetCount();
 			m_cobTx.GetData()[1] = (byte)nCount;
 			m_cobTx.GetData()[2] = (byte)((uint)nCount >> 8);
@@ -989,168 +989,168 @@ namespace CYNETIX
 								m_timerServiceBusy.SetTime(1500u);
 								RunFileWriteToMedia();
 							}
-							else if (CheckRxCmd(52))
+							else if (CheckRxCmd(CmdFileRead))
 							{
 								RunFileRead();
 							}
-							else if (CheckRxCmd(0))
+							else if (CheckRxCmd(CmdCheckConnection))
 							{
 								RunCheckConnection();
 							}
-							else if (CheckRxCmd(16))
+							else if (CheckRxCmd(CmdGetMessage))
 							{
 								RunGetMessage();
 							}
-							else if (CheckRxCmd(17))
+							else if (CheckRxCmd(CmdSetMessage))
 							{
 								RunSetMessage();
 							}
-							else if (CheckRxCmd(15))
+							else if (CheckRxCmd(CmdClrMessage))
 							{
 								m_qMsgTx.Clear();
 							}
 							else
 							{
-								if (CheckRxCmd(22) || CheckRxCmd(25))
+								if (CheckRxCmd(CmdGetMonitorItem) || CheckRxCmd(CmdSetMonitorItemValue))
 								{
 									return;
 								}
-								if (CheckRxCmd(21))
+								if (CheckRxCmd(CmdGetMonitorItemCount))
 								{
 									RunGetMonitorItemCount();
 								}
-								else if (CheckRxCmd(23))
+								else if (CheckRxCmd(CmdSetMonitorItemWatch))
 								{
 									RunSetMonitorItemWatch();
 								}
-								else if (CheckRxCmd(31))
+								else if (CheckRxCmd(CmdSetTxTime))
 								{
 									RunSetTxTime();
 								}
-								else if (CheckRxCmd(1))
+								else if (CheckRxCmd(CmdReset))
 								{
 									m_eRequest = TclDeviceServicesServer.ERequest.Reset;
 								}
-								else if (CheckRxCmd(2))
+								else if (CheckRxCmd(CmdApplicationStop))
 								{
 									m_eRequest = TclDeviceServicesServer.ERequest.ApplicationStop;
 								}
-								else if (CheckRxCmd(3))
+								else if (CheckRxCmd(CmdApplicationStart))
 								{
 									m_eRequest = TclDeviceServicesServer.ERequest.ApplicationStart;
 								}
-								else if (CheckRxCmd(4))
+								else if (CheckRxCmd(CmdEnterBootloader))
 								{
 									TclPlatform.GetPlatform().EnterBootloader();
 								}
-								else if (CheckRxCmd(18))
+								else if (CheckRxCmd(CmdSetBroadcastAddress))
 								{
 									m_nAddrBroadcast = m_cobRx.GetData()[1];
 								}
-								else if (CheckRxCmd(32))
+								else if (CheckRxCmd(CmdGetFileInfoStart))
 								{
 									m_pFileIo.GetFileInfoStart();
 								}
-								else if (CheckRxCmd(33))
+								else if (CheckRxCmd(CmdGetFileInfoNext))
 								{
 									RunGetFileInfoNext();
 								}
-								else if (CheckRxCmd(34))
+								else if (CheckRxCmd(CmdGetFileInfoStop))
 								{
 									m_pFileIo.GetFileInfoStop();
 								}
-								else if (CheckRxCmd(48))
+								else if (CheckRxCmd(CmdFileName))
 								{
 									RunFileName();
 								}
-								else if (CheckRxCmd(49))
+								else if (CheckRxCmd(CmdFileOpenRead))
 								{
 									m_pFileIo.Open(m_File, m_strFileName, TclFileIo.EFileOpenMode.OpenRead);
 								}
-								else if (CheckRxCmd(50))
+								else if (CheckRxCmd(CmdFileOpenWrite))
 								{
 									m_nFileBufferCnt = 0;
 									m_pFileIo.Open(m_File, m_strFileName, TclFileIo.EFileOpenMode.OpenWrite);
 								}
-								else if (CheckRxCmd(55))
+								else if (CheckRxCmd(CmdFileGetFileInfo))
 								{
 									RunFileGetFileInfo();
 								}
-								else if (CheckRxCmd(51))
+								else if (CheckRxCmd(CmdFileClose))
 								{
 									m_pFileIo.Close(m_File);
 									m_bFileWriteActive = false;
 									m_bFileReadActive = false;
 								}
-								else if (CheckRxCmd(54))
+								else if (CheckRxCmd(CmdFileDelete))
 								{
 									m_pFileIo.Delete(m_strFileName);
 								}
-								else if (CheckRxCmd(56))
+								else if (CheckRxCmd(CmdFileSetDateTime))
 								{
 									RunFileSetDateTime();
 								}
-								else if (CheckRxCmd(57))
+								else if (CheckRxCmd(CmdFileSetAttributes))
 								{
 									m_pFileIo.SetAttributes(m_strFileName, (TclFileIo.EAttributes)m_cobRx.GetData()[1]);
 								}
-								else if (CheckRxCmd(58))
+								else if (CheckRxCmd(CmdFileGetCheckSum))
 								{
 									RunFileGetCheckSum(true);
 								}
-								else if (CheckRxCmd(7))
+								else if (CheckRxCmd(CmdGetDateTime))
 								{
 									RunGetDateTime();
 								}
-								else if (CheckRxCmd(8))
+								else if (CheckRxCmd(CmdSetDateTime))
 								{
 									RunSetDateTime();
 								}
-								else if (CheckRxCmd(9))
+								else if (CheckRxCmd(CmdGetHourMeter))
 								{
 									RunGetHourMeter();
 								}
-								else if (CheckRxCmd(10))
+								else if (CheckRxCmd(CmdSetHourMeter))
 								{
 									RunSetHourMeter();
 								}
-								else if (CheckRxCmd(11))
+								else if (CheckRxCmd(CmdGetTemperature))
 								{
 									RunGetTemperature();
 								}
-								else if (CheckRxCmd(12))
+								else if (CheckRxCmd(CmdGetFwIdS1274_06))
 								{
 									RunGetFwId(6);
 								}
-								else if (CheckRxCmd(13))
+								else if (CheckRxCmd(CmdGetFwIdS1274_07))
 								{
 									RunGetFwId(7);
 								}
-								else if (CheckRxCmd(14))
+								else if (CheckRxCmd(CmdGetFwId))
 								{
 									RunGetFwId(0);
 								}
-								else if (CheckRxCmd(29))
+								else if (CheckRxCmd(CmdGetFileWriteInfo))
 								{
 									RunGetFileWriteInfo();
 								}
-								else if (CheckRxCmd(30))
+								else if (CheckRxCmd(CmdSetFileWriteFastSize))
 								{
 									RunSetFileWriteFastSize();
 								}
-								else if (CheckRxCmd(5))
+								else if (CheckRxCmd(CmdGetSetting))
 								{
 									RunGetSetting();
 								}
-								else if (CheckRxCmd(6))
+								else if (CheckRxCmd(CmdSetSetting))
 								{
 									RunSetSetting();
 								}
-								else if (CheckRxCmd(19))
+								else if (CheckRxCmd(CmdGetMemory))
 								{
 									RunGetMemory();
 								}
-								else if (CheckRxCmd(20))
+								else if (CheckRxCmd(CmdSetMemory))
 								{
 									RunSetMemory();
 								}
@@ -1202,7 +1202,7 @@ namespace CYNETIX
 			string strName = pPlatform.GetName() != null ? pPlatform.GetName().Value : "";
 			m_cobTx.SetId(m_nAddr | (uint)1152);
 			m_cobTx.SetDataLen(7);
-			m_cobTx.GetData()[0] = 0;
+			m_cobTx.GetData()[0] = CmdCheckConnection;
 			m_cobTx.GetData()[1] = (byte)pPlatform.GetId();
 			for (int i = 0; i < 4; i++)
 			{
@@ -1316,7 +1316,7 @@ namespace CYNETIX
 			m_nFileBlockLenCompressed = 0;
 			m_cobTx.SetId(m_nAddr | (uint)1152);
 			m_cobTx.SetDataLen(1);
-			m_cobTx.GetData()[0] = 53;
+			m_cobTx.GetData()[0] = CmdFileWrite;
 			m_qTx.Enqueue(m_cobTx);
 		}
 
@@ -1351,7 +1351,7 @@ namespace CYNETIX
 			{
 				m_cobTx.SetId(m_nAddr | (uint)1152);
 				m_cobTx.SetDataLen(5);
-				m_cobTx.GetData()[0] = 58;
+				m_cobTx.GetData()[0] = CmdFileGetCheckSum;
 				m_cobTx.GetData()[1] = (byte)m_nCheckSum;
 				m_cobTx.GetData()[2] = (byte)(m_nCheckSum >> 8);
 				m_cobTx.GetData()[3] = (byte)(m_nCheckSum >> 16);
@@ -1503,7 +1503,7 @@ namespace CYNETIX
 			}
 			m_cobTx.SetId(m_nAddr | (uint)1152);
 			m_cobTx.SetDataLen(7);
-			m_cobTx.GetData()[0] = 5;
+			m_cobTx.GetData()[0] = CmdGetSetting;
 			m_cobTx.GetData()[1] = nId;
 			m_cobTx.GetData()[2] = (byte)nValue;
 			m_cobTx.GetData()[3] = (byte)(nValue >> 8);
