@@ -291,7 +291,7 @@ namespace CYNETIX
                 int nLen = anFrame[3];
                 if (nLen == 0)
                 {
-                    SetWarning(8u);
+                    SetWarning(TclWarning.RxChkSum);
                     return false;
                 }
                 byte nCheckSum = 0x55;
@@ -306,7 +306,7 @@ namespace CYNETIX
                 }
                 else
                 {
-                   SetWarning(8u);
+                   SetWarning(TclWarning.RxChkSum);
                    return false;
                 }
             }
@@ -696,10 +696,10 @@ namespace CYNETIX
                         pCanObject.SetTimeStamp(TclTimer.GetTimeStamp());
                         m_bFrameReady = pCanObject.FromByteArray(m_anFrame, false) != 0;
                         if (m_bFrameReady == false)
-                        { SetWarning(32u); }
+                        { SetWarning(TclWarning.RxFraming); }
                     }
                     else
-                    { SetWarning(8u); }
+                    { SetWarning(TclWarning.RxChkSum); }
                     m_nFramePtr = 0;
                     m_nFrameLen = 255;
 
@@ -760,7 +760,7 @@ namespace CYNETIX
                         }
                     }
                     else
-                    { SetWarning(8u); }
+                    { SetWarning(TclWarning.RxChkSum); }
                     m_nFramePtr = 0;
                     m_nFrameLen = 255;
 

@@ -353,7 +353,7 @@ public partial class TclCanOpenNode : TclIoDevice, IDisposable
         if (!m_qTx.Enqueue(pTx))
         {
             // Error 32 marks a full transmit queue and triggers a reset in ClearError.
-            SetError(32u);
+            SetError(TclError.SwBufOverrunTx);
             return false;
         }
         return true;
@@ -785,7 +785,7 @@ public partial class TclCanOpenNode : TclIoDevice, IDisposable
         {
             if (m_bStartSent || m_bWaitBootUp)
             {
-                SetError(256u);
+                SetError(TclError.TimeoutRx);
             }
             if (m_bStartSent)
             {

@@ -231,7 +231,7 @@ namespace CYNETIX
                     m_bFrameReady = (pCanObject.FromByteArray(m_anFrame, false) != 0);    // frame complete, do frame conversion
                     //----------------------------------------------------------------------------------------------
                     if (m_bFrameReady == false)
-                        SetWarning(32);
+                        SetWarning(TclWarning.RxFraming);
                     // The next frame starts at once whether or not conversion worked, so a bad
                     // frame is dropped and never reparsed.
                     m_nFramePtr = 0;
@@ -317,7 +317,7 @@ namespace CYNETIX
                         }
                     }
                     else
-                        SetWarning(8);
+                        SetWarning(TclWarning.RxChkSum);
                     m_nFramePtr = 0;                            // start next frame with next iteration
                     m_nFrameLen = 255;                          // maximum frame length
                     m_bFrameStart = m_bFrameReady;
@@ -581,7 +581,7 @@ namespace CYNETIX
                     m_bFrameReady = (pCanObject.FromByteArray(m_anFrame, false) != 0);    // frame complete, do frame conversion
                     //----------------------------------------------------------------------------------------------
                     if (m_bFrameReady == false)
-                        SetWarning(32);
+                        SetWarning(TclWarning.RxFraming);
                     // The frame is restarted even after a failed conversion, so one corrupt frame
                     // does not shift the following ones.
                     m_nFramePtr = 0;
@@ -661,7 +661,7 @@ namespace CYNETIX
                         }
                     }
                     else
-                        SetWarning(8);
+                        SetWarning(TclWarning.RxChkSum);
                     m_nFramePtr = 0;                            // start next frame with next iteration
                     m_nFrameLen = 255;                          // maximum frame length
                     m_bFrameStart = m_bFrameReady;

@@ -93,7 +93,7 @@ namespace CYNETIX {
         m_pSocket.Close();
       }
       if(bSetError && !m_bConnected) {
-        SetError(8u);
+        SetError(TclError.SwAccess);
       }
       return m_bConnected;
     }
@@ -184,7 +184,7 @@ namespace CYNETIX {
           // On a full queue the bytes already queued stay queued, so part of the buffer may be
           // sent.
           if(!m_qTx.Enqueue(anData[i])) {
-            SetError(32u);
+            SetError(TclError.SwBufOverrunTx);
             return false;
           }
           i++;
@@ -229,7 +229,7 @@ namespace CYNETIX {
           TclLog.AddMessage("TclComDeviceEthPc::RunTx: " + ex.Message + "\n");
           m_strTxExceptionMsgOld = ex.Message;
         }
-        SetError(512u);
+        SetError(TclError.TimeoutTx);
       }
       m_timerTx.SetTime(m_nTxCycle);
     }
@@ -248,7 +248,7 @@ namespace CYNETIX {
         while(i < nLen) {
           // When the queue fills, the rest of this read is dropped and error 16 is set.
           if(!m_qRx.Enqueue(m_anDataRx[i])) {
-            SetError(16u);
+            SetError(TclError.SwBufOverrunRx);
             break;
           }
           i++;

@@ -1183,7 +1183,7 @@ namespace CYNETIX
                             this.m_cobTx.SetDataLen(1);
                             if (!this.m_qTx.Enqueue(this.m_cobTx))
                             {
-                                this.SetError(32u);
+                                this.SetError(TclError.SwBufOverrunTx);
                             }
                             this.m_nRunStep = 20;
                             return;
@@ -1205,7 +1205,7 @@ namespace CYNETIX
                             this.m_cobTx.GetData()[4] = (byte)(nLenCompressed >> 24);
                             if (!this.m_qTx.Enqueue(this.m_cobTx))
                             {
-                                this.SetError(32u);
+                                this.SetError(TclError.SwBufOverrunTx);
                             }
                             this.m_nFileBlockLenWriteFast = (uint)nLenCompressed;
                             this.m_bFileWriteFastAcked = false;
@@ -1254,7 +1254,7 @@ namespace CYNETIX
                                 }
                                 if (!this.m_qTx.Enqueue(this.m_cobTx))
                                 {
-                                    this.SetError(32u);
+                                    this.SetError(TclError.SwBufOverrunTx);
                                 }
                                 this.m_cobTx.Data[0] = (byte)((int)this.m_cobTx.GetData()[0] & 127);
                             }
@@ -1303,7 +1303,7 @@ namespace CYNETIX
                         this.m_bFileWriteFastAcked = false;
                         if (!this.m_pJob.ComChannel.Tx(this.m_anFileBlockCompressed, (int)this.m_nFileBlockLenWriteFast))
                         {
-                            this.SetError(32u);
+                            this.SetError(TclError.SwBufOverrunTx);
                         }
                         this.m_nRunStep++;
                     }
@@ -1334,7 +1334,7 @@ namespace CYNETIX
                             this.m_cobTx.DataLen = 1;
                             if (!this.m_qTx.Enqueue(this.m_cobTx))
                             {
-                                this.SetError(32u);
+                                this.SetError(TclError.SwBufOverrunTx);
                             }
                             this.m_nFileBufferCnt = 0u;
                         }
@@ -2657,7 +2657,7 @@ namespace CYNETIX
                 }
                 if (!this.m_qTx.Enqueue(this.m_cobTx))
                 {
-                    this.SetError(32u);
+                    this.SetError(TclError.SwBufOverrunTx);
                 }
                 this.m_cobTx.GetData()[0] = (byte)(this.m_cobTx.GetData()[0] & 127);
             }

@@ -728,7 +728,7 @@ namespace CYNETIX
 			if (nLen >= 3000)
 			{
 				m_nMemoryLen = 3000;
-				SetError(16u);
+				SetError(TclError.SwBufOverrunRx);
 				TclLog.AddMessage("SwBufOverrunRx at TclDeviceServicesServer::RunGetMemory\n");
 			}
 			TclSystem.RdMemory(m_nMemoryAddr, m_anTmp, m_nMemoryLen);
@@ -1253,7 +1253,7 @@ namespace CYNETIX
 				}
 				if (!m_qTx.Enqueue(m_cobTx))
 				{
-					SetError(32u);
+					SetError(TclError.SwBufOverrunTx);
 				}
 				m_cobTx.GetData()[0] &= 127;
 			}

@@ -176,7 +176,7 @@ namespace CYNETIX
                 {
                     if (!pValue.FromString(strLine.Substring(nIndex + 1)))
                     {
-                        SetCriticalError(64);
+                        SetCriticalError(TclCriticalError.ParseFailed);
 
                         pValue.SetValueToDefault();
 
@@ -471,7 +471,7 @@ namespace CYNETIX
             // missing key.
             if (!pValue.FromString(strValue))
             {
-                SetCriticalError(64);
+                SetCriticalError(TclCriticalError.ParseFailed);
 
                 pValue.SetValueToDefault();
 

@@ -56,7 +56,7 @@ namespace CYNETIX
             {
                 if (!m_bNvRamFile)
                 {
-                    SetWarning(4);
+                    SetWarning(TclWarning.BatteryDown);
                 }
 
                 for (Int32 nIndex = 0; nIndex < 128; nIndex++)

@@ -296,7 +296,7 @@ namespace CYNETIX
 					}
 					else
 					{
-						SetWarning(2u);
+						SetWarning(TclWarning.FileNotFound);
 					}
 				}
 
@@ -309,7 +309,7 @@ namespace CYNETIX
 				// warning.
 				if (m_pPlatform.m_eId != EId.PC)
 				{
-					SetWarning(2u);
+					SetWarning(TclWarning.FileNotFound);
 				}
 
 				// WriteSettingsToFile creates it there.

@@ -335,10 +335,10 @@ namespace CYNETIX
 						{
 							if(m_listTrfObj[nPos].GetIsTxObject())
 							{
-								SetError(0x200);
+								SetError(TclError.TimeoutTx);
 							}else
 							{
-								SetError(0x100);
+								SetError(TclError.TimeoutRx);
 							}
 							break;
 						}
@@ -416,7 +416,7 @@ namespace CYNETIX
 						}
 						if(!m_qTx.Enqueue(pCob))
 						{
-							SetError(0x20);
+							SetError(TclError.SwBufOverrunTx);
 						}
 					}
 				}
@@ -480,7 +480,7 @@ namespace CYNETIX
 			// error 0x10 flags the overflow.
 			if(pTransferObject.GetRxReady())
 			{
-				SetError(0x10);
+				SetError(TclError.SwBufOverrunRx);
 				return true;
 			}
 
@@ -735,7 +735,7 @@ namespace CYNETIX
 								}
 								if(!m_qTx.Enqueue(m_cob))
 								{
-									SetError(0x20);
+									SetError(TclError.SwBufOverrunTx);
 								}
 							}
 						}
