@@ -101,7 +101,7 @@ namespace CYNETIX
             this.m_nPtrOut = 0;
         }
 
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool b)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
         }
 

@@ -97,7 +97,7 @@ namespace CYNETIX
             return this.m_aqTrace[nTrace];
         }
 
-        protected virtual void Dispose(bool e)
+        protected virtual void Dispose(bool disposing)
         {
         }
 

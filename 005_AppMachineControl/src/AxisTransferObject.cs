@@ -584,9 +584,9 @@ namespace EST1275
 		/// Both branches pass the disposing flag straight to the base class. The base call sits in
 		/// a finally so it runs even if the try block ever throws.
 		/// </summary>
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool t)
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if (t)
+			if (disposing)
 			{
 				try
 				{

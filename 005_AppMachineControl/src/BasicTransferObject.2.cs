@@ -14,9 +14,9 @@ namespace EST1275
 		/// Passes the disposing flag to the base class. With true, the call runs from a finally
 		/// block.
 		/// </summary>
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool t)
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if (t)
+			if (disposing)
 			{
 				try
 				{

@@ -737,9 +737,9 @@ namespace EST1275
         /// Both branches pass the flag on to the base unchanged. This class keeps no resources of
         /// its own beyond what it has handed to the base through AddValue.
         /// </summary>
-        protected override void Dispose(bool t)
+        protected override void Dispose(bool disposing)
         {
-            if (t) {
+            if (disposing) {
                 base.Dispose(true);
             } else {
                 base.Dispose(false);

@@ -1283,9 +1283,9 @@ namespace EST1275
 		/// block. The false branch passes straight through. This class adds no cleanup of its own,
 		/// so both paths defer entirely to the base class.
 		/// </summary>
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool flag)
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if (flag)
+			if (disposing)
 			{
 				try
 				{

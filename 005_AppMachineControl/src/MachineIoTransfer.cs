@@ -517,11 +517,11 @@ namespace EST1275
 		{
 		}
 		//
-		override protected void Dispose(bool bSuper)
+		override protected void Dispose(bool disposing)
 		{
-			// When bSuper is true, the empty try block is followed by the base release in finally.
+			// When disposing is true, the empty try block is followed by the base release in finally.
 			// This way, cleanup added to the try later cannot skip base.Dispose(true) by throwing.
-			if (bSuper)
+			if (disposing)
 			{
 				try
 				{
