@@ -124,19 +124,19 @@ namespace S1274
 		public override string ToString()
 		{
 			// Unused tools print as an empty string. A name wins over type and diameter.
-			string text = "";
+			string strTool = "";
 			if (this.Used)
 			{
 				if (this.Name != "")
 				{
-					text += this.Name;
+					strTool += this.Name;
 				}
 				else
 				{
-					text = text + this.Type + " | " + this.DiameterAsString;
+					strTool = strTool + this.Type + " | " + this.DiameterAsString;
 				}
 			}
-			return text;
+			return strTool;
 		}
 
 		public bool Used = false;

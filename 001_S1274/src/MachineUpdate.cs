@@ -138,52 +138,52 @@ namespace S1274
 			{
 				return false;
 			}
-			TclFileInfo tclFileInfo = new TclFileInfo();
+			TclFileInfo fiMsc = new TclFileInfo();
 			foreach (FileItem item in m_listFiles)
 			{
-				tclFileInfo = new TclFileInfo();
+				fiMsc = new TclFileInfo();
 				// With both Msc matches empty, or for firmware, no machine file is looked up.
-				// tclFileInfo then stays empty, so a non-firmware item always counts as changed.
+				// fiMsc then stays empty, so a non-firmware item always counts as changed.
 				if (!item.Firmware && (item.MatchMsc1 != "" || item.MatchMsc2 != ""))
 				{
 					// The loop does not stop on a match, so the last matching machine file wins.
-					foreach (TclFileInfo item2 in (List<TclFileInfo>)listMsc)
+					foreach (TclFileInfo fiListed in (List<TclFileInfo>)listMsc)
 					{
 						if (item.MatchMsc2 == "")
 						{
-							if (Tools.StringContains(item2.Name, item.MatchMsc1))
+							if (Tools.StringContains(fiListed.Name, item.MatchMsc1))
 							{
-								tclFileInfo.CopyFrom(item2);
-								item.FileNameMsc = tclFileInfo.Name;
+								fiMsc.CopyFrom(fiListed);
+								item.FileNameMsc = fiMsc.Name;
 							}
 						}
-						else if (Tools.StringContains(item2.Name, item.MatchMsc1) && Tools.StringContains(item2.Name, item.MatchMsc2))
+						else if (Tools.StringContains(fiListed.Name, item.MatchMsc1) && Tools.StringContains(fiListed.Name, item.MatchMsc2))
 						{
-							tclFileInfo.CopyFrom(item2);
-							item.FileNameMsc = tclFileInfo.Name;
+							fiMsc.CopyFrom(fiListed);
+							item.FileNameMsc = fiMsc.Name;
 						}
 					}
 				}
-				TclFileInfo tclFileInfo2 = new TclFileInfo();
+				TclFileInfo fiHmi = new TclFileInfo();
 				// A missing local file ends the application. The flag keeps later calls from
 				// reporting updates.
-				if (!App.FileIo.Find(tclFileInfo2, item.MatchHmi1, item.MatchHmi2, m_strDirMachine))
+				if (!App.FileIo.Find(fiHmi, item.MatchHmi1, item.MatchHmi2, m_strDirMachine))
 				{
 					m_bFileMissing = true;
-					string text = App.Str.MsgErrFileExist.Text + ": \n\n";
-					text += item.MatchHmi1;
+					string strMsg = App.Str.MsgErrFileExist.Text + ": \n\n";
+					strMsg += item.MatchHmi1;
 					if (item.MatchHmi2 != "")
 					{
-						text = text + "(" + item.MatchHmi2 + ")";
+						strMsg = strMsg + "(" + item.MatchHmi2 + ")";
 					}
-					DialogMessageBox dialogMessageBox = new DialogMessageBox(text);
+					DialogMessageBox dialogMessageBox = new DialogMessageBox(strMsg);
 					dialogMessageBox.Text = App.Str.Info.Text;
 					dialogMessageBox.AutoCloseTime = 0;
 					dialogMessageBox.ShowDialog();
 					App.theApp.Close();
 					return false;
 				}
-				item.FileNameHmi = tclFileInfo2.Name;
+				item.FileNameHmi = fiHmi.Name;
 				if (item.Firmware)
 				{
 					ushort ver = 0;
@@ -199,7 +199,7 @@ namespace S1274
 						result = true;
 					}
 				}
-				else if (tclFileInfo.Name.ToUpper(new CultureInfo("en-US", false)) != tclFileInfo2.Name.ToUpper(new CultureInfo("en-US", false)) || tclFileInfo.Size != tclFileInfo2.Size)
+				else if (fiMsc.Name.ToUpper(new CultureInfo("en-US", false)) != fiHmi.Name.ToUpper(new CultureInfo("en-US", false)) || fiMsc.Size != fiHmi.Size)
 				{
 					item.UpdateRequired = true;
 					result = true;
@@ -426,23 +426,23 @@ namespace S1274
 					}
 					else
 					{
-						bool flag = false;
-						bool flag2 = false;
+						bool bAppFound = false;
+						bool bFpgaFound = false;
 						foreach (TclFileInfo item in (List<TclFileInfo>)m_DscJob.FileList)
 						{
 							if (Tools.StringContains(item.Name, ".app"))
 							{
-								flag = true;
+								bAppFound = true;
 							}
 							if (Tools.StringContains(item.Name, ".fpga"))
 							{
-								flag2 = true;
+								bFpgaFound = true;
 							}
 						}
 						// A list with fewer than 10 files or without both .app and .fpga is
 						// requested again, up to 3 more times. After that the list is used as it
 						// is.
-						if ((m_DscJob.FileList.Count < 10 || !flag || !flag2) && m_nGetFileListRetries < 3)
+						if ((m_DscJob.FileList.Count < 10 || !bAppFound || !bFpgaFound) && m_nGetFileListRetries < 3)
 						{
 							TclLog.AddMessage("Retry GetFileList\n");
 							m_nGetFileListRetries++;

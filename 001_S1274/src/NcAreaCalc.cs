@@ -130,14 +130,14 @@ namespace S1274
 			try
 			{
 				StreamReader streamReader = new StreamReader(App.XNcFile.MemoryStreamGp);
-				int num = int.Parse(streamReader.ReadLine());
+				int nCacheVersion = int.Parse(streamReader.ReadLine());
 				DateTime dateTime = DateTime.FromBinary(long.Parse(streamReader.ReadLine()));
-				int num2 = int.Parse(streamReader.ReadLine());
+				int nArea = int.Parse(streamReader.ReadLine());
 				DateTime lastWriteTime = File.GetLastWriteTime(m_File.FileName);
 				TimeSpan timeSpan = lastWriteTime - dateTime;
-				if (timeSpan.TotalSeconds <= 30.0 && num == 1)
+				if (timeSpan.TotalSeconds <= 30.0 && nCacheVersion == 1)
 				{
-					m_Blank.AreaRequired = num2;
+					m_Blank.AreaRequired = nArea;
 					return;
 				}
 			}
@@ -146,20 +146,20 @@ namespace S1274
 			}
 			// Example: DimensionZ 18000 gives 18. A zero value uses 20, and a zero T1 diameter
 			// uses 2.5.
-			float num3 = m_Blank.DimensionZ;
-			num3 /= 1000f;
-			if (num3 == 0f)
+			float fBlankHeight = m_Blank.DimensionZ;
+			fBlankHeight /= 1000f;
+			if (fBlankHeight == 0f)
 			{
-				num3 = 20f;
+				fBlankHeight = 20f;
 			}
-			float num4 = (float)m_File.Info.Tool[(int)Tool.T1].Diameter;
-			if (num4 == 0f)
+			float fToolDiameter = (float)m_File.Info.Tool[(int)Tool.T1].Diameter;
+			if (fToolDiameter == 0f)
 			{
-				num4 = 2.5f;
+				fToolDiameter = 2.5f;
 			}
 			try
 			{
-				AreaCalc areaCalc = new AreaCalc(m_File.FileName, num3, num4, 3);
+				AreaCalc areaCalc = new AreaCalc(m_File.FileName, fBlankHeight, fToolDiameter, 3);
 				m_Blank.AreaRequired = areaCalc.GetArea();
 				try
 				{

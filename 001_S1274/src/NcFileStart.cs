@@ -132,15 +132,15 @@ namespace S1274
 			{
 				return;
 			}
-			int		i4 = 0;
-			App.FileIo.Read(		file, GetName() + ".WidthSlot",		ref i4, m_colSlot.Width);
-			m_colSlot.Width		= i4;
-			App.FileIo.Read(		file, GetName() + ".WidthName",		ref i4,	m_colName.Width);
-			m_colName.Width		= i4;
-			App.FileIo.Read(		file, GetName() + ".WidthType",		ref i4,	m_colType.Width);
-			m_colType.Width		= i4;
-			App.FileIo.Read(		file, GetName() + ".WidthMaterial",	ref i4,	m_colMaterial.Width);
-			m_colMaterial.Width	= i4;
+			int		nWidth = 0;
+			App.FileIo.Read(		file, GetName() + ".WidthSlot",		ref nWidth, m_colSlot.Width);
+			m_colSlot.Width		= nWidth;
+			App.FileIo.Read(		file, GetName() + ".WidthName",		ref nWidth,	m_colName.Width);
+			m_colName.Width		= nWidth;
+			App.FileIo.Read(		file, GetName() + ".WidthType",		ref nWidth,	m_colType.Width);
+			m_colType.Width		= nWidth;
+			App.FileIo.Read(		file, GetName() + ".WidthMaterial",	ref nWidth,	m_colMaterial.Width);
+			m_colMaterial.Width	= nWidth;
 		}
 
 		public void SaveSettings(TclFileHandle file)

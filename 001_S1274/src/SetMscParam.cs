@@ -94,7 +94,7 @@ namespace S1274
         /// </summary>
         private void AdjustItems()
         {
-            bool flag = false;
+            bool bHmiChanged = false;
             // This compares H2Ccopy and H2C entry by entry by index, which relies on both having
             // the same order and count.
             for (int i = 0; i < App.Data.H2C.Count; i++)
@@ -103,7 +103,7 @@ namespace S1274
                 {
                     if (!App.Data.ValueEqual(App.Data.H2Ccopy[i], App.Data.H2C[i]))
                     {
-                        flag = true;
+                        bHmiChanged = true;
                         break;
                     }
                 }
@@ -114,7 +114,7 @@ namespace S1274
             this.m_btnSaveAs.Visible = (App.UserLevel >= TclUser.EUserlevel.Supervisor) && !App.Data.CfgParToMachineActive;
             // Save As is disabled while any HMI or HMIX value in the copy differs from the live
             // value.
-            this.m_btnSaveAs.Enabled = !flag;
+            this.m_btnSaveAs.Enabled = !bHmiChanged;
             this.m_btnOpen.Visible = (App.UserLevel >= TclUser.EUserlevel.Supervisor) && !App.Data.CfgParToMachineActive;
             this.m_btnStandard.Visible = ((App.UserLevel >= TclUser.EUserlevel.Service) && !App.Data.CfgParToMachineActive) && !App.Config.MachineTypeCMATIK;
             this.m_btnSetup.Visible = ((App.UserLevel >= TclUser.EUserlevel.ServiceSupervisor) && !App.Data.CfgParToMachineActive) && (App.Settings.Language == Settings.ELanguage.DE);
@@ -204,9 +204,9 @@ namespace S1274
             if (file != null)
             {
                 App.FileIo.Read<string>(file, this.GetName() + ".DirUserBackup", ref this.m_strDirUserBackup, Environment.GetFolderPath(Environment.SpecialFolder.Personal));
-                int num = 0;
-                App.FileIo.Read<int>(file, this.GetName() + ".SelectedTab", ref num, 0);
-                this.m_tcView.SelectedIndex = num;
+                int nSelectedTab = 0;
+                App.FileIo.Read<int>(file, this.GetName() + ".SelectedTab", ref nSelectedTab, 0);
+                this.m_tcView.SelectedIndex = nSelectedTab;
             }
         }
 
@@ -666,14 +666,14 @@ namespace S1274
         /// </summary>
         private void m_btnApply_Click(object sender, EventArgs e)
         {
-            bool flag = false;
-            bool flag2 = false;
+            bool bReInit = false;
+            bool bResetRef = false;
             if (App.Data.H2Ccopy.vnMachineType.Value != App.Data.H2C.vnMachineType.Value)
             {
-                // flag2 becomes true when the machine type changes or any axis changes its
+                // bResetRef becomes true when the machine type changes or any axis changes its
                 // reference, reference direction, gear ratio or encoder resolution. It is passed
                 // as the third argument to CfgParToMachine.
-                flag2 = true;
+                bResetRef = true;
             }
             for (int i = EST1275.Axis.MIN; i <= EST1275.Axis.MAX; i++)
             {
@@ -684,7 +684,7 @@ namespace S1274
                     (App.Data.H2Ccopy.avnEncoderRes[i].Value != App.Data.H2C.avnEncoderRes[i].Value))
             
                 {
-                    flag2 = true;
+                    bResetRef = true;
                     break;
                 }
             }
@@ -704,14 +704,14 @@ namespace S1274
             App.Data.H2Ccopy.vsItemNbr.SetValue(App.Data.H2Ccopy.vsItemNbr.GetValue().Trim());
             App.Data.UpdateEventLog(false);
             App.Data.DataFromCopy(Data.ECopy.HMI);
-            flag = App.Data.DataFromCopy(Data.ECopy.H2C);
+            bReInit = App.Data.DataFromCopy(Data.ECopy.H2C);
             if (Tools.SplLid30IsStandard)
             {
                 App.Data.H2Ccopy.vbUseSplLid30.Value = true;
                 App.Data.H2C.vbUseSplLid30.Value = true;
             }
             App.Config.Update();
-            App.Data.CfgParToMachine(true, flag, flag2);
+            App.Data.CfgParToMachine(true, bReInit, bResetRef);
             App.Data.EventLogToMachine(true);
             // 0x7d0 is 2000. Until the timer runs out, Run sets vbMtncNextApply and passes on the
             // ResetMtnc checkboxes. After it runs out, Run copies vnMtncNext back once.

@@ -92,9 +92,9 @@ namespace S1274
 			{
 				return;
 			}
-			string text = "";
-			App.FileIo.Read(file, "Test.Rotative.Inspector", ref text, "?");
-			m_txtInspector.Text = text;
+			string strInspector = "";
+			App.FileIo.Read(file, "Test.Rotative.Inspector", ref strInspector, "?");
+			m_txtInspector.Text = strInspector;
 			App.FileIo.Read(file, "Test.Rotative.DirResult", ref m_strDirResult, Environment.GetFolderPath(Environment.SpecialFolder.Personal));
 			m_dlgFileSave.Filter = "Test-Resultate (*.csv)|*.csv";
 			m_dlgFileSave.InitialDirectory = m_strDirResult;

@@ -151,7 +151,7 @@ namespace EST1275
 		public AxisTransferObject(byte nId, byte nRxAddr, byte nTxAddr, int nLenBool)
 			: base(nId, nRxAddr, nTxAddr, nLenBool)
 		{
-			bool flag = false;
+			bool bConstructed = false;
 			try
 			{
 				// All per-axis arrays hold one entry per axis in the fixed order of Axis: 0=X, 1=Y,
@@ -565,11 +565,11 @@ namespace EST1275
 				vnSmcData = DataSet.Add<int>(this, "vnSmcData", TclValueBase.ECategory.Result, TclUser.EUserlevel.Developer, "Motorsteuerung: Daten");
 				// Set only after the last value is registered. Any earlier exception leaves it
 				// false and triggers the base disposal below.
-				flag = true;
+				bConstructed = true;
 			}
 			finally
 			{
-				if (!flag)
+				if (!bConstructed)
 				{
 					base.Dispose(true);
 				}

@@ -275,7 +275,7 @@ namespace EST1275
 			// Stays false until the very last statement of the try block. If anything throws part
 			// way through, the finally block sees false and releases what the base class already
 			// holds. The exception still propagates to the caller.
-			bool flag = false;
+			bool bConstructed = false;
 			try
 			{
 				// One slot per axis in the order of Axis (X, Y, Z, B, A, then C, BCX, BCY, BCZ), as
@@ -1265,13 +1265,13 @@ namespace EST1275
 					this[i].Serialize = false;
 					this[i].SetValueToDefault();
 				}
-				flag = true;
+				bConstructed = true;
 			}
 			finally
 			{
 				// Only a constructor that failed part way gets here with false. A fully built
 				// instance is not disposed here and is left to its owner.
-				if (!flag)
+				if (!bConstructed)
 				{
 					base.Dispose(true);
 				}

@@ -19,14 +19,14 @@ namespace S1277
 		/// </summary>
 		public void FromByteArray(byte[] anArray)
 		{
-			ushort num = anArray[0];
-			Id = num;
+			ushort nLow = anArray[0];
+			Id = nLow;
 			// Little-endian: byte 1 is the high byte, so bytes 0x34 0x12 give Id 0x1234; the
 			// assignment above is overwritten here.
-			Id = (ushort)((anArray[1] << 8) | num);
-			num = anArray[2];
-			Version = num;
-			Version = (ushort)((anArray[3] << 8) | num);
+			Id = (ushort)((anArray[1] << 8) | nLow);
+			nLow = anArray[2];
+			Version = nLow;
+			Version = (ushort)((anArray[3] << 8) | nLow);
 		}
 
 		public void CopyFrom(S1277SwInfo pOther)
@@ -55,12 +55,12 @@ namespace S1277
 
 		public void FromByteArray(byte[] anArray)
 		{
-			ushort num = anArray[0];
-			Id = num;
-			Id = (ushort)((anArray[1] << 8) | num);
-			num = anArray[2];
-			Version = num;
-			Version = (ushort)((anArray[3] << 8) | num);
+			ushort nLow = anArray[0];
+			Id = nLow;
+			Id = (ushort)((anArray[1] << 8) | nLow);
+			nLow = anArray[2];
+			Version = nLow;
+			Version = (ushort)((anArray[3] << 8) | nLow);
 		}
 
 		public void CopyFrom(S1277HwInfo pOther)
