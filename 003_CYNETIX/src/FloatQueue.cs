@@ -59,16 +59,14 @@ namespace CYNETIX
 
         public float Dequeue()
         {
-            int num2;
             int nCount = this.m_nCount;
             // An empty queue yields 0, which a caller cannot tell from a queued 0; check Count
             // first when that matters.
             if (nCount > 0)
             {
-                num2 = (this.m_nPtrOut + 1) % this.m_nSize;
-                this.m_nPtrOut = num2;
+                this.m_nPtrOut = (this.m_nPtrOut + 1) % this.m_nSize;
                 this.m_nCount = nCount - 1;
-                return this.m_pQueue[num2];
+                return this.m_pQueue[this.m_nPtrOut];
             }
             return 0f;
         }

@@ -12,13 +12,13 @@ namespace CYNETIX
 		public MotionVectorAQueue()
 		{
 			this.m_Queue = new TclNcMotionVectA[10];
-			int num = 0;
+			int i = 0;
 			do
 			{
-				this.m_Queue[num] = new TclNcMotionVectA();
-				num++;
+				this.m_Queue[i] = new TclNcMotionVectA();
+				i++;
 			}
-			while (num < 10);
+			while (i < 10);
 			this.m_pQueue = this.m_Queue;
 			this.m_nCount = 0;
 			this.m_nPtrIn = 0;
@@ -45,17 +45,14 @@ namespace CYNETIX
 		[return: MarshalAs(UnmanagedType.U1)]
 		public bool Enqueue(TclNcMotionVectA Obj)
 		{
-			int num = this.m_nSize;
-			int num2 = this.m_nCount;
-			if (num2 >= num)
+			if (this.m_nCount >= this.m_nSize)
 			{
 				return false;
 			}
 			// The in pointer moves forward before writing, so it always indexes the newest entry,
 			// which is what Last returns.
-			num2 = (this.m_nPtrIn + 1) % num;
-			this.m_nPtrIn = num2;
-			this.m_pQueue[num2].CopyFrom(Obj);
+			this.m_nPtrIn = (this.m_nPtrIn + 1) % this.m_nSize;
+			this.m_pQueue[this.m_nPtrIn].CopyFrom(Obj);
 			this.m_nCount++;
 			return true;
 		}
@@ -67,10 +64,9 @@ namespace CYNETIX
 			{
 				// The returned slot is reused by a later Enqueue; callers must copy it before
 				// further enqueues.
-				int num = (this.m_nPtrOut + 1) % this.m_nSize;
-				this.m_nPtrOut = num;
+				this.m_nPtrOut = (this.m_nPtrOut + 1) % this.m_nSize;
 				this.m_nCount = nCount - 1;
-				return this.m_pQueue[num];
+				return this.m_pQueue[this.m_nPtrOut];
 			}
 			return null;
 		}

@@ -12,13 +12,13 @@ namespace CYNETIX
 		public MotionVectorBQueue()
 		{
 			this.m_Queue = new TclNcMotionVectB[50];
-			int num = 0;
+			int i = 0;
 			do
 			{
-				this.m_Queue[num] = new TclNcMotionVectB();
-				num++;
+				this.m_Queue[i] = new TclNcMotionVectB();
+				i++;
 			}
-			while (num < 50);
+			while (i < 50);
 			this.m_pQueue = this.m_Queue;
 			this.m_nCount = 0;
 			this.m_nPtrIn = 0;
@@ -45,17 +45,14 @@ namespace CYNETIX
 		[return: MarshalAs(UnmanagedType.U1)]
 		public bool Enqueue(TclNcMotionVectB Obj)
 		{
-			int num = this.m_nSize;
-			int num2 = this.m_nCount;
-			if (num2 >= num)
+			if (this.m_nCount >= this.m_nSize)
 			{
 				return false;
 			}
 			// The in pointer moves forward before writing, so it indexes the newest entry, which
 			// is what Last returns.
-			num2 = (this.m_nPtrIn + 1) % num;
-			this.m_nPtrIn = num2;
-			this.m_pQueue[num2].CopyFrom(Obj);
+			this.m_nPtrIn = (this.m_nPtrIn + 1) % this.m_nSize;
+			this.m_pQueue[this.m_nPtrIn].CopyFrom(Obj);
 			this.m_nCount++;
 			return true;
 		}
@@ -66,10 +63,9 @@ namespace CYNETIX
 			if (nCount > 0)
 			{
 				// The returned slot stays in the ring and will be overwritten by a later Enqueue.
-				int num = (this.m_nPtrOut + 1) % this.m_nSize;
-				this.m_nPtrOut = num;
+				this.m_nPtrOut = (this.m_nPtrOut + 1) % this.m_nSize;
 				this.m_nCount = nCount - 1;
-				return this.m_pQueue[num];
+				return this.m_pQueue[this.m_nPtrOut];
 			}
 			return null;
 		}

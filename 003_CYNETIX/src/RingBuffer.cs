@@ -43,7 +43,6 @@ namespace CYNETIX
         [return: MarshalAs(UnmanagedType.U1)]
         public bool Enqueue(byte Obj)
         {
-            int num;
             int capacity = m_nSize;
             if (m_nCount >= capacity)
             {
@@ -52,25 +51,22 @@ namespace CYNETIX
             // Pointers advance before the write, so the first byte lands in slot 1; with capacity
             // 32, in goes 0->1->...->31->0. Dequeue uses the same pre-increment, keeping both
             // pointers in step.
-            num = (m_nPtrIn + 1) % capacity;
-            m_nPtrIn = num;
-            m_pQueue[num] = Obj;
+            m_nPtrIn = (m_nPtrIn + 1) % capacity;
+            m_pQueue[m_nPtrIn] = Obj;
             m_nCount++;
             return true;
         }//RingBuffer.Enqueue
 
         public byte Dequeue()
         {
-            int num;
             int nCount = m_nCount;
             if (nCount > 0)
             {
-                num = (m_nPtrOut + 1) % m_nSize;
-                m_nPtrOut = num;
+                m_nPtrOut = (m_nPtrOut + 1) % m_nSize;
                 // Returning 0 when empty cannot be told apart from a stored 0 byte; callers should
                 // check Count first.
                 m_nCount = nCount - 1;
-                return m_pQueue[num];
+                return m_pQueue[m_nPtrOut];
             }
             return 0;
         }//RingBuffer.Dequeue

@@ -67,16 +67,14 @@ namespace CYNETIX
 
         public TclCanOpenNode.RxTxEntry Dequeue()
         {
-            int num2;
             int nCount = this.m_nCount;
             if (nCount > 0)
             {
-                num2 = (this.m_nPtrOut + 1) % this.m_nSize;
-                this.m_nPtrOut = num2;
+                this.m_nPtrOut = (this.m_nPtrOut + 1) % this.m_nSize;
                 this.m_nCount = nCount - 1;
                 // The returned object is the queue's own slot. Later enqueues reuse it after the
                 // buffer wraps, so copy it if it must be kept.
-                return this.m_pQueue[num2];
+                return this.m_pQueue[this.m_nPtrOut];
             }
             // An empty queue returns null rather than throwing.
             return null;
