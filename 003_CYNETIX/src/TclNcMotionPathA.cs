@@ -169,34 +169,34 @@ namespace CYNETIX
 		/// </summary>
 		public override int GetV(int nAxis)
 		{
-			int num = this.m_nAct;
+			int nAct = this.m_nAct;
 			TclNcMotionVectA[] pQueue;
-			if (this.m_abFeed[num])
+			if (this.m_abFeed[nAct])
 			{
-				int num2 = this.m_nNxt;
-				if (this.m_abFeed[num2])
+				int nNxt = this.m_nNxt;
+				if (this.m_abFeed[nNxt])
 				{
 					pQueue = this.m_apVect;
-					return pQueue[num2].GetV(nAxis) + pQueue[num].GetV(nAxis);
+					return pQueue[nNxt].GetV(nAxis) + pQueue[nAct].GetV(nAxis);
 				}
 			}
-			return this.m_apVect[num].GetV(nAxis);
+			return this.m_apVect[nAct].GetV(nAxis);
 		}
 
 		public override int GetV()
 		{
-			int num = this.m_nAct;
+			int nAct = this.m_nAct;
 			TclNcMotionVectA[] pQueue;
-			if (this.m_abFeed[num])
+			if (this.m_abFeed[nAct])
 			{
-				int num2 = this.m_nNxt;
-				if (this.m_abFeed[num2])
+				int nNxt = this.m_nNxt;
+				if (this.m_abFeed[nNxt])
 				{
 					pQueue = this.m_apVect;
-					return pQueue[num2].GetV() + pQueue[num].GetV();
+					return pQueue[nNxt].GetV() + pQueue[nAct].GetV();
 				}
 			}
-			return this.m_apVect[num].GetV();
+			return this.m_apVect[nAct].GetV();
 		}
 
 		/// <summary>
@@ -205,18 +205,18 @@ namespace CYNETIX
 		/// </summary>
 		public override int GetPos(int nAxis)
 		{
-			int num = this.m_nAct;
-			if (this.m_abFeed[num])
+			int nAct = this.m_nAct;
+			if (this.m_abFeed[nAct])
 			{
-				int num2 = this.m_nNxt;
-				if (this.m_abFeed[num2])
+				int nNxt = this.m_nNxt;
+				if (this.m_abFeed[nNxt])
 				{
 					TclNcMotionVectA[] pQueue = this.m_apVect;
-					TclNcMotionVectA tclNcMotionVectA = pQueue[num];
-					return (int)(pQueue[num2].m_anPos[nAxis] / 1000L) + (int)(tclNcMotionVectA.m_anPos[nAxis] / 1000L) - (int)(tclNcMotionVectA.m_anPosTarget[nAxis] / 1000L);
+					TclNcMotionVectA tclNcMotionVectA = pQueue[nAct];
+					return (int)(pQueue[nNxt].m_anPos[nAxis] / 1000L) + (int)(tclNcMotionVectA.m_anPos[nAxis] / 1000L) - (int)(tclNcMotionVectA.m_anPosTarget[nAxis] / 1000L);
 				}
 			}
-			return (int)(this.m_apVect[num].m_anPos[nAxis] / 1000L);
+			return (int)(this.m_apVect[nAct].m_anPos[nAxis] / 1000L);
 		}
 
 		public override void SetPos(int nPos0, int nPos1, int nPos2, int nPos3, int nPos4, [MarshalAs(UnmanagedType.U1)] bool bDisableInt)
@@ -237,14 +237,14 @@ namespace CYNETIX
 			this.m_anPosTarget[2] = nPos2;
 			this.m_anPosTarget[3] = nPos3;
 			this.m_anPosTarget[4] = nPos4;
-			int num = 0;
+			int nAxis = 0;
 			do
 			{
-				this.m_apVect[0].m_anPos[num] = (long)this.m_anPosJob[num] * 1000L;
-				this.m_apVect[1].m_anPos[num] = (long)this.m_anPosJob[num] * 1000L;
-				num++;
+				this.m_apVect[0].m_anPos[nAxis] = (long)this.m_anPosJob[nAxis] * 1000L;
+				this.m_apVect[1].m_anPos[nAxis] = (long)this.m_anPosJob[nAxis] * 1000L;
+				nAxis++;
 			}
-			while (num <= 4);
+			while (nAxis <= 4);
 			if (bDisableInt)
 			{
 				TclInterrupt.Enable(4, true);
@@ -392,8 +392,7 @@ namespace CYNETIX
 			{
 				this.GetMotionVect();
 				int nFeedStep = this.m_nFeedStep;
-				int num = nFeedStep;
-				switch (num)
+				switch (nFeedStep)
 				{
 				// Step 0 starts the active segment if one is loaded; a segment already being fed
 				// goes straight to step 1.
@@ -453,9 +452,9 @@ namespace CYNETIX
 						int nNxt2 = this.m_nNxt;
 						if (this.m_abUsed[nNxt2])
 						{
-							int num2 = this.m_nAct;
+							int nActOld = this.m_nAct;
 							this.m_nAct = nNxt2;
-							this.m_nNxt = num2;
+							this.m_nNxt = nActOld;
 						}
 						if (this.m_bSingleStepOn)
 						{
@@ -469,27 +468,27 @@ namespace CYNETIX
 			}
 			// Both slots are still fed while stopped or aborting, so the segments can carry out
 			// their own stop or abort.
-			bool flag = false;
-			bool flag2 = false;
+			bool bFed0 = false;
+			bool bFed1 = false;
 			bool[] abFeed = this.m_abFeed;
 			if (abFeed[0])
 			{
-				flag = this.m_apVect[0].Feed();
+				bFed0 = this.m_apVect[0].Feed();
 			}
 			if (abFeed[1])
 			{
-				flag2 = this.m_apVect[1].Feed();
+				bFed1 = this.m_apVect[1].Feed();
 			}
-			int num3;
-			if (!flag && !flag2)
+			int nFed;
+			if (!bFed0 && !bFed1)
 			{
-				num3 = 0;
+				nFed = 0;
 			}
 			else
 			{
-				num3 = 1;
+				nFed = 1;
 			}
-			return (byte)num3 != 0;
+			return (byte)nFed != 0;
 		}
 
 		/// <summary>

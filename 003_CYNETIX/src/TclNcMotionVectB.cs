@@ -24,13 +24,13 @@ namespace CYNETIX
 			this.m_nSDone = 0L;
 			this.m_nSDoneNext = 0;
 			this.m_nV = 0;
-			int num = 0;
+			int nAxis = 0;
 			do
 			{
-				this.m_anV[num] = 0;
-				num++;
+				this.m_anV[nAxis] = 0;
+				nAxis++;
 			}
-			while (num <= 4);
+			while (nAxis <= 4);
 			this.m_nPhiPrev = 0;
 			this.m_nPhiRel = 0;
 			this.m_nLineNbr = 0U;
@@ -47,16 +47,16 @@ namespace CYNETIX
 			this.m_nPhiPrev = pOther.m_nPhiPrev;
 			this.m_nPhiRel = pOther.m_nPhiRel;
 			this.m_bPosTransformed = pOther.m_bPosTransformed;
-			int num = 0;
+			int nAxis = 0;
 			do
 			{
-				this.m_anPos[num] = pOther.m_anPos[num];
-				this.m_anPosStart[num] = pOther.m_anPosStart[num];
-				this.m_anPosTarget[num] = pOther.m_anPosTarget[num];
-				this.m_anS[num] = pOther.m_anS[num];
-				num++;
+				this.m_anPos[nAxis] = pOther.m_anPos[nAxis];
+				this.m_anPosStart[nAxis] = pOther.m_anPosStart[nAxis];
+				this.m_anPosTarget[nAxis] = pOther.m_anPosTarget[nAxis];
+				this.m_anS[nAxis] = pOther.m_anS[nAxis];
+				nAxis++;
 			}
-			while (num <= 4);
+			while (nAxis <= 4);
 		}
 
 		/// <summary>
@@ -65,22 +65,22 @@ namespace CYNETIX
 		/// </summary>
 		public void CalcS()
 		{
-			int num = 0;
+			int nAxis = 0;
 			do
 			{
-				this.m_anS[num] = this.m_anPosTarget[num] - this.m_anPosStart[num];
-				num++;
+				this.m_anS[nAxis] = this.m_anPosTarget[nAxis] - this.m_anPosStart[nAxis];
+				nAxis++;
 			}
-			while (num <= 4);
+			while (nAxis <= 4);
 			// Deltas are shifted right by 2 before squaring to lower the risk of long overflow,
 			// and the result is shifted back; this loses the low two bits, e.g. deltas 3000 and
 			// 4000 give 750 and 1000, root 1250, length 5000.
-			long num2 = this.m_anS[0] >> 2;
-			long num3 = this.m_anS[1] >> 2;
-			long num4 = this.m_anS[2] >> 2;
-			long num5 = this.m_anS[3] >> 2;
-			long num6 = this.m_anS[4] >> 2;
-			this.m_nS = (long)Math.Sqrt((double)(num6 * num6 + num5 * num5 + num4 * num4 + num3 * num3 + num2 * num2));
+			long nS0 = this.m_anS[0] >> 2;
+			long nS1 = this.m_anS[1] >> 2;
+			long nS2 = this.m_anS[2] >> 2;
+			long nS3 = this.m_anS[3] >> 2;
+			long nS4 = this.m_anS[4] >> 2;
+			this.m_nS = (long)Math.Sqrt((double)(nS4 * nS4 + nS3 * nS3 + nS2 * nS2 + nS1 * nS1 + nS0 * nS0));
 			this.m_nS <<= 2;
 		}
 
@@ -125,50 +125,50 @@ namespace CYNETIX
 			}
 			else
 			{
-				long num = this.m_nSDone;
-				long num2 = num + nSFeed;
-				long num3 = this.m_nS;
+				long nSDone = this.m_nSDone;
+				long nSDoneNew = nSDone + nSFeed;
+				long nS = this.m_nS;
 				// Distance beyond the path end is kept in m_nSDoneNext for the following segment,
 				// and progress is clamped to m_nS; e.g. done 90, feed 20, length 100 gives carry
 				// 10, fed 10.
-				if (num2 > num3)
+				if (nSDoneNew > nS)
 				{
-					int num4 = (int)(num - num3 + nSFeed);
-					this.m_nSDoneNext = num4;
-					this.m_nSFeeded = (int)(nSFeed - (long)num4);
-					this.m_nSDone = num3;
+					int nSCarry = (int)(nSDone - nS + nSFeed);
+					this.m_nSDoneNext = nSCarry;
+					this.m_nSFeeded = (int)(nSFeed - (long)nSCarry);
+					this.m_nSDone = nS;
 				}
 				else
 				{
-					this.m_nSDone = num2;
+					this.m_nSDone = nSDoneNew;
 					this.m_nSDoneNext = 0;
 					this.m_nSFeeded = (int)nSFeed;
 				}
 			}
 			this.m_nSToDo = this.m_nS - this.m_nSDone;
 			this.m_nV = nV;
-			int num5 = 0;
+			int nAxis = 0;
 			for (;;)
 			{
-				long num6 = this.m_nS;
+				long nS = this.m_nS;
 				// Axis delta and path length are both shifted by 4 so that m_nSDone * delta stays
 				// in range; paths shorter than 16 leave the position at the start.
-				if (num6 >= 16L)
+				if (nS >= 16L)
 				{
-					long num7 = num6 >> 4;
-					long num8 = this.m_anS[num5] >> 4;
-					this.m_anPos[num5] = this.m_anPosStart[num5] + this.m_nSDone * num8 / num7;
-					this.m_anV[num5] = (int)((long)this.m_nV * num8 / num7);
+					long nSScaled = nS >> 4;
+					long nSAxisScaled = this.m_anS[nAxis] >> 4;
+					this.m_anPos[nAxis] = this.m_anPosStart[nAxis] + this.m_nSDone * nSAxisScaled / nSScaled;
+					this.m_anV[nAxis] = (int)((long)this.m_nV * nSAxisScaled / nSScaled);
 				}
 				else
 				{
 					// A path too short to scale keeps the start position and passes the full speed
 					// to every axis.
-					this.m_anPos[num5] = this.m_anPosStart[num5];
-					this.m_anV[num5] = this.m_nV;
+					this.m_anPos[nAxis] = this.m_anPosStart[nAxis];
+					this.m_anV[nAxis] = this.m_nV;
 				}
-				num5++;
-				if (num5 > 4)
+				nAxis++;
+				if (nAxis > 4)
 				{
 					break;
 				}
