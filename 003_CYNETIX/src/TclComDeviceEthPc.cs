@@ -101,7 +101,7 @@ namespace CYNETIX {
     [
       return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     public override bool IsTxBufferEmpty() {
-      return (byte)(m_qTx.GetCount() == 0 ? 1 : 0) != 0;
+      return m_qTx.GetCount() == 0;
     }
 
     public override int GetTxBufferUsage() {

@@ -302,7 +302,7 @@ namespace CYNETIX
             // Commands 16, 17 and 15 (the message get, set and clear codes used below) do not
             // restart the idle timer. Every other command keeps IsIdle false for 3000 after it is
             // sent.
-            if ((byte)((int)pCanObject.GetData()[0] & 63) != 16 && (byte)((int)pCanObject.GetData()[0] & 63) != 17 && (byte)((int)pCanObject.GetData()[0] & 63) != 15)
+            if ((pCanObject.GetData()[0] & 63) != 16 && (pCanObject.GetData()[0] & 63) != 17 && (pCanObject.GetData()[0] & 63) != 15)
             {
                 this.m_timerIdle.SetTime(3000u);
             }
@@ -320,7 +320,7 @@ namespace CYNETIX
             // A reply matches only if it comes from the job's node (low 7 bits of the id), carries
             // at least one byte, and has the expected command in the low 6 bits of byte 0. The
             // flag bits 128 (first frame) and 64 (last frame) are ignored here.
-            return (cobRx.GetId() & 127u) == this.m_pJob.Address && cobRx.GetDataLen() >= 1 && (int)((byte)((int)cobRx.GetData()[0] & 63)) == (int)nCmd;
+            return (cobRx.GetId() & 127u) == this.m_pJob.Address && cobRx.GetDataLen() >= 1 && (cobRx.GetData()[0] & 63) == nCmd;
         }
 
         /// <summary>
@@ -1051,7 +1051,7 @@ namespace CYNETIX
                         // Flag 128 marks the first reply frame. It carries the fast-write support
                         // flag in byte 1 and the node's largest block in bytes 2 to 5, low byte
                         // first.
-                        if ((byte)((int)cobRx.GetData()[0] & 128) != 0)
+                        if ((cobRx.GetData()[0] & 128) != 0)
                         {
                             if (cobRx.GetData()[1] != 0)
                             {
@@ -1100,7 +1100,7 @@ namespace CYNETIX
                             // Flag 64 marks the last reply frame. Bytes 2 to 5 give the node's
                             // write buffer, which is cut to 95 percent. Example: 50000 becomes
                             // 47500. Only this frame moves the job on.
-                            if ((byte)((int)cobRx.GetData()[0] & 64) != 0)
+                            if ((cobRx.GetData()[0] & 64) != 0)
                             {
                                 this.m_nFileWriteBufSize = 0u;
                                 this.m_nFileWriteBufSize = (uint)cobRx.GetData()[2];
@@ -1250,13 +1250,13 @@ namespace CYNETIX
                                 nLenCompressed -= nChunkLen;
                                 if (nLenCompressed == 0)
                                 {
-                                    this.m_cobTx.GetData()[0] = (byte)((int)this.m_cobTx.GetData()[0] | 64);
+                                    this.m_cobTx.GetData()[0] = (byte)(this.m_cobTx.GetData()[0] | 64);
                                 }
                                 if (!this.m_qTx.Enqueue(this.m_cobTx))
                                 {
                                     this.SetError(TclError.SwBufOverrunTx);
                                 }
-                                this.m_cobTx.Data[0] = (byte)((int)this.m_cobTx.GetData()[0] & 127);
+                                this.m_cobTx.Data[0] = (byte)(this.m_cobTx.GetData()[0] & 127);
                             }
                             while (nLenCompressed != 0);
                         }
@@ -1471,7 +1471,7 @@ namespace CYNETIX
                         {
                             this.m_fiTmp.SetAttributes((TclFileInfo.EAttributes)this.m_cobRx.GetData()[2]);
                         }
-                        if ((byte)((int)this.m_cobRx.GetData()[0] & 64) == 0)
+                        if ((this.m_cobRx.GetData()[0] & 64) == 0)
                         {
                             return;
                         }
@@ -1532,7 +1532,7 @@ namespace CYNETIX
                         cobRx = this.m_cobRx;
                         // Flag 128 starts a new compressed block. Bytes 1 onward of every frame
                         // are appended. Bytes beyond SIZE_FILE_BLOCK are dropped.
-                        if ((byte)((int)cobRx.GetData()[0] & 128) != 0)
+                        if ((cobRx.GetData()[0] & 128) != 0)
                         {
                             this.m_nFileBlockLenCompressed = 0;
                         }
@@ -1554,7 +1554,7 @@ namespace CYNETIX
                         cobRx = this.m_cobRx;
                         // A single-byte frame with the last flag means the node has no more data,
                         // so the job goes to step 20 (case 19) to finish.
-                        if (cobRx.DataLen == 1 && (byte)((int)cobRx.Data[0] & 64) != 0)
+                        if (cobRx.DataLen == 1 && (cobRx.Data[0] & 64) != 0)
                         {
                             this.m_nRunStep = 20;
                             return;
@@ -1562,7 +1562,7 @@ namespace CYNETIX
                         // A last-flag frame with data completes one block. The block is unpacked,
                         // written and counted, and step 11 then waits for the next block without a
                         // new request.
-                        if ((byte)((int)cobRx.Data[0] & 64) != 0)
+                        if ((cobRx.Data[0] & 64) != 0)
                         {
                             ushort nBlockLen = (ushort)CYNETIX.TclTools.Decompress(this.m_anFileBlock, this.m_anFileBlockCompressed, this.m_nFileBlockLenCompressed);
                             this.m_pFileIo.Write(this.m_File, this.m_anFileBlock, (uint)nBlockLen);
@@ -1811,7 +1811,7 @@ namespace CYNETIX
                         }
                         // On the last frame of an entry, a kind of 0 ends the list. Any other kind
                         // adds the entry and goes back to step 4 to request the next one.
-                        if ((byte)((int)this.m_cobRx.GetData()[0] & 64) != 0)
+                        if ((this.m_cobRx.GetData()[0] & 64) != 0)
                         {
                             if (this.m_cobRx.Data[1] == 0)
                             {
@@ -1868,7 +1868,7 @@ namespace CYNETIX
                     {
                         if (this.CheckRxCmd(CmdGetMessage))
                         {
-                            if ((byte)((int)this.m_cobRx.GetData()[0] & 128) != 0)
+                            if ((this.m_cobRx.GetData()[0] & 128) != 0)
                             {
                                 this.m_pJob.MessageLen = 0;
                             }
@@ -1886,7 +1886,7 @@ namespace CYNETIX
                                 this.m_pJob.MessageLen++;
                                 nIndex++;
                             }
-                            if ((byte)((int)this.m_cobRx.GetData()[0] & 64) != 0)
+                            if ((this.m_cobRx.GetData()[0] & 64) != 0)
                             {
                                 this.JobStop();
                             }
@@ -1940,25 +1940,25 @@ namespace CYNETIX
                 {
                     nLen = (byte)nLenLeft;
                 }
-                this.m_cobTx.SetDataLen((int)(nLen + 1));
+                this.m_cobTx.SetDataLen(nLen + 1);
                 i = 0;
-                if ((uint)nLen > 0u)
+                if (nLen > 0)
                 {
                     do
                     {
-                        this.m_cobTx.GetData()[(int)(i + 1)] = this.m_pJob.Message[nPos];
+                        this.m_cobTx.GetData()[i + 1] = this.m_pJob.Message[nPos];
                         nPos++;
-                        i = (byte)((int)i + 1);
+                        i = (byte)(i + 1);
                     }
-                    while ((uint)i < (uint)nLen);
+                    while (i < nLen);
                 }
-                nLenLeft -= (int)nLen;
+                nLenLeft -= nLen;
                 if (nLenLeft == 0)
                 {
-                    this.m_cobTx.GetData()[0] = (byte)((int)this.m_cobTx.GetData()[0] | 64);
+                    this.m_cobTx.GetData()[0] = (byte)(this.m_cobTx.GetData()[0] | 64);
                 }
                 this.m_qTx.Enqueue(this.m_cobTx);
-                this.m_cobTx.GetData()[0] = (byte)((int)this.m_cobTx.GetData()[0] & 127);
+                this.m_cobTx.GetData()[0] = (byte)(this.m_cobTx.GetData()[0] & 127);
             }
             while (nLenLeft != 0);
             this.JobStop();
@@ -1998,7 +1998,7 @@ namespace CYNETIX
                         // Command 7 replies come as two frames. Flag 128 carries year, month and
                         // day, and flag 64 carries hour, minute and second. Each value is 16 bits,
                         // low byte first from byte 1. Only the last frame ends the job.
-                        if ((byte)((int)cobRx.GetData()[0] & 128) != 0)
+                        if ((cobRx.GetData()[0] & 128) != 0)
                         {
                             this.m_pJob.DateTime.Year = (ushort)(cobRx.GetData()[2] << 8 | cobRx.GetData()[1]);
                             cobRx = this.m_cobRx;
@@ -2007,7 +2007,7 @@ namespace CYNETIX
                             this.m_pJob.DateTime.Day = (ushort)(cobRx.GetData()[6] << 24 | cobRx.GetData()[5]);
                         }
                         cobRx = this.m_cobRx;
-                        if ((byte)((int)cobRx.GetData()[0] & 64) != 0)
+                        if ((cobRx.GetData()[0] & 64) != 0)
                         {
                             this.m_pJob.DateTime.Hour = (ushort)(cobRx.GetData()[2] << 8 | cobRx.GetData()[1]);
                             cobRx = this.m_cobRx;
@@ -2262,25 +2262,25 @@ namespace CYNETIX
                 {
                     nLen = (byte)nCount;
                 }
-                this.m_cobTx.SetDataLen((int)(nLen + 1));
+                this.m_cobTx.SetDataLen(nLen + 1);
                 i = 0;
-                if ((uint)nLen > 0u)
+                if (nLen > 0)
                 {
                     do
                     {
-                        this.m_cobTx.GetData()[(int)(i + 1)] = this.m_anTmp[nPos];
+                        this.m_cobTx.GetData()[i + 1] = this.m_anTmp[nPos];
                         nPos++;
                         i += 1;
                     }
-                    while ((uint)i < (uint)nLen);
+                    while (i < nLen);
                 }
-                nCount -= (int)nLen;
+                nCount -= nLen;
                 if (nCount == 0)
                 {
-                    this.m_cobTx.GetData()[0] = (byte)((int)this.m_cobTx.GetData()[0] | 64);
+                    this.m_cobTx.GetData()[0] = (byte)(this.m_cobTx.GetData()[0] | 64);
                 }
                 this.m_qTx.Enqueue(this.m_cobTx);
-                this.m_cobTx.GetData()[0] = (byte)((int)this.m_cobTx.GetData()[0] & 127);
+                this.m_cobTx.GetData()[0] = (byte)(this.m_cobTx.GetData()[0] & 127);
             }
             while (nCount != 0);
             this.JobStop();
@@ -2344,7 +2344,7 @@ namespace CYNETIX
                     {
                         this.m_timerRun.SetTime(1000u);
                         TclCanObject cobRx = this.m_cobRx;
-                        if ((byte)((int)cobRx.GetData()[0] & 128) != 0)
+                        if ((cobRx.GetData()[0] & 128) != 0)
                         {
                             this.m_nTmpLen = 0;
                         }
@@ -2363,7 +2363,7 @@ namespace CYNETIX
                             }
                             while (nIndex < this.m_cobRx.GetDataLen());
                         }
-                        if ((byte)((int)this.m_cobRx.GetData()[0] & 64) != 0)
+                        if ((this.m_cobRx.GetData()[0] & 64) != 0)
                         {
                             this.m_nRunStep++;
                         }
@@ -2454,7 +2454,7 @@ namespace CYNETIX
                     {
                         this.m_timerRun.SetTime(1000u);
                         TclCanObject cobRx = this.m_cobRx;
-                        if ((byte)((int)cobRx.GetData()[0] & 128) != 0)
+                        if ((cobRx.GetData()[0] & 128) != 0)
                         {
                             this.m_nTmpLen = 0;
                         }
@@ -2473,7 +2473,7 @@ namespace CYNETIX
                             }
                             while (nIndex < this.m_cobRx.GetDataLen());
                         }
-                        if ((byte)((int)this.m_cobRx.GetData()[0] & 64) != 0)
+                        if ((this.m_cobRx.GetData()[0] & 64) != 0)
                         {
                             this.m_nRunStep++;
                         }
@@ -2721,7 +2721,7 @@ namespace CYNETIX
                                 this.m_nTmpLen++;
                             }
                         }
-                        if ((byte)(cobRx.GetData()[0] & 64) != 0)
+                        if ((cobRx.GetData()[0] & 64) != 0)
                         {
                             this.JobStop();
                             return;
@@ -2840,7 +2840,7 @@ namespace CYNETIX
                             this.m_pmiTmp.SetType((TclMonitorItem.EType)cobRx.GetData()[6]);
                             this.m_pmiTmp.SetBase((TclMonitorItem.EBase)cobRx.GetData()[7]);
                         }
-                        if ((byte)(cobRx.GetData()[0] & 64) != 0)
+                        if ((cobRx.GetData()[0] & 64) != 0)
                         {
                             this.m_Monitor.Add(this.m_pmiTmp);
                             this.m_nMonitorItemIndex++;

@@ -371,16 +371,16 @@ namespace CYNETIX
 				}
 				m_cobTx.SetDataLen((byte)(nLen + 1));
 				byte i = 0;
-				if (0u < (uint)nLen)
+				if (0 < nLen)
 				{
 					do
 					{
 						m_cobTx.GetData()[i + 1] = m_qMsgTx.Dequeue();
 						i += 1;
 					}
-					while ((uint)i < (uint)nLen);
+					while (i < nLen);
 				}
-				nLenLeft -= (uint)nLen;
+				nLenLeft -= nLen;
 				if (nLenLeft == 0u)
 				{
 					m_cobTx.GetData()[0] |= 64;
@@ -929,7 +929,7 @@ namespace CYNETIX
 				}
 				m_cobTx.SetDataLen((byte)(nLen + 1));
 				byte i = 0;
-				if (0u < (uint)nLen)
+				if (0 < nLen)
 				{
 					do
 					{
@@ -937,9 +937,9 @@ namespace CYNETIX
 						nPos += 1;
 						i += 1;
 					}
-					while ((uint)i < (uint)nLen);
+					while (i < nLen);
 				}
-				nTmpLen -= (int)nLen;
+				nTmpLen -= nLen;
 				if (nTmpLen == 0)
 				{
 					m_cobTx.GetData()[0] |= 64;

@@ -331,19 +331,19 @@ namespace CYNETIX
 		public override bool IsActive()
 		{
 			bool[] abUsed = this.m_abUsed;
-			return (byte)(((abUsed[0] || abUsed[1] || this.m_qVect.GetCount() > 0) ? 1 : 0) | 0) != 0;
+			return abUsed[0] || abUsed[1] || this.m_qVect.GetCount() > 0;
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
 		public override bool IsJobBufferFree()
 		{
-			return (byte)((this.m_qVect.GetCountFree() > 0) ? 1 : 0) != 0;
+			return this.m_qVect.GetCountFree() > 0;
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
 		public override bool IsJobBufferEmpty()
 		{
-			return (byte)((this.m_qVect.GetCount() == 0) ? 1 : 0) != 0;
+			return this.m_qVect.GetCount() == 0;
 		}
 
 		public override int GetJobBufferCount()
@@ -488,7 +488,7 @@ namespace CYNETIX
 			{
 				nFed = 1;
 			}
-			return (byte)nFed != 0;
+			return nFed != 0;
 		}
 
 		/// <summary>

@@ -173,14 +173,14 @@ namespace CYNETIX
 					break;
 				}
 			}
-			return (byte)((this.m_nSFeeded != 0) ? 1 : 0) != 0;
+			return this.m_nSFeeded != 0;
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
 		public bool PosReached()
 		{
 			// Also true for a zero-length path before any feed.
-			return (byte)((this.m_nSDone >= this.m_nS) ? 1 : 0) != 0;
+			return this.m_nSDone >= this.m_nS;
 		}
 
 		static TclNcMotionVectB()

@@ -584,7 +584,7 @@ namespace CYNETIX
 		[return: MarshalAs(UnmanagedType.U1)]
 		public bool TxBufferEmpty()
 		{
-			return (byte)(m_qTx.GetCount() == 0 ? 1 : 0) != 0;
+			return m_qTx.GetCount() == 0;
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
