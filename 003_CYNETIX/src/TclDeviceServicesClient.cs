@@ -302,7 +302,7 @@ namespace CYNETIX
             // Commands 16, 17 and 15 (the message get, set and clear codes used below) do not
             // restart the idle timer. Every other command keeps IsIdle false for 3000 after it is
             // sent.
-            if ((pCanObject.GetData()[0] & 63) != 16 && (pCanObject.GetData()[0] & 63) != 17 && (pCanObject.GetData()[0] & 63) != 15)
+            if ((pCanObject.GetData()[0] & 63) != CmdGetMessage && (pCanObject.GetData()[0] & 63) != CmdSetMessage && (pCanObject.GetData()[0] & 63) != CmdClrMessage)
             {
                 this.m_timerIdle.SetTime(3000u);
             }
