@@ -1051,7 +1051,7 @@ namespace CYNETIX
                         // Flag 128 marks the first reply frame. It carries the fast-write support
                         // flag in byte 1 and the node's largest block in bytes 2 to 5, low byte
                         // first.
-                        if ((cobRx.GetData()[0] & 128) != 0)
+                        if ((cobRx.GetData()[0] & DataStart) != 0)
                         {
                             if (cobRx.GetData()[1] != 0)
                             {
@@ -1100,7 +1100,7 @@ namespace CYNETIX
                             // Flag 64 marks the last reply frame. Bytes 2 to 5 give the node's
                             // write buffer, which is cut to 95 percent. Example: 50000 becomes
                             // 47500. Only this frame moves the job on.
-                            if ((cobRx.GetData()[0] & 64) != 0)
+                            if ((cobRx.GetData()[0] & DataEnd) != 0)
                             {
                                 this.m_nFileWriteBufSize = 0u;
                                 this.m_nFileWriteBufSize = (uint)cobRx.GetData()[2];
@@ -1250,7 +1250,7 @@ namespace CYNETIX
                                 nLenCompressed -= nChunkLen;
                                 if (nLenCompressed == 0)
                                 {
-                                    this.m_cobTx.GetData()[0] = (byte)(this.m_cobTx.GetData()[0] | 64);
+                                    this.m_cobTx.GetData()[0] = (byte)(this.m_cobTx.GetData()[0] | DataEnd);
                                 }
                                 if (!this.m_qTx.Enqueue(this.m_cobTx))
                                 {
@@ -1471,7 +1471,7 @@ namespace CYNETIX
                         {
                             this.m_fiTmp.SetAttributes((TclFileInfo.EAttributes)this.m_cobRx.GetData()[2]);
                         }
-                        if ((this.m_cobRx.GetData()[0] & 64) == 0)
+                        if ((this.m_cobRx.GetData()[0] & DataEnd) == 0)
                         {
                             return;
                         }
@@ -1532,7 +1532,7 @@ namespace CYNETIX
                         cobRx = this.m_cobRx;
                         // Flag 128 starts a new compressed block. Bytes 1 onward of every frame
                         // are appended. Bytes beyond SIZE_FILE_BLOCK are dropped.
-                        if ((cobRx.GetData()[0] & 128) != 0)
+                        if ((cobRx.GetData()[0] & DataStart) != 0)
                         {
                             this.m_nFileBlockLenCompressed = 0;
                         }
@@ -1554,7 +1554,7 @@ namespace CYNETIX
                         cobRx = this.m_cobRx;
                         // A single-byte frame with the last flag means the node has no more data,
                         // so the job goes to step 20 (case 19) to finish.
-                        if (cobRx.DataLen == 1 && (cobRx.Data[0] & 64) != 0)
+                        if (cobRx.DataLen == 1 && (cobRx.Data[0] & DataEnd) != 0)
                         {
                             this.m_nRunStep = 20;
                             return;
@@ -1562,7 +1562,7 @@ namespace CYNETIX
                         // A last-flag frame with data completes one block. The block is unpacked,
                         // written and counted, and step 11 then waits for the next block without a
                         // new request.
-                        if ((cobRx.Data[0] & 64) != 0)
+                        if ((cobRx.Data[0] & DataEnd) != 0)
                         {
                             ushort nBlockLen = (ushort)CYNETIX.TclTools.Decompress(this.m_anFileBlock, this.m_anFileBlockCompressed, this.m_nFileBlockLenCompressed);
                             this.m_pFileIo.Write(this.m_File, this.m_anFileBlock, (uint)nBlockLen);
@@ -1811,7 +1811,7 @@ namespace CYNETIX
                         }
                         // On the last frame of an entry, a kind of 0 ends the list. Any other kind
                         // adds the entry and goes back to step 4 to request the next one.
-                        if ((this.m_cobRx.GetData()[0] & 64) != 0)
+                        if ((this.m_cobRx.GetData()[0] & DataEnd) != 0)
                         {
                             if (this.m_cobRx.Data[1] == 0)
                             {
@@ -1868,7 +1868,7 @@ namespace CYNETIX
                     {
                         if (this.CheckRxCmd(CmdGetMessage))
                         {
-                            if ((this.m_cobRx.GetData()[0] & 128) != 0)
+                            if ((this.m_cobRx.GetData()[0] & DataStart) != 0)
                             {
                                 this.m_pJob.MessageLen = 0;
                             }
@@ -1886,7 +1886,7 @@ namespace CYNETIX
                                 this.m_pJob.MessageLen++;
                                 nIndex++;
                             }
-                            if ((this.m_cobRx.GetData()[0] & 64) != 0)
+                            if ((this.m_cobRx.GetData()[0] & DataEnd) != 0)
                             {
                                 this.JobStop();
                             }
@@ -1955,7 +1955,7 @@ namespace CYNETIX
                 nLenLeft -= nLen;
                 if (nLenLeft == 0)
                 {
-                    this.m_cobTx.GetData()[0] = (byte)(this.m_cobTx.GetData()[0] | 64);
+                    this.m_cobTx.GetData()[0] = (byte)(this.m_cobTx.GetData()[0] | DataEnd);
                 }
                 this.m_qTx.Enqueue(this.m_cobTx);
                 this.m_cobTx.GetData()[0] = (byte)(this.m_cobTx.GetData()[0] & 127);
@@ -1998,7 +1998,7 @@ namespace CYNETIX
                         // Command 7 replies come as two frames. Flag 128 carries year, month and
                         // day, and flag 64 carries hour, minute and second. Each value is 16 bits,
                         // low byte first from byte 1. Only the last frame ends the job.
-                        if ((cobRx.GetData()[0] & 128) != 0)
+                        if ((cobRx.GetData()[0] & DataStart) != 0)
                         {
                             this.m_pJob.DateTime.Year = (ushort)(cobRx.GetData()[2] << 8 | cobRx.GetData()[1]);
                             cobRx = this.m_cobRx;
@@ -2007,7 +2007,7 @@ namespace CYNETIX
                             this.m_pJob.DateTime.Day = (ushort)(cobRx.GetData()[6] << 24 | cobRx.GetData()[5]);
                         }
                         cobRx = this.m_cobRx;
-                        if ((cobRx.GetData()[0] & 64) != 0)
+                        if ((cobRx.GetData()[0] & DataEnd) != 0)
                         {
                             this.m_pJob.DateTime.Hour = (ushort)(cobRx.GetData()[2] << 8 | cobRx.GetData()[1]);
                             cobRx = this.m_cobRx;
@@ -2277,7 +2277,7 @@ namespace CYNETIX
                 nCount -= nLen;
                 if (nCount == 0)
                 {
-                    this.m_cobTx.GetData()[0] = (byte)(this.m_cobTx.GetData()[0] | 64);
+                    this.m_cobTx.GetData()[0] = (byte)(this.m_cobTx.GetData()[0] | DataEnd);
                 }
                 this.m_qTx.Enqueue(this.m_cobTx);
                 this.m_cobTx.GetData()[0] = (byte)(this.m_cobTx.GetData()[0] & 127);
@@ -2344,7 +2344,7 @@ namespace CYNETIX
                     {
                         this.m_timerRun.SetTime(1000u);
                         TclCanObject cobRx = this.m_cobRx;
-                        if ((cobRx.GetData()[0] & 128) != 0)
+                        if ((cobRx.GetData()[0] & DataStart) != 0)
                         {
                             this.m_nTmpLen = 0;
                         }
@@ -2363,7 +2363,7 @@ namespace CYNETIX
                             }
                             while (nIndex < this.m_cobRx.GetDataLen());
                         }
-                        if ((this.m_cobRx.GetData()[0] & 64) != 0)
+                        if ((this.m_cobRx.GetData()[0] & DataEnd) != 0)
                         {
                             this.m_nRunStep++;
                         }
@@ -2454,7 +2454,7 @@ namespace CYNETIX
                     {
                         this.m_timerRun.SetTime(1000u);
                         TclCanObject cobRx = this.m_cobRx;
-                        if ((cobRx.GetData()[0] & 128) != 0)
+                        if ((cobRx.GetData()[0] & DataStart) != 0)
                         {
                             this.m_nTmpLen = 0;
                         }
@@ -2473,7 +2473,7 @@ namespace CYNETIX
                             }
                             while (nIndex < this.m_cobRx.GetDataLen());
                         }
-                        if ((this.m_cobRx.GetData()[0] & 64) != 0)
+                        if ((this.m_cobRx.GetData()[0] & DataEnd) != 0)
                         {
                             this.m_nRunStep++;
                         }
@@ -2653,7 +2653,7 @@ namespace CYNETIX
                 }
                 if (nIndex >= strFileName.Length)
                 {
-                    this.m_cobTx.GetData()[0] = (byte)(this.m_cobTx.GetData()[0] | 64);
+                    this.m_cobTx.GetData()[0] = (byte)(this.m_cobTx.GetData()[0] | DataEnd);
                 }
                 if (!this.m_qTx.Enqueue(this.m_cobTx))
                 {
@@ -2721,7 +2721,7 @@ namespace CYNETIX
                                 this.m_nTmpLen++;
                             }
                         }
-                        if ((cobRx.GetData()[0] & 64) != 0)
+                        if ((cobRx.GetData()[0] & DataEnd) != 0)
                         {
                             this.JobStop();
                             return;
@@ -2840,7 +2840,7 @@ namespace CYNETIX
                             this.m_pmiTmp.SetType((TclMonitorItem.EType)cobRx.GetData()[6]);
                             this.m_pmiTmp.SetBase((TclMonitorItem.EBase)cobRx.GetData()[7]);
                         }
-                        if ((cobRx.GetData()[0] & 64) != 0)
+                        if ((cobRx.GetData()[0] & DataEnd) != 0)
                         {
                             this.m_Monitor.Add(this.m_pmiTmp);
                             this.m_nMonitorItemIndex++;

@@ -383,7 +383,7 @@ namespace CYNETIX
 				nLenLeft -= nLen;
 				if (nLenLeft == 0u)
 				{
-					m_cobTx.GetData()[0] |= 64;
+					m_cobTx.GetData()[0] |= DataEnd;
 				}
 				m_qTx.Enqueue(m_cobTx);
 				m_cobTx.GetData()[0] &= 127;
@@ -409,7 +409,7 @@ namespace CYNETIX
 
 		private void RunFileName()
 		{
-			if ((m_cobRx.GetData()[0] & 128) != 0)
+			if ((m_cobRx.GetData()[0] & DataStart) != 0)
 			{
 				m_strFileName = "";
 			}
@@ -437,7 +437,7 @@ namespace CYNETIX
 		private void RunFileSetDateTime()
 		{
 			TclCanObject tclCanObject = m_cobRx;
-			if ((tclCanObject.GetData()[0] & 128) != 0)
+			if ((tclCanObject.GetData()[0] & DataStart) != 0)
 			{
 				m_dtTmp.SetYear((ushort)(tclCanObject.GetData()[2] << (byte)8 | tclCanObject.GetData()[1]));
 				TclCanObject tclCanObject2 = m_cobRx;
@@ -446,7 +446,7 @@ namespace CYNETIX
 				m_dtTmp.SetDay((ushort)(tclCanObject.GetData()[6] << (byte)24 | tclCanObject.GetData()[5]));
 			}
 			TclCanObject tclCanObject3 = m_cobRx;
-			if ((tclCanObject3.GetData()[0] & 64) != 0)
+			if ((tclCanObject3.GetData()[0] & DataEnd) != 0)
 			{
 				m_dtTmp.SetHour((ushort)(tclCanObject3.GetData()[2] << (byte)8 | tclCanObject3.GetData()[1]));
 				TclCanObject tclCanObject2 = m_cobRx;
@@ -483,7 +483,7 @@ namespace CYNETIX
 		private void RunSetDateTime()
 		{
 			TclCanObject tclCanObject = m_cobRx;
-			if ((tclCanObject.GetData()[0] & 128) != 0)
+			if ((tclCanObject.GetData()[0] & DataStart) != 0)
 			{
 				m_dtTmp.SetYear((ushort)(tclCanObject.GetData()[2] << (byte)8 | tclCanObject.GetData()[1]));
 				TclCanObject tclCanObject2 = m_cobRx;
@@ -492,7 +492,7 @@ namespace CYNETIX
 				m_dtTmp.SetDay((ushort)(tclCanObject.GetData()[6] << (byte)24 | tclCanObject.GetData()[5]));
 			}
 			TclCanObject tclCanObject3 = m_cobRx;
-			if ((tclCanObject3.GetData()[0] & 64) != 0)
+			if ((tclCanObject3.GetData()[0] & DataEnd) != 0)
 			{
 				m_dtTmp.SetHour((ushort)(tclCanObject3.GetData()[2] << (byte)8 | tclCanObject3.GetData()[1]));
 				TclCanObject tclCanObject2 = m_cobRx;
@@ -781,7 +781,7 @@ namespace CYNETIX
 		private void RunSetMemory()
 		{
 			TclCanObject tclCanObject = m_cobRx;
-			if ((tclCanObject.GetData()[0] & 128) != 0)
+			if ((tclCanObject.GetData()[0] & DataStart) != 0)
 			{
 				m_nMemoryLen = tclCanObject.GetData()[1];
 				m_nMemoryAddr = 0u;
@@ -813,7 +813,7 @@ namespace CYNETIX
 				}
 				while (nIndex < m_cobRx.GetDataLen());
 			}
-			if ((m_cobRx.GetData()[0] & 64) != 0)
+			if ((m_cobRx.GetData()[0] & DataEnd) != 0)
 			{
 				TclSystem.WrMemory(m_nMemoryAddr, m_anTmp, m_nMemoryLen);
 			}
@@ -837,7 +837,7 @@ namespace CYNETIX
 		private void RunSetMonitorItemWatch()
 		{
 			TclCanObject tclCanObject = m_cobRx;
-			if ((tclCanObject.GetData()[0] & 128) != 0)
+			if ((tclCanObject.GetData()[0] & DataStart) != 0)
 			{
 				int i = 0;
 				if (0 < m_Monitor.GetCount())
@@ -942,7 +942,7 @@ namespace CYNETIX
 				nTmpLen -= nLen;
 				if (nTmpLen == 0)
 				{
-					m_cobTx.GetData()[0] |= 64;
+					m_cobTx.GetData()[0] |= DataEnd;
 				}
 				m_qTx.Enqueue(m_cobTx);
 				m_cobTx.GetData()[0] &= 127;
@@ -1249,7 +1249,7 @@ namespace CYNETIX
 				}
 				if (nIndex >= nLen)
 				{
-					m_cobTx.GetData()[0] |= 64;
+					m_cobTx.GetData()[0] |= DataEnd;
 				}
 				if (!m_qTx.Enqueue(m_cobTx))
 				{
@@ -1268,7 +1268,7 @@ namespace CYNETIX
 		private void RunFileWrite()
 		{
 			TclCanObject tclCanObject = m_cobRx;
-			if ((tclCanObject.GetData()[0] & 128) != 0)
+			if ((tclCanObject.GetData()[0] & DataStart) != 0)
 			{
 				m_nFileBlockLenCompressed = 0;
 			}
@@ -1281,7 +1281,7 @@ namespace CYNETIX
 					m_anFileBlockCompressed[m_nFileBlockLenCompressed++] = tclCanObject.GetData()[i];
 				}
 			}
-			if ((tclCanObject.GetData()[0] & 64) != 0)
+			if ((tclCanObject.GetData()[0] & DataEnd) != 0)
 			{
 				FileBufferAdd();
 			}
