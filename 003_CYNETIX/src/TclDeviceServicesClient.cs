@@ -316,11 +316,10 @@ namespace CYNETIX
         [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
         private bool CheckRxCmd(byte nCmd)
         {
-            TclCanObject cobRx = this.m_cobRx;
             // A reply matches only if it comes from the job's node (low 7 bits of the id), carries
             // at least one byte, and has the expected command in the low 6 bits of byte 0. The
             // flag bits 128 (first frame) and 64 (last frame) are ignored here.
-            return (cobRx.GetId() & 127u) == this.m_pJob.Address && cobRx.GetDataLen() >= 1 && (cobRx.GetData()[0] & 63) == nCmd;
+            return (this.m_cobRx.GetId() & 127u) == this.m_pJob.Address && this.m_cobRx.GetDataLen() >= 1 && (this.m_cobRx.GetData()[0] & 63) == nCmd;
         }
 
         /// <summary>
@@ -654,8 +653,7 @@ namespace CYNETIX
                     // does not keep time through power loss get the PC clock right away.
                     if (this.CheckRxCmd(CmdCheckConnection))
                     {
-                        TclCanObject cobRx = this.m_cobRx;
-                        if (cobRx.GetDataLen() >= 2 && (uint)cobRx.GetData()[1] <= (uint)TclPlatform.IdMax)
+                        if (this.m_cobRx.GetDataLen() >= 2 && (uint)this.m_cobRx.GetData()[1] <= (uint)TclPlatform.IdMax)
                         {
                             this.SetServerId(this.m_pJob.Address, (TclPlatform.EId)this.m_cobRx.GetData()[1]);
                         }
@@ -748,8 +746,7 @@ namespace CYNETIX
                 case 3:
                     if (this.CheckRxCmd(CmdCheckConnection))
                     {
-                        TclCanObject cobRx = this.m_cobRx;
-                        if (cobRx.GetDataLen() >= 2 && (uint)cobRx.GetData()[1] <= (uint)TclPlatform.IdMax)
+                        if (this.m_cobRx.GetDataLen() >= 2 && (uint)this.m_cobRx.GetData()[1] <= (uint)TclPlatform.IdMax)
                         {
                             this.SetServerId(this.m_pJob.Address, (TclPlatform.EId)this.m_cobRx.GetData()[1]);
                         }
@@ -851,8 +848,7 @@ namespace CYNETIX
                 case 3:
                     if (this.CheckRxCmd(CmdCheckConnection))
                     {
-                        TclCanObject cobRx = this.m_cobRx;
-                        if (cobRx.GetDataLen() >= 2 && (uint)cobRx.GetData()[1] <= (uint)TclPlatform.IdMax)
+                        if (this.m_cobRx.GetDataLen() >= 2 && (uint)this.m_cobRx.GetData()[1] <= (uint)TclPlatform.IdMax)
                         {
                             this.SetServerId(this.m_pJob.Address, (TclPlatform.EId)this.m_cobRx.GetData()[1]);
                         }
@@ -914,7 +910,6 @@ namespace CYNETIX
         {
             uint nError;
             TclDeviceServicesClientJob job;
-            TclCanObject cobRx;
             switch (this.m_nRunStep)
             {
                 case 1:
@@ -931,8 +926,7 @@ namespace CYNETIX
                     if (this.CheckRxCmd(CmdCheckConnection))
                     {
                         this.m_pJob.Connected = true;
-                        cobRx = this.m_cobRx;
-                        if (cobRx.GetDataLen() >= 2 && (uint)cobRx.GetData()[1] <= (uint)TclPlatform.IdMax)
+                        if (this.m_cobRx.GetDataLen() >= 2 && (uint)this.m_cobRx.GetData()[1] <= (uint)TclPlatform.IdMax)
                         {
                             this.SetServerId(this.m_pJob.Address, (TclPlatform.EId)this.m_cobRx.GetData()[1]);
                         }
@@ -940,19 +934,17 @@ namespace CYNETIX
                         {
                             this.SetServerId(this.m_pJob.Address, TclPlatform.EId.Undefined);
                         }
-                        cobRx = this.m_cobRx;
-                        if (cobRx.GetDataLen() >= 6)
+                        if (this.m_cobRx.GetDataLen() >= 6)
                         {
                             // Bytes 2 to 5 hold the node name, low byte first. Example: 78 56 34
                             // 12 gives 0x12345678.
-                            this.SetServerName(this.m_pJob.Address, (((uint)cobRx.GetData()[5] << 8 | cobRx.GetData()[4]) << 8 | cobRx.GetData()[3]) << 8 | cobRx.GetData()[2]);
-                            cobRx = this.m_cobRx;
-                            if (cobRx.GetDataLen() >= 7)
+                            this.SetServerName(this.m_pJob.Address, (((uint)this.m_cobRx.GetData()[5] << 8 | this.m_cobRx.GetData()[4]) << 8 | this.m_cobRx.GetData()[3]) << 8 | this.m_cobRx.GetData()[2]);
+                            if (this.m_cobRx.GetDataLen() >= 7)
                             {
                                 byte nRunning;
                                 // Byte 6, when present, is non-zero while the node's application
                                 // runs. A reply of 6 bytes or fewer leaves AppRunning false.
-                                if (cobRx.GetData()[6] != 0)
+                                if (this.m_cobRx.GetData()[6] != 0)
                                 {
                                     nRunning = 1;
                                 }
@@ -1033,7 +1025,6 @@ namespace CYNETIX
         {
             uint nError;
             TclDeviceServicesClientJob job;
-            TclCanObject cobRx;
             switch (this.m_nRunStep - 1)
             {
                 case 0:
@@ -1047,13 +1038,12 @@ namespace CYNETIX
                 case 1:
                     if (this.CheckRxCmd(CmdGetFileWriteInfo))
                     {
-                        cobRx = this.m_cobRx;
                         // Flag 128 marks the first reply frame. It carries the fast-write support
                         // flag in byte 1 and the node's largest block in bytes 2 to 5, low byte
                         // first.
-                        if ((cobRx.GetData()[0] & DataStart) != 0)
+                        if ((this.m_cobRx.GetData()[0] & DataStart) != 0)
                         {
-                            if (cobRx.GetData()[1] != 0)
+                            if (this.m_cobRx.GetData()[1] != 0)
                             {
                                 this.m_bFileWriteFastSupported = true;
                             }
@@ -1069,10 +1059,10 @@ namespace CYNETIX
                                 this.m_bFileWriteFastSupported = false;
                             }
                             this.m_nFileBlockLenMax = 0u;
-                            this.m_nFileBlockLenMax = (uint)cobRx.GetData()[2];
-                            this.m_nFileBlockLenMax = (uint)(cobRx.GetData()[3] * 256) + this.m_nFileBlockLenMax;
-                            this.m_nFileBlockLenMax = (uint)(cobRx.GetData()[4] * 65536) + this.m_nFileBlockLenMax;
-                            this.m_nFileBlockLenMax = (uint)(cobRx.GetData()[5] * 16777216) + this.m_nFileBlockLenMax;
+                            this.m_nFileBlockLenMax = (uint)this.m_cobRx.GetData()[2];
+                            this.m_nFileBlockLenMax = (uint)(this.m_cobRx.GetData()[3] * 256) + this.m_nFileBlockLenMax;
+                            this.m_nFileBlockLenMax = (uint)(this.m_cobRx.GetData()[4] * 65536) + this.m_nFileBlockLenMax;
+                            this.m_nFileBlockLenMax = (uint)(this.m_cobRx.GetData()[5] * 16777216) + this.m_nFileBlockLenMax;
                             // The block limit is cut back so that a compressed block, which can
                             // exceed its input, still fits. Example: a reported 100000 becomes
                             // 95000 with fast write, or 90000 without.
@@ -1100,13 +1090,13 @@ namespace CYNETIX
                             // Flag 64 marks the last reply frame. Bytes 2 to 5 give the node's
                             // write buffer, which is cut to 95 percent. Example: 50000 becomes
                             // 47500. Only this frame moves the job on.
-                            if ((cobRx.GetData()[0] & DataEnd) != 0)
+                            if ((this.m_cobRx.GetData()[0] & DataEnd) != 0)
                             {
                                 this.m_nFileWriteBufSize = 0u;
-                                this.m_nFileWriteBufSize = (uint)cobRx.GetData()[2];
-                                this.m_nFileWriteBufSize = (uint)(cobRx.GetData()[3] * 256) + this.m_nFileWriteBufSize;
-                                this.m_nFileWriteBufSize = (uint)(cobRx.GetData()[4] * 65536) + this.m_nFileWriteBufSize;
-                                this.m_nFileWriteBufSize = (uint)((cobRx.GetData()[5] * 16777216 + (int)this.m_nFileWriteBufSize) * 95) / 100u;
+                                this.m_nFileWriteBufSize = (uint)this.m_cobRx.GetData()[2];
+                                this.m_nFileWriteBufSize = (uint)(this.m_cobRx.GetData()[3] * 256) + this.m_nFileWriteBufSize;
+                                this.m_nFileWriteBufSize = (uint)(this.m_cobRx.GetData()[4] * 65536) + this.m_nFileWriteBufSize;
+                                this.m_nFileWriteBufSize = (uint)((this.m_cobRx.GetData()[5] * 16777216 + (int)this.m_nFileWriteBufSize) * 95) / 100u;
                                 this.m_nRunStep++;
                             }
                         }
@@ -1412,7 +1402,6 @@ namespace CYNETIX
         {
             uint nError;
             TclDeviceServicesClientJob job;
-            TclCanObject cobRx;
             switch (this.m_nRunStep - 1)
             {
                 case 0:
@@ -1445,13 +1434,12 @@ namespace CYNETIX
                 case 4:
                     if (this.CheckRxCmd(CmdFileGetFileInfo))
                     {
-                        cobRx = this.m_cobRx;
                         // Each info frame carries its kind in byte 1: 2 is the size in bytes 2 to
                         // 5, 3 the date, 4 the time and 5 the attributes. Frames are collected
                         // until one carries the last flag 64.
-                        if (cobRx.GetData()[1] == 2)
+                        if (this.m_cobRx.GetData()[1] == 2)
                         {
-                            this.m_fiTmp.SetSize((((uint)cobRx.GetData()[5] << 8 | cobRx.GetData()[4]) << 8 | cobRx.GetData()[3]) << 8 | cobRx.GetData()[2]);
+                            this.m_fiTmp.SetSize((((uint)this.m_cobRx.GetData()[5] << 8 | this.m_cobRx.GetData()[4]) << 8 | this.m_cobRx.GetData()[3]) << 8 | this.m_cobRx.GetData()[2]);
                         }
                         if (this.m_cobRx.GetData()[1] == 3)
                         {
@@ -1529,15 +1517,14 @@ namespace CYNETIX
                 case 10:
                     if (this.CheckRxCmd(CmdFileRead))
                     {
-                        cobRx = this.m_cobRx;
                         // Flag 128 starts a new compressed block. Bytes 1 onward of every frame
                         // are appended. Bytes beyond SIZE_FILE_BLOCK are dropped.
-                        if ((cobRx.GetData()[0] & DataStart) != 0)
+                        if ((this.m_cobRx.GetData()[0] & DataStart) != 0)
                         {
                             this.m_nFileBlockLenCompressed = 0;
                         }
                         int nIndex = 1;
-                        if (1 < cobRx.GetDataLen())
+                        if (1 < this.m_cobRx.GetDataLen())
                         {
                             do
                             {
@@ -1551,10 +1538,9 @@ namespace CYNETIX
                             }
                             while (nIndex < this.m_cobRx.GetDataLen());
                         }
-                        cobRx = this.m_cobRx;
                         // A single-byte frame with the last flag means the node has no more data,
                         // so the job goes to step 20 (case 19) to finish.
-                        if (cobRx.DataLen == 1 && (cobRx.Data[0] & DataEnd) != 0)
+                        if (this.m_cobRx.DataLen == 1 && (this.m_cobRx.Data[0] & DataEnd) != 0)
                         {
                             this.m_nRunStep = 20;
                             return;
@@ -1562,7 +1548,7 @@ namespace CYNETIX
                         // A last-flag frame with data completes one block. The block is unpacked,
                         // written and counted, and step 11 then waits for the next block without a
                         // new request.
-                        if ((cobRx.Data[0] & DataEnd) != 0)
+                        if ((this.m_cobRx.Data[0] & DataEnd) != 0)
                         {
                             ushort nBlockLen = (ushort)CYNETIX.TclTools.Decompress(this.m_anFileBlock, this.m_anFileBlockCompressed, this.m_nFileBlockLenCompressed);
                             this.m_pFileIo.Write(this.m_File, this.m_anFileBlock, (uint)nBlockLen);
@@ -1652,8 +1638,7 @@ namespace CYNETIX
                 case 3:
                     if (this.CheckRxCmd(CmdFileGetCheckSum))
                     {
-                        TclCanObject cobRx = this.m_cobRx;
-                        uint nCrcServer = (((uint)cobRx.GetData()[4] << 8 | cobRx.GetData()[3]) << 8 | cobRx.GetData()[2]) << 8 | cobRx.GetData()[1];
+                        uint nCrcServer = (((uint)this.m_cobRx.GetData()[4] << 8 | this.m_cobRx.GetData()[3]) << 8 | this.m_cobRx.GetData()[2]) << 8 | this.m_cobRx.GetData()[1];
                         uint nCrcClient = 0u;
                         if (this.m_pFileIo.Open(this.m_File, this.m_pJob.FileNameClient, TclFileIo.EFileOpenMode.OpenRead))
                         {
@@ -1730,7 +1715,6 @@ namespace CYNETIX
         {
             uint nError;
             TclDeviceServicesClientJob job;
-            TclCanObject cobRx;
             switch (this.m_nRunStep - 1)
             {
                 case 0:
@@ -1769,13 +1753,12 @@ namespace CYNETIX
                 case 3:
                     if (this.CheckRxCmd(CmdGetFileInfoNext))
                     {
-                        cobRx = this.m_cobRx;
                         // Kind 1 frames carry name characters in bytes 2 onward. They are
                         // appended, so one name may span several frames.
-                        if (cobRx.GetData()[1] == 1)
+                        if (this.m_cobRx.GetData()[1] == 1)
                         {
                             int nIndex = 0;
-                            if (0 < cobRx.GetDataLen() - 2)
+                            if (0 < this.m_cobRx.GetDataLen() - 2)
                             {
                                 do
                                 {
@@ -1786,10 +1769,9 @@ namespace CYNETIX
                             }
                             this.m_pfiTmp.SetName(this.m_strTmp);
                         }
-                        cobRx = this.m_cobRx;
-                        if (cobRx.GetData()[1] == 2)
+                        if (this.m_cobRx.GetData()[1] == 2)
                         {
-                            this.m_pfiTmp.SetSize((((uint)cobRx.GetData()[5] << 8 | cobRx.GetData()[4]) << 8 | cobRx.GetData()[3]) << 8 | cobRx.GetData()[2]);
+                            this.m_pfiTmp.SetSize((((uint)this.m_cobRx.GetData()[5] << 8 | this.m_cobRx.GetData()[4]) << 8 | this.m_cobRx.GetData()[3]) << 8 | this.m_cobRx.GetData()[2]);
                         }
                         if (this.m_cobRx.GetData()[1] == 3)
                         {
@@ -1980,7 +1962,6 @@ namespace CYNETIX
         {
             uint nError;
             TclDeviceServicesClientJob job;
-            TclCanObject cobRx;
             switch (this.m_nRunStep)
             {
                 case 1:
@@ -1994,26 +1975,20 @@ namespace CYNETIX
                 case 2:
                     if (this.CheckRxCmd(CmdGetDateTime))
                     {
-                        cobRx = this.m_cobRx;
                         // Command 7 replies come as two frames. Flag 128 carries year, month and
                         // day, and flag 64 carries hour, minute and second. Each value is 16 bits,
                         // low byte first from byte 1. Only the last frame ends the job.
-                        if ((cobRx.GetData()[0] & DataStart) != 0)
+                        if ((this.m_cobRx.GetData()[0] & DataStart) != 0)
                         {
-                            this.m_pJob.DateTime.Year = (ushort)(cobRx.GetData()[2] << 8 | cobRx.GetData()[1]);
-                            cobRx = this.m_cobRx;
-                            this.m_pJob.DateTime.Month = (ushort)(cobRx.GetData()[4] << 16 | cobRx.GetData()[3]);
-                            cobRx = this.m_cobRx;
-                            this.m_pJob.DateTime.Day = (ushort)(cobRx.GetData()[6] << 24 | cobRx.GetData()[5]);
+                            this.m_pJob.DateTime.Year = (ushort)(this.m_cobRx.GetData()[2] << 8 | this.m_cobRx.GetData()[1]);
+                            this.m_pJob.DateTime.Month = (ushort)(this.m_cobRx.GetData()[4] << 16 | this.m_cobRx.GetData()[3]);
+                            this.m_pJob.DateTime.Day = (ushort)(this.m_cobRx.GetData()[6] << 24 | this.m_cobRx.GetData()[5]);
                         }
-                        cobRx = this.m_cobRx;
-                        if ((cobRx.GetData()[0] & DataEnd) != 0)
+                        if ((this.m_cobRx.GetData()[0] & DataEnd) != 0)
                         {
-                            this.m_pJob.DateTime.Hour = (ushort)(cobRx.GetData()[2] << 8 | cobRx.GetData()[1]);
-                            cobRx = this.m_cobRx;
-                            this.m_pJob.DateTime.Minute = (ushort)(cobRx.GetData()[4] << 16 | cobRx.GetData()[3]);
-                            cobRx = this.m_cobRx;
-                            this.m_pJob.DateTime.Second = (ushort)(cobRx.GetData()[6] << 24 | cobRx.GetData()[5]);
+                            this.m_pJob.DateTime.Hour = (ushort)(this.m_cobRx.GetData()[2] << 8 | this.m_cobRx.GetData()[1]);
+                            this.m_pJob.DateTime.Minute = (ushort)(this.m_cobRx.GetData()[4] << 16 | this.m_cobRx.GetData()[3]);
+                            this.m_pJob.DateTime.Second = (ushort)(this.m_cobRx.GetData()[6] << 24 | this.m_cobRx.GetData()[5]);
                             this.JobStop();
                         }
                     }
@@ -2073,10 +2048,9 @@ namespace CYNETIX
                 case 2:
                     if (this.CheckRxCmd(CmdGetHourMeter))
                     {
-                        TclCanObject cobRx = this.m_cobRx;
                         // Bytes 1 to 4 hold the hours (low byte first), byte 5 the minutes and
                         // byte 6 the seconds.
-                        this.m_pJob.HourMeter.SetHours((((uint)cobRx.GetData()[4] << 8 | cobRx.GetData()[3]) << 8 | cobRx.GetData()[2]) << 8 | cobRx.GetData()[1]);
+                        this.m_pJob.HourMeter.SetHours((((uint)this.m_cobRx.GetData()[4] << 8 | this.m_cobRx.GetData()[3]) << 8 | this.m_cobRx.GetData()[2]) << 8 | this.m_cobRx.GetData()[1]);
                         this.m_pJob.HourMeter.SetMinutes(this.m_cobRx.GetData()[5]);
                         this.m_pJob.HourMeter.SetSeconds(this.m_cobRx.GetData()[6]);
                         this.JobStop();
@@ -2127,10 +2101,9 @@ namespace CYNETIX
                 case 2:
                     if (this.CheckRxCmd(CmdGetTemperature))
                     {
-                        TclCanObject cobRx = this.m_cobRx;
                         // Bytes 1 and 2 form a signed 16-bit value, low byte first. Example:
                         // 0xFFF6 is -10.
-                        this.m_pJob.Temperature = (short)((int)cobRx.GetData()[2] << 8 | (int)cobRx.GetData()[1]);
+                        this.m_pJob.Temperature = (short)((int)this.m_cobRx.GetData()[2] << 8 | (int)this.m_cobRx.GetData()[1]);
                         this.JobStop();
                     }
                     if (this.m_timerRun.GetTime() == 0u)
@@ -2161,10 +2134,8 @@ namespace CYNETIX
                 }
                 if (this.CheckRxCmd(CmdGetFwId))
                 {
-                    TclCanObject cobRx = this.m_cobRx;
-                    this.m_pJob.FwId = (ushort)((int)cobRx.GetData()[2] << 8 | (int)cobRx.GetData()[1]);
-                    cobRx = this.m_cobRx;
-                    this.m_pJob.FwVer = (ushort)((int)cobRx.GetData()[4] << 8 | (int)cobRx.GetData()[3]);
+                    this.m_pJob.FwId = (ushort)((int)this.m_cobRx.GetData()[2] << 8 | (int)this.m_cobRx.GetData()[1]);
+                    this.m_pJob.FwVer = (ushort)((int)this.m_cobRx.GetData()[4] << 8 | (int)this.m_cobRx.GetData()[3]);
                     this.JobStop();
                 }
                 if (this.m_timerRun.GetTime() == 0u)
@@ -2205,9 +2176,8 @@ namespace CYNETIX
                 case 2:
                     if (this.CheckRxCmd(CmdGetSetting))
                     {
-                        TclCanObject cobRx = this.m_cobRx;
                         // Bytes 2 to 5 of the reply hold the value, low byte first.
-                        this.m_pJob.SettingData = ((cobRx.GetData()[5] << 8 | cobRx.GetData()[4]) << 8 | cobRx.GetData()[3]) << 8 | cobRx.GetData()[2];
+                        this.m_pJob.SettingData = ((this.m_cobRx.GetData()[5] << 8 | this.m_cobRx.GetData()[4]) << 8 | this.m_cobRx.GetData()[3]) << 8 | this.m_cobRx.GetData()[2];
                         this.JobStop();
                     }
                     if (this.m_timerRun.GetTime() == 0u)
@@ -2343,13 +2313,12 @@ namespace CYNETIX
                     if (this.CheckRxCmd(CmdGetMonitorItemWatch))
                     {
                         this.m_timerRun.SetTime(1000u);
-                        TclCanObject cobRx = this.m_cobRx;
-                        if ((cobRx.GetData()[0] & DataStart) != 0)
+                        if ((this.m_cobRx.GetData()[0] & DataStart) != 0)
                         {
                             this.m_nTmpLen = 0;
                         }
                         int nIndex = 1;
-                        if (1 < cobRx.GetDataLen())
+                        if (1 < this.m_cobRx.GetDataLen())
                         {
                             do
                             {
@@ -2453,13 +2422,12 @@ namespace CYNETIX
                     if (this.CheckRxCmd(CmdGetMonitorTrace))
                     {
                         this.m_timerRun.SetTime(1000u);
-                        TclCanObject cobRx = this.m_cobRx;
-                        if ((cobRx.GetData()[0] & DataStart) != 0)
+                        if ((this.m_cobRx.GetData()[0] & DataStart) != 0)
                         {
                             this.m_nTmpLen = 0;
                         }
                         int nIndex = 1;
-                        if (1 < cobRx.GetDataLen())
+                        if (1 < this.m_cobRx.GetDataLen())
                         {
                             do
                             {
@@ -2712,16 +2680,15 @@ namespace CYNETIX
                 case 2:
                     if (this.CheckRxCmd(CmdGetMemory))
                     {
-                        TclCanObject cobRx = this.m_cobRx;
-                        for (int i = 1; i < cobRx.GetDataLen(); i++)
+                        for (int i = 1; i < this.m_cobRx.GetDataLen(); i++)
                         {
                             if (this.m_nTmpLen < this.m_pJob.Memory.Length)
                             {
-                                this.m_pJob.Memory[this.m_nTmpLen] = cobRx.GetData()[i];
+                                this.m_pJob.Memory[this.m_nTmpLen] = this.m_cobRx.GetData()[i];
                                 this.m_nTmpLen++;
                             }
                         }
-                        if ((cobRx.GetData()[0] & DataEnd) != 0)
+                        if ((this.m_cobRx.GetData()[0] & DataEnd) != 0)
                         {
                             this.JobStop();
                             return;
@@ -2787,7 +2754,6 @@ namespace CYNETIX
         {
             uint nError;
             TclDeviceServicesClientJob job;
-            TclCanObject cobRx = this.m_cobRx;
             switch (this.m_nRunStep)
             {
                 case 1:
@@ -2801,7 +2767,7 @@ namespace CYNETIX
                 case 2:
                     if (this.CheckRxCmd(CmdGetMonitorItemCount))
                     {
-                        this.m_nMonitorItemCount = (ushort)(cobRx.GetData()[2] << 8 | cobRx.GetData()[1]);
+                        this.m_nMonitorItemCount = (ushort)(this.m_cobRx.GetData()[2] << 8 | this.m_cobRx.GetData()[1]);
                         this.m_nMonitorItemIndex = 0;
                         this.m_Monitor.Clear();
                         this.m_nRunStep = this.m_nMonitorItemCount != 0 ? 3 : 5;
@@ -2822,25 +2788,25 @@ namespace CYNETIX
                 case 4:
                     if (this.CheckRxCmd(CmdGetMonitorItem))
                     {
-                        byte nKind = cobRx.GetData()[1];
+                        byte nKind = this.m_cobRx.GetData()[1];
                         if (nKind == MonitorItemName)
                         {
-                            for (int i = 2; i < cobRx.GetDataLen(); i++)
+                            for (int i = 2; i < this.m_cobRx.GetDataLen(); i++)
                             {
-                                this.m_pmiTmp.SetName(this.m_pmiTmp.GetName() + (char)cobRx.GetData()[i]);
+                                this.m_pmiTmp.SetName(this.m_pmiTmp.GetName() + (char)this.m_cobRx.GetData()[i]);
                             }
                         }
                         else if (nKind == MonitorItemId)
                         {
-                            this.m_pmiTmp.SetId(cobRx.GetData()[2]);
+                            this.m_pmiTmp.SetId(this.m_cobRx.GetData()[2]);
                         }
                         else if (nKind == MonitorItemAddrTypeBase)
                         {
-                            this.m_pmiTmp.SetAddress((((uint)cobRx.GetData()[5] << 8 | cobRx.GetData()[4]) << 8 | cobRx.GetData()[3]) << 8 | cobRx.GetData()[2]);
-                            this.m_pmiTmp.SetType((TclMonitorItem.EType)cobRx.GetData()[6]);
-                            this.m_pmiTmp.SetBase((TclMonitorItem.EBase)cobRx.GetData()[7]);
+                            this.m_pmiTmp.SetAddress((((uint)this.m_cobRx.GetData()[5] << 8 | this.m_cobRx.GetData()[4]) << 8 | this.m_cobRx.GetData()[3]) << 8 | this.m_cobRx.GetData()[2]);
+                            this.m_pmiTmp.SetType((TclMonitorItem.EType)this.m_cobRx.GetData()[6]);
+                            this.m_pmiTmp.SetBase((TclMonitorItem.EBase)this.m_cobRx.GetData()[7]);
                         }
-                        if ((cobRx.GetData()[0] & DataEnd) != 0)
+                        if ((this.m_cobRx.GetData()[0] & DataEnd) != 0)
                         {
                             this.m_Monitor.Add(this.m_pmiTmp);
                             this.m_nMonitorItemIndex++;

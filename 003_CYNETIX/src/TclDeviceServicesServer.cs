@@ -274,10 +274,9 @@ namespace CYNETIX
 		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 		private bool CheckRxCmd(byte nCmd)
 		{
-			TclCanObject tclCanObject = m_cobRx;
-			if ((tclCanObject.GetId() & (uint)127) == (uint)m_nAddr || (tclCanObject.GetId() & (uint)127) == (uint)m_nAddrBroadcast)
+			if ((m_cobRx.GetId() & (uint)127) == (uint)m_nAddr || (m_cobRx.GetId() & (uint)127) == (uint)m_nAddrBroadcast)
 			{
-				if (tclCanObject.GetDataLen() >= 1 && (byte)(tclCanObject.GetData()[0] & 63) == nCmd)
+				if (m_cobRx.GetDataLen() >= 1 && (byte)(m_cobRx.GetData()[0] & 63) == nCmd)
 				{
 					m_timerResetBroadcastAddress.SetTime(5000u);
 					switch (nCmd)
@@ -393,17 +392,15 @@ namespace CYNETIX
 
 		private void RunSetMessage()
 		{
-			TclCanObject tclCanObject = m_cobRx;
 			int nIndex = 1;
-			if (1 < tclCanObject.GetDataLen())
+			if (1 < m_cobRx.GetDataLen())
 			{
 				do
 				{
-					m_qMsgRx.Enqueue(tclCanObject.GetData()[nIndex]);
+					m_qMsgRx.Enqueue(m_cobRx.GetData()[nIndex]);
 					nIndex += 1;
-					tclCanObject = m_cobRx;
 				}
-				while (nIndex < tclCanObject.GetDataLen());
+				while (nIndex < m_cobRx.GetDataLen());
 			}
 		}
 
@@ -436,23 +433,17 @@ namespace CYNETIX
 
 		private void RunFileSetDateTime()
 		{
-			TclCanObject tclCanObject = m_cobRx;
-			if ((tclCanObject.GetData()[0] & DataStart) != 0)
+			if ((m_cobRx.GetData()[0] & DataStart) != 0)
 			{
-				m_dtTmp.SetYear((ushort)(tclCanObject.GetData()[2] << (byte)8 | tclCanObject.GetData()[1]));
-				TclCanObject tclCanObject2 = m_cobRx;
-				m_dtTmp.SetMonth((ushort)(tclCanObject2.GetData()[4] << (byte)16 | tclCanObject2.GetData()[3]));
-				tclCanObject = m_cobRx;
-				m_dtTmp.SetDay((ushort)(tclCanObject.GetData()[6] << (byte)24 | tclCanObject.GetData()[5]));
+				m_dtTmp.SetYear((ushort)(m_cobRx.GetData()[2] << (byte)8 | m_cobRx.GetData()[1]));
+				m_dtTmp.SetMonth((ushort)(m_cobRx.GetData()[4] << (byte)16 | m_cobRx.GetData()[3]));
+				m_dtTmp.SetDay((ushort)(m_cobRx.GetData()[6] << (byte)24 | m_cobRx.GetData()[5]));
 			}
-			TclCanObject tclCanObject3 = m_cobRx;
-			if ((tclCanObject3.GetData()[0] & DataEnd) != 0)
+			if ((m_cobRx.GetData()[0] & DataEnd) != 0)
 			{
-				m_dtTmp.SetHour((ushort)(tclCanObject3.GetData()[2] << (byte)8 | tclCanObject3.GetData()[1]));
-				TclCanObject tclCanObject2 = m_cobRx;
-				m_dtTmp.SetMinute((ushort)(tclCanObject2.GetData()[4] << (byte)16 | tclCanObject2.GetData()[3]));
-				tclCanObject3 = m_cobRx;
-				m_dtTmp.SetSecond((ushort)(tclCanObject3.GetData()[6] << (byte)24 | tclCanObject3.GetData()[5]));
+				m_dtTmp.SetHour((ushort)(m_cobRx.GetData()[2] << (byte)8 | m_cobRx.GetData()[1]));
+				m_dtTmp.SetMinute((ushort)(m_cobRx.GetData()[4] << (byte)16 | m_cobRx.GetData()[3]));
+				m_dtTmp.SetSecond((ushort)(m_cobRx.GetData()[6] << (byte)24 | m_cobRx.GetData()[5]));
 				m_pFileIo.SetDateTime(m_strFileName, m_dtTmp);
 			}
 		}
@@ -482,23 +473,17 @@ namespace CYNETIX
 
 		private void RunSetDateTime()
 		{
-			TclCanObject tclCanObject = m_cobRx;
-			if ((tclCanObject.GetData()[0] & DataStart) != 0)
+			if ((m_cobRx.GetData()[0] & DataStart) != 0)
 			{
-				m_dtTmp.SetYear((ushort)(tclCanObject.GetData()[2] << (byte)8 | tclCanObject.GetData()[1]));
-				TclCanObject tclCanObject2 = m_cobRx;
-				m_dtTmp.SetMonth((ushort)(tclCanObject2.GetData()[4] << (byte)16 | tclCanObject2.GetData()[3]));
-				tclCanObject = m_cobRx;
-				m_dtTmp.SetDay((ushort)(tclCanObject.GetData()[6] << (byte)24 | tclCanObject.GetData()[5]));
+				m_dtTmp.SetYear((ushort)(m_cobRx.GetData()[2] << (byte)8 | m_cobRx.GetData()[1]));
+				m_dtTmp.SetMonth((ushort)(m_cobRx.GetData()[4] << (byte)16 | m_cobRx.GetData()[3]));
+				m_dtTmp.SetDay((ushort)(m_cobRx.GetData()[6] << (byte)24 | m_cobRx.GetData()[5]));
 			}
-			TclCanObject tclCanObject3 = m_cobRx;
-			if ((tclCanObject3.GetData()[0] & DataEnd) != 0)
+			if ((m_cobRx.GetData()[0] & DataEnd) != 0)
 			{
-				m_dtTmp.SetHour((ushort)(tclCanObject3.GetData()[2] << (byte)8 | tclCanObject3.GetData()[1]));
-				TclCanObject tclCanObject2 = m_cobRx;
-				m_dtTmp.SetMinute((ushort)(tclCanObject2.GetData()[4] << (byte)16 | tclCanObject2.GetData()[3]));
-				tclCanObject3 = m_cobRx;
-				m_dtTmp.SetSecond((ushort)(tclCanObject3.GetData()[6] << (byte)24 | tclCanObject3.GetData()[5]));
+				m_dtTmp.SetHour((ushort)(m_cobRx.GetData()[2] << (byte)8 | m_cobRx.GetData()[1]));
+				m_dtTmp.SetMinute((ushort)(m_cobRx.GetData()[4] << (byte)16 | m_cobRx.GetData()[3]));
+				m_dtTmp.SetSecond((ushort)(m_cobRx.GetData()[6] << (byte)24 | m_cobRx.GetData()[5]));
 				TclPlatform.GetPlatform().GetRtc().SetDateTime(m_dtTmp);
 			}
 		}
@@ -521,8 +506,7 @@ namespace CYNETIX
 
 		private void RunSetHourMeter()
 		{
-			TclCanObject tclCanObject = m_cobRx;
-			uint hours = (((uint)tclCanObject.GetData()[4] << 8 | tclCanObject.GetData()[3]) << (byte)8 | tclCanObject.GetData()[2]) << (byte)8 | tclCanObject.GetData()[1];
+			uint hours = (((uint)m_cobRx.GetData()[4] << 8 | m_cobRx.GetData()[3]) << (byte)8 | m_cobRx.GetData()[2]) << (byte)8 | m_cobRx.GetData()[1];
 			TclHourMeter tclHourMeter = TclPlatform.GetPlatform().GetHourMeter();
 			tclHourMeter.SetHours(hours);
 			tclHourMeter.SetMinutes(m_cobRx.GetData()[5]);
@@ -617,11 +601,10 @@ namespace CYNETIX
 
 		private void RunSetFileWriteFastSize()
 		{
-			TclCanObject tclCanObject = m_cobRx;
 			TclComDevice pComDevice = m_pComDevice;
 			if (pComDevice != null)
 			{
-				pComDevice.SetDirectRx(m_anFileBlockCompressed, 100000u, (((uint)tclCanObject.GetData()[4] << 8 | tclCanObject.GetData()[3]) << (byte)8 | tclCanObject.GetData()[2]) << (byte)8 | tclCanObject.GetData()[1]);
+				pComDevice.SetDirectRx(m_anFileBlockCompressed, 100000u, (((uint)m_cobRx.GetData()[4] << 8 | m_cobRx.GetData()[3]) << (byte)8 | m_cobRx.GetData()[2]) << (byte)8 | m_cobRx.GetData()[1]);
 			}
 			m_bFileWriteFastActive = true;
 			m_nFileBlockLenCompressed = 0;
@@ -780,24 +763,22 @@ namespace CYNETIX
 
 		private void RunSetMemory()
 		{
-			TclCanObject tclCanObject = m_cobRx;
-			if ((tclCanObject.GetData()[0] & DataStart) != 0)
+			if ((m_cobRx.GetData()[0] & DataStart) != 0)
 			{
-				m_nMemoryLen = tclCanObject.GetData()[1];
+				m_nMemoryLen = m_cobRx.GetData()[1];
 				m_nMemoryAddr = 0u;
-				tclCanObject = m_cobRx;
-				uint nAddr8 = tclCanObject.GetData()[1];
+				uint nAddr8 = m_cobRx.GetData()[1];
 				m_nMemoryAddr = nAddr8;
-				uint nAddr16 = (uint)tclCanObject.GetData()[2] << 8 | nAddr8;
+				uint nAddr16 = (uint)m_cobRx.GetData()[2] << 8 | nAddr8;
 				m_nMemoryAddr = nAddr16;
-				uint nAddr24 = (uint)tclCanObject.GetData()[3] << 16 | nAddr16;
+				uint nAddr24 = (uint)m_cobRx.GetData()[3] << 16 | nAddr16;
 				m_nMemoryAddr = nAddr24;
-				m_nMemoryAddr = (uint)tclCanObject.GetData()[4] << 24 | nAddr24;
+				m_nMemoryAddr = (uint)m_cobRx.GetData()[4] << 24 | nAddr24;
 				m_nMemoryLen = 0;
 				return;
 			}
 			int nIndex = 1;
-			if (1 < tclCanObject.GetDataLen())
+			if (1 < m_cobRx.GetDataLen())
 			{
 				do
 				{
@@ -836,8 +817,7 @@ namespace CYNETIX
 
 		private void RunSetMonitorItemWatch()
 		{
-			TclCanObject tclCanObject = m_cobRx;
-			if ((tclCanObject.GetData()[0] & DataStart) != 0)
+			if ((m_cobRx.GetData()[0] & DataStart) != 0)
 			{
 				int i = 0;
 				if (0 < m_Monitor.GetCount())
@@ -851,12 +831,11 @@ namespace CYNETIX
 				}
 			}
 			int nIndex = 1;
-			tclCanObject = m_cobRx;
-			if (1 < tclCanObject.GetDataLen())
+			if (1 < m_cobRx.GetDataLen())
 			{
 				do
 				{
-					int nItem = tclCanObject.GetData()[nIndex];
+					int nItem = m_cobRx.GetData()[nIndex];
 					if (nItem >= m_Monitor.GetCount())
 					{
 						TclException.ThrowIndexOutOfRange("TclDeviceServicesServer::SetMonitorItemWatch");
@@ -864,9 +843,8 @@ namespace CYNETIX
 					}
 					m_Monitor[nItem].SetWatch(true);
 					nIndex += 1;
-					tclCanObject = m_cobRx;
 				}
-				while (nIndex < tclCanObject.GetDataLen());
+				while (nIndex < m_cobRx.GetDataLen());
 			}
 		}
 
@@ -958,32 +936,31 @@ namespace CYNETIX
 		private void RunAtRx()
 		{
 			m_pFileIo = TclPlatform.GetPlatform().GetFileIo();
-			TclCanObject tclCanObject = m_cobRx;
 			byte nAddr = m_nAddr;
-			if ((tclCanObject.GetId() & (uint)127) == (uint)nAddr || (tclCanObject.GetId() & (uint)127) == (uint)m_nAddrBroadcast)
+			if ((m_cobRx.GetId() & (uint)127) == (uint)nAddr || (m_cobRx.GetId() & (uint)127) == (uint)m_nAddrBroadcast)
 			{
-				if (tclCanObject.GetDataLen() >= 1 && (byte)(tclCanObject.GetData()[0] & 63) == 53)
+				if (m_cobRx.GetDataLen() >= 1 && (byte)(m_cobRx.GetData()[0] & 63) == 53)
 				{
 					m_timerResetBroadcastAddress.SetTime(5000u);
 					m_timerServiceBusy.SetTime(1500u);
 					RunFileWrite();
 				}
-				else if ((tclCanObject.GetId() & (uint)127) == (uint)nAddr || (tclCanObject.GetId() & (uint)127) == (uint)m_nAddrBroadcast)
+				else if ((m_cobRx.GetId() & (uint)127) == (uint)nAddr || (m_cobRx.GetId() & (uint)127) == (uint)m_nAddrBroadcast)
 				{
-					if (tclCanObject.GetDataLen() >= 1 && (byte)(tclCanObject.GetData()[0] & 63) == 24)
+					if (m_cobRx.GetDataLen() >= 1 && (byte)(m_cobRx.GetData()[0] & 63) == 24)
 					{
 						m_timerResetBroadcastAddress.SetTime(5000u);
 					}
-					else if ((tclCanObject.GetId() & (uint)127) == (uint)nAddr || (tclCanObject.GetId() & (uint)127) == (uint)m_nAddrBroadcast)
+					else if ((m_cobRx.GetId() & (uint)127) == (uint)nAddr || (m_cobRx.GetId() & (uint)127) == (uint)m_nAddrBroadcast)
 					{
-						if (tclCanObject.GetDataLen() >= 1 && (byte)(tclCanObject.GetData()[0] & 63) == 26)
+						if (m_cobRx.GetDataLen() >= 1 && (byte)(m_cobRx.GetData()[0] & 63) == 26)
 						{
 							m_timerResetBroadcastAddress.SetTime(5000u);
 							RunGetMonitorTrace();
 						}
-						else if ((tclCanObject.GetId() & (uint)127) == (uint)nAddr || (tclCanObject.GetId() & (uint)127) == (uint)m_nAddrBroadcast)
+						else if ((m_cobRx.GetId() & (uint)127) == (uint)nAddr || (m_cobRx.GetId() & (uint)127) == (uint)m_nAddrBroadcast)
 						{
-							if (tclCanObject.GetDataLen() >= 1 && (byte)(tclCanObject.GetData()[0] & 63) == 59)
+							if (m_cobRx.GetDataLen() >= 1 && (byte)(m_cobRx.GetData()[0] & 63) == 59)
 							{
 								m_timerResetBroadcastAddress.SetTime(5000u);
 								m_timerServiceBusy.SetTime(1500u);
@@ -1219,8 +1196,7 @@ namespace CYNETIX
 		/// </summary>
 		private void RunFileRead()
 		{
-			TclCanObject tclCanObject = m_cobRx;
-			uint nBlockSize = (((uint)tclCanObject.GetData()[4] << 8 | tclCanObject.GetData()[3]) << 8 | tclCanObject.GetData()[2]) << 8 | tclCanObject.GetData()[1];
+			uint nBlockSize = (((uint)m_cobRx.GetData()[4] << 8 | m_cobRx.GetData()[3]) << 8 | m_cobRx.GetData()[2]) << 8 | m_cobRx.GetData()[1];
 			if (nBlockSize > (uint)SIZE_FILE_BLOCK)
 			{
 				nBlockSize = (uint)SIZE_FILE_BLOCK;
@@ -1267,21 +1243,20 @@ namespace CYNETIX
 		/// </summary>
 		private void RunFileWrite()
 		{
-			TclCanObject tclCanObject = m_cobRx;
-			if ((tclCanObject.GetData()[0] & DataStart) != 0)
+			if ((m_cobRx.GetData()[0] & DataStart) != 0)
 			{
 				m_nFileBlockLenCompressed = 0;
 			}
 			m_bFileWriteActive = true;
 			m_timerFileIoActive.SetTime(m_nFileIoTimeout);
-			for (int i = 1; i < tclCanObject.GetDataLen(); i++)
+			for (int i = 1; i < m_cobRx.GetDataLen(); i++)
 			{
 				if (m_nFileBlockLenCompressed < SIZE_FILE_BLOCK)
 				{
-					m_anFileBlockCompressed[m_nFileBlockLenCompressed++] = tclCanObject.GetData()[i];
+					m_anFileBlockCompressed[m_nFileBlockLenCompressed++] = m_cobRx.GetData()[i];
 				}
 			}
-			if ((tclCanObject.GetData()[0] & DataEnd) != 0)
+			if ((m_cobRx.GetData()[0] & DataEnd) != 0)
 			{
 				FileBufferAdd();
 			}
