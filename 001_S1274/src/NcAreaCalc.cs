@@ -152,7 +152,7 @@ namespace S1274
 			{
 				fBlankHeight = 20f;
 			}
-			float fToolDiameter = (float)m_File.Info.Tool[(int)Tool.T1].Diameter;
+			float fToolDiameter = (float)m_File.Info.Tool[Tool.T1].Diameter;
 			if (fToolDiameter == 0f)
 			{
 				fToolDiameter = 2.5f;
