@@ -1268,7 +1268,7 @@ namespace S1274
                         m_Machine.Info.Type = m_anFrame[0];
                         m_Machine.Info.CoolstreamConnected = (m_anFrame[1] == 0) ? false : true;
 
-                        // Bytes 10-19 hold five signed 16-bit status counters, in the order shown.
+                        // Bytes 10-19 hold five signed 16-bit message ids (-1: none), in the order shown.
                         m_Machine.Info.CriticalError = BitConverter.ToInt16(m_anFrame, 10);
                         m_Machine.Info.Error = BitConverter.ToInt16(m_anFrame, 12);
                         m_Machine.Info.Stop = BitConverter.ToInt16(m_anFrame, 14);

@@ -767,9 +767,9 @@ public class Network: Form, IModule
                             m_anFrame[n] = 0;
                     }
 
-                    // Over Ethernet, GetMachineInfo bytes 10-11, the critical error count, being
-                    // zero is taken as "no application data", the counterpart of the empty USB
-                    // reply.
+                    // Over Ethernet, GetMachineInfo bytes 10-11, the critical error's message id (-1
+                    // for none), being zero is taken as "no application data", the counterpart of
+                    // the empty USB reply.
                     if (m_nLastCmd == PingCmdGetMachineInfo && m_anFrame[10] == 0 && m_anFrame[11] == 0)
                     {
                         m_Machine.AppRunning = false;
@@ -1671,7 +1671,7 @@ public class Network: Form, IModule
                     m_Machine.Info.BlankHolder = m_anFrame[2];
 
                     // Machine info layout: 0 type, 1 wet processing, 2 blank holder, 10-19 five
-                    // Int16 counters, 20-21 tool messages, 22 progress, 23 running, 24 end, 25-27
+                    // Int16 message ids (-1: none), 20-21 tool messages, 22 progress, 23 running, 24 end, 25-27
                     // run time h/m/s, 28-31 calculated seconds, 40-41 program name length in
                     // bytes, UTF-16 name from 42. Bytes 3-9 and 32-39 are not read.
                     m_Machine.Info.CriticalError    = BitConverter.ToInt16 (m_anFrame, 10);

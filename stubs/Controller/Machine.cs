@@ -920,7 +920,7 @@ namespace Controller
 					return an;
 				case 0x03: // GetHwId
 					return BitConverter.GetBytes((ushort)m_Platform.GetId());
-				case 0x10: // GetMachineInfo: type, wet processing, blank holder, message counts, program
+				case 0x10: // GetMachineInfo: type, wet processing, blank holder, first message per category, program
 				{
 					an = new byte[42];
 					if (!AppRunning)
@@ -928,12 +928,15 @@ namespace Controller
 					an[0] = H2C.vnMachineType.Value;
 					an[1] = (byte)(H2C.vbUseSupplyUnit.Value || H2C.vbUseIntegratedKhl.Value ? 1 : 0);
 					an[2] = C2H.vnBlankHolder.Value;
+					// Per category the C2H index of its first active message, -1 for none.
 					TclValueBase.ECategory[] aeCategory = { TclValueBase.ECategory.CriticalError, TclValueBase.ECategory.Error, TclValueBase.ECategory.Stop, TclValueBase.ECategory.Warning, TclValueBase.ECategory.Info };
-					foreach (TclValueBase v in C2H)
+					for (int n = 0; n < aeCategory.Length; n++)
+						BitConverter.GetBytes((short)-1).CopyTo(an, 10 + 2 * n);
+					for (int i = C2H.Count - 1; i >= 0; i--)
 					{
-						int n = Array.IndexOf(aeCategory, v.Category);
-						if (n >= 0 && v is TclValue<bool> && ((TclValue<bool>)v).Value)
-							BitConverter.GetBytes((short)(BitConverter.ToInt16(an, 10 + 2 * n) + 1)).CopyTo(an, 10 + 2 * n);
+						int n = Array.IndexOf(aeCategory, C2H[i].Category);
+						if (n >= 0 && C2H[i] is TclValue<bool> && ((TclValue<bool>)C2H[i]).Value)
+							BitConverter.GetBytes((short)i).CopyTo(an, 10 + 2 * n);
 					}
 					an[23] = (byte)(C2H.vbStatRunPrg.Value ? 1 : 0);
 					return an;
