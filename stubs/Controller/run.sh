@@ -14,7 +14,7 @@ NS=s1274-$$
 HOST=10.127.4.1
 MSC=10.127.4.2
 
-dotnet build "$ROOT/001_S1274/S1274.csproj" -v q -nologo -clp:ErrorsOnly
+dotnet build "$ROOT/S1274/S1274.csproj" -v q -nologo -clp:ErrorsOnly
 dotnet build "$ROOT/stubs/Controller/Controller.csproj" -v q -nologo -clp:ErrorsOnly
 
 ip netns add $NS
@@ -53,7 +53,7 @@ trap 'kill $MAIL 2>/dev/null || true; cleanup' EXIT
 for i in $(seq 50); do [ -s "$RUN/mail/MailServer.crt" ] && break; sleep 0.2; done
 XDG_CONFIG_HOME="$RUN/config" cert-sync --user "$RUN/mail/MailServer.crt" >/dev/null
 echo "mail stand-in at $HOST:25 (pid $MAIL, log: $RUN/mail.log)"
-cd "$ROOT/001_S1274/bin/Debug/net48"
+cd "$ROOT/S1274/bin/Debug/net48"
 set -- env XDG_CONFIG_HOME="$RUN/config" XDG_DATA_HOME="$RUN/data" DENTALDATA="$RUN/DentalData" MONO_IOMAP=all MONO_MWF_SCALING=disable
 [ -n "$DISPLAY" ] || set -- "$@" xvfb-run -a -s "-screen 0 1280x1024x24"
 ip netns exec $NS "$@" mono EST1274.exe
