@@ -656,7 +656,7 @@ namespace EST1275
                 // slots above keep their places.
                 int nFirst = GetCount();
                 DataSet.AddAxesLike(this, avbTestAxisUsed, Axis.C);
-                // No panel of 001 switches these off: they start unused.
+                // No panel of S1274 switches these off: they start unused.
                 for (int i = Axis.C; i <= Axis.MAX; i++)
                     avbTestAxisUsed[i].Value = avbTestAxisUsed[i].Default = false;
                 DataSet.AddAxesLike(this, avbMinCurrentToggleRun, Axis.C);

@@ -1172,7 +1172,7 @@ namespace CYNETIX
                         None,
                         Uniform,
                         UniformEnlarge,
-                        // Names 001 uses: new ways to fit the image, then the image as it is and
+                        // Names S1274 uses: new ways to fit the image, then the image as it is and
                         // fitted keeping its proportions.
                         Stretch,
                         Auto,
@@ -1185,7 +1185,7 @@ namespace CYNETIX
                         Button,
                         ToggleButton,
 			Led,
-                        // Names 001 uses: the same modes under other names, then modes of their own.
+                        // Names S1274 uses: the same modes under other names, then modes of their own.
                         Switch = ToggleButton,
                         Toggle = ToggleButton,
                         Latch = ToggleButton,
@@ -1209,7 +1209,7 @@ namespace CYNETIX
                         Square,
 			SquareRounded,
                         Round,
-                        // Names 001 uses: the same shapes under other names, then styles of their
+                        // Names S1274 uses: the same shapes under other names, then styles of their
                         // own.
                         Button = Square,
                         ButtonCircle = Round,

@@ -54,7 +54,7 @@ namespace CYNETIX
 			SetMonitorItemValue,
 			GetMonitorTrace,
 			SetTxTime,
-			// Names the callers in 001 use for the same jobs.
+			// Names the callers in S1274 use for the same jobs.
 			HandshakeMachine = CheckConnection,
 			StartApp = ApplicationStart,
 			StopMachine = ApplicationStop,
@@ -95,7 +95,7 @@ namespace CYNETIX
 			SettingTcpIpAddrGateway,
 			SettingTcpIpSubNetMask,
 			SettingNameUnicode,
-			// Settings of the machine controller that 001 reads and writes; their numbers are not
+			// Settings of the machine controller that S1274 reads and writes; their numbers are not
 			// in the repository: chosen here, the controller stand-in uses the same.
 			BurnError,
 			UpdateRun,
@@ -109,7 +109,7 @@ namespace CYNETIX
 			WlanNetEncryption,
 			WlanNetName,
 			WlanNetPassword,
-			// Names the callers in 001 use for the settings above.
+			// Names the callers in S1274 use for the settings above.
 			SaveToEeprom = SettingSave,
 			WriteDisable = SettingSave,
 			GenSettMachineNbr = SettingAddress,

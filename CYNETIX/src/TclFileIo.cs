@@ -16,7 +16,7 @@ namespace CYNETIX
             OpenRead,
             OpenWrite,
             OpenWriteExisting,
-            // Names the callers in 001 use: reading, or writing a new or emptied file.
+            // Names the callers in S1274 use: reading, or writing a new or emptied file.
             Read = OpenRead,
             READ = OpenRead,
             ReadOnly = OpenRead,

@@ -22,7 +22,7 @@ namespace CYNETIX
 			A2427,
 			K5703 = 101,
 			K5848 = 102,
-			// Ids of the machine controllers and hardware that 001 names; the controller sends
+			// Ids of the machine controllers and hardware that S1274 names; the controller sends
 			// them and their numbers are not in the repository: chosen here, and the controller
 			// stand-in uses the same. ModeInit maps the server id to Berta1007, Berta1008 or
 			// Sydedor, Config and MachineUpdate test the board names: they are one id each.
@@ -321,7 +321,7 @@ namespace CYNETIX
 
 		/// <summary>
 		/// Adds a setting of the program to the file Settings.System; added before Init, Init reads
-		/// it (e.g. the mail server of 001's reports).
+		/// it (e.g. the mail server of S1274's reports).
 		/// </summary>
 		public void AddSetting(
 			TclValueBase		pValue)

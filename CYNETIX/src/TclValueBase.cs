@@ -34,7 +34,7 @@ namespace CYNETIX
 			EncoderInput = 15,
 			EncoderOutput = 16,
 			CounterInput = 17,
-			// Categories 001 and 005 name that 003 had not: test results and values calculated
+			// Categories S1274 and AppMachineControl name that CYNETIX had not: test results and values calculated
 			// from them, the machine system settings, I/O of no real channel, machine-type
 			// values and five text groups.
 			Result = 18,
@@ -47,7 +47,7 @@ namespace CYNETIX
 			General2 = 25,
 			General3 = 26,
 			General4 = 27,
-			// The same categories under the names 001 and 005 use. The H2C set registers its
+			// The same categories under the names S1274 and AppMachineControl use. The H2C set registers its
 			// parameters as CONFIG and its machine settings as SYSTEM; DiagReports lists them as
 			// Parameter and ConfigMachine, SetMscParam as HMI and HMIX.
 			CONFIG = Param,

@@ -90,7 +90,7 @@ namespace Controller
 	}
 
 	/// <summary>
-	/// The machine application: device services (003's server), the cyclic sets (team transfer,
+	/// The machine application: device services (CYNETIX's server), the cyclic sets (team transfer,
 	/// node ADDR_MSC, the sets built as S1274.Data builds them) and the machine's reactions.
 	/// </summary>
 	sealed partial class Machine
@@ -207,7 +207,7 @@ namespace Controller
 		}
 
 		/// <summary>
-		/// One received frame: device services, except the machine settings 003's server does not
+		/// One received frame: device services, except the machine settings CYNETIX's server does not
 		/// hold (ids from BurnError on), and the cyclic sets while the application runs.
 		/// </summary>
 		public void Process(TclCanObject cob, Action<TclCanObject> tx)

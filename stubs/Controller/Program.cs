@@ -1,14 +1,14 @@
-// Stand-in for the machine controller that S1274 (001) drives over Ethernet. The device is not rebuilt:
-// this plain program lets 001 find, connect and initialise a machine and work its mode screens. It
+// Stand-in for the machine controller that S1274 drives over Ethernet. The device is not rebuilt:
+// this plain program lets S1274 find, connect and initialise a machine and work its mode screens. It
 // answers for one machine (the Address of its Settings.System, 1 by default):
 // - discovery: the UDP datagram "01 00" to port TclTcpIp.TEAM_DEVICE_PORT gets one byte, the address,
 //   back to the host's port UDP_ETH_PORT;
 // - the ping protocol in the payload of ICMP echo requests to its address (needs root for the raw
 //   socket, and the kernel's own echo switched off, net.ipv4.icmp_echo_ignore_all=1, in its network
 //   namespace; else the kernel's plain echo says "no ping protocol");
-// - TCP port TEAM_DEVICE_PORT: CAN frames with 003's device services (TclDeviceServicesServer: file list
+// - TCP port TEAM_DEVICE_PORT: CAN frames with CYNETIX's device services (TclDeviceServicesServer: file list
 //   and transfer, settings, clock, application start, the console's message buffer) and the cyclic
-//   sets of 005 (TclTeamTransfer).
+//   sets of AppMachineControl (TclTeamTransfer).
 // Usage: Controller.exe [--ip ADDRESS] [--dir FOLDER]
 //   ADDRESS: the address it answers at (default 127.0.0.1); FOLDER: its storage (default
 //   ./Controller.Data): Settings.System there, and the machine's files in FOLDER/SD, filled at the first
@@ -103,7 +103,7 @@ namespace Controller
 				return;
 			msc.H2C.vnMachineType.Value = MachineType.CM2_5AX;
 			msc.H2C.vbUseAxisA.Value = true;
-			// 001 names report files after the serial number, so it holds no "/".
+			// S1274 names report files after the serial number, so it holds no "/".
 			msc.H2C.vsSerialNbr.Value = "1274-0001";
 			Machine.SaveCfgPar(msc.H2C);
 		}

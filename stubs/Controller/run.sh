@@ -1,16 +1,16 @@
 #!/bin/sh
-# Runs S1274 (001) with the machine-controller stand-in, both inside a network namespace this script
-# makes, so that 001's discovery broadcasts never reach a real network. Needs root (ip netns, the
-# stand-in's ICMP socket), the dotnet SDK and mono. 001 shows on $DISPLAY (keep it through sudo:
+# Runs S1274 with the machine-controller stand-in, both inside a network namespace this script
+# makes, so that S1274's discovery broadcasts never reach a real network. Needs root (ip netns, the
+# stand-in's ICMP socket), the dotnet SDK and mono. S1274 shows on $DISPLAY (keep it through sudo:
 # sudo --preserve-env=DISPLAY,XAUTHORITY ...), else it runs under xvfb-run.
 # Usage, from anywhere: sudo stubs/Controller/run.sh [RUN_FOLDER]
-# RUN_FOLDER (default /tmp/S1274.run) keeps 001's settings and data and the stand-in's machine files.
+# RUN_FOLDER (default /tmp/S1274.run) keeps S1274's settings and data and the stand-in's machine files.
 set -e
 ROOT=$(cd "$(dirname "$0")/../.." && pwd)
 RUN=$(mkdir -p "${1:-/tmp/S1274.run}" && cd "${1:-/tmp/S1274.run}" && pwd)
 # One namespace per run, so that runs side by side do not meet.
 NS=s1274-$$
-# Addresses inside the namespace only: 001's side and the machine's.
+# Addresses inside the namespace only: S1274's side and the machine's.
 HOST=10.127.4.1
 MSC=10.127.4.2
 
@@ -40,11 +40,11 @@ ip netns exec $NS mono "$ROOT/stubs/Controller/bin/Debug/net48/Controller.exe" -
 CTRL=$!
 echo "controller stand-in at $MSC (log: $RUN/controller.log)"
 
-# 001's application data and job files lie in the run folder; its machine host names point at the stand-in.
+# S1274's application data and job files lie in the run folder; its machine host names point at the stand-in.
 mkdir -p "$RUN/config/EST1274" "$RUN/data" "$RUN/DentalData"
 [ -f "$RUN/config/EST1274/Settings.System" ] || echo "TcpIpNameFormat=$MSC" >"$RUN/config/EST1274/Settings.System"
-# Mail stand-in (stubs/Mail) at $HOST:25: 001's reports go there (SmtpHost/SmtpPort), its certificate in Mono's
-# trust store of 001's user (in the run folder); the mails in RUN_FOLDER/mail.
+# Mail stand-in (stubs/Mail) at $HOST:25: S1274's reports go there (SmtpHost/SmtpPort), its certificate in Mono's
+# trust store of S1274's user (in the run folder); the mails in RUN_FOLDER/mail.
 dotnet build "$ROOT/stubs/Mail/Mail.csproj" -v q -nologo -clp:ErrorsOnly
 grep -q '^SmtpHost=' "$RUN/config/EST1274/Settings.System" || printf '\r\nSmtpHost=%s\r\nSmtpPort=25\r\n' $HOST >>"$RUN/config/EST1274/Settings.System"
 ip netns exec $NS mono "$ROOT/stubs/Mail/bin/Debug/net48/Mail.exe" --ip $HOST --dir "$RUN/mail" >"$RUN/mail.log" 2>&1 &

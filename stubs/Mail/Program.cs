@@ -1,10 +1,10 @@
-// Stand-in for the mail server (SMTP) that S1274 (001) mails its reports to (DiagReports.TxMail, host and
-// port from the settings SmtpHost and SmtpPort of 001's Settings.System). The server can't be had; this
+// Stand-in for the mail server (SMTP) that S1274 mails its reports to (DiagReports.TxMail, host and
+// port from the settings SmtpHost and SmtpPort of S1274's Settings.System). The server can't be had; this
 // plain program takes the mails instead:
-// - SMTP on ADDRESS:PORT with STARTTLS (001 sends with EnableSsl); no login is asked for;
+// - SMTP on ADDRESS:PORT with STARTTLS (S1274 sends with EnableSsl); no login is asked for;
 // - its certificate, FOLDER/MailServer.pfx, is made at the first start for the name ADDRESS and
 //   self-signed; FOLDER/MailServer.crt is the same in PEM, for Mono's trust store of the user that runs
-//   001: `cert-sync --user FOLDER/MailServer.crt` (with 001's XDG_CONFIG_HOME);
+//   S1274: `cert-sync --user FOLDER/MailServer.crt` (with S1274's XDG_CONFIG_HOME);
 // - each mail received is written as it came, attachments included, to FOLDER/<time>-<n>.eml.
 // Usage: Mail.exe [--ip ADDRESS] [--port PORT] [--dir FOLDER]
 //   defaults: 127.0.0.1, 25, ./Mail.Data

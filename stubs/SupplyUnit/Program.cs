@@ -1,6 +1,6 @@
 // Stand-in for the supply unit (Versorgungseinheit: coolant pump, suction, leak and level sensors) that
-// S1274 (001) drives on RS232 from Diagnose -> Versorgungseinheit an RS232 (DiagSu). The device is not
-// rebuilt: this plain program answers 006's S1277 frames on a serial line, each framed as 003's
+// S1274 drives on RS232 from Diagnose -> Versorgungseinheit an RS232 (DiagSu). The device is not
+// rebuilt: this plain program answers S1277 frames on a serial line, each framed as CYNETIX's
 // TclComChannelSerial frames a CAN object. Every S1277C2S under id S1277Id.SC gets an S1277S2C back:
 // - inputs: coolant level Ok (sensor 2 only); return flow ok while the pump runs; suction limit while
 //   the suction output is on; no leak (the external leak input is TTL: set while dry; the internal

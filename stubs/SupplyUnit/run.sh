@@ -1,6 +1,6 @@
 #!/bin/sh
-# Runs S1274 (001) with the controller stand-in (stubs/Controller/run.sh, unchanged) and the supply-unit
-# stand-in on a serial line: a socat pty pair, the stand-in on one end, the other end shown to 001 as
+# Runs S1274 with the controller stand-in (stubs/Controller/run.sh, unchanged) and the supply-unit
+# stand-in on a serial line: a socat pty pair, the stand-in on one end, the other end shown to S1274 as
 # /dev/ttyS<COM-1> (its COMn in Diagnose -> Versorgungseinheit an RS232) in a mount namespace of the
 # run's own, so the real /dev is not touched. Needs root, socat and util-linux's unshare.
 # Usage: sudo --preserve-env=DISPLAY,XAUTHORITY stubs/SupplyUnit/run.sh [RUN_FOLDER] [COM]   (COM 1..10, default 1)

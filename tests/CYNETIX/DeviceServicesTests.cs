@@ -10,7 +10,7 @@ using Xunit;
 namespace Tests.Cynetix
 {
 	/// <summary>
-	/// The client on TclComDeviceEthPc/TclComChannelEth, as 001's RxTx drives it, against 003's own
+	/// The client on TclComDeviceEthPc/TclComChannelEth, as S1274's RxTx drives it, against CYNETIX's own
 	/// server behind a loopback socket that speaks the same frames (2-byte header + data).
 	/// </summary>
 	[Collection("Platform")]

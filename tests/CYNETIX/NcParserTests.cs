@@ -6,7 +6,7 @@ using Xunit;
 namespace Tests.Cynetix
 {
 	/// <summary>
-	/// The NC kernel as 001's NcFileManager drives it: source files in, Prg (30-byte job records)
+	/// The NC kernel as S1274's NcFileManager drives it: source files in, Prg (30-byte job records)
 	/// and the info file with the execution time out.
 	/// </summary>
 	[Collection("Platform")]

@@ -15,7 +15,7 @@ namespace Tests.Cynetix
 	}
 
 	/// <summary>
-	/// A temporary folder, given as 001 gives its data folder: with a trailing backslash.
+	/// A temporary folder, given as S1274 gives its data folder: with a trailing backslash.
 	/// </summary>
 	public sealed class TempDir : IDisposable
 	{

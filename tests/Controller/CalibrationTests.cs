@@ -6,8 +6,8 @@ using Xunit;
 namespace Tests.Controller
 {
 	/// <summary>
-	/// A calibration of the machine opens 001's Calibration dialog, whose answers lead through the
-	/// machine's states until the offsets are applied and 001 holds them.
+	/// A calibration of the machine opens S1274's Calibration dialog, whose answers lead through the
+	/// machine's states until the offsets are applied and S1274 holds them.
 	/// </summary>
 	[Collection("App")]
 	public class CalibrationTests
@@ -43,7 +43,7 @@ namespace Tests.Controller
 				foreach (int nState in new[] { CalState.Info, CalState.RequestTool1, CalState.RequestBlank, CalState.RequestToolCal, CalState.WaitForStart, CalState.RemoveBlank, CalState.Done })
 					Next(nState);
 				Assert.Equal(new short[] { 30, -20, 0 }, new[] { App.Data.C2H.avnCalOffset[Axis.X].Value, App.Data.C2H.avnCalOffset[Axis.Y].Value, App.Data.C2H.avnCalOffset[Axis.Z].Value });
-				// Applied: 001 reads the machine's configuration with the new workpiece reference.
+				// Applied: S1274 reads the machine's configuration with the new workpiece reference.
 				Assert.True(StandIn.RunUntil(() => App.Data.H2C.avnPosWksRef[Axis.X].Value == nWksRefX + 30));
 				Assert.Equal(nWksRefY - 20, App.Data.H2C.avnPosWksRef[Axis.Y].Value);
 				Next(CalState.Applied);

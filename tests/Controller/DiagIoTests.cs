@@ -4,7 +4,7 @@ using Xunit;
 namespace Tests.Controller
 {
 	/// <summary>
-	/// Diagnose → I/O with "Ausgänge steuern": the output 001 switches reaches the machine, and the tool
+	/// Diagnose → I/O with "Ausgänge steuern": the output S1274 switches reaches the machine, and the tool
 	/// sensor at the collet follows the collet; released, the outputs are the machine's again.
 	/// </summary>
 	[Collection("App")]

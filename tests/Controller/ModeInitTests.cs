@@ -5,7 +5,7 @@ using Xunit;
 namespace Tests.Controller
 {
 	/// <summary>
-	/// 001 finds the machine-controller stand-in, connects and initialises it, through its own
+	/// S1274 finds the machine-controller stand-in, connects and initialises it, through its own
 	/// classes as App's timer runs them.
 	/// </summary>
 	[Collection("App")]

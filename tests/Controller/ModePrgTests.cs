@@ -7,7 +7,7 @@ using Xunit;
 namespace Tests.Controller
 {
 	/// <summary>
-	/// A job transferred by 001's file manager runs on the machine from 001's start key: line by
+	/// A job transferred by S1274's file manager runs on the machine from S1274's start key: line by
 	/// line, moving, milling with the tool, halting at M00 and ending in NcFileEnd.
 	/// </summary>
 	[Collection("App")]

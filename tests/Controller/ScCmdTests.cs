@@ -33,7 +33,7 @@ namespace Tests.Controller
 				if (!msc.Available)
 					return;
 				msc.Reference();
-				// Mode Man is for users from level 1 on (at level 0 001 turns back to Prg): a login with the
+				// Mode Man is for users from level 1 on (at level 0 S1274 turns back to Prg): a login with the
 				// test user AdminMode holds (test1: Supervisor), its level taken by App as after the dialog.
 				((System.Windows.Forms.TextBox)StandIn.Get(App.AdminMode, "m_txtName")).Text = "test@vendor.example";
 				((System.Windows.Forms.TextBox)StandIn.Get(App.AdminMode, "m_txtPassword")).Text = "test1";

@@ -14,8 +14,8 @@ using Xunit;
 namespace Tests.Controller
 {
 	/// <summary>
-	/// The machine-controller stand-in (stubs/Controller) as 001's machine. Discovery broadcasts, so
-	/// the test's thread works in a network namespace of its own, with the stand-in in it; 001 is
+	/// The machine-controller stand-in (stubs/Controller) as S1274's machine. Discovery broadcasts, so
+	/// the test's thread works in a network namespace of its own, with the stand-in in it; S1274 is
 	/// set up as at a first start. Without root or `ip`, Available is false and the test returns.
 	/// </summary>
 	sealed class StandIn : IDisposable
@@ -67,7 +67,7 @@ namespace Tests.Controller
 			// The broadcasts leave from this namespace, whichever thread made App's socket.
 			((UdpClient)Get(App.Udp, "m_udpTx")).Close();
 			Set(App.Udp, "m_udpTx", new UdpClient());
-			// The machine's files are compared with those beside 001, here beside the tests.
+			// The machine's files are compared with those beside S1274, here beside the tests.
 			Set(Get(App.ModeInit, "m_MachineUpdate"), "m_strDirMachine", Path.Combine(strBin, "Machine") + "\\");
 			TclTcpIp.NameFormat = "127.0.0.1";
 			// A first start (no settings file): machine 1 only, taken when found.
@@ -140,7 +140,7 @@ namespace Tests.Controller
 		}
 
 		/// <summary>
-		/// 001 finds, connects and initialises the machine.
+		/// S1274 finds, connects and initialises the machine.
 		/// </summary>
 		public void Init()
 		{
@@ -148,7 +148,7 @@ namespace Tests.Controller
 		}
 
 		/// <summary>
-		/// After the init 001 asks for the reference run: the start key runs it, then 001 turns to
+		/// After the init S1274 asks for the reference run: the start key runs it, then S1274 turns to
 		/// mode Prg.
 		/// </summary>
 		public void Reference()

@@ -8,7 +8,7 @@ namespace Tests.Controller
 {
 	/// <summary>
 	/// Mode Test → Rotative Achsen on an axis with a Trinamic controller: the run-in counts its time
-	/// down until 001 stops it, the reversal-error test reports a play per position, which 001's axis
+	/// down until S1274 stops it, the reversal-error test reports a play per position, which S1274's axis
 	/// panel lists.
 	/// </summary>
 	[Collection("App")]

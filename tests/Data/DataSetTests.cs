@@ -42,7 +42,7 @@ namespace Tests.Data
 			BasicTransferObject c2h = new BasicTransferObject(BasicTransferObject.ID, Addr.HMI, MSC, BasicTransferObject.LEN_BOOL);
 			BasicTransferObject c2hRx = new BasicTransferObject(BasicTransferObject.ID, Addr.HMI, MSC, BasicTransferObject.LEN_BOOL);
 
-			// values of the first layout and values appended after it (axes beyond A, 001's members)
+			// values of the first layout and values appended after it (axes beyond A, S1274's members)
 			h2cx.vnMode.Value = Mode.Prg;
 			h2cx.avbCtrlAdvP[Axis.BCZ].Value = true;
 			h2cx.vnSrvCtrlCmd.Value = Cmd.SolveSplErrStep2;

@@ -12,8 +12,8 @@ using Xunit;
 namespace Tests.RemoteControl
 {
 	/// <summary>
-	/// 001's remote control opened as App_Load opens it: the service from the test assembly's
-	/// configuration (001's App.config). The file-drop folder, which Open reads from beside the
+	/// S1274's remote control opened as App_Load opens it: the service from the test assembly's
+	/// configuration (S1274's App.config). The file-drop folder, which Open reads from beside the
 	/// start program (here the test host), is set to a temporary one, made as Open makes it.
 	/// </summary>
 	[Collection("App")]

@@ -13,8 +13,8 @@ namespace Tests.S1274
 	public class OemFileTests
 	{
 		/// <summary>
-		/// 001's file layer, with the exe's folder (here the test host's) read as the tests' output
-		/// folder, where 001's run files are copied.
+		/// S1274's file layer, with the exe's folder (here the test host's) read as the tests' output
+		/// folder, where S1274's run files are copied.
 		/// </summary>
 		class FileIoBesideTests : TclFileIoPc
 		{

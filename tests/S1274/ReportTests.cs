@@ -21,7 +21,7 @@ namespace Tests.S1274
 			DiagReports report = new DiagReports();
 			string strFile = Path.Combine(Path.GetTempPath(), "S1274Tests" + Guid.NewGuid().ToString("N") + ".csv");
 			MethodInfo run = typeof(DiagReports).GetMethod("RunReport", BindingFlags.NonPublic | BindingFlags.Instance);
-			// A report is made of the machine 001 is connected to.
+			// A report is made of the machine S1274 is connected to.
 			FieldInfo cc = typeof(RxTx).GetField("m_cc", BindingFlags.NonPublic | BindingFlags.Static);
 			cc.SetValue(null, App.RxTx.ComChannelUsb);
 			try

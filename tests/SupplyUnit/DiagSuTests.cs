@@ -12,7 +12,7 @@ using Xunit;
 namespace Tests.SupplyUnit
 {
 	/// <summary>
-	/// 001's supply-unit window (DiagSu) finds, connects and works the supply-unit stand-in
+	/// S1274's supply-unit window (DiagSu) finds, connects and works the supply-unit stand-in
 	/// (stubs/SupplyUnit) on a socat pty pair, whose host end this test's thread sees at /dev/ttyS0
 	/// (COM1) in a mount namespace of its own; without socat or root it returns at once.
 	/// </summary>
@@ -101,7 +101,7 @@ namespace Tests.SupplyUnit
 				// An output acts on the unit: the suction reaches its limit.
 				App.Data.H2CT.vbDoSuAbs.Value = true;
 				Assert.True(RunUntil(diag, () => App.Data.CIO.vbDiSuAbsLimit.Value));
-				// 25 V across the pump draw more than the 2 A 001 allows: the motor controller trips.
+				// 25 V across the pump draw more than the 2 A S1274 allows: the motor controller trips.
 				App.Data.H2CT.vnAoSuPump.Value = 250000;
 				Assert.True(RunUntil(diag, () => App.Data.C2H.vbErrSuMotorController.Value && !App.Data.CIO.vbDiSuRefluxOk.Value));
 				// At 12 V a clear brings the pump back.
