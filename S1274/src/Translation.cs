@@ -142,7 +142,7 @@ namespace S1274
 				{
 					foreach(MultiLanguageString mls in m_alTranslation)
 					{
-						if(v.Text==mls[0]||v.Text==SelectedLanguageText(mls))
+						if(v.Text==mls[0]||v.Text==LanguageText(mls,App.Settings.Language))
 						{
 							for(int iLanguage=0;iLanguage<Settings.CntLanguage;iLanguage++)
 							{
@@ -178,7 +178,7 @@ namespace S1274
 			{
 				foreach(MultiLanguageString mls in m_alTranslation)
 				{
-					if(v.Text==mls[0]||v.Text==SelectedLanguageText(mls))
+					if(v.Text==mls[0]||v.Text==LanguageText(mls,App.Settings.Language))
 					{
 						for(int iLanguage=0;iLanguage<Settings.CntLanguage;iLanguage++)
 						{
@@ -232,12 +232,12 @@ namespace S1274
 		}
 
 		/// <summary>
-		/// The text of the entry in the selected language, with the same fallback as
-		/// FindTranslation, without marking the entry Used.
+		/// The text of the entry in the language, without marking the entry Used. Column 0 is
+		/// returned directly; an empty text falls back to column 1, then to column 0.
 		/// </summary>
-		private string SelectedLanguageText(MultiLanguageString mls)
+		private static string LanguageText(MultiLanguageString mls,Settings.ELanguage eLanguage)
 		{
-			int			l	=(int)App.Settings.Language;
+			int			l	=(int)eLanguage;
 			if(l==0)
 			{ return mls[0]; }
 			if(mls[l]=="")
@@ -572,19 +572,7 @@ namespace S1274
 				}
 
 				if(bFound)
-				{
-					int			l	=(int)eLanguage;
-					// Column 0 is returned directly, without the fallback.
-					if(l==0)
-					{ return mls[0]; }
-					if(mls[l]=="")
-					{
-						if(mls[1]!="")
-						{ return mls[1]; }
-						return mls[0];
-					}
-					return mls[l];
-				}
+				{ return LanguageText(mls,eLanguage); }
 			}
 			return str;
 		}
