@@ -463,7 +463,7 @@ namespace S1274
 
             if (Tools.StringEquals(Cmd, ".IsAnyErrorStopWarningActive"))
             {
-                m_listResult.Add(App.Data.C2H.vbStatAnyErrStp.Value.ToString());
+                m_listResult.Add(App.Data.C2H.vbStatAnyErrStpWar.Value.ToString());
                 return true;
             }
             return false;

@@ -40,6 +40,16 @@ namespace Tests.RemoteControl
 			client.CheckConnection();
 			Assert.Equal(new[] { "a b", "c" }, client.Execute("App.Echo", new List<string> { "a b", "c" }));
 			Assert.Equal(new[] { "Invalid Command|Foo.Bar" }, client.Execute("Foo.Bar", new List<string>()));
+			// A warning alone is active.
+			App.Data.C2H.vbStatAnyErrStpWar.Value = true;
+			try
+			{
+				Assert.Equal(new[] { "True" }, client.Execute("Status.IsAnyErrorStopWarningActive", new List<string>()));
+			}
+			finally
+			{
+				App.Data.C2H.vbStatAnyErrStpWar.Value = false;
+			}
 			client.Close();
 		}
 
