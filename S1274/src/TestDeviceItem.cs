@@ -924,6 +924,9 @@ public class TestDeviceItem : UserControl
 		case EType.FPGA:
 			RunFpga(eRun);
 			break;
+		case EType.CT:
+			RunCt(eRun);
+			break;
 		case EType.DI:
 			RunDiDo(eRun);
 			break;
