@@ -134,9 +134,7 @@ namespace S1274
         /// </summary>
         public bool SerialNbrIsMacAddr
         {
-            // True only when the configuration flag and the stored choice are both set. The other
-            // members of this class read m_bSerialNbrIsMacAddr directly and ignore the
-            // configuration flag.
+            // True only when the configuration flag and the stored choice are both set.
             get { return (App.Config.EHA0001_EHA0037 && m_bSerialNbrIsMacAddr); }
         }
 
@@ -266,8 +264,8 @@ namespace S1274
 
             // When the serial number is the MAC address, the Steuerung field is disabled, because
             // apply does not pass it on.
-            m_lblSNrSteuerung.Enabled = !m_bSerialNbrIsMacAddr;
-            m_txtSNrSteuerung.Enabled = !m_bSerialNbrIsMacAddr;
+            m_lblSNrSteuerung.Enabled = !SerialNbrIsMacAddr;
+            m_txtSNrSteuerung.Enabled = !SerialNbrIsMacAddr;
         }
 
         /// <summary>
@@ -285,7 +283,7 @@ namespace S1274
             m_udPrintCnt.Value       = m_nPrintCnt;
 
             // Eingabefocus
-            if (m_bSerialNbrIsMacAddr)
+            if (SerialNbrIsMacAddr)
             {
                 m_txtSNrLeiterkarte.Focus();
             }
@@ -324,7 +322,7 @@ namespace S1274
             }
 
             // Eingabefocus
-            if (m_bSerialNbrIsMacAddr)
+            if (SerialNbrIsMacAddr)
             {
                 m_txtSNrLeiterkarte.Focus();
             }
@@ -445,7 +443,7 @@ namespace S1274
         private void m_btnSnrApply_Click(object sender, EventArgs e)
         {
             // Seriennummern übernehmen
-            if (!m_bSerialNbrIsMacAddr)
+            if (!SerialNbrIsMacAddr)
             {
                 // Skipped in MAC-address mode, so TestDevice keeps whatever SNrSteuerung it held
                 // before.
