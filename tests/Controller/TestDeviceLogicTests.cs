@@ -129,5 +129,49 @@ namespace Tests.Controller
 				item.Dispose();
 			}
 		}
+
+		[Fact]
+		public void ACtRowWhoseInputFollowsItsOutput_Passes()
+		{
+			// The row's output wired back to its input.
+			TclValue<bool> vbLoop = new TclValue<bool>();
+			TestDeviceItem item = new TestDeviceItem("CT", TestDeviceItem.EType.CT, "", vbLoop, vbLoop, true);
+			TclTimer timer = (TclTimer)StandIn.Get(item, "m_timerRun");
+			try
+			{
+				item.Run(TestDeviceItem.ERun.Start);
+				for (int n = 0; n < 5; n++)
+				{
+					timer.Time = 0;
+					item.Run(TestDeviceItem.ERun.Run);
+				}
+				Assert.Equal(TestDeviceItem.EResult.Pass, item.Result);
+			}
+			finally
+			{
+				item.Run(TestDeviceItem.ERun.Abort);
+				item.Dispose();
+			}
+		}
+
+		[Fact]
+		public void WithoutABoardThatHasAMacAddress_TheControllerSerialNumberTypedIsHandedOn()
+		{
+			CheckBox cbMac = (CheckBox)StandIn.Get(App.TestDevice, "m_cbSerialNbrIsMacAddr");
+			bool bMac = cbMac.Checked, bBoard = App.Config.EHA0001_EHA0037;
+			try
+			{
+				App.Config.EHA0001_EHA0037 = false;
+				cbMac.Checked = true;
+				Type(App.TestDevice, "m_txtSNrSteuerung", "SN-4711");
+				StandIn.Call(App.TestDevice, "m_btnSnrApply_Click", null, EventArgs.Empty);
+				Assert.Equal("SN-4711", ((TextBox)StandIn.Get(App.ModeTest.TestDevice, "m_txtSNrSteuerung")).Text);
+			}
+			finally
+			{
+				cbMac.Checked = bMac;
+				App.Config.EHA0001_EHA0037 = bBoard;
+			}
+		}
 	}
 }
