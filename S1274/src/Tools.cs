@@ -216,7 +216,10 @@ namespace S1274
     {
       string strText = v.GetText();
 
-      // make some replacements for tool values
+      // make some replacements for tool values; T10 to T12 first, since " T1" is the start of them
+      if (strText.Contains(" T10")) strText = strText.Replace(" T10", " " + GetToolLocation(10, nMachineType, nBlankHolder));
+      if (strText.Contains(" T11")) strText = strText.Replace(" T11", " " + GetToolLocation(11, nMachineType, nBlankHolder));
+      if (strText.Contains(" T12")) strText = strText.Replace(" T12", " " + GetToolLocation(12, nMachineType, nBlankHolder));
       if (strText.Contains(" T1")) strText = strText.Replace(" T1", " " + GetToolLocation(1, nMachineType, nBlankHolder));
       if (strText.Contains(" T2")) strText = strText.Replace(" T2", " " + GetToolLocation(2, nMachineType, nBlankHolder));
       if (strText.Contains(" T3")) strText = strText.Replace(" T3", " " + GetToolLocation(3, nMachineType, nBlankHolder));
@@ -226,9 +229,6 @@ namespace S1274
       if (strText.Contains(" T7")) strText = strText.Replace(" T7", " " + GetToolLocation(7, nMachineType, nBlankHolder));
       if (strText.Contains(" T8")) strText = strText.Replace(" T8", " " + GetToolLocation(8, nMachineType, nBlankHolder));
       if (strText.Contains(" T9")) strText = strText.Replace(" T9", " " + GetToolLocation(9, nMachineType, nBlankHolder));
-      if (strText.Contains(" T10")) strText = strText.Replace(" T10", " " + GetToolLocation(10, nMachineType, nBlankHolder));
-      if (strText.Contains(" T11")) strText = strText.Replace(" T11", " " + GetToolLocation(11, nMachineType, nBlankHolder));
-      if (strText.Contains(" T12")) strText = strText.Replace(" T12", " " + GetToolLocation(12, nMachineType, nBlankHolder));
 
       // "#1" and "#2" need no leading space. They become the location of the tool numbers the
       // controller reported for this message, e.g. tool 5 on a CS machine gives "1B".

@@ -45,5 +45,13 @@ namespace Tests.S1274
 				File.Delete(strFile);
 			}
 		}
+
+		[Fact]
+		public void AMessageNamingTool10OnACsMachineIsNotTakenForTool1()
+		{
+			TclValue<bool> v = new TclValue<bool>();
+			v.Text = "Werkzeug T10 fehlt, T1 gebrochen";
+			Assert.Equal("Werkzeug T? fehlt, 1A gebrochen", Tools.GetValueText(v, 0, 0, EST1275.MachineType.CS, 0));
+		}
 	}
 }
