@@ -311,8 +311,6 @@ namespace EST1275 {
         vbErrConnectionBusy.Category = TclValueBase.ECategory.ErrProcess;
         vbErrConnectionBusy.Serialize = false;
         vbErrConnectionBusy.RecordToHistory = false;
-        // This Id 125 is also used by vbErrTransferTimeoutTx below, in the same ErrProcess
-        // category. Anything that looks values up by category and Id cannot tell the two apart.
         vbErrConnectionBusy.Id = 125;
         vbErrConnectionBusy.Text = "Keine Verbindung mit der Maschine möglich (Maschine wird b" +
             "ereits verwendet)";
@@ -343,8 +341,7 @@ namespace EST1275 {
         vbErrTransferTimeoutTx.Category = TclValueBase.ECategory.ErrProcess;
         vbErrTransferTimeoutTx.Serialize = false;
         vbErrTransferTimeoutTx.RecordToHistory = false;
-        // This Id 125 is also used by vbErrConnectionBusy above, in the same ErrProcess category.
-        vbErrTransferTimeoutTx.Id = 125;
+        vbErrTransferTimeoutTx.Id = 126;
         // This text is the same as the one for vbErrTimeoutTx (Id 9), so on the panel the two
         // errors can only be told apart by their Id.
         vbErrTransferTimeoutTx.Text = "Timeout Senden";

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Threading;
 using CYNETIX;
@@ -22,6 +23,16 @@ namespace Tests.Data
 				cobRx.FromByteArray(anFrame, true);
 				to.ProcessCanRxObject(cobRx);
 			}
+		}
+
+		[Fact]
+		public void HostMessagesOfOneCategoryEachHaveTheirOwnId()
+		{
+			List<string> listKey = new List<string>();
+			foreach (TclValueBase v in new HmiValueSet(HmiValueSet.ID, MSC, Addr.HMI, HmiValueSet.LEN_BOOL))
+				if (v is TclValue<bool> && v.Id != 0)
+					listKey.Add(v.Category + " " + v.Id);
+			Assert.Equal(listKey.Count, new HashSet<string>(listKey).Count);
 		}
 
 		[Fact]
