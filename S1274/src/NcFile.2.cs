@@ -434,6 +434,7 @@ namespace S1274
 				MachineAddressOk &&
 				MachineTypeOk &&
 				ProcessMethodOk &&
+				BlankTypeOk &&
 				BlankNameOk && 
 				BlankHolderIdOk &&
 				BlankHolderSlotOk &&
