@@ -196,7 +196,10 @@ namespace S1274
 
       TclFileHandle fileHandle = new TclFileHandle();
       if (!App.FileIo.Open(fileHandle, strFile, TclFileIo.EFileOpenMode.FILE_IN))
+      {
+        m_timerReadCfgPar.Time = 0;
         return false;
+      }
       App.FileIo.Read(fileHandle, m_CfgPar, "");
       App.FileIo.Close(fileHandle);
       return true;
