@@ -98,7 +98,7 @@ namespace S1274
                 MailClient.Host = "mail-relay.example";
                 MailClient.Port = 25;
                 MailClient.Credentials = new NetworkCredential("<smtp-user>", "<smtp-password>");
-                MailClient.EnableSsl = false;
+                MailClient.EnableSsl = true;
                 MailClient.Timeout = 10000;
 
                 MailMessage MyMail = new MailMessage();
