@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using System.Threading;
 using CYNETIX;
 using Xunit;
@@ -15,10 +16,15 @@ namespace Tests.Cynetix
 	}
 
 	/// <summary>
-	/// A temporary folder, given as S1274 gives its data folder: with a trailing backslash.
+	/// A temporary folder, given as S1274 gives its data folder: with a trailing backslash. The
+	/// platform and the NC kernel that the test makes in it stand for the process's while it
+	/// lasts; then S1274's, if it made them before, are its own again.
 	/// </summary>
 	public sealed class TempDir : IDisposable
 	{
+		static readonly FieldInfo s_fiKernel = typeof(TclNcKernel).GetField("m_pKernel", BindingFlags.NonPublic | BindingFlags.Static);
+		readonly TclPlatform m_platform = TclPlatform.GetPlatform();
+		readonly object m_kernel = s_fiKernel.GetValue(null);
 		public readonly string Path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "cynetix-" + Guid.NewGuid().ToString("N"));
 
 		public TempDir()
@@ -38,6 +44,8 @@ namespace Tests.Cynetix
 
 		public void Dispose()
 		{
+			TclPlatform.SetPlatform(m_platform);
+			s_fiKernel.SetValue(null, m_kernel);
 			try { Directory.Delete(Path, true); } catch (IOException) { }
 		}
 	}

@@ -180,12 +180,17 @@ namespace Tests.Controller
 			NcFile job = new NcFile();
 			job.AssignData(strDir, "Job.nc");
 			Call(App.NcFileManager, "StartDownload", new List<NcFile> { job });
+			List<string> listStatus = new List<string>();
 			Assert.True(RunUntil(() =>
 			{
 				if (App.NcFileStart.Visible && !App.NcFileStart.Ok())
 					Call(App.NcFileStart, "m_btnOk_Click", null, EventArgs.Empty);
+				string strStatus = Get(App.NcFileManager, "m_eStatus") + " " + Get(App.NcFileManager, "m_nRunStep");
+				if (listStatus.Count == 0 || listStatus[listStatus.Count - 1] != strStatus)
+					listStatus.Add(strStatus);
 				return !App.NcFileManager.PrgDownloadActive() && App.Data.C2H.vnPrgLineCnt.Value == astrLine.Length;
-			}), "transfer " + Get(App.NcFileManager, "m_eStatus") + ", lines " + App.Data.C2H.vnPrgLineCnt.Value);
+			}), "transfer " + string.Join(", ", listStatus) + "; lines " + App.Data.C2H.vnPrgLineCnt.Value
+				+ "; device services " + ((TclDeviceServicesClientJob)Get(App.NcFileManager, "m_DscJob")).Error);
 			Directory.Delete(strDir, true);
 		}
 
